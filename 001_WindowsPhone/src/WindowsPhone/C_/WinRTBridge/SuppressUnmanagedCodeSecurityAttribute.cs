@@ -1,0 +1,6 @@
+namespace System.Security
+{
+    internal class SuppressUnmanagedCodeSecurityAttribute : Attribute
+    {
+    }
+}

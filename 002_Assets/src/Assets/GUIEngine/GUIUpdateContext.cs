@@ -1,0 +1,17 @@
+using UnityEngine;
+
+namespace GUIEngine
+{
+	public class GUIUpdateContext
+	{
+		public GUIUpdateContext() 
+		{
+		}
+		
+		public float FrameTime 
+		{
+			get;
+			set;
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using System.IO;
+using UnityEngine;
+
+public class TitleContainer
+{
+	public static Stream OpenStream(string _name)
+	{
+		string text = _name;
+		if (Path.HasExtension(_name))
+		{
+			text = Path.GetDirectoryName(_name) + "/" + Path.GetFileNameWithoutExtension(_name);
+		}
+		text = text.Replace('\\', '/');
+		TextAsset textAsset = Resources.Load(text) as TextAsset;
+		if (textAsset)
+		{
+			Dbg.Log("TitleContainer.OpenStream:OK:" + _name);
+			return new MemoryStream(textAsset.bytes);
+		}
+		Debug.LogError("TitleContainer.OpenStream:Fail:" + _name);
+		return null;
+	}
+}

@@ -1,0 +1,15 @@
+namespace GameCodeShared
+{
+    public enum MiniGameID
+    {
+        AnimationTest,
+        ThrowingGame,
+        BattingGame,
+        SkippingGame,
+        TricksGame,
+        AgilityGame,
+        PhotoCat,
+        DiscThrowGame,
+    }
+
+}

@@ -1,0 +1,9 @@
+namespace GameCodeShared
+{
+    public enum PetType
+    {
+        Dog,
+        Bear,
+        Cat
+    }
+}

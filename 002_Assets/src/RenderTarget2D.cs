@@ -1,0 +1,6 @@
+namespace GUIEngine
+{
+    public class RenderTarget2D
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace System.Security {
+    using System;
+    
+    internal class SuppressUnmanagedCodeSecurityAttribute : Attribute {
+        
+        public SuppressUnmanagedCodeSecurityAttribute() {
+        }
+    }
+}
