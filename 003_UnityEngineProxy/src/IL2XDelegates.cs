@@ -8,6 +8,52 @@ namespace UnityEngineProxy
 {
     public static partial class InternalCalls
     {
+        static D_6_delegateType Event_Get_Custom_PropRawTypeDelegate;
+        static D_6_delegateType Event_Get_Custom_PropTypeDelegate;
+        static D_6_delegateType Event_Get_Custom_PropButtonDelegate;
+        static D_6_delegateType Event_Get_Custom_PropModifiersDelegate;
+        static D_6_delegateType Event_Get_Custom_PropClickCountDelegate;
+        static D_6_delegateType Event_Get_Custom_PropKeyCodeDelegate;
+        static D_6_delegateType AsyncOperation_Get_Custom_PropPriorityDelegate;
+        static D_6_delegateType ComputeBuffer_Get_Custom_PropCountDelegate;
+        static D_6_delegateType ComputeBuffer_Get_Custom_PropStrideDelegate;
+        static D_6_delegateType LocationService_Get_Custom_PropStatusDelegate;
+        static D_7_delegateType WWW_CUSTOM_GetTextureDelegate;
+        static D_8_delegateType WWW_CUSTOM_GetAudioClipDelegate;
+        static D_9_delegateType WWW_CUSTOM_LoadImageIntoTextureDelegate;
+        static D_9_delegateType WWW_Set_Custom_PropThreadPriorityDelegate;
+        static D_9_delegateType Collider_Set_Custom_PropMaterialDelegate;
+        static D_9_delegateType Collider_Set_Custom_PropSharedMaterialDelegate;
+        static D_9_delegateType Collider_CUSTOM_INTERNAL_get_boundsDelegate;
+        static D_9_delegateType PhysicMaterial_CUSTOM_Internal_CreateDynamicsMaterialDelegate;
+        static D_9_delegateType Collider2D_Set_Custom_PropSharedMaterialDelegate;
+        static D_9_delegateType PhysicsMaterial2D_CUSTOM_Internal_CreateDelegate;
+        static D_9_delegateType AudioListener_CUSTOM_GetOutputDataHelperDelegate;
+        static D_9_delegateType AnimationEvent_Set_Custom_PropDataDelegate;
+        static D_9_delegateType AnimationEvent_Set_Custom_PropStringParameterDelegate;
+        static D_9_delegateType AnimationEvent_Set_Custom_PropIntParameterDelegate;
+        static D_9_delegateType AnimationEvent_Set_Custom_PropObjectReferenceParameterDelegate;
+        static D_9_delegateType AnimationEvent_Set_Custom_PropFunctionNameDelegate;
+        static D_9_delegateType AnimationEvent_Set_Custom_PropMessageOptionsDelegate;
+        static D_9_delegateType AnimationCurve_CUSTOM_RemoveKeyDelegate;
+        static D_9_delegateType AnimationCurve_Set_Custom_PropPreWrapModeDelegate;
+        static D_9_delegateType AnimationCurve_Set_Custom_PropPostWrapModeDelegate;
+        static D_9_delegateType AnimationState_Set_Custom_PropWrapModeDelegate;
+        static D_9_delegateType AnimationState_Set_Custom_PropLayerDelegate;
+        static D_9_delegateType AnimationState_CUSTOM_RemoveMixingTransformDelegate;
+        static D_9_delegateType AnimationState_Set_Custom_PropNameDelegate;
+        static D_9_delegateType AnimationState_Set_Custom_PropBlendModeDelegate;
+        static D_9_delegateType GameObject_CUSTOM_Internal_CreateGameObjectDelegate;
+        static D_9_delegateType Graphics_CUSTOM_Internal_SetRTBuffersDelegate;
+        static D_9_delegateType GeometryUtility_CUSTOM_INTERNAL_CALL_Internal_ExtractPlanesDelegate;
+        static D_9_delegateType Font_CUSTOM_Internal_CreateFontDelegate;
+        static D_9_delegateType TouchScreenKeyboard_Set_Custom_PropTextDelegate;
+        static D_9_delegateType GUIStyleState_CUSTOM_SetBackgroundInternalDelegate;
+        static D_9_delegateType GUIStyleState_CUSTOM_INTERNAL_get_textColorDelegate;
+        static D_9_delegateType GUIStyleState_CUSTOM_INTERNAL_set_textColorDelegate;
+        static D_9_delegateType RectOffset_Set_Custom_PropLeftDelegate;
+        static D_9_delegateType RectOffset_Set_Custom_PropRightDelegate;
+
         public static unsafe int Event_Get_Custom_PropRawType(object self)
         {
             if (Event_Get_Custom_PropRawTypeDelegate == null)

@@ -7,6 +7,52 @@ namespace UnityEngineProxy
 {
 	public static partial class InternalCalls
 	{
+		static D_38_delegateType Renderer_Get_Custom_PropMaterialDelegate;
+		static D_38_delegateType Renderer_Get_Custom_PropSharedMaterialDelegate;
+		static D_38_delegateType Renderer_Get_Custom_PropSharedMaterialsDelegate;
+		static D_38_delegateType Renderer_Get_Custom_PropMaterialsDelegate;
+		static D_38_delegateType Renderer_Get_Custom_PropLightProbeAnchorDelegate;
+		static D_38_delegateType Projector_Get_Custom_PropMaterialDelegate;
+		static D_38_delegateType Skybox_Get_Custom_PropMaterialDelegate;
+		static D_38_delegateType TextMesh_Get_Custom_PropFontDelegate;
+		static D_38_delegateType ParticleEmitter_Get_Custom_PropParticlesDelegate;
+		static D_38_delegateType ParticleAnimator_Get_Custom_PropColorAnimationDelegate;
+		static D_38_delegateType ParticleRenderer_Get_Custom_PropUvTilesDelegate;
+		static D_38_delegateType LightProbes_Get_Custom_PropPositionsDelegate;
+		static D_38_delegateType LightProbes_Get_Custom_PropCoefficientsDelegate;
+		static D_38_delegateType GUITexture_Get_Custom_PropTextureDelegate;
+		static D_38_delegateType GUITexture_Get_Custom_PropBorderDelegate;
+		static D_38_delegateType GUIText_Get_Custom_PropMaterialDelegate;
+		static D_38_delegateType GUIText_Get_Custom_PropFontDelegate;
+		static D_38_delegateType Font_Get_Custom_PropMaterialDelegate;
+		static D_38_delegateType Font_Get_Custom_PropFontNamesDelegate;
+		static D_38_delegateType Font_Get_Custom_PropCharacterInfoDelegate;
+		static D_38_delegateType Texture2D_CUSTOM_EncodeToPNGDelegate;
+		static D_38_delegateType GUIUtility_CUSTOM_Internal_GetDefaultSkinDelegate;
+		static D_38_delegateType GUIUtility_CUSTOM_Internal_GetBuiltinSkinDelegate;
+		static D_38_delegateType LightProbeGroup_Get_Custom_PropProbePositionsDelegate;
+		static D_38_delegateType ParticleSystem_CUSTOM_InstanceIDToColliderDelegate;
+		static D_38_delegateType ParticleSystemRenderer_Get_Custom_PropMeshDelegate;
+		static D_38_delegateType TextAsset_Get_Custom_PropBytesDelegate;
+		static D_38_delegateType Shader_CUSTOM_FindDelegate;
+		static D_38_delegateType Shader_CUSTOM_FindBuiltinDelegate;
+		static D_38_delegateType Material_Get_Custom_PropShaderDelegate;
+		static D_38_delegateType Material_Get_Custom_PropShaderKeywordsDelegate;
+		static D_38_delegateType Sprite_Get_Custom_PropTextureDelegate;
+		static D_38_delegateType SpriteRenderer_CUSTOM_GetSprite_INTERNALDelegate;
+		static D_38_delegateType Application_CUSTOM_RequestUserAuthorizationDelegate;
+		static D_38_delegateType Camera_Get_Custom_PropTargetTextureDelegate;
+		static D_38_delegateType Camera_Get_Custom_PropLayerCullDistancesDelegate;
+		static D_38_delegateType Touch_CUSTOM_Internal_GetPtrDelegate;
+		static D_38_delegateType Object_CUSTOM_Internal_CloneSingleDelegate;
+		static D_38_delegateType Component_CUSTOM_InternalGetTransformDelegate;
+		static D_38_delegateType Component_Get_Custom_PropRigidbodyDelegate;
+		static D_38_delegateType Component_Get_Custom_PropRigidbody2DDelegate;
+		static D_38_delegateType Component_Get_Custom_PropCameraDelegate;
+		static D_38_delegateType Component_Get_Custom_PropLightDelegate;
+		static D_38_delegateType Component_Get_Custom_PropAnimationDelegate;
+		static D_38_delegateType Component_Get_Custom_PropConstantForceDelegate;
+
 		public unsafe static object Renderer_Get_Custom_PropMaterial(object self)
 		{
 			if (Renderer_Get_Custom_PropMaterialDelegate == null) {

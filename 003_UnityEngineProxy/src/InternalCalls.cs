@@ -9,6 +9,54 @@ namespace UnityEngineProxy
 {
 	static public partial class InternalCalls
 	{
+		static D_27_delegateType TerrainData_Get_Custom_PropWavingGrassStrengthDelegate;
+		static D_27_delegateType TerrainData_Get_Custom_PropWavingGrassAmountDelegate;
+		static D_27_delegateType TerrainData_Get_Custom_PropWavingGrassSpeedDelegate;
+		static D_27_delegateType WindZone_Get_Custom_PropRadiusDelegate;
+		static D_27_delegateType WindZone_Get_Custom_PropWindMainDelegate;
+		static D_27_delegateType WindZone_Get_Custom_PropWindTurbulenceDelegate;
+		static D_27_delegateType WindZone_Get_Custom_PropWindPulseMagnitudeDelegate;
+		static D_27_delegateType WindZone_Get_Custom_PropWindPulseFrequencyDelegate;
+		static D_27_delegateType LensFlare_Get_Custom_PropBrightnessDelegate;
+		static D_27_delegateType LensFlare_Get_Custom_PropFadeSpeedDelegate;
+		static D_27_delegateType Projector_Get_Custom_PropNearClipPlaneDelegate;
+		static D_27_delegateType Projector_Get_Custom_PropFarClipPlaneDelegate;
+		static D_27_delegateType Projector_Get_Custom_PropFieldOfViewDelegate;
+		static D_27_delegateType Projector_Get_Custom_PropAspectRatioDelegate;
+		static D_27_delegateType Projector_Get_Custom_PropOrthographicSizeDelegate;
+		static D_27_delegateType TextMesh_Get_Custom_PropOffsetZDelegate;
+		static D_27_delegateType TextMesh_Get_Custom_PropCharacterSizeDelegate;
+		static D_27_delegateType TextMesh_Get_Custom_PropLineSpacingDelegate;
+		static D_27_delegateType TextMesh_Get_Custom_PropTabSizeDelegate;
+		static D_27_delegateType ParticleEmitter_Get_Custom_PropMinSizeDelegate;
+		static D_27_delegateType ParticleEmitter_Get_Custom_PropMaxSizeDelegate;
+		static D_27_delegateType ParticleEmitter_Get_Custom_PropMinEnergyDelegate;
+		static D_27_delegateType ParticleEmitter_Get_Custom_PropMaxEnergyDelegate;
+		static D_27_delegateType ParticleEmitter_Get_Custom_PropMinEmissionDelegate;
+		static D_27_delegateType ParticleEmitter_Get_Custom_PropMaxEmissionDelegate;
+		static D_27_delegateType ParticleEmitter_Get_Custom_PropEmitterVelocityScaleDelegate;
+		static D_27_delegateType ParticleEmitter_Get_Custom_PropAngularVelocityDelegate;
+		static D_27_delegateType ParticleEmitter_Get_Custom_PropRndAngularVelocityDelegate;
+		static D_27_delegateType ParticleAnimator_Get_Custom_PropSizeGrowDelegate;
+		static D_27_delegateType ParticleAnimator_Get_Custom_PropDampingDelegate;
+		static D_27_delegateType TrailRenderer_Get_Custom_PropTimeDelegate;
+		static D_27_delegateType TrailRenderer_Get_Custom_PropStartWidthDelegate;
+		static D_27_delegateType TrailRenderer_Get_Custom_PropEndWidthDelegate;
+		static D_27_delegateType ParticleRenderer_Get_Custom_PropLengthScaleDelegate;
+		static D_27_delegateType ParticleRenderer_Get_Custom_PropVelocityScaleDelegate;
+		static D_27_delegateType ParticleRenderer_Get_Custom_PropCameraVelocityScaleDelegate;
+		static D_27_delegateType ParticleRenderer_Get_Custom_PropMaxParticleSizeDelegate;
+		static D_27_delegateType ParticleRenderer_Get_Custom_PropUvAnimationCyclesDelegate;
+		static D_27_delegateType GUIText_Get_Custom_PropLineSpacingDelegate;
+		static D_27_delegateType GUIText_Get_Custom_PropTabSizeDelegate;
+		static D_27_delegateType Texture_Get_Custom_PropMipMapBiasDelegate;
+		static D_27_delegateType LODGroup_Get_Custom_PropSizeDelegate;
+		static D_27_delegateType GUIStyle_CUSTOM_Internal_GetLineHeightDelegate;
+		static D_27_delegateType ParticleSystem_Get_Custom_PropStartDelayDelegate;
+		static D_27_delegateType ParticleSystem_Get_Custom_PropTimeDelegate;
+		static D_27_delegateType ParticleSystem_Get_Custom_PropDurationDelegate;
+		static D_27_delegateType ParticleSystem_Get_Custom_PropPlaybackSpeedDelegate;
+
 		public unsafe static float TerrainData_Get_Custom_PropWavingGrassStrength(object self) {
 			if (TerrainData_Get_Custom_PropWavingGrassStrengthDelegate == null) {
 				TerrainData_Get_Custom_PropWavingGrassStrengthDelegate = (D_27_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(((long*)(void*)funcPointers)[1150]), typeof(D_27_delegateType));

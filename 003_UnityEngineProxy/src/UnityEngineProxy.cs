@@ -8,6 +8,54 @@ namespace UnityEngineProxy
 {
     public static partial class InternalCalls
     {
+        static D_28_delegateType ParticleSystemRenderer_Set_Custom_PropMaxParticleSizeDelegate;
+        static D_28_delegateType Shader_CUSTOM_SetGlobalFloatDelegate;
+        static D_28_delegateType Camera_Set_Custom_PropFieldOfViewDelegate;
+        static D_28_delegateType Camera_Set_Custom_PropNearClipPlaneDelegate;
+        static D_28_delegateType Camera_Set_Custom_PropFarClipPlaneDelegate;
+        static D_28_delegateType Camera_Set_Custom_PropOrthographicSizeDelegate;
+        static D_28_delegateType Camera_Set_Custom_PropDepthDelegate;
+        static D_28_delegateType Camera_Set_Custom_PropAspectDelegate;
+        static D_28_delegateType Gyroscope_CUSTOM_setUpdateInterval_InternalDelegate;
+        static D_28_delegateType Object_CUSTOM_DestroyDelegate;
+        static D_28_delegateType Object_CUSTOM_DestroyObjectDelegate;
+        static D_28_delegateType Light_Set_Custom_PropIntensityDelegate;
+        static D_28_delegateType Light_Set_Custom_PropShadowStrengthDelegate;
+        static D_28_delegateType Light_Set_Custom_PropShadowBiasDelegate;
+        static D_28_delegateType Light_Set_Custom_PropShadowSoftnessDelegate;
+        static D_28_delegateType Light_Set_Custom_PropShadowSoftnessFadeDelegate;
+        static D_28_delegateType Light_Set_Custom_PropRangeDelegate;
+        static D_28_delegateType Light_Set_Custom_PropSpotAngleDelegate;
+        static D_28_delegateType Light_Set_Custom_PropCookieSizeDelegate;
+        static D_29_delegateType Rigidbody_Get_Custom_PropUseGravityDelegate;
+        static D_29_delegateType Rigidbody_Get_Custom_PropIsKinematicDelegate;
+        static D_29_delegateType Rigidbody_Get_Custom_PropFreezeRotationDelegate;
+        static D_29_delegateType Rigidbody_Get_Custom_PropDetectCollisionsDelegate;
+        static D_29_delegateType Rigidbody_Get_Custom_PropUseConeFrictionDelegate;
+        static D_29_delegateType Rigidbody_CUSTOM_INTERNAL_CALL_IsSleepingDelegate;
+        static D_29_delegateType Joint_Get_Custom_PropAutoConfigureConnectedAnchorDelegate;
+        static D_29_delegateType HingeJoint_Get_Custom_PropUseMotorDelegate;
+        static D_29_delegateType HingeJoint_Get_Custom_PropUseLimitsDelegate;
+        static D_29_delegateType HingeJoint_Get_Custom_PropUseSpringDelegate;
+        static D_29_delegateType ConfigurableJoint_Get_Custom_PropConfiguredInWorldSpaceDelegate;
+        static D_29_delegateType ConfigurableJoint_Get_Custom_PropSwapBodiesDelegate;
+        static D_29_delegateType MeshCollider_Get_Custom_PropConvexDelegate;
+        static D_29_delegateType MeshCollider_Get_Custom_PropSmoothSphereCollisionsDelegate;
+        static D_29_delegateType WheelCollider_Get_Custom_PropIsGroundedDelegate;
+        static D_29_delegateType CharacterController_Get_Custom_PropIsGroundedDelegate;
+        static D_29_delegateType CharacterController_Get_Custom_PropDetectCollisionsDelegate;
+        static D_29_delegateType Cloth_Get_Custom_PropUseGravityDelegate;
+        static D_29_delegateType Cloth_Get_Custom_PropSelfCollisionDelegate;
+        static D_29_delegateType Cloth_Get_Custom_PropEnabledDelegate;
+        static D_29_delegateType InteractiveCloth_Get_Custom_PropIsTearedDelegate;
+        static D_29_delegateType ClothRenderer_Get_Custom_PropPauseWhenNotVisibleDelegate;
+        static D_29_delegateType Rigidbody2D_Get_Custom_PropIsKinematicDelegate;
+        static D_29_delegateType Rigidbody2D_Get_Custom_PropFixedAngleDelegate;
+        static D_29_delegateType Rigidbody2D_CUSTOM_IsSleepingDelegate;
+        static D_29_delegateType Rigidbody2D_CUSTOM_IsAwakeDelegate;
+        static D_29_delegateType Joint2D_Get_Custom_PropCollideConnectedDelegate;
+        static D_29_delegateType HingeJoint2D_Get_Custom_PropUseMotorDelegate;
+
         public static unsafe void ParticleSystemRenderer_Set_Custom_PropMaxParticleSize(object self, float paramValue)
         {
             if (ParticleSystemRenderer_Set_Custom_PropMaxParticleSizeDelegate == null)

@@ -5,6 +5,50 @@ using UnityEngine;
 
 namespace UnityEngineProxy {
     public static partial class InternalCalls {
+        static D_26_delegateType RenderTexture_CUSTOM_SetGlobalShaderPropertyDelegate;
+        static D_26_delegateType RenderTexture_CUSTOM_Internal_GetTexelOffsetDelegate;
+        static D_26_delegateType LODGroup_CUSTOM_INTERNAL_get_localReferencePointDelegate;
+        static D_26_delegateType LODGroup_CUSTOM_INTERNAL_set_localReferencePointDelegate;
+        static D_26_delegateType LODGroup_CUSTOM_ForceLODDelegate;
+        static D_26_delegateType GUILayoutUtility_CUSTOM_INTERNAL_CALL_Internal_MoveWindowDelegate;
+        static D_26_delegateType Gizmos_CUSTOM_INTERNAL_CALL_DrawLineDelegate;
+        static D_26_delegateType Gizmos_CUSTOM_INTERNAL_CALL_DrawWireCubeDelegate;
+        static D_26_delegateType Gizmos_CUSTOM_INTERNAL_CALL_DrawCubeDelegate;
+        static D_26_delegateType Vector3_CUSTOM_INTERNAL_CALL_Internal_OrthoNormalize2Delegate;
+        static D_26_delegateType ParticleSystem_CUSTOM_INTERNAL_get_startColorDelegate;
+        static D_26_delegateType ParticleSystem_CUSTOM_INTERNAL_set_startColorDelegate;
+        static D_26_delegateType ParticleSystem_Set_Custom_PropMaxParticlesDelegate;
+        static D_26_delegateType ParticleSystem_Set_Custom_PropSimulationSpaceDelegate;
+        static D_26_delegateType ParticleSystem_CUSTOM_INTERNAL_CALL_EmitDelegate;
+        static D_26_delegateType ParticleSystem_CUSTOM_Internal_EmitDelegate;
+        static D_26_delegateType ParticleSystemRenderer_Set_Custom_PropRenderModeDelegate;
+        static D_26_delegateType ParticleSystemRenderer_Set_Custom_PropMeshDelegate;
+        static D_26_delegateType Shader_Set_Custom_PropMaximumLODDelegate;
+        static D_26_delegateType Shader_CUSTOM_INTERNAL_CALL_SetGlobalColorDelegate;
+        static D_26_delegateType Shader_CUSTOM_SetGlobalTextureDelegate;
+        static D_26_delegateType Shader_CUSTOM_INTERNAL_CALL_SetGlobalMatrixDelegate;
+        static D_26_delegateType Shader_CUSTOM_SetGlobalTexGenModeDelegate;
+        static D_26_delegateType Material_Set_Custom_PropShaderDelegate;
+        static D_26_delegateType Material_Set_Custom_PropRenderQueueDelegate;
+        static D_26_delegateType Material_CUSTOM_CopyPropertiesFromMaterialDelegate;
+        static D_26_delegateType Material_CUSTOM_EnableKeywordDelegate;
+        static D_26_delegateType Material_CUSTOM_DisableKeywordDelegate;
+        static D_26_delegateType SpriteRenderer_CUSTOM_SetSprite_INTERNALDelegate;
+        static D_26_delegateType SpriteRenderer_CUSTOM_INTERNAL_get_colorDelegate;
+        static D_26_delegateType SpriteRenderer_CUSTOM_INTERNAL_set_colorDelegate;
+        static D_26_delegateType Application_CUSTOM_CaptureScreenshotDelegate;
+        static D_26_delegateType Camera_Set_Custom_PropRenderingPathDelegate;
+        static D_26_delegateType Camera_Set_Custom_PropTransparencySortModeDelegate;
+        static D_26_delegateType Camera_Set_Custom_PropCullingMaskDelegate;
+        static D_26_delegateType Camera_Set_Custom_PropEventMaskDelegate;
+        static D_26_delegateType Camera_CUSTOM_INTERNAL_get_backgroundColorDelegate;
+        static D_26_delegateType Camera_CUSTOM_INTERNAL_set_backgroundColorDelegate;
+        static D_26_delegateType Camera_CUSTOM_INTERNAL_get_rectDelegate;
+        static D_26_delegateType Camera_CUSTOM_INTERNAL_set_rectDelegate;
+        static D_26_delegateType Camera_CUSTOM_INTERNAL_get_pixelRectDelegate;
+        static D_26_delegateType Camera_CUSTOM_INTERNAL_set_pixelRectDelegate;
+        static D_26_delegateType Camera_Set_Custom_PropTargetTextureDelegate;
+        static D_26_delegateType Camera_CUSTOM_INTERNAL_get_cameraToWorldMatrixDelegate;
 
         public static unsafe void RenderTexture_CUSTOM_SetGlobalShaderProperty(object self, string propertyName) {
             if(RenderTexture_CUSTOM_SetGlobalShaderPropertyDelegate==null) {

@@ -4,6 +4,49 @@ using UnityEngine;
 using WinRTBridge;
      namespace UnityEngineProxy {
        public static partial class InternalCalls {
+         static D_43_delegateType Terrain_CUSTOM_INTERNAL_CALL_Internal_RemoveTreesDelegate;
+         static D_44_delegateType InteractiveCloth_CUSTOM_AttachToColliderDelegate;
+         static D_44_delegateType Mesh_CUSTOM_CombineMeshesDelegate;
+         static D_45_delegateType InteractiveCloth_CUSTOM_DetachFromColliderDelegate;
+         static D_45_delegateType SkinnedCloth_Set_Custom_PropCoefficientsDelegate;
+         static D_45_delegateType EdgeCollider2D_Set_Custom_PropPointsDelegate;
+         static D_45_delegateType PolygonCollider2D_Set_Custom_PropPointsDelegate;
+         static D_45_delegateType NavMeshAgent_CUSTOM_CopyPathToDelegate;
+         static D_45_delegateType AnimationClip_CUSTOM_AddEventDelegate;
+         static D_45_delegateType TerrainData_CUSTOM_Internal_CreateDelegate;
+         static D_45_delegateType TerrainData_Set_Custom_PropDetailPrototypesDelegate;
+         static D_45_delegateType TerrainData_Set_Custom_PropTreeInstancesDelegate;
+         static D_45_delegateType TerrainData_Set_Custom_PropTreePrototypesDelegate;
+         static D_45_delegateType TerrainData_Set_Custom_PropSplatPrototypesDelegate;
+         static D_45_delegateType Mesh_Set_Custom_PropVerticesDelegate;
+         static D_45_delegateType Mesh_Set_Custom_PropNormalsDelegate;
+         static D_45_delegateType Mesh_Set_Custom_PropTangentsDelegate;
+         static D_45_delegateType Mesh_Set_Custom_PropUvDelegate;
+         static D_45_delegateType Mesh_Set_Custom_PropUv2Delegate;
+         static D_45_delegateType Mesh_Set_Custom_PropColorsDelegate;
+         static D_45_delegateType Mesh_Set_Custom_PropColors32Delegate;
+         static D_45_delegateType Mesh_Set_Custom_PropTrianglesDelegate;
+         static D_45_delegateType Mesh_Set_Custom_PropBoneWeightsDelegate;
+         static D_45_delegateType Mesh_Set_Custom_PropBindposesDelegate;
+         static D_45_delegateType SkinnedMeshRenderer_Set_Custom_PropBonesDelegate;
+         static D_45_delegateType Renderer_Set_Custom_PropSharedMaterialsDelegate;
+         static D_45_delegateType Renderer_Set_Custom_PropMaterialsDelegate;
+         static D_45_delegateType Renderer_CUSTOM_SetPropertyBlockDelegate;
+         static D_45_delegateType Renderer_CUSTOM_GetPropertyBlockDelegate;
+         static D_45_delegateType ParticleEmitter_Set_Custom_PropParticlesDelegate;
+         static D_45_delegateType ParticleAnimator_Set_Custom_PropColorAnimationDelegate;
+         static D_45_delegateType ParticleRenderer_Set_Custom_PropUvTilesDelegate;
+         static D_45_delegateType Graphics_CUSTOM_Internal_SetRandomWriteTargetBufferDelegate;
+         static D_45_delegateType LightProbes_Set_Custom_PropCoefficientsDelegate;
+         static D_45_delegateType GUITexture_Set_Custom_PropBorderDelegate;
+         static D_45_delegateType Font_Set_Custom_PropFontNamesDelegate;
+         static D_45_delegateType Font_Set_Custom_PropCharacterInfoDelegate;
+         static D_45_delegateType Texture2D_CUSTOM_LoadRawTextureDataDelegate;
+         static D_45_delegateType LODGroup_CUSTOM_SetLODSDelegate;
+         static D_45_delegateType LightProbeGroup_Set_Custom_PropProbePositionsDelegate;
+         static D_45_delegateType Shader_CUSTOM_SetGlobalBufferDelegate;
+         static D_45_delegateType Material_Set_Custom_PropShaderKeywordsDelegate;
+
          public static unsafe void Terrain_CUSTOM_INTERNAL_CALL_Internal_RemoveTrees (object self, int terrainInstance, int position, float radius, int prototypeIndex) {
            if (Terrain_CUSTOM_INTERNAL_CALL_Internal_RemoveTreesDelegate == null){
              Terrain_CUSTOM_INTERNAL_CALL_Internal_RemoveTreesDelegate = (InternalCalls.D_43_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(*((long *)funcPointers + 2103)), typeof(InternalCalls.D_43_delegateType)); // Terrain::CUSTOM_INTERNAL_CALL_Internal_RemoveTrees (self, terrainInstance, position, radius, prototypeIndex)

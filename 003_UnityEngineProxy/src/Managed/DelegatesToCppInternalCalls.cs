@@ -6,7 +6,7 @@ namespace UnityEngineProxy
 {
     public static partial class InternalCalls
     {
-        public delegate void D_30_delegateType(int param0, bool param1);
+        public delegate void D_30_delegateType(IntPtr param0, bool param1);
         static D_30_delegateType Camera_Set_Custom_PropOrthographicDelegate;
         public static void Camera_Set_Custom_PropOrthographic(System.Object self, bool paramValue)
         {

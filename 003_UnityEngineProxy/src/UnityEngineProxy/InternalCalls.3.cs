@@ -4,6 +4,53 @@ namespace UnityEngineProxy
 {
 	public static partial class InternalCalls
 	{
+		static D_30_delegateType GameObject_CUSTOM_SetActiveDelegate;
+		static D_30_delegateType GameObject_CUSTOM_SetActiveRecursivelyDelegate;
+		static D_30_delegateType Animator_Set_Custom_PropApplyRootMotionDelegate;
+		static D_30_delegateType Animator_Set_Custom_PropAnimatePhysicsDelegate;
+		static D_30_delegateType Animator_Set_Custom_PropStabilizeFeetDelegate;
+		static D_30_delegateType Animator_CUSTOM_InterruptMatchTargetDelegate;
+		static D_30_delegateType Animator_Set_Custom_PropLayersAffectMassCenterDelegate;
+		static D_30_delegateType Animator_Set_Custom_PropLogWarningsDelegate;
+		static D_30_delegateType Animator_Set_Custom_PropFireEventsDelegate;
+		static D_30_delegateType TerrainData_CUSTOM_SetBasemapDirtyDelegate;
+		static D_30_delegateType AssetBundle_CUSTOM_UnloadDelegate;
+		static D_30_delegateType OcclusionPortal_Set_Custom_PropOpenDelegate;
+		static D_30_delegateType QualitySettings_CUSTOM_SetQualityLevelDelegate;
+		static D_30_delegateType Mesh_CUSTOM_ClearDelegate;
+		static D_30_delegateType Mesh_CUSTOM_UploadMeshDataDelegate;
+		static D_30_delegateType SkinnedMeshRenderer_Set_Custom_PropUpdateWhenOffscreenDelegate;
+		static D_30_delegateType Renderer_Set_Custom_PropEnabledDelegate;
+		static D_30_delegateType Renderer_Set_Custom_PropCastShadowsDelegate;
+		static D_30_delegateType Renderer_Set_Custom_PropReceiveShadowsDelegate;
+		static D_30_delegateType Renderer_Set_Custom_PropUseLightProbesDelegate;
+		static D_30_delegateType Projector_Set_Custom_PropOrthographicDelegate;
+		static D_30_delegateType TextMesh_Set_Custom_PropRichTextDelegate;
+		static D_30_delegateType ParticleEmitter_Set_Custom_PropEmitDelegate;
+		static D_30_delegateType ParticleEmitter_Set_Custom_PropUseWorldSpaceDelegate;
+		static D_30_delegateType ParticleEmitter_Set_Custom_PropRndRotationDelegate;
+		static D_30_delegateType ParticleEmitter_Set_Custom_PropEnabledDelegate;
+		static D_30_delegateType ParticleAnimator_Set_Custom_PropDoesAnimateColorDelegate;
+		static D_30_delegateType ParticleAnimator_Set_Custom_PropAutodestructDelegate;
+		static D_30_delegateType TrailRenderer_Set_Custom_PropAutodestructDelegate;
+		static D_30_delegateType LineRenderer_Set_Custom_PropUseWorldSpaceDelegate;
+		static D_30_delegateType GUIText_Set_Custom_PropRichTextDelegate;
+		static D_30_delegateType Texture2D_CUSTOM_INTERNAL_CALL_CompressDelegate;
+		static D_30_delegateType Texture3D_CUSTOM_ApplyDelegate;
+		static D_30_delegateType RenderTexture_CUSTOM_Internal_SetSRGBReadWriteDelegate;
+		static D_30_delegateType RenderTexture_Set_Custom_PropIsPowerOfTwoDelegate;
+		static D_30_delegateType RenderTexture_Set_Custom_PropUseMipMapDelegate;
+		static D_30_delegateType RenderTexture_Set_Custom_PropGenerateMipsDelegate;
+		static D_30_delegateType RenderTexture_Set_Custom_PropIsCubemapDelegate;
+		static D_30_delegateType RenderTexture_Set_Custom_PropIsVolumeDelegate;
+		static D_30_delegateType RenderTexture_Set_Custom_PropEnableRandomWriteDelegate;
+		static D_30_delegateType LODGroup_Set_Custom_PropEnabledDelegate;
+		static D_30_delegateType ParticleSystem_Set_Custom_PropLoopDelegate;
+		static D_30_delegateType ParticleSystem_Set_Custom_PropPlayOnAwakeDelegate;
+		static D_30_delegateType ParticleSystem_Set_Custom_PropEnableEmissionDelegate;
+		static D_30_delegateType Behaviour_Set_Custom_PropEnabledDelegate;
+		static D_30_delegateType Camera_Set_Custom_PropHdrDelegate;
+
 		public unsafe static void GameObject_CUSTOM_SetActive(object self, bool paramValue)
 		{
 			bool flag = GameObject_CUSTOM_SetActiveDelegate == null;

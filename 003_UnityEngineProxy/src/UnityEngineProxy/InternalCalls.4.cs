@@ -2,6 +2,55 @@ namespace UnityEngineProxy
 {
 	public static partial class InternalCalls
 	{
+		static D_31_delegateType AudioSource_Get_Custom_PropRolloffModeDelegate;
+		static D_31_delegateType AudioReverbZone_Get_Custom_PropReverbPresetDelegate;
+		static D_31_delegateType AudioReverbZone_Get_Custom_PropRoomDelegate;
+		static D_31_delegateType AudioReverbZone_Get_Custom_PropRoomHFDelegate;
+		static D_31_delegateType AudioReverbZone_Get_Custom_PropRoomLFDelegate;
+		static D_31_delegateType AudioReverbZone_Get_Custom_PropReflectionsDelegate;
+		static D_31_delegateType AudioReverbZone_Get_Custom_PropReverbDelegate;
+		static D_31_delegateType AudioReverbFilter_Get_Custom_PropReverbPresetDelegate;
+		static D_31_delegateType Microphone_CUSTOM_GetPositionDelegate;
+		static D_31_delegateType WebCamTexture_Get_Custom_PropRequestedWidthDelegate;
+		static D_31_delegateType WebCamTexture_Get_Custom_PropRequestedHeightDelegate;
+		static D_31_delegateType WebCamTexture_Get_Custom_PropVideoRotationAngleDelegate;
+		static D_31_delegateType AnimationClip_Get_Custom_PropWrapModeDelegate;
+		static D_31_delegateType Animation_Get_Custom_PropWrapModeDelegate;
+		static D_31_delegateType Animation_CUSTOM_GetClipCountDelegate;
+		static D_31_delegateType Animation_CUSTOM_GetStateCountDelegate;
+		static D_31_delegateType Animation_Get_Custom_PropCullingTypeDelegate;
+		static D_31_delegateType GameObject_Get_Custom_PropLayerDelegate;
+		static D_31_delegateType Animator_Get_Custom_PropLayerCountDelegate;
+		static D_31_delegateType Animator_Get_Custom_PropCullingModeDelegate;
+		static D_31_delegateType Animator_CUSTOM_StringToHashDelegate;
+		static D_31_delegateType HumanTrait_CUSTOM_BoneFromMuscleDelegate;
+		static D_31_delegateType TerrainData_Get_Custom_PropHeightmapWidthDelegate;
+		static D_31_delegateType TerrainData_Get_Custom_PropHeightmapHeightDelegate;
+		static D_31_delegateType TerrainData_Get_Custom_PropHeightmapResolutionDelegate;
+		static D_31_delegateType TerrainData_Get_Custom_PropDetailWidthDelegate;
+		static D_31_delegateType TerrainData_Get_Custom_PropDetailHeightDelegate;
+		static D_31_delegateType TerrainData_Get_Custom_PropDetailResolutionDelegate;
+		static D_31_delegateType TerrainData_Get_Custom_PropDetailResolutionPerPatchDelegate;
+		static D_31_delegateType TerrainData_Get_Custom_PropAlphamapLayersDelegate;
+		static D_31_delegateType TerrainData_Get_Custom_PropAlphamapResolutionDelegate;
+		static D_31_delegateType TerrainData_Get_Custom_PropAlphamapWidthDelegate;
+		static D_31_delegateType TerrainData_Get_Custom_PropAlphamapHeightDelegate;
+		static D_31_delegateType TerrainData_Get_Custom_PropBaseMapResolutionDelegate;
+		static D_31_delegateType TerrainData_Get_Custom_PropAlphamapTextureCountDelegate;
+		static D_31_delegateType Terrain_CUSTOM_ConstructDelegate;
+		static D_31_delegateType WindZone_Get_Custom_PropModeDelegate;
+		static D_31_delegateType LayerMask_CUSTOM_NameToLayerDelegate;
+		static D_31_delegateType Profiler_CUSTOM_GetRuntimeMemorySizeDelegate;
+		static D_31_delegateType Mesh_Get_Custom_PropVertexCountDelegate;
+		static D_31_delegateType Mesh_Get_Custom_PropSubMeshCountDelegate;
+		static D_31_delegateType Mesh_Get_Custom_PropBlendShapeCountDelegate;
+		static D_31_delegateType SkinnedMeshRenderer_Get_Custom_PropQualityDelegate;
+		static D_31_delegateType Renderer_Get_Custom_PropStaticBatchIndexDelegate;
+		static D_31_delegateType Renderer_Get_Custom_PropLightmapIndexDelegate;
+		static D_31_delegateType Renderer_Get_Custom_PropSortingLayerIDDelegate;
+		static D_31_delegateType Renderer_Get_Custom_PropSortingOrderDelegate;
+		static D_31_delegateType Projector_Get_Custom_PropIgnoreLayersDelegate;
+
 		public unsafe static int AudioSource_Get_Custom_PropRolloffMode(object self)
 		{
 			if (AudioSource_Get_Custom_PropRolloffModeDelegate == null)

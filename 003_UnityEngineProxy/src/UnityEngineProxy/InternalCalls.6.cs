@@ -7,11 +7,63 @@ namespace UnityEngineProxy
 {
     public static partial class InternalCalls
     {
+        static D_47_delegateType Application_Get_Custom_PropWebSecurityEnabledDelegate;
+        static D_47_delegateType Application_Get_Custom_PropGenuineDelegate;
+        static D_47_delegateType Application_Get_Custom_PropGenuineCheckAvailableDelegate;
+        static D_47_delegateType Debug_Get_Custom_PropDeveloperConsoleVisibleDelegate;
+        static D_47_delegateType Debug_Get_Custom_PropIsDebugBuildDelegate;
+        static D_47_delegateType Input_Get_Custom_PropCompensateSensorsDelegate;
+        static D_47_delegateType Input_Get_Custom_PropIsGyroAvailableDelegate;
+        static D_47_delegateType Input_Get_Custom_PropMousePresentDelegate;
+        static D_47_delegateType Input_Get_Custom_PropSimulateMouseWithTouchesDelegate;
+        static D_47_delegateType Input_Get_Custom_PropAnyKeyDelegate;
+        static D_47_delegateType Input_Get_Custom_PropAnyKeyDownDelegate;
+        static D_47_delegateType Input_Get_Custom_PropEatKeyPressOnTextFieldFocusDelegate;
+        static D_47_delegateType Input_Get_Custom_PropMultiTouchEnabledDelegate;
+        static D_47_delegateType Input_Get_Custom_PropImeIsSelectedDelegate;
+        static D_47_delegateType SerializedStateReader_CUSTOM_INTERNAL_ReadBooleanDelegate;
+        static D_47_delegateType LicenseInformation_Get_Custom_PropIsOnAppTrialDelegate;
+        static D_48_delegateType Physics2D_Set_Custom_PropRaycastsHitTriggersDelegate;
+        static D_48_delegateType AudioListener_Set_Custom_PropPauseDelegate;
+        static D_48_delegateType Profiler_Set_Custom_PropEnableBinaryLogDelegate;
+        static D_48_delegateType Profiler_Set_Custom_PropEnabledDelegate;
+        static D_48_delegateType RenderSettings_Set_Custom_PropFogDelegate;
+        static D_48_delegateType QualitySettings_CUSTOM_IncreaseLevelDelegate;
+        static D_48_delegateType QualitySettings_CUSTOM_DecreaseLevelDelegate;
+        static D_48_delegateType QualitySettings_Set_Custom_PropSoftVegetationDelegate;
+        static D_48_delegateType Screen_Set_Custom_PropShowCursorDelegate;
+        static D_48_delegateType Screen_Set_Custom_PropLockCursorDelegate;
+        static D_48_delegateType Screen_Set_Custom_PropFullScreenDelegate;
+        static D_48_delegateType Screen_Set_Custom_PropAutorotateToPortraitDelegate;
+        static D_48_delegateType Screen_Set_Custom_PropAutorotateToPortraitUpsideDownDelegate;
+        static D_48_delegateType Screen_Set_Custom_PropAutorotateToLandscapeLeftDelegate;
+        static D_48_delegateType Screen_Set_Custom_PropAutorotateToLandscapeRightDelegate;
+        static D_48_delegateType GL_Set_Custom_PropWireframeDelegate;
+        static D_48_delegateType GL_Set_Custom_PropSRGBWriteDelegate;
+        static D_48_delegateType GL_CUSTOM_SetRevertBackfacingDelegate;
+        static D_48_delegateType RenderTexture_Set_Custom_PropEnabledDelegate;
+        static D_48_delegateType GUI_Set_Custom_PropChangedDelegate;
+        static D_48_delegateType GUI_Set_Custom_PropEnabledDelegate;
+        static D_48_delegateType GUIUtility_CUSTOM_SetDidGUIWindowsEatLastEventDelegate;
+        static D_48_delegateType GUIUtility_Set_Custom_PropMouseUsedDelegate;
+        static D_48_delegateType GUIUtility_Set_Custom_PropTextFieldInputDelegate;
+        static D_48_delegateType Handheld_Set_Custom_PropUse32BitDisplayBufferDelegate;
+        static D_48_delegateType TouchScreenKeyboard_Set_Custom_PropHideInputDelegate;
+        static D_48_delegateType Caching_Set_Custom_PropEnabledDelegate;
+        static D_48_delegateType Application_Set_Custom_PropRunInBackgroundDelegate;
+        static D_48_delegateType Debug_Set_Custom_PropDeveloperConsoleVisibleDelegate;
+        static D_48_delegateType Input_Set_Custom_PropCompensateSensorsDelegate;
+        static D_48_delegateType Input_Set_Custom_PropSimulateMouseWithTouchesDelegate;
+        static D_48_delegateType Input_Set_Custom_PropEatKeyPressOnTextFieldFocusDelegate;
+        static D_48_delegateType Input_Set_Custom_PropMultiTouchEnabledDelegate;
+        static D_49_delegateType Physics2D_CUSTOM_INTERNAL_CALL_Internal_LinecastDelegate;
+        static D_50_delegateType Physics2D_CUSTOM_INTERNAL_CALL_LinecastAllDelegate;
+
         public static unsafe bool Application_Get_Custom_PropWebSecurityEnabled()
         {
             if (Application_Get_Custom_PropWebSecurityEnabledDelegate == null)
             {
-                Application_Get_Custom_PropWebSecurityEnabledDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Application_Get_Custom_PropWebSecurityEnabled), typeof(D_47_delegateType));
+                Application_Get_Custom_PropWebSecurityEnabledDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2198]), typeof(D_47_delegateType));
             }
             return Application_Get_Custom_PropWebSecurityEnabledDelegate();
         }
@@ -19,7 +71,7 @@ namespace UnityEngineProxy
         {
             if (Application_Get_Custom_PropGenuineDelegate == null)
             {
-                Application_Get_Custom_PropGenuineDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Application_Get_Custom_PropGenuine), typeof(D_47_delegateType));
+                Application_Get_Custom_PropGenuineDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2199]), typeof(D_47_delegateType));
             }
             return Application_Get_Custom_PropGenuineDelegate();
         }
@@ -27,7 +79,7 @@ namespace UnityEngineProxy
         {
             if (Application_Get_Custom_PropGenuineCheckAvailableDelegate == null)
             {
-                Application_Get_Custom_PropGenuineCheckAvailableDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Application_Get_Custom_PropGenuineCheckAvailable), typeof(D_47_delegateType));
+                Application_Get_Custom_PropGenuineCheckAvailableDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2200]), typeof(D_47_delegateType));
             }
             return Application_Get_Custom_PropGenuineCheckAvailableDelegate();
         }
@@ -35,7 +87,7 @@ namespace UnityEngineProxy
         {
             if (Debug_Get_Custom_PropDeveloperConsoleVisibleDelegate == null)
             {
-                Debug_Get_Custom_PropDeveloperConsoleVisibleDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Debug_Get_Custom_PropDeveloperConsoleVisible), typeof(D_47_delegateType));
+                Debug_Get_Custom_PropDeveloperConsoleVisibleDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2201]), typeof(D_47_delegateType));
             }
             return Debug_Get_Custom_PropDeveloperConsoleVisibleDelegate();
         }
@@ -43,7 +95,7 @@ namespace UnityEngineProxy
         {
             if (Debug_Get_Custom_PropIsDebugBuildDelegate == null)
             {
-                Debug_Get_Custom_PropIsDebugBuildDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Debug_Get_Custom_PropIsDebugBuild), typeof(D_47_delegateType));
+                Debug_Get_Custom_PropIsDebugBuildDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2202]), typeof(D_47_delegateType));
             }
             return Debug_Get_Custom_PropIsDebugBuildDelegate();
         }
@@ -51,7 +103,7 @@ namespace UnityEngineProxy
         {
             if (Input_Get_Custom_PropCompensateSensorsDelegate == null)
             {
-                Input_Get_Custom_PropCompensateSensorsDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Input_Get_Custom_PropCompensateSensors), typeof(D_47_delegateType));
+                Input_Get_Custom_PropCompensateSensorsDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2203]), typeof(D_47_delegateType));
             }
             return Input_Get_Custom_PropCompensateSensorsDelegate();
         }
@@ -59,7 +111,7 @@ namespace UnityEngineProxy
         {
             if (Input_Get_Custom_PropIsGyroAvailableDelegate == null)
             {
-                Input_Get_Custom_PropIsGyroAvailableDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Input_Get_Custom_PropIsGyroAvailable), typeof(D_47_delegateType));
+                Input_Get_Custom_PropIsGyroAvailableDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2204]), typeof(D_47_delegateType));
             }
             return Input_Get_Custom_PropIsGyroAvailableDelegate();
         }
@@ -67,7 +119,7 @@ namespace UnityEngineProxy
         {
             if (Input_Get_Custom_PropMousePresentDelegate == null)
             {
-                Input_Get_Custom_PropMousePresentDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Input_Get_Custom_PropMousePresent), typeof(D_47_delegateType));
+                Input_Get_Custom_PropMousePresentDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2205]), typeof(D_47_delegateType));
             }
             return Input_Get_Custom_PropMousePresentDelegate();
         }
@@ -75,7 +127,7 @@ namespace UnityEngineProxy
         {
             if (Input_Get_Custom_PropSimulateMouseWithTouchesDelegate == null)
             {
-                Input_Get_Custom_PropSimulateMouseWithTouchesDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Input_Get_Custom_PropSimulateMouseWithTouches), typeof(D_47_delegateType));
+                Input_Get_Custom_PropSimulateMouseWithTouchesDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2206]), typeof(D_47_delegateType));
             }
             return Input_Get_Custom_PropSimulateMouseWithTouchesDelegate();
         }
@@ -83,7 +135,7 @@ namespace UnityEngineProxy
         {
             if (Input_Get_Custom_PropAnyKeyDelegate == null)
             {
-                Input_Get_Custom_PropAnyKeyDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Input_Get_Custom_PropAnyKey), typeof(D_47_delegateType));
+                Input_Get_Custom_PropAnyKeyDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2207]), typeof(D_47_delegateType));
             }
             return Input_Get_Custom_PropAnyKeyDelegate();
         }
@@ -91,7 +143,7 @@ namespace UnityEngineProxy
         {
             if (Input_Get_Custom_PropAnyKeyDownDelegate == null)
             {
-                Input_Get_Custom_PropAnyKeyDownDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Input_Get_Custom_PropAnyKeyDown), typeof(D_47_delegateType));
+                Input_Get_Custom_PropAnyKeyDownDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2208]), typeof(D_47_delegateType));
             }
             return Input_Get_Custom_PropAnyKeyDownDelegate();
         }
@@ -99,7 +151,7 @@ namespace UnityEngineProxy
         {
             if (Input_Get_Custom_PropEatKeyPressOnTextFieldFocusDelegate == null)
             {
-                Input_Get_Custom_PropEatKeyPressOnTextFieldFocusDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Input_Get_Custom_PropEatKeyPressOnTextFieldFocus), typeof(D_47_delegateType));
+                Input_Get_Custom_PropEatKeyPressOnTextFieldFocusDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2209]), typeof(D_47_delegateType));
             }
             return Input_Get_Custom_PropEatKeyPressOnTextFieldFocusDelegate();
         }
@@ -107,7 +159,7 @@ namespace UnityEngineProxy
         {
             if (Input_Get_Custom_PropMultiTouchEnabledDelegate == null)
             {
-                Input_Get_Custom_PropMultiTouchEnabledDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Input_Get_Custom_PropMultiTouchEnabled), typeof(D_47_delegateType));
+                Input_Get_Custom_PropMultiTouchEnabledDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2210]), typeof(D_47_delegateType));
             }
             return Input_Get_Custom_PropMultiTouchEnabledDelegate();
         }
@@ -115,7 +167,7 @@ namespace UnityEngineProxy
         {
             if (Input_Get_Custom_PropImeIsSelectedDelegate == null)
             {
-                Input_Get_Custom_PropImeIsSelectedDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Input_Get_Custom_PropImeIsSelected), typeof(D_47_delegateType));
+                Input_Get_Custom_PropImeIsSelectedDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2211]), typeof(D_47_delegateType));
             }
             return Input_Get_Custom_PropImeIsSelectedDelegate();
         }
@@ -123,7 +175,7 @@ namespace UnityEngineProxy
         {
             if (SerializedStateReader_CUSTOM_INTERNAL_ReadBooleanDelegate == null)
             {
-                SerializedStateReader_CUSTOM_INTERNAL_ReadBooleanDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->SerializedStateReader_CUSTOM_INTERNAL_ReadBoolean), typeof(D_47_delegateType));
+                SerializedStateReader_CUSTOM_INTERNAL_ReadBooleanDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2212]), typeof(D_47_delegateType));
             }
             return SerializedStateReader_CUSTOM_INTERNAL_ReadBooleanDelegate();
         }
@@ -131,7 +183,7 @@ namespace UnityEngineProxy
         {
             if (LicenseInformation_Get_Custom_PropIsOnAppTrialDelegate == null)
             {
-                LicenseInformation_Get_Custom_PropIsOnAppTrialDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->LicenseInformation_Get_Custom_PropIsOnAppTrial), typeof(D_47_delegateType));
+                LicenseInformation_Get_Custom_PropIsOnAppTrialDelegate = (D_47_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2213]), typeof(D_47_delegateType));
             }
             return LicenseInformation_Get_Custom_PropIsOnAppTrialDelegate();
         }
@@ -139,7 +191,7 @@ namespace UnityEngineProxy
         {
             if (Physics2D_Set_Custom_PropRaycastsHitTriggersDelegate == null)
             {
-                Physics2D_Set_Custom_PropRaycastsHitTriggersDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Physics2D_Set_Custom_PropRaycastsHitTriggers), typeof(D_48_delegateType));
+                Physics2D_Set_Custom_PropRaycastsHitTriggersDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2214]), typeof(D_48_delegateType));
             }
             Physics2D_Set_Custom_PropRaycastsHitTriggersDelegate(paramValue);
         }
@@ -147,7 +199,7 @@ namespace UnityEngineProxy
         {
             if (AudioListener_Set_Custom_PropPauseDelegate == null)
             {
-                AudioListener_Set_Custom_PropPauseDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->AudioListener_Set_Custom_PropPause), typeof(D_48_delegateType));
+                AudioListener_Set_Custom_PropPauseDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2215]), typeof(D_48_delegateType));
             }
             AudioListener_Set_Custom_PropPauseDelegate(paramValue);
         }
@@ -155,7 +207,7 @@ namespace UnityEngineProxy
         {
             if (Profiler_Set_Custom_PropEnableBinaryLogDelegate == null)
             {
-                Profiler_Set_Custom_PropEnableBinaryLogDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Profiler_Set_Custom_PropEnableBinaryLog), typeof(D_48_delegateType));
+                Profiler_Set_Custom_PropEnableBinaryLogDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2216]), typeof(D_48_delegateType));
             }
             Profiler_Set_Custom_PropEnableBinaryLogDelegate(paramValue);
         }
@@ -163,7 +215,7 @@ namespace UnityEngineProxy
         {
             if (Profiler_Set_Custom_PropEnabledDelegate == null)
             {
-                Profiler_Set_Custom_PropEnabledDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Profiler_Set_Custom_PropEnabled), typeof(D_48_delegateType));
+                Profiler_Set_Custom_PropEnabledDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2217]), typeof(D_48_delegateType));
             }
             Profiler_Set_Custom_PropEnabledDelegate(paramValue);
         }
@@ -171,7 +223,7 @@ namespace UnityEngineProxy
         {
             if (RenderSettings_Set_Custom_PropFogDelegate == null)
             {
-                RenderSettings_Set_Custom_PropFogDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->RenderSettings_Set_Custom_PropFog), typeof(D_48_delegateType));
+                RenderSettings_Set_Custom_PropFogDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2218]), typeof(D_48_delegateType));
             }
             RenderSettings_Set_Custom_PropFogDelegate(paramValue);
         }
@@ -179,7 +231,7 @@ namespace UnityEngineProxy
         {
             if (QualitySettings_CUSTOM_IncreaseLevelDelegate == null)
             {
-                QualitySettings_CUSTOM_IncreaseLevelDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->QualitySettings_CUSTOM_IncreaseLevel), typeof(D_48_delegateType));
+                QualitySettings_CUSTOM_IncreaseLevelDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2219]), typeof(D_48_delegateType));
             }
             QualitySettings_CUSTOM_IncreaseLevelDelegate(applyExpensiveChanges);
         }
@@ -187,7 +239,7 @@ namespace UnityEngineProxy
         {
             if (QualitySettings_CUSTOM_DecreaseLevelDelegate == null)
             {
-                QualitySettings_CUSTOM_DecreaseLevelDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->QualitySettings_CUSTOM_DecreaseLevel), typeof(D_48_delegateType));
+                QualitySettings_CUSTOM_DecreaseLevelDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2220]), typeof(D_48_delegateType));
             }
             QualitySettings_CUSTOM_DecreaseLevelDelegate(applyExpensiveChanges);
         }
@@ -195,7 +247,7 @@ namespace UnityEngineProxy
         {
             if (QualitySettings_Set_Custom_PropSoftVegetationDelegate == null)
             {
-                QualitySettings_Set_Custom_PropSoftVegetationDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->QualitySettings_Set_Custom_PropSoftVegetation), typeof(D_48_delegateType));
+                QualitySettings_Set_Custom_PropSoftVegetationDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2221]), typeof(D_48_delegateType));
             }
             QualitySettings_Set_Custom_PropSoftVegetationDelegate(paramValue);
         }
@@ -203,7 +255,7 @@ namespace UnityEngineProxy
         {
             if (Screen_Set_Custom_PropShowCursorDelegate == null)
             {
-                Screen_Set_Custom_PropShowCursorDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Screen_Set_Custom_PropShowCursor), typeof(D_48_delegateType));
+                Screen_Set_Custom_PropShowCursorDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2222]), typeof(D_48_delegateType));
             }
             Screen_Set_Custom_PropShowCursorDelegate(paramValue);
         }
@@ -211,7 +263,7 @@ namespace UnityEngineProxy
         {
             if (Screen_Set_Custom_PropLockCursorDelegate == null)
             {
-                Screen_Set_Custom_PropLockCursorDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Screen_Set_Custom_PropLockCursor), typeof(D_48_delegateType));
+                Screen_Set_Custom_PropLockCursorDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2223]), typeof(D_48_delegateType));
             }
             Screen_Set_Custom_PropLockCursorDelegate(paramValue);
         }
@@ -219,7 +271,7 @@ namespace UnityEngineProxy
         {
             if (Screen_Set_Custom_PropFullScreenDelegate == null)
             {
-                Screen_Set_Custom_PropFullScreenDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Screen_Set_Custom_PropFullScreen), typeof(D_48_delegateType));
+                Screen_Set_Custom_PropFullScreenDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2224]), typeof(D_48_delegateType));
             }
             Screen_Set_Custom_PropFullScreenDelegate(paramValue);
         }
@@ -227,7 +279,7 @@ namespace UnityEngineProxy
         {
             if (Screen_Set_Custom_PropAutorotateToPortraitDelegate == null)
             {
-                Screen_Set_Custom_PropAutorotateToPortraitDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Screen_Set_Custom_PropAutorotateToPortrait), typeof(D_48_delegateType));
+                Screen_Set_Custom_PropAutorotateToPortraitDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2225]), typeof(D_48_delegateType));
             }
             Screen_Set_Custom_PropAutorotateToPortraitDelegate(paramValue);
         }
@@ -235,7 +287,7 @@ namespace UnityEngineProxy
         {
             if (Screen_Set_Custom_PropAutorotateToPortraitUpsideDownDelegate == null)
             {
-                Screen_Set_Custom_PropAutorotateToPortraitUpsideDownDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Screen_Set_Custom_PropAutorotateToPortraitUpsideDown), typeof(D_48_delegateType));
+                Screen_Set_Custom_PropAutorotateToPortraitUpsideDownDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2226]), typeof(D_48_delegateType));
             }
             Screen_Set_Custom_PropAutorotateToPortraitUpsideDownDelegate(paramValue);
         }
@@ -243,7 +295,7 @@ namespace UnityEngineProxy
         {
             if (Screen_Set_Custom_PropAutorotateToLandscapeLeftDelegate == null)
             {
-                Screen_Set_Custom_PropAutorotateToLandscapeLeftDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Screen_Set_Custom_PropAutorotateToLandscapeLeft), typeof(D_48_delegateType));
+                Screen_Set_Custom_PropAutorotateToLandscapeLeftDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2227]), typeof(D_48_delegateType));
             }
             Screen_Set_Custom_PropAutorotateToLandscapeLeftDelegate(paramValue);
         }
@@ -251,7 +303,7 @@ namespace UnityEngineProxy
         {
             if (Screen_Set_Custom_PropAutorotateToLandscapeRightDelegate == null)
             {
-                Screen_Set_Custom_PropAutorotateToLandscapeRightDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Screen_Set_Custom_PropAutorotateToLandscapeRight), typeof(D_48_delegateType));
+                Screen_Set_Custom_PropAutorotateToLandscapeRightDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2228]), typeof(D_48_delegateType));
             }
             Screen_Set_Custom_PropAutorotateToLandscapeRightDelegate(paramValue);
         }
@@ -259,7 +311,7 @@ namespace UnityEngineProxy
         {
             if (GL_Set_Custom_PropWireframeDelegate == null)
             {
-                GL_Set_Custom_PropWireframeDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->GL_Set_Custom_PropWireframe), typeof(D_48_delegateType));
+                GL_Set_Custom_PropWireframeDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2229]), typeof(D_48_delegateType));
             }
             GL_Set_Custom_PropWireframeDelegate(paramValue);
         }
@@ -267,7 +319,7 @@ namespace UnityEngineProxy
         {
             if (GL_Set_Custom_PropSRGBWriteDelegate == null)
             {
-                GL_Set_Custom_PropSRGBWriteDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->GL_Set_Custom_PropSRGBWrite), typeof(D_48_delegateType));
+                GL_Set_Custom_PropSRGBWriteDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2230]), typeof(D_48_delegateType));
             }
             GL_Set_Custom_PropSRGBWriteDelegate(paramValue);
         }
@@ -275,7 +327,7 @@ namespace UnityEngineProxy
         {
             if (GL_CUSTOM_SetRevertBackfacingDelegate == null)
             {
-                GL_CUSTOM_SetRevertBackfacingDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->GL_CUSTOM_SetRevertBackfacing), typeof(D_48_delegateType));
+                GL_CUSTOM_SetRevertBackfacingDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2231]), typeof(D_48_delegateType));
             }
             GL_CUSTOM_SetRevertBackfacingDelegate(revertBackFaces);
         }
@@ -283,7 +335,7 @@ namespace UnityEngineProxy
         {
             if (RenderTexture_Set_Custom_PropEnabledDelegate == null)
             {
-                RenderTexture_Set_Custom_PropEnabledDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->RenderTexture_Set_Custom_PropEnabled), typeof(D_48_delegateType));
+                RenderTexture_Set_Custom_PropEnabledDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2232]), typeof(D_48_delegateType));
             }
             RenderTexture_Set_Custom_PropEnabledDelegate(paramValue);
         }
@@ -291,7 +343,7 @@ namespace UnityEngineProxy
         {
             if (GUI_Set_Custom_PropChangedDelegate == null)
             {
-                GUI_Set_Custom_PropChangedDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->GUI_Set_Custom_PropChanged), typeof(D_48_delegateType));
+                GUI_Set_Custom_PropChangedDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2233]), typeof(D_48_delegateType));
             }
             GUI_Set_Custom_PropChangedDelegate(paramValue);
         }
@@ -299,7 +351,7 @@ namespace UnityEngineProxy
         {
             if (GUI_Set_Custom_PropEnabledDelegate == null)
             {
-                GUI_Set_Custom_PropEnabledDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->GUI_Set_Custom_PropEnabled), typeof(D_48_delegateType));
+                GUI_Set_Custom_PropEnabledDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2234]), typeof(D_48_delegateType));
             }
             GUI_Set_Custom_PropEnabledDelegate(paramValue);
         }
@@ -307,7 +359,7 @@ namespace UnityEngineProxy
         {
             if (GUIUtility_CUSTOM_SetDidGUIWindowsEatLastEventDelegate == null)
             {
-                GUIUtility_CUSTOM_SetDidGUIWindowsEatLastEventDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->GUIUtility_CUSTOM_SetDidGUIWindowsEatLastEvent), typeof(D_48_delegateType));
+                GUIUtility_CUSTOM_SetDidGUIWindowsEatLastEventDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2235]), typeof(D_48_delegateType));
             }
             GUIUtility_CUSTOM_SetDidGUIWindowsEatLastEventDelegate(paramValue);
         }
@@ -315,7 +367,7 @@ namespace UnityEngineProxy
         {
             if (GUIUtility_Set_Custom_PropMouseUsedDelegate == null)
             {
-                GUIUtility_Set_Custom_PropMouseUsedDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->GUIUtility_Set_Custom_PropMouseUsed), typeof(D_48_delegateType));
+                GUIUtility_Set_Custom_PropMouseUsedDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2236]), typeof(D_48_delegateType));
             }
             GUIUtility_Set_Custom_PropMouseUsedDelegate(paramValue);
         }
@@ -323,7 +375,7 @@ namespace UnityEngineProxy
         {
             if (GUIUtility_Set_Custom_PropTextFieldInputDelegate == null)
             {
-                GUIUtility_Set_Custom_PropTextFieldInputDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->GUIUtility_Set_Custom_PropTextFieldInput), typeof(D_48_delegateType));
+                GUIUtility_Set_Custom_PropTextFieldInputDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2237]), typeof(D_48_delegateType));
             }
             GUIUtility_Set_Custom_PropTextFieldInputDelegate(paramValue);
         }
@@ -331,7 +383,7 @@ namespace UnityEngineProxy
         {
             if (Handheld_Set_Custom_PropUse32BitDisplayBufferDelegate == null)
             {
-                Handheld_Set_Custom_PropUse32BitDisplayBufferDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Handheld_Set_Custom_PropUse32BitDisplayBuffer), typeof(D_48_delegateType));
+                Handheld_Set_Custom_PropUse32BitDisplayBufferDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2238]), typeof(D_48_delegateType));
             }
             Handheld_Set_Custom_PropUse32BitDisplayBufferDelegate(paramValue);
         }
@@ -339,7 +391,7 @@ namespace UnityEngineProxy
         {
             if (TouchScreenKeyboard_Set_Custom_PropHideInputDelegate == null)
             {
-                TouchScreenKeyboard_Set_Custom_PropHideInputDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->TouchScreenKeyboard_Set_Custom_PropHideInput), typeof(D_48_delegateType));
+                TouchScreenKeyboard_Set_Custom_PropHideInputDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2239]), typeof(D_48_delegateType));
             }
             TouchScreenKeyboard_Set_Custom_PropHideInputDelegate(paramValue);
         }
@@ -347,7 +399,7 @@ namespace UnityEngineProxy
         {
             if (Caching_Set_Custom_PropEnabledDelegate == null)
             {
-                Caching_Set_Custom_PropEnabledDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Caching_Set_Custom_PropEnabled), typeof(D_48_delegateType));
+                Caching_Set_Custom_PropEnabledDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2240]), typeof(D_48_delegateType));
             }
             Caching_Set_Custom_PropEnabledDelegate(paramValue);
         }
@@ -355,7 +407,7 @@ namespace UnityEngineProxy
         {
             if (Application_Set_Custom_PropRunInBackgroundDelegate == null)
             {
-                Application_Set_Custom_PropRunInBackgroundDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Application_Set_Custom_PropRunInBackground), typeof(D_48_delegateType));
+                Application_Set_Custom_PropRunInBackgroundDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2241]), typeof(D_48_delegateType));
             }
             Application_Set_Custom_PropRunInBackgroundDelegate(paramValue);
         }
@@ -363,7 +415,7 @@ namespace UnityEngineProxy
         {
             if (Debug_Set_Custom_PropDeveloperConsoleVisibleDelegate == null)
             {
-                Debug_Set_Custom_PropDeveloperConsoleVisibleDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Debug_Set_Custom_PropDeveloperConsoleVisible), typeof(D_48_delegateType));
+                Debug_Set_Custom_PropDeveloperConsoleVisibleDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2242]), typeof(D_48_delegateType));
             }
             Debug_Set_Custom_PropDeveloperConsoleVisibleDelegate(paramValue);
         }
@@ -371,7 +423,7 @@ namespace UnityEngineProxy
         {
             if (Input_Set_Custom_PropCompensateSensorsDelegate == null)
             {
-                Input_Set_Custom_PropCompensateSensorsDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Input_Set_Custom_PropCompensateSensors), typeof(D_48_delegateType));
+                Input_Set_Custom_PropCompensateSensorsDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2243]), typeof(D_48_delegateType));
             }
             Input_Set_Custom_PropCompensateSensorsDelegate(paramValue);
         }
@@ -379,7 +431,7 @@ namespace UnityEngineProxy
         {
             if (Input_Set_Custom_PropSimulateMouseWithTouchesDelegate == null)
             {
-                Input_Set_Custom_PropSimulateMouseWithTouchesDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Input_Set_Custom_PropSimulateMouseWithTouches), typeof(D_48_delegateType));
+                Input_Set_Custom_PropSimulateMouseWithTouchesDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2244]), typeof(D_48_delegateType));
             }
             Input_Set_Custom_PropSimulateMouseWithTouchesDelegate(paramValue);
         }
@@ -387,7 +439,7 @@ namespace UnityEngineProxy
         {
             if (Input_Set_Custom_PropEatKeyPressOnTextFieldFocusDelegate == null)
             {
-                Input_Set_Custom_PropEatKeyPressOnTextFieldFocusDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Input_Set_Custom_PropEatKeyPressOnTextFieldFocus), typeof(D_48_delegateType));
+                Input_Set_Custom_PropEatKeyPressOnTextFieldFocusDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2245]), typeof(D_48_delegateType));
             }
             Input_Set_Custom_PropEatKeyPressOnTextFieldFocusDelegate(paramValue);
         }
@@ -395,7 +447,7 @@ namespace UnityEngineProxy
         {
             if (Input_Set_Custom_PropMultiTouchEnabledDelegate == null)
             {
-                Input_Set_Custom_PropMultiTouchEnabledDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Input_Set_Custom_PropMultiTouchEnabled), typeof(D_48_delegateType));
+                Input_Set_Custom_PropMultiTouchEnabledDelegate = (D_48_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2246]), typeof(D_48_delegateType));
             }
             Input_Set_Custom_PropMultiTouchEnabledDelegate(paramValue);
         }
@@ -403,7 +455,7 @@ namespace UnityEngineProxy
         {
             if (Physics2D_CUSTOM_INTERNAL_CALL_Internal_LinecastDelegate == null)
             {
-                Physics2D_CUSTOM_INTERNAL_CALL_Internal_LinecastDelegate = (D_49_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Physics2D_CUSTOM_INTERNAL_CALL_Internal_Linecast), typeof(D_49_delegateType));
+                Physics2D_CUSTOM_INTERNAL_CALL_Internal_LinecastDelegate = (D_49_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2247]), typeof(D_49_delegateType));
             }
             Physics2D_CUSTOM_INTERNAL_CALL_Internal_LinecastDelegate(start, end, layerMask, minDepth, maxDepth, raycastHit);
         }
@@ -411,7 +463,7 @@ namespace UnityEngineProxy
         {
             if (Physics2D_CUSTOM_INTERNAL_CALL_LinecastAllDelegate == null)
             {
-                Physics2D_CUSTOM_INTERNAL_CALL_LinecastAllDelegate = (D_50_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers->Physics2D_CUSTOM_INTERNAL_CALL_LinecastAll), typeof(D_50_delegateType));
+                Physics2D_CUSTOM_INTERNAL_CALL_LinecastAllDelegate = (D_50_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2248]), typeof(D_50_delegateType));
             }
             return GCHandledObjects.GCHandleToPinnedArrayObject(Physics2D_CUSTOM_INTERNAL_CALL_LinecastAllDelegate(start, end, layerMask, minDepth, maxDepth));
         }

@@ -4,6 +4,49 @@ namespace UnityEngineProxy {
   using UnityEngine;
   using WinRTBridge; // for GCHandledObjects
   public static partial class InternalCalls {
+    static D_80_delegateType GUIStyle_CUSTOM_Internal_CalcMinMaxWidthDelegate;
+    static D_81_delegateType Microphone_CUSTOM_StartDelegate;
+    static D_82_delegateType WebCamTexture_CUSTOM_Internal_CreateWebCamTextureDelegate;
+    static D_83_delegateType WebCamTexture_Get_Custom_PropDeviceNameDelegate;
+    static D_83_delegateType GameObject_Get_Custom_PropTagDelegate;
+    static D_83_delegateType LayerMask_CUSTOM_LayerToNameDelegate;
+    static D_83_delegateType Renderer_Get_Custom_PropSortingLayerNameDelegate;
+    static D_83_delegateType TextMesh_Get_Custom_PropTextDelegate;
+    static D_83_delegateType GUIText_Get_Custom_PropTextDelegate;
+    static D_83_delegateType TextAsset_Get_Custom_PropTextDelegate;
+    static D_83_delegateType Object_Get_Custom_PropNameDelegate;
+    static D_83_delegateType Object_CUSTOM_ToStringDelegate;
+    static D_83_delegateType Component_Get_Custom_PropTagDelegate;
+    static D_84_delegateType WebCamTexture_CUSTOM_GetPixelDelegate;
+    static D_84_delegateType Avatar_CUSTOM_INTERNAL_CALL_GetZYRollDelegate;
+    static D_84_delegateType Texture2D_CUSTOM_GetPixelDelegate;
+    static D_84_delegateType Matrix4x4_CUSTOM_INTERNAL_CALL_TRSDelegate;
+    static D_85_delegateType WebCamTexture_CUSTOM_GetPixelsDelegate;
+    static D_85_delegateType TerrainData_CUSTOM_GetHeightsDelegate;
+    static D_85_delegateType TerrainData_CUSTOM_GetSupportedLayersDelegate;
+    static D_85_delegateType TerrainData_CUSTOM_GetAlphamapsDelegate;
+    static D_86_delegateType WebCamTexture_CUSTOM_GetPixels32Delegate;
+    static D_86_delegateType GameObject_CUSTOM_GetComponentDelegate;
+    static D_86_delegateType GameObject_CUSTOM_Internal_AddComponentWithTypeDelegate;
+    static D_86_delegateType AssetBundle_CUSTOM_LoadAllDelegate;
+    static D_86_delegateType Resources_CUSTOM_LoadDelegate;
+    static D_86_delegateType Resources_CUSTOM_LoadAllDelegate;
+    static D_86_delegateType Resources_CUSTOM_LoadAssetAtPathDelegate;
+    static D_86_delegateType MonoBehaviour_CUSTOM_StartCoroutine_AutoDelegate;
+    static D_86_delegateType Component_CUSTOM_GetComponentDelegate;
+    static D_86_delegateType Component_CUSTOM_GetComponentsDelegate;
+    static D_86_delegateType Component_CUSTOM_GetComponentsWithCorrectReturnTypeDelegate;
+    static D_87_delegateType AnimatorOverrideController_CUSTOM_Internal_GetClipByNameDelegate;
+    static D_87_delegateType AnimatorOverrideController_CUSTOM_Internal_GetClipDelegate;
+    static D_88_delegateType AnimationEvent_Set_Custom_PropFloatParameterDelegate;
+    static D_88_delegateType AnimationEvent_Set_Custom_PropTimeDelegate;
+    static D_88_delegateType AnimationState_Set_Custom_PropWeightDelegate;
+    static D_88_delegateType AnimationState_Set_Custom_PropTimeDelegate;
+    static D_88_delegateType AnimationState_Set_Custom_PropNormalizedTimeDelegate;
+    static D_88_delegateType AnimationState_Set_Custom_PropSpeedDelegate;
+    static D_88_delegateType AnimationState_Set_Custom_PropNormalizedSpeedDelegate;
+    static D_88_delegateType GUIStyle_Set_Custom_PropFixedWidthDelegate;
+
     public static unsafe void GUIStyle_CUSTOM_Internal_CalcMinMaxWidth(int /*Target >GUIStyle*/ target, object content, int minWidth, int maxWidth) { if (GUIStyle_CUSTOM_Internal_CalcMinMaxWidthDelegate == null) { GUIStyle_CUSTOM_Internal_CalcMinMaxWidthDelegate = (D_80_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(*(Int64*)((byte*)funcPointers + 19760)), typeof(D_80_delegateType)); }
 GUIStyle_CUSTOM_Internal_CalcMinMaxWidthDelegate((int)/*Target <GUIStyle*/ target, GCHandledObjects.ObjectToGCHandle(content), minWidth, maxWidth); }
  

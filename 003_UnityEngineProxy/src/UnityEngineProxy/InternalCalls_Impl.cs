@@ -6,6 +6,52 @@ namespace UnityEngineProxy
 {
     public static partial class InternalCalls
     {
+		static D_9_delegateType RectOffset_Set_Custom_PropTopDelegate;
+		static D_9_delegateType RectOffset_Set_Custom_PropBottomDelegate;
+		static D_9_delegateType GUIStyle_Set_Custom_PropNameDelegate;
+		static D_9_delegateType GUIStyle_Set_Custom_PropImagePositionDelegate;
+		static D_9_delegateType GUIStyle_Set_Custom_PropAlignmentDelegate;
+		static D_9_delegateType GUIStyle_Set_Custom_PropClippingDelegate;
+		static D_9_delegateType GUIStyle_CUSTOM_INTERNAL_get_contentOffsetDelegate;
+		static D_9_delegateType GUIStyle_CUSTOM_INTERNAL_set_contentOffsetDelegate;
+		static D_9_delegateType GUIStyle_CUSTOM_INTERNAL_get_Internal_clipOffsetDelegate;
+		static D_9_delegateType GUIStyle_CUSTOM_INTERNAL_set_Internal_clipOffsetDelegate;
+		static D_9_delegateType GUIStyle_CUSTOM_SetFontInternalDelegate;
+		static D_9_delegateType GUIStyle_Set_Custom_PropFontSizeDelegate;
+		static D_9_delegateType GUIStyle_Set_Custom_PropFontStyleDelegate;
+		static D_9_delegateType GUIStyle_CUSTOM_Internal_DrawDelegate;
+		static D_9_delegateType GUIStyle_CUSTOM_Internal_DrawWithTextSelectionDelegate;
+		static D_9_delegateType Event_CUSTOM_InitPtrDelegate;
+		static D_9_delegateType Event_Set_Custom_PropTypeDelegate;
+		static D_9_delegateType Event_CUSTOM_INTERNAL_CALL_Internal_SetMousePositionDelegate;
+		static D_9_delegateType Event_CUSTOM_Internal_GetMousePositionDelegate;
+		static D_9_delegateType Event_CUSTOM_INTERNAL_CALL_Internal_SetMouseDeltaDelegate;
+		static D_9_delegateType Event_CUSTOM_Internal_GetMouseDeltaDelegate;
+		static D_9_delegateType Event_Set_Custom_PropButtonDelegate;
+		static D_9_delegateType Event_Set_Custom_PropModifiersDelegate;
+		static D_9_delegateType Event_Set_Custom_PropClickCountDelegate;
+		static D_9_delegateType Event_Set_Custom_PropCommandNameDelegate;
+		static D_9_delegateType Event_Set_Custom_PropKeyCodeDelegate;
+		static D_9_delegateType Material_CUSTOM_Internal_CreateWithStringDelegate;
+		static D_9_delegateType Material_CUSTOM_Internal_CreateWithShaderDelegate;
+		static D_9_delegateType Material_CUSTOM_Internal_CreateWithMaterialDelegate;
+		static D_9_delegateType AsyncOperation_Set_Custom_PropPriorityDelegate;
+		static D_10_delegateType WWW_Get_Custom_PropProgressDelegate;
+		static D_10_delegateType WWW_Get_Custom_PropUploadProgressDelegate;
+		static D_10_delegateType AnimationEvent_Get_Custom_PropFloatParameterDelegate;
+		static D_10_delegateType AnimationEvent_Get_Custom_PropTimeDelegate;
+		static D_10_delegateType AnimationState_Get_Custom_PropWeightDelegate;
+		static D_10_delegateType AnimationState_Get_Custom_PropTimeDelegate;
+		static D_10_delegateType AnimationState_Get_Custom_PropNormalizedTimeDelegate;
+		static D_10_delegateType AnimationState_Get_Custom_PropSpeedDelegate;
+		static D_10_delegateType AnimationState_Get_Custom_PropNormalizedSpeedDelegate;
+		static D_10_delegateType AnimationState_Get_Custom_PropLengthDelegate;
+		static D_10_delegateType GUIStyle_Get_Custom_PropFixedWidthDelegate;
+		static D_10_delegateType GUIStyle_Get_Custom_PropFixedHeightDelegate;
+		static D_10_delegateType Event_Get_Custom_PropPressureDelegate;
+		static D_10_delegateType AsyncOperation_Get_Custom_PropProgressDelegate;
+		static D_10_delegateType Compass_Get_Custom_PropMagneticHeadingDelegate;
+		static D_10_delegateType Compass_Get_Custom_PropTrueHeadingDelegate;
 		
 		//RectOffsetTop.set
 		public static unsafe void RectOffset_Set_Custom_PropTop( object self, int paramValue) {

@@ -5,6 +5,54 @@ namespace UnityEngineProxy
 {
   public static partial class InternalCalls
   {
+    static D_27_delegateType ParticleSystem_Get_Custom_PropEmissionRateDelegate;
+    static D_27_delegateType ParticleSystem_Get_Custom_PropStartSpeedDelegate;
+    static D_27_delegateType ParticleSystem_Get_Custom_PropStartSizeDelegate;
+    static D_27_delegateType ParticleSystem_Get_Custom_PropStartRotationDelegate;
+    static D_27_delegateType ParticleSystem_Get_Custom_PropStartLifetimeDelegate;
+    static D_27_delegateType ParticleSystem_Get_Custom_PropGravityModifierDelegate;
+    static D_27_delegateType ParticleSystemRenderer_Get_Custom_PropLengthScaleDelegate;
+    static D_27_delegateType ParticleSystemRenderer_Get_Custom_PropVelocityScaleDelegate;
+    static D_27_delegateType ParticleSystemRenderer_Get_Custom_PropCameraVelocityScaleDelegate;
+    static D_27_delegateType ParticleSystemRenderer_Get_Custom_PropMaxParticleSizeDelegate;
+    static D_27_delegateType Application_CUSTOM_GetStreamProgressForLevelByNameDelegate;
+    static D_27_delegateType Application_CUSTOM_GetStreamProgressForLevelDelegate;
+    static D_27_delegateType Camera_Get_Custom_PropFieldOfViewDelegate;
+    static D_27_delegateType Camera_Get_Custom_PropNearClipPlaneDelegate;
+    static D_27_delegateType Camera_Get_Custom_PropFarClipPlaneDelegate;
+    static D_27_delegateType Camera_Get_Custom_PropOrthographicSizeDelegate;
+    static D_27_delegateType Camera_Get_Custom_PropDepthDelegate;
+    static D_27_delegateType Camera_Get_Custom_PropAspectDelegate;
+    static D_27_delegateType Camera_Get_Custom_PropPixelWidthDelegate;
+    static D_27_delegateType Camera_Get_Custom_PropPixelHeightDelegate;
+    static D_27_delegateType Camera_CUSTOM_GetScreenWidthDelegate;
+    static D_27_delegateType Camera_CUSTOM_GetScreenHeightDelegate;
+    static D_27_delegateType Gyroscope_CUSTOM_getUpdateInterval_InternalDelegate;
+    static D_27_delegateType Input_CUSTOM_GetAxisDelegate;
+    static D_27_delegateType Input_CUSTOM_GetAxisRawDelegate;
+    static D_27_delegateType Light_Get_Custom_PropIntensityDelegate;
+    static D_27_delegateType Light_Get_Custom_PropShadowStrengthDelegate;
+    static D_27_delegateType Light_Get_Custom_PropShadowBiasDelegate;
+    static D_27_delegateType Light_Get_Custom_PropShadowSoftnessDelegate;
+    static D_27_delegateType Light_Get_Custom_PropShadowSoftnessFadeDelegate;
+    static D_27_delegateType Light_Get_Custom_PropRangeDelegate;
+    static D_27_delegateType Light_Get_Custom_PropSpotAngleDelegate;
+    static D_27_delegateType Light_Get_Custom_PropCookieSizeDelegate;
+    static D_28_delegateType Rigidbody_Set_Custom_PropDragDelegate;
+    static D_28_delegateType Rigidbody_Set_Custom_PropAngularDragDelegate;
+    static D_28_delegateType Rigidbody_Set_Custom_PropMassDelegate;
+    static D_28_delegateType Rigidbody_CUSTOM_INTERNAL_CALL_SetDensityDelegate;
+    static D_28_delegateType Rigidbody_Set_Custom_PropSleepVelocityDelegate;
+    static D_28_delegateType Rigidbody_Set_Custom_PropSleepAngularVelocityDelegate;
+    static D_28_delegateType Rigidbody_Set_Custom_PropMaxAngularVelocityDelegate;
+    static D_28_delegateType Joint_Set_Custom_PropBreakForceDelegate;
+    static D_28_delegateType Joint_Set_Custom_PropBreakTorqueDelegate;
+    static D_28_delegateType SpringJoint_Set_Custom_PropSpringDelegate;
+    static D_28_delegateType SpringJoint_Set_Custom_PropDamperDelegate;
+    static D_28_delegateType SpringJoint_Set_Custom_PropMinDistanceDelegate;
+    static D_28_delegateType SpringJoint_Set_Custom_PropMaxDistanceDelegate;
+    static D_28_delegateType ConfigurableJoint_Set_Custom_PropProjectionDistanceDelegate;
+
     public static unsafe float ParticleSystem_Get_Custom_PropEmissionRate(object self)
     {
       if (InternalCalls.ParticleSystem_Get_Custom_PropEmissionRateDelegate == null)

@@ -2,6 +2,50 @@ namespace UnityEngineProxy
 {
 	public static partial class InternalCalls
 	{
+		static D_66_delegateType Animation_CUSTOM_PlayDelegate;
+		static D_66_delegateType GUIElement_CUSTOM_INTERNAL_CALL_HitTestDelegate;
+		static D_66_delegateType Texture2D_CUSTOM_Internal_ResizeWHDelegate;
+		static D_66_delegateType Bounds_CUSTOM_INTERNAL_CALL_Internal_IntersectRayDelegate;
+		static D_66_delegateType Camera_CUSTOM_Internal_RenderToCubemapRTDelegate;
+		static D_66_delegateType Camera_CUSTOM_Internal_RenderToCubemapTextureDelegate;
+		static D_67_delegateType NavMeshAgent_CUSTOM_INTERNAL_CALL_CalculatePathInternalDelegate;
+		static D_68_delegateType NavMeshAgent_CUSTOM_SetLayerCostDelegate;
+		static D_68_delegateType AudioSource_CUSTOM_PlayOneShotDelegate;
+		static D_68_delegateType GameObject_CUSTOM_SampleAnimationDelegate;
+		static D_68_delegateType Animator_CUSTOM_SetIKPositionWeightDelegate;
+		static D_68_delegateType Animator_CUSTOM_SetIKRotationWeightDelegate;
+		static D_68_delegateType Animator_CUSTOM_SetLayerWeightDelegate;
+		static D_68_delegateType Animator_CUSTOM_SetTargetDelegate;
+		static D_68_delegateType Animator_CUSTOM_SetFloatStringDelegate;
+		static D_68_delegateType Animator_CUSTOM_SetFloatIDDelegate;
+		static D_68_delegateType Avatar_CUSTOM_SetParameterDelegate;
+		static D_68_delegateType Terrain_CUSTOM_Internal_SetTreeDistanceDelegate;
+		static D_68_delegateType Terrain_CUSTOM_Internal_SetTreeBillboardDistanceDelegate;
+		static D_68_delegateType Terrain_CUSTOM_Internal_SetTreeCrossFadeLengthDelegate;
+		static D_68_delegateType Terrain_CUSTOM_Internal_SetDetailObjectDistanceDelegate;
+		static D_68_delegateType Terrain_CUSTOM_Internal_SetDetailObjectDensityDelegate;
+		static D_68_delegateType Terrain_CUSTOM_Internal_SetHeightmapPixelErrorDelegate;
+		static D_68_delegateType Terrain_CUSTOM_Internal_SetBasemapDistanceDelegate;
+		static D_68_delegateType SkinnedMeshRenderer_CUSTOM_SetBlendShapeWeightDelegate;
+		static D_68_delegateType Material_CUSTOM_SetFloatDelegate;
+		static D_68_delegateType ComputeShader_CUSTOM_SetFloatDelegate;
+		static D_68_delegateType MonoBehaviour_CUSTOM_InvokeDelegate;
+		static D_68_delegateType Transform_CUSTOM_INTERNAL_CALL_RotateAroundInternalDelegate;
+		static D_68_delegateType Transform_CUSTOM_INTERNAL_CALL_RotateAroundDelegate;
+		static D_68_delegateType Transform_CUSTOM_INTERNAL_CALL_RotateAroundLocalDelegate;
+		static D_69_delegateType NavMeshAgent_CUSTOM_GetLayerCostDelegate;
+		static D_69_delegateType Animator_CUSTOM_GetIKPositionWeightDelegate;
+		static D_69_delegateType Animator_CUSTOM_GetIKRotationWeightDelegate;
+		static D_69_delegateType Animator_CUSTOM_GetLayerWeightDelegate;
+		static D_69_delegateType Animator_CUSTOM_GetFloatStringDelegate;
+		static D_69_delegateType Animator_CUSTOM_GetFloatIDDelegate;
+		static D_69_delegateType Avatar_CUSTOM_GetAxisLengthDelegate;
+		static D_69_delegateType Terrain_CUSTOM_Internal_GetTreeDistanceDelegate;
+		static D_69_delegateType Terrain_CUSTOM_Internal_GetTreeBillboardDistanceDelegate;
+		static D_69_delegateType Terrain_CUSTOM_Internal_GetTreeCrossFadeLengthDelegate;
+		static D_69_delegateType Terrain_CUSTOM_Internal_GetDetailObjectDistanceDelegate;
+		static D_69_delegateType Terrain_CUSTOM_Internal_GetDetailObjectDensityDelegate;
+
 		public static unsafe bool Animation_CUSTOM_Play(object self, string animation, int mode)
 		{
 			if (Animation_CUSTOM_PlayDelegate == null)

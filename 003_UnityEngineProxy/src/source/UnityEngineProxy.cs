@@ -5,6 +5,55 @@ namespace UnityEngineProxy
 {
     public static partial class InternalCalls
     {
+        static D_31_delegateType TextMesh_Get_Custom_PropFontSizeDelegate;
+        static D_31_delegateType TextMesh_Get_Custom_PropFontStyleDelegate;
+        static D_31_delegateType TextMesh_Get_Custom_PropAlignmentDelegate;
+        static D_31_delegateType TextMesh_Get_Custom_PropAnchorDelegate;
+        static D_31_delegateType ParticleEmitter_Get_Custom_PropParticleCountDelegate;
+        static D_31_delegateType ParticleRenderer_Get_Custom_PropParticleRenderModeDelegate;
+        static D_31_delegateType ParticleRenderer_Get_Custom_PropUvAnimationXTileDelegate;
+        static D_31_delegateType ParticleRenderer_Get_Custom_PropUvAnimationYTileDelegate;
+        static D_31_delegateType LightProbes_Get_Custom_PropCountDelegate;
+        static D_31_delegateType LightProbes_Get_Custom_PropCellCountDelegate;
+        static D_31_delegateType GUIText_Get_Custom_PropAlignmentDelegate;
+        static D_31_delegateType GUIText_Get_Custom_PropAnchorDelegate;
+        static D_31_delegateType GUIText_Get_Custom_PropFontSizeDelegate;
+        static D_31_delegateType GUIText_Get_Custom_PropFontStyleDelegate;
+        static D_31_delegateType Texture_CUSTOM_Internal_GetWidthDelegate;
+        static D_31_delegateType Texture_CUSTOM_Internal_GetHeightDelegate;
+        static D_31_delegateType Texture_Get_Custom_PropFilterModeDelegate;
+        static D_31_delegateType Texture_Get_Custom_PropAnisoLevelDelegate;
+        static D_31_delegateType Texture_Get_Custom_PropWrapModeDelegate;
+        static D_31_delegateType Texture_CUSTOM_GetNativeTexturePtrDelegate;
+        static D_31_delegateType Texture_CUSTOM_GetNativeTextureIDDelegate;
+        static D_31_delegateType Texture2D_Get_Custom_PropMipmapCountDelegate;
+        static D_31_delegateType Texture2D_Get_Custom_PropFormatDelegate;
+        static D_31_delegateType Cubemap_Get_Custom_PropFormatDelegate;
+        static D_31_delegateType Texture3D_Get_Custom_PropDepthDelegate;
+        static D_31_delegateType Texture3D_Get_Custom_PropFormatDelegate;
+        static D_31_delegateType RenderTexture_CUSTOM_Internal_GetWidthDelegate;
+        static D_31_delegateType RenderTexture_CUSTOM_Internal_GetHeightDelegate;
+        static D_31_delegateType RenderTexture_Get_Custom_PropDepthDelegate;
+        static D_31_delegateType RenderTexture_Get_Custom_PropFormatDelegate;
+        static D_31_delegateType RenderTexture_Get_Custom_PropVolumeDepthDelegate;
+        static D_31_delegateType RenderTexture_Get_Custom_PropAntiAliasingDelegate;
+        static D_31_delegateType LODGroup_Get_Custom_PropLodCountDelegate;
+        static D_31_delegateType Mathf_CUSTOM_ClosestPowerOfTwoDelegate;
+        static D_31_delegateType Mathf_CUSTOM_NextPowerOfTwoDelegate;
+        static D_31_delegateType ParticleSystem_Get_Custom_PropParticleCountDelegate;
+        static D_31_delegateType ParticleSystem_Get_Custom_PropSafeCollisionEventSizeDelegate;
+        static D_31_delegateType ParticleSystem_Get_Custom_PropMaxParticlesDelegate;
+        static D_31_delegateType ParticleSystem_Get_Custom_PropSimulationSpaceDelegate;
+        static D_31_delegateType ParticleSystemRenderer_Get_Custom_PropRenderModeDelegate;
+        static D_31_delegateType Shader_Get_Custom_PropMaximumLODDelegate;
+        static D_31_delegateType Shader_Get_Custom_PropRenderQueueDelegate;
+        static D_31_delegateType Shader_CUSTOM_PropertyToIDDelegate;
+        static D_31_delegateType Material_Get_Custom_PropPassCountDelegate;
+        static D_31_delegateType Material_Get_Custom_PropRenderQueueDelegate;
+        static D_31_delegateType Sprite_Get_Custom_PropPackingModeDelegate;
+        static D_31_delegateType Sprite_Get_Custom_PropPackingRotationDelegate;
+        static D_31_delegateType Caching_CUSTOM_GetVersionFromCacheDelegate;
+
         //Cache the delegates
         public static unsafe int TextMesh_Get_Custom_PropFontSize(object self)
         {

@@ -11,6 +11,52 @@ namespace UnityEngineProxy
 {  
     public static partial class InternalCalls
     {
+        static D_26_delegateType ParticleAnimator_CUSTOM_INTERNAL_set_localRotationAxisDelegate;
+        static D_26_delegateType ParticleAnimator_CUSTOM_INTERNAL_get_rndForceDelegate;
+        static D_26_delegateType ParticleAnimator_CUSTOM_INTERNAL_set_rndForceDelegate;
+        static D_26_delegateType ParticleAnimator_CUSTOM_INTERNAL_get_forceDelegate;
+        static D_26_delegateType ParticleAnimator_CUSTOM_INTERNAL_set_forceDelegate;
+        static D_26_delegateType ParticleRenderer_Set_Custom_PropParticleRenderModeDelegate;
+        static D_26_delegateType ParticleRenderer_Set_Custom_PropUvAnimationXTileDelegate;
+        static D_26_delegateType ParticleRenderer_Set_Custom_PropUvAnimationYTileDelegate;
+        static D_26_delegateType LineRenderer_CUSTOM_INTERNAL_CALL_SetVertexCountDelegate;
+        static D_26_delegateType Graphics_CUSTOM_BlitDelegate;
+        static D_26_delegateType Graphics_CUSTOM_Internal_SetRTBufferDelegate;
+        static D_26_delegateType Graphics_CUSTOM_Internal_SetRandomWriteTargetRTDelegate;
+        static D_26_delegateType GL_CUSTOM_INTERNAL_CALL_MultiTexCoordDelegate;
+        static D_26_delegateType GUITexture_CUSTOM_INTERNAL_get_colorDelegate;
+        static D_26_delegateType GUITexture_CUSTOM_INTERNAL_set_colorDelegate;
+        static D_26_delegateType GUITexture_Set_Custom_PropTextureDelegate;
+        static D_26_delegateType GUITexture_CUSTOM_INTERNAL_get_pixelInsetDelegate;
+        static D_26_delegateType GUITexture_CUSTOM_INTERNAL_set_pixelInsetDelegate;
+        static D_26_delegateType GUIText_Set_Custom_PropTextDelegate;
+        static D_26_delegateType GUIText_Set_Custom_PropMaterialDelegate;
+        static D_26_delegateType GUIText_CUSTOM_Internal_GetPixelOffsetDelegate;
+        static D_26_delegateType GUIText_CUSTOM_INTERNAL_CALL_Internal_SetPixelOffsetDelegate;
+        static D_26_delegateType GUIText_Set_Custom_PropFontDelegate;
+        static D_26_delegateType GUIText_Set_Custom_PropAlignmentDelegate;
+        static D_26_delegateType GUIText_Set_Custom_PropAnchorDelegate;
+        static D_26_delegateType GUIText_Set_Custom_PropFontSizeDelegate;
+        static D_26_delegateType GUIText_Set_Custom_PropFontStyleDelegate;
+        static D_26_delegateType GUIText_CUSTOM_INTERNAL_get_colorDelegate;
+        static D_26_delegateType GUIText_CUSTOM_INTERNAL_set_colorDelegate;
+        static D_26_delegateType Font_Set_Custom_PropMaterialDelegate;
+        static D_26_delegateType Texture_CUSTOM_SetGlobalAnisotropicFilteringLimitsDelegate;
+        static D_26_delegateType Texture_Set_Custom_PropFilterModeDelegate;
+        static D_26_delegateType Texture_Set_Custom_PropAnisoLevelDelegate;
+        static D_26_delegateType Texture_Set_Custom_PropWrapModeDelegate;
+        static D_26_delegateType Texture_CUSTOM_Internal_GetTexelSizeDelegate;
+        static D_26_delegateType Texture2D_CUSTOM_UpdateExternalTextureDelegate;
+        static D_26_delegateType Cubemap_CUSTOM_SmoothEdgesDelegate;
+        static D_26_delegateType RenderTexture_CUSTOM_Internal_SetWidthDelegate;
+        static D_26_delegateType RenderTexture_CUSTOM_Internal_SetHeightDelegate;
+        static D_26_delegateType RenderTexture_Set_Custom_PropDepthDelegate;
+        static D_26_delegateType RenderTexture_Set_Custom_PropFormatDelegate;
+        static D_26_delegateType RenderTexture_Set_Custom_PropVolumeDepthDelegate;
+        static D_26_delegateType RenderTexture_Set_Custom_PropAntiAliasingDelegate;
+        static D_26_delegateType RenderTexture_CUSTOM_GetColorBufferDelegate;
+        static D_26_delegateType RenderTexture_CUSTOM_GetDepthBufferDelegate;
+
         public static unsafe void ParticleAnimator_CUSTOM_INTERNAL_set_localRotationAxis (object self, int paramValue) { if (ParticleAnimator_CUSTOM_INTERNAL_set_localRotationAxisDelegate == null) { ParticleAnimator_CUSTOM_INTERNAL_set_localRotationAxisDelegate = (D_26_delegateType)Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*(long*)((byte*)funcPointers + 6992)), typeof(D_26_delegateType));}ParticleAnimator_CUSTOM_INTERNAL_set_localRotationAxisDelegate((self == null)?0:((UnityEngine.Object)self).m_CachedPtr, paramValue);}
         public static unsafe void ParticleAnimator_CUSTOM_INTERNAL_get_rndForce (object self, int paramValue) { if (ParticleAnimator_CUSTOM_INTERNAL_get_rndForceDelegate == null) { ParticleAnimator_CUSTOM_INTERNAL_get_rndForceDelegate = (D_26_delegateType)Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*(long*)((byte*)funcPointers + 7000)), typeof(D_26_delegateType));}ParticleAnimator_CUSTOM_INTERNAL_get_rndForceDelegate((self == null)?0:((UnityEngine.Object)self).m_CachedPtr, paramValue);}
         public static unsafe void ParticleAnimator_CUSTOM_INTERNAL_set_rndForce (object self, int paramValue) { if (ParticleAnimator_CUSTOM_INTERNAL_set_rndForceDelegate == null) { ParticleAnimator_CUSTOM_INTERNAL_set_rndForceDelegate = (D_26_delegateType)Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*(long*)((byte*)funcPointers + 7008)), typeof(D_26_delegateType));}ParticleAnimator_CUSTOM_INTERNAL_set_rndForceDelegate((self == null)?0:((UnityEngine.Object)self).m_CachedPtr, paramValue);}

@@ -5,6 +5,59 @@ namespace UnityEngineProxy
 {
     public static partial class InternalCalls
     {
+        static D_12_delegateType Time_Set_Custom_PropCaptureFramerateDelegate;
+        static D_12_delegateType Random_Set_Custom_PropSeedDelegate;
+        static D_12_delegateType Random_CUSTOM_GetRandomUnitCircleDelegate;
+        static D_12_delegateType PlayerPrefs_CUSTOM_DeleteKeyDelegate;
+        static D_12_delegateType SerializedStateWriter_CUSTOM_INTERNAL_WriteInt32Delegate;
+        static D_12_delegateType SerializedStateWriter_CUSTOM_INTERNAL_WriteBooleanDelegate;
+        static D_12_delegateType SerializedStateWriter_CUSTOM_INTERNAL_WriteStringDelegate;
+        static D_12_delegateType SerializedStateWriter_CUSTOM_INTERNAL_WriteUnityEngineObjectDelegate;
+        static D_12_delegateType File_CUSTOM_DeleteDelegate;
+        static D_12_delegateType Directory_CUSTOM_CreateDirectoryDelegate;
+        static D_12_delegateType Directory_CUSTOM_DeleteDelegate;
+        static D_13_delegateType Physics_Get_Custom_PropMinPenetrationForPenaltyDelegate;
+        static D_13_delegateType Physics_Get_Custom_PropBounceThresholdDelegate;
+        static D_13_delegateType Physics_Get_Custom_PropSleepVelocityDelegate;
+        static D_13_delegateType Physics_Get_Custom_PropSleepAngularVelocityDelegate;
+        static D_13_delegateType Physics_Get_Custom_PropMaxAngularVelocityDelegate;
+        static D_13_delegateType Physics_Get_Custom_PropPenetrationPenaltyForceDelegate;
+        static D_13_delegateType AudioListener_Get_Custom_PropVolumeDelegate;
+        static D_13_delegateType RenderSettings_Get_Custom_PropFogDensityDelegate;
+        static D_13_delegateType RenderSettings_Get_Custom_PropFogStartDistanceDelegate;
+        static D_13_delegateType RenderSettings_Get_Custom_PropFogEndDistanceDelegate;
+        static D_13_delegateType RenderSettings_Get_Custom_PropHaloStrengthDelegate;
+        static D_13_delegateType RenderSettings_Get_Custom_PropFlareStrengthDelegate;
+        static D_13_delegateType RenderSettings_Get_Custom_PropFlareFadeSpeedDelegate;
+        static D_13_delegateType QualitySettings_Get_Custom_PropShadowDistanceDelegate;
+        static D_13_delegateType QualitySettings_Get_Custom_PropLodBiasDelegate;
+        static D_13_delegateType Screen_Get_Custom_PropDpiDelegate;
+        static D_13_delegateType GUISettings_CUSTOM_Internal_GetCursorFlashSpeedDelegate;
+        static D_13_delegateType GUIStyle_CUSTOM_Internal_GetCursorFlashOffsetDelegate;
+        static D_13_delegateType Time_Get_Custom_PropTimeDelegate;
+        static D_13_delegateType Time_Get_Custom_PropTimeSinceLevelLoadDelegate;
+        static D_13_delegateType Time_Get_Custom_PropDeltaTimeDelegate;
+        static D_13_delegateType Time_Get_Custom_PropFixedTimeDelegate;
+        static D_13_delegateType Time_Get_Custom_PropFixedDeltaTimeDelegate;
+        static D_13_delegateType Time_Get_Custom_PropMaximumDeltaTimeDelegate;
+        static D_13_delegateType Time_Get_Custom_PropSmoothDeltaTimeDelegate;
+        static D_13_delegateType Time_Get_Custom_PropTimeScaleDelegate;
+        static D_13_delegateType Time_Get_Custom_PropRealtimeSinceStartupDelegate;
+        static D_13_delegateType Random_Get_Custom_PropValueDelegate;
+        static D_13_delegateType SerializedStateReader_CUSTOM_INTERNAL_ReadSingleDelegate;
+        static D_14_delegateType Physics_Set_Custom_PropMinPenetrationForPenaltyDelegate;
+        static D_14_delegateType Physics_Set_Custom_PropBounceThresholdDelegate;
+        static D_14_delegateType Physics_Set_Custom_PropSleepVelocityDelegate;
+        static D_14_delegateType Physics_Set_Custom_PropSleepAngularVelocityDelegate;
+        static D_14_delegateType Physics_Set_Custom_PropMaxAngularVelocityDelegate;
+        static D_14_delegateType Physics_Set_Custom_PropPenetrationPenaltyForceDelegate;
+        static D_14_delegateType AudioListener_Set_Custom_PropVolumeDelegate;
+        static D_14_delegateType RenderSettings_Set_Custom_PropFogDensityDelegate;
+        static D_14_delegateType RenderSettings_Set_Custom_PropFogStartDistanceDelegate;
+        static D_14_delegateType RenderSettings_Set_Custom_PropFogEndDistanceDelegate;
+        static D_14_delegateType RenderSettings_Set_Custom_PropHaloStrengthDelegate;
+        static D_14_delegateType RenderSettings_Set_Custom_PropFlareStrengthDelegate;
+
         public static unsafe void Time_Set_Custom_PropCaptureFramerate(Int32 paramValue)
         {
             if (Time_Set_Custom_PropCaptureFramerateDelegate == null)

@@ -8,6 +8,55 @@ using UnityEngineProxy.COM;
 
 namespace UnityEngineProxy {
     public static partial class InternalCalls {
+        static D_29_delegateType Matrix4x4_Get_Custom_PropIsIdentityDelegate;
+        static D_29_delegateType Mathf_CUSTOM_IsPowerOfTwoDelegate;
+        static D_29_delegateType ParticleSystem_Get_Custom_PropIsPlayingDelegate;
+        static D_29_delegateType ParticleSystem_Get_Custom_PropIsStoppedDelegate;
+        static D_29_delegateType ParticleSystem_Get_Custom_PropIsPausedDelegate;
+        static D_29_delegateType ParticleSystem_Get_Custom_PropLoopDelegate;
+        static D_29_delegateType ParticleSystem_Get_Custom_PropPlayOnAwakeDelegate;
+        static D_29_delegateType ParticleSystem_Get_Custom_PropEnableEmissionDelegate;
+        static D_29_delegateType ParticleSystem_CUSTOM_Internal_IsAliveDelegate;
+        static D_29_delegateType Shader_Get_Custom_PropIsSupportedDelegate;
+        static D_29_delegateType Sprite_Get_Custom_PropPackedDelegate;
+        static D_29_delegateType Caching_CUSTOM_CleanNamedCacheDelegate;
+        static D_29_delegateType Caching_CUSTOM_DeleteFromCacheDelegate;
+        static D_29_delegateType Application_CUSTOM_CanStreamedLevelBeLoadedByNameDelegate;
+        static D_29_delegateType Application_CUSTOM_CanStreamedLevelBeLoadedDelegate;
+        static D_29_delegateType Application_CUSTOM_HasUserAuthorizationDelegate;
+        static D_29_delegateType Behaviour_Get_Custom_PropEnabledDelegate;
+        static D_29_delegateType Camera_Get_Custom_PropHdrDelegate;
+        static D_29_delegateType Camera_Get_Custom_PropOrthographicDelegate;
+        static D_29_delegateType Camera_Get_Custom_PropUseOcclusionCullingDelegate;
+        static D_29_delegateType Camera_Get_Custom_PropLayerCullSphericalDelegate;
+        static D_29_delegateType Camera_Get_Custom_PropClearStencilAfterLightingPassDelegate;
+        static D_29_delegateType MonoBehaviour_CUSTOM_Internal_IsInvokingAllDelegate;
+        static D_29_delegateType MonoBehaviour_Get_Custom_PropUseGUILayoutDelegate;
+        static D_29_delegateType Gyroscope_CUSTOM_getEnabled_InternalDelegate;
+        static D_29_delegateType Input_CUSTOM_GetKeyIntDelegate;
+        static D_29_delegateType Input_CUSTOM_GetKeyStringDelegate;
+        static D_29_delegateType Input_CUSTOM_GetKeyUpIntDelegate;
+        static D_29_delegateType Input_CUSTOM_GetKeyUpStringDelegate;
+        static D_29_delegateType Input_CUSTOM_GetKeyDownIntDelegate;
+        static D_29_delegateType Input_CUSTOM_GetKeyDownStringDelegate;
+        static D_29_delegateType Input_CUSTOM_GetButtonDelegate;
+        static D_29_delegateType Input_CUSTOM_GetButtonDownDelegate;
+        static D_29_delegateType Input_CUSTOM_GetButtonUpDelegate;
+        static D_29_delegateType Input_CUSTOM_GetMouseButtonDelegate;
+        static D_29_delegateType Input_CUSTOM_GetMouseButtonDownDelegate;
+        static D_29_delegateType Input_CUSTOM_GetMouseButtonUpDelegate;
+        static D_29_delegateType Component_Get_Custom_PropActiveDelegate;
+        static D_29_delegateType Light_Get_Custom_PropAlreadyLightmappedDelegate;
+        static D_29_delegateType Transform_Get_Custom_PropHasChangedDelegate;
+        static D_29_delegateType PlayerPrefs_CUSTOM_HasKeyDelegate;
+        static D_29_delegateType File_CUSTOM_ExistsDelegate;
+        static D_29_delegateType Directory_CUSTOM_ExistsDelegate;
+        static D_30_delegateType Rigidbody_Set_Custom_PropUseGravityDelegate;
+        static D_30_delegateType Rigidbody_Set_Custom_PropIsKinematicDelegate;
+        static D_30_delegateType Rigidbody_Set_Custom_PropFreezeRotationDelegate;
+        static D_30_delegateType Rigidbody_Set_Custom_PropDetectCollisionsDelegate;
+        static D_30_delegateType Rigidbody_Set_Custom_PropUseConeFrictionDelegate;
+
         public unsafe static bool Matrix4x4_Get_Custom_PropIsIdentity(int self)
         {
             if (Matrix4x4_Get_Custom_PropIsIdentityDelegate == null)

@@ -6,6 +6,48 @@ namespace UnityEngineProxy
     
     public static partial class InternalCalls
     {
+        static D_26_delegateType Rigidbody_CUSTOM_INTERNAL_set_inertiaTensorRotationDelegate;
+        static D_26_delegateType Rigidbody_CUSTOM_INTERNAL_get_inertiaTensorDelegate;
+        static D_26_delegateType Rigidbody_CUSTOM_INTERNAL_set_inertiaTensorDelegate;
+        static D_26_delegateType Rigidbody_CUSTOM_INTERNAL_get_positionDelegate;
+        static D_26_delegateType Rigidbody_CUSTOM_INTERNAL_set_positionDelegate;
+        static D_26_delegateType Rigidbody_CUSTOM_INTERNAL_get_rotationDelegate;
+        static D_26_delegateType Rigidbody_CUSTOM_INTERNAL_set_rotationDelegate;
+        static D_26_delegateType Rigidbody_CUSTOM_INTERNAL_CALL_MovePositionDelegate;
+        static D_26_delegateType Rigidbody_CUSTOM_INTERNAL_CALL_MoveRotationDelegate;
+        static D_26_delegateType Rigidbody_Set_Custom_PropInterpolationDelegate;
+        static D_26_delegateType Rigidbody_Set_Custom_PropSolverIterationCountDelegate;
+        static D_26_delegateType Joint_Set_Custom_PropConnectedBodyDelegate;
+        static D_26_delegateType Joint_CUSTOM_INTERNAL_get_axisDelegate;
+        static D_26_delegateType Joint_CUSTOM_INTERNAL_set_axisDelegate;
+        static D_26_delegateType Joint_CUSTOM_INTERNAL_get_anchorDelegate;
+        static D_26_delegateType Joint_CUSTOM_INTERNAL_set_anchorDelegate;
+        static D_26_delegateType Joint_CUSTOM_INTERNAL_get_connectedAnchorDelegate;
+        static D_26_delegateType Joint_CUSTOM_INTERNAL_set_connectedAnchorDelegate;
+        static D_26_delegateType HingeJoint_CUSTOM_INTERNAL_get_motorDelegate;
+        static D_26_delegateType HingeJoint_CUSTOM_INTERNAL_set_motorDelegate;
+        static D_26_delegateType HingeJoint_CUSTOM_INTERNAL_get_limitsDelegate;
+        static D_26_delegateType HingeJoint_CUSTOM_INTERNAL_set_limitsDelegate;
+        static D_26_delegateType HingeJoint_CUSTOM_INTERNAL_get_springDelegate;
+        static D_26_delegateType HingeJoint_CUSTOM_INTERNAL_set_springDelegate;
+        static D_26_delegateType CharacterJoint_CUSTOM_INTERNAL_get_swingAxisDelegate;
+        static D_26_delegateType CharacterJoint_CUSTOM_INTERNAL_set_swingAxisDelegate;
+        static D_26_delegateType CharacterJoint_CUSTOM_INTERNAL_get_lowTwistLimitDelegate;
+        static D_26_delegateType CharacterJoint_CUSTOM_INTERNAL_set_lowTwistLimitDelegate;
+        static D_26_delegateType CharacterJoint_CUSTOM_INTERNAL_get_highTwistLimitDelegate;
+        static D_26_delegateType CharacterJoint_CUSTOM_INTERNAL_set_highTwistLimitDelegate;
+        static D_26_delegateType CharacterJoint_CUSTOM_INTERNAL_get_swing1LimitDelegate;
+        static D_26_delegateType CharacterJoint_CUSTOM_INTERNAL_set_swing1LimitDelegate;
+        static D_26_delegateType CharacterJoint_CUSTOM_INTERNAL_get_swing2LimitDelegate;
+        static D_26_delegateType CharacterJoint_CUSTOM_INTERNAL_set_swing2LimitDelegate;
+        static D_26_delegateType CharacterJoint_CUSTOM_INTERNAL_get_targetRotationDelegate;
+        static D_26_delegateType CharacterJoint_CUSTOM_INTERNAL_set_targetRotationDelegate;
+        static D_26_delegateType CharacterJoint_CUSTOM_INTERNAL_get_targetAngularVelocityDelegate;
+        static D_26_delegateType CharacterJoint_CUSTOM_INTERNAL_set_targetAngularVelocityDelegate;
+        static D_26_delegateType CharacterJoint_CUSTOM_INTERNAL_get_rotationDriveDelegate;
+        static D_26_delegateType CharacterJoint_CUSTOM_INTERNAL_set_rotationDriveDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_get_secondaryAxisDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_set_secondaryAxisDelegate;
     
         public static unsafe void Rigidbody_CUSTOM_INTERNAL_set_inertiaTensorRotation(object self, int paramValue)
         {

@@ -1,5 +1,51 @@
 namespace UnityEngineProxy {
 	public static partial class InternalCalls {
+		static D_28_delegateType AudioEchoFilter_Set_Custom_PropDryMixDelegate;
+		static D_28_delegateType AudioEchoFilter_Set_Custom_PropWetMixDelegate;
+		static D_28_delegateType AudioChorusFilter_Set_Custom_PropDryMixDelegate;
+		static D_28_delegateType AudioChorusFilter_Set_Custom_PropWetMix1Delegate;
+		static D_28_delegateType AudioChorusFilter_Set_Custom_PropWetMix2Delegate;
+		static D_28_delegateType AudioChorusFilter_Set_Custom_PropWetMix3Delegate;
+		static D_28_delegateType AudioChorusFilter_Set_Custom_PropDelayDelegate;
+		static D_28_delegateType AudioChorusFilter_Set_Custom_PropRateDelegate;
+		static D_28_delegateType AudioChorusFilter_Set_Custom_PropDepthDelegate;
+		static D_28_delegateType AudioChorusFilter_Set_Custom_PropFeedbackDelegate;
+		static D_28_delegateType AudioReverbFilter_Set_Custom_PropDryLevelDelegate;
+		static D_28_delegateType AudioReverbFilter_Set_Custom_PropRoomDelegate;
+		static D_28_delegateType AudioReverbFilter_Set_Custom_PropRoomHFDelegate;
+		static D_28_delegateType AudioReverbFilter_Set_Custom_PropRoomRolloffDelegate;
+		static D_28_delegateType AudioReverbFilter_Set_Custom_PropDecayTimeDelegate;
+		static D_28_delegateType AudioReverbFilter_Set_Custom_PropDecayHFRatioDelegate;
+		static D_28_delegateType AudioReverbFilter_Set_Custom_PropReflectionsLevelDelegate;
+		static D_28_delegateType AudioReverbFilter_Set_Custom_PropReflectionsDelayDelegate;
+		static D_28_delegateType AudioReverbFilter_Set_Custom_PropReverbLevelDelegate;
+		static D_28_delegateType AudioReverbFilter_Set_Custom_PropReverbDelayDelegate;
+		static D_28_delegateType AudioReverbFilter_Set_Custom_PropDiffusionDelegate;
+		static D_28_delegateType AudioReverbFilter_Set_Custom_PropDensityDelegate;
+		static D_28_delegateType AudioReverbFilter_Set_Custom_PropHfReferenceDelegate;
+		static D_28_delegateType AudioReverbFilter_Set_Custom_PropRoomLFDelegate;
+		static D_28_delegateType AudioReverbFilter_Set_Custom_PropLFReferenceDelegate;
+		static D_28_delegateType WebCamTexture_Set_Custom_PropRequestedFPSDelegate;
+		static D_28_delegateType AnimationClip_Set_Custom_PropFrameRateDelegate;
+		static D_28_delegateType Animator_Set_Custom_PropFeetPivotActiveDelegate;
+		static D_28_delegateType Animator_Set_Custom_PropSpeedDelegate;
+		static D_28_delegateType Animator_Set_Custom_PropPlaybackTimeDelegate;
+		static D_28_delegateType Animator_Set_Custom_PropRecorderStartTimeDelegate;
+		static D_28_delegateType Animator_Set_Custom_PropRecorderStopTimeDelegate;
+		static D_28_delegateType Animator_CUSTOM_UpdateDelegate;
+		static D_28_delegateType TerrainData_Set_Custom_PropWavingGrassStrengthDelegate;
+		static D_28_delegateType TerrainData_Set_Custom_PropWavingGrassAmountDelegate;
+		static D_28_delegateType TerrainData_Set_Custom_PropWavingGrassSpeedDelegate;
+		static D_28_delegateType WindZone_Set_Custom_PropRadiusDelegate;
+		static D_28_delegateType WindZone_Set_Custom_PropWindMainDelegate;
+		static D_28_delegateType WindZone_Set_Custom_PropWindTurbulenceDelegate;
+		static D_28_delegateType WindZone_Set_Custom_PropWindPulseMagnitudeDelegate;
+		static D_28_delegateType WindZone_Set_Custom_PropWindPulseFrequencyDelegate;
+		static D_28_delegateType LensFlare_Set_Custom_PropBrightnessDelegate;
+		static D_28_delegateType LensFlare_Set_Custom_PropFadeSpeedDelegate;
+		static D_28_delegateType Projector_Set_Custom_PropNearClipPlaneDelegate;
+		static D_28_delegateType Projector_Set_Custom_PropFarClipPlaneDelegate;
+
 		public static unsafe void AudioEchoFilter_Set_Custom_PropDryMix (object self, float paramValue) {
 			if (AudioEchoFilter_Set_Custom_PropDryMixDelegate == null)
 				AudioEchoFilter_Set_Custom_PropDryMixDelegate = (D_28_delegateType)global::System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer (new global::System.IntPtr (funcPointers [1334]), typeof (D_28_delegateType));

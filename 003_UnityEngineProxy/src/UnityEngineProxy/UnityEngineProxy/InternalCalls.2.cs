@@ -7,6 +7,46 @@ namespace UnityEngineProxy
 {
     public static partial class InternalCalls
     {
+        static D_50_delegateType Physics2D_CUSTOM_INTERNAL_CALL_OverlapAreaDelegate;
+        static D_50_delegateType Physics2D_CUSTOM_INTERNAL_CALL_OverlapAreaAllDelegate;
+        static D_51_delegateType Physics2D_CUSTOM_INTERNAL_CALL_LinecastNonAllocDelegate;
+        static D_51_delegateType Physics2D_CUSTOM_INTERNAL_CALL_OverlapAreaNonAllocDelegate;
+        static D_52_delegateType Physics2D_CUSTOM_INTERNAL_CALL_Internal_RaycastDelegate;
+        static D_53_delegateType Physics2D_CUSTOM_INTERNAL_CALL_RaycastAllDelegate;
+        static D_54_delegateType Physics2D_CUSTOM_INTERNAL_CALL_RaycastNonAllocDelegate;
+        static D_55_delegateType Physics2D_CUSTOM_INTERNAL_CALL_Internal_GetRayIntersectionDelegate;
+        static D_56_delegateType Physics2D_CUSTOM_INTERNAL_CALL_GetRayIntersectionNonAllocDelegate;
+        static D_57_delegateType Physics2D_CUSTOM_INTERNAL_CALL_OverlapPointDelegate;
+        static D_57_delegateType Physics2D_CUSTOM_INTERNAL_CALL_OverlapPointAllDelegate;
+        static D_58_delegateType Physics2D_CUSTOM_INTERNAL_CALL_OverlapPointNonAllocDelegate;
+        static D_59_delegateType Physics2D_CUSTOM_INTERNAL_CALL_OverlapCircleDelegate;
+        static D_59_delegateType Physics2D_CUSTOM_INTERNAL_CALL_OverlapCircleAllDelegate;
+        static D_60_delegateType Physics2D_CUSTOM_INTERNAL_CALL_OverlapCircleNonAllocDelegate;
+        static D_61_delegateType Collider2D_CUSTOM_INTERNAL_CALL_OverlapPointDelegate;
+        static D_61_delegateType GeometryUtility_CUSTOM_INTERNAL_CALL_TestPlanesAABBDelegate;
+        static D_62_delegateType PolygonCollider2D_CUSTOM_GetPathDelegate;
+        static D_62_delegateType OffMeshLinkData_CUSTOM_GetOffMeshLinkInternalDelegate;
+        static D_62_delegateType Animation_CUSTOM_GetStateDelegate;
+        static D_62_delegateType Animation_CUSTOM_GetStateAtIndexDelegate;
+        static D_62_delegateType GameObject_CUSTOM_GetComponentByNameDelegate;
+        static D_62_delegateType GameObject_CUSTOM_AddComponentDelegate;
+        static D_62_delegateType Animator_CUSTOM_GetCurrentAnimationClipStateDelegate;
+        static D_62_delegateType Animator_CUSTOM_GetNextAnimationClipStateDelegate;
+        static D_62_delegateType Animator_CUSTOM_GetBoneTransformDelegate;
+        static D_62_delegateType AvatarBuilder_CUSTOM_BuildHumanAvatarDelegate;
+        static D_62_delegateType AvatarBuilder_CUSTOM_BuildGenericAvatarDelegate;
+        static D_62_delegateType TerrainData_CUSTOM_GetAlphamapTextureDelegate;
+        static D_62_delegateType Terrain_CUSTOM_Internal_GetTerrainDataDelegate;
+        static D_62_delegateType Terrain_CUSTOM_Internal_GetMaterialTemplateDelegate;
+        static D_62_delegateType CombineInstance_CUSTOM_InternalGetMeshDelegate;
+        static D_62_delegateType Mesh_CUSTOM_GetTrianglesDelegate;
+        static D_62_delegateType Mesh_CUSTOM_GetIndicesDelegate;
+        static D_62_delegateType Mesh_CUSTOM_GetTriangleStripDelegate;
+        static D_62_delegateType GUILayer_CUSTOM_INTERNAL_CALL_HitTestDelegate;
+        static D_62_delegateType Texture2D_CUSTOM_GetPixels32Delegate;
+        static D_62_delegateType Texture3D_CUSTOM_GetPixelsDelegate;
+        static D_62_delegateType Material_CUSTOM_GetTextureDelegate;
+
         #region UnityEngine.Physics2D
 
         public unsafe static object Physics2D_CUSTOM_INTERNAL_CALL_OverlapArea(int pointA, int pointB, int layerMask, float minDepth, float maxDepth)

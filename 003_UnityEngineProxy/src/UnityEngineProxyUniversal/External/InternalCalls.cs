@@ -1,6 +1,6 @@
 namespace UnityEngineProxy
 {
-	public static class InternalCalls
+	public static partial class InternalCalls
 	{
 		internal enum FunctionDefs {
 			kWWW_CUSTOM_WWWFunc = 0,

@@ -5,6 +5,51 @@ namespace UnityEngineProxy
 {
    public static partial class InternalCalls
    {
+      static D_38_delegateType GameObject_Get_Custom_PropConstantForceDelegate;
+      static D_38_delegateType GameObject_Get_Custom_PropRendererDelegate;
+      static D_38_delegateType GameObject_Get_Custom_PropAudioDelegate;
+      static D_38_delegateType GameObject_Get_Custom_PropGuiTextDelegate;
+      static D_38_delegateType GameObject_Get_Custom_PropGuiElementDelegate;
+      static D_38_delegateType GameObject_Get_Custom_PropGuiTextureDelegate;
+      static D_38_delegateType GameObject_Get_Custom_PropColliderDelegate;
+      static D_38_delegateType GameObject_Get_Custom_PropCollider2DDelegate;
+      static D_38_delegateType GameObject_Get_Custom_PropHingeJointDelegate;
+      static D_38_delegateType GameObject_Get_Custom_PropParticleEmitterDelegate;
+      static D_38_delegateType GameObject_Get_Custom_PropParticleSystemDelegate;
+      static D_38_delegateType GameObject_CUSTOM_FindGameObjectWithTagDelegate;
+      static D_38_delegateType GameObject_CUSTOM_FindGameObjectsWithTagDelegate;
+      static D_38_delegateType GameObject_CUSTOM_FindDelegate;
+      static D_38_delegateType AnimationInfo_CUSTOM_ClipInstanceToScriptingObjectDelegate;
+      static D_38_delegateType Animator_Get_Custom_PropAvatarRootDelegate;
+      static D_38_delegateType Animator_Get_Custom_PropRuntimeAnimatorControllerDelegate;
+      static D_38_delegateType Animator_Get_Custom_PropAvatarDelegate;
+      static D_38_delegateType TerrainData_Get_Custom_PropPhysicMaterialDelegate;
+      static D_38_delegateType TerrainData_Get_Custom_PropDetailPrototypesDelegate;
+      static D_38_delegateType TerrainData_Get_Custom_PropTreeInstancesDelegate;
+      static D_38_delegateType TerrainData_Get_Custom_PropTreePrototypesDelegate;
+      static D_38_delegateType TerrainData_Get_Custom_PropSplatPrototypesDelegate;
+      static D_38_delegateType Tree_Get_Custom_PropDataDelegate;
+      static D_38_delegateType AssetBundle_CUSTOM_CreateFromFileDelegate;
+      static D_38_delegateType AssetBundle_Get_Custom_PropMainAssetDelegate;
+      static D_38_delegateType ScriptableObject_CUSTOM_CreateInstanceDelegate;
+      static D_38_delegateType MeshFilter_Get_Custom_PropMeshDelegate;
+      static D_38_delegateType MeshFilter_Get_Custom_PropSharedMeshDelegate;
+      static D_38_delegateType Mesh_Get_Custom_PropVerticesDelegate;
+      static D_38_delegateType Mesh_Get_Custom_PropNormalsDelegate;
+      static D_38_delegateType Mesh_Get_Custom_PropTangentsDelegate;
+      static D_38_delegateType Mesh_Get_Custom_PropUvDelegate;
+      static D_38_delegateType Mesh_Get_Custom_PropUv2Delegate;
+      static D_38_delegateType Mesh_Get_Custom_PropColorsDelegate;
+      static D_38_delegateType Mesh_Get_Custom_PropColors32Delegate;
+      static D_38_delegateType Mesh_Get_Custom_PropTrianglesDelegate;
+      static D_38_delegateType Mesh_Get_Custom_PropBoneWeightsDelegate;
+      static D_38_delegateType Mesh_Get_Custom_PropBindposesDelegate;
+      static D_38_delegateType SkinnedMeshRenderer_Get_Custom_PropBonesDelegate;
+      static D_38_delegateType SkinnedMeshRenderer_Get_Custom_PropRootBoneDelegate;
+      static D_38_delegateType SkinnedMeshRenderer_Get_Custom_PropSharedMeshDelegate;
+      static D_38_delegateType LensFlare_Get_Custom_PropFlareDelegate;
+      static D_38_delegateType Renderer_Get_Custom_PropStaticBatchRootTransformDelegate;
+
       public static unsafe Object GameObject_Get_Custom_PropConstantForce (Object self)
       {
          if (GameObject_Get_Custom_PropConstantForceDelegate == null)

@@ -6,6 +6,48 @@ namespace UnityEngineProxy
 {
     public static partial class InternalCalls
     {
+        static D_26_delegateType ConfigurableJoint_Set_Custom_PropXMotionDelegate;
+        static D_26_delegateType ConfigurableJoint_Set_Custom_PropYMotionDelegate;
+        static D_26_delegateType ConfigurableJoint_Set_Custom_PropZMotionDelegate;
+        static D_26_delegateType ConfigurableJoint_Set_Custom_PropAngularXMotionDelegate;
+        static D_26_delegateType ConfigurableJoint_Set_Custom_PropAngularYMotionDelegate;
+        static D_26_delegateType ConfigurableJoint_Set_Custom_PropAngularZMotionDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_get_linearLimitDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_set_linearLimitDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_get_lowAngularXLimitDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_set_lowAngularXLimitDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_get_highAngularXLimitDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_set_highAngularXLimitDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_get_angularYLimitDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_set_angularYLimitDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_get_angularZLimitDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_set_angularZLimitDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_get_targetPositionDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_set_targetPositionDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_get_targetVelocityDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_set_targetVelocityDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_get_xDriveDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_set_xDriveDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_get_yDriveDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_set_yDriveDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_get_zDriveDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_set_zDriveDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_get_targetRotationDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_set_targetRotationDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_get_targetAngularVelocityDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_set_targetAngularVelocityDelegate;
+        static D_26_delegateType ConfigurableJoint_Set_Custom_PropRotationDriveModeDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_get_angularXDriveDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_set_angularXDriveDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_get_angularYZDriveDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_set_angularYZDriveDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_get_slerpDriveDelegate;
+        static D_26_delegateType ConfigurableJoint_CUSTOM_INTERNAL_set_slerpDriveDelegate;
+        static D_26_delegateType ConfigurableJoint_Set_Custom_PropProjectionModeDelegate;
+        static D_26_delegateType ConstantForce_CUSTOM_INTERNAL_get_forceDelegate;
+        static D_26_delegateType ConstantForce_CUSTOM_INTERNAL_set_forceDelegate;
+        static D_26_delegateType ConstantForce_CUSTOM_INTERNAL_get_relativeForceDelegate;
+
         public static unsafe void ConfigurableJoint_Set_Custom_PropXMotion(object self, int paramValue)
         {
             if (ConfigurableJoint_Set_Custom_PropXMotionDelegate == null)

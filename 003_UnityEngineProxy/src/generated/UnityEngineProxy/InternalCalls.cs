@@ -6,6 +6,54 @@ namespace UnityEngineProxy
 {
 	public static partial class InternalCalls
 	{
+		static D_29_delegateType Animator_Get_Custom_PropApplyRootMotionDelegate;
+		static D_29_delegateType Animator_Get_Custom_PropAnimatePhysicsDelegate;
+		static D_29_delegateType Animator_Get_Custom_PropHasTransformHierarchyDelegate;
+		static D_29_delegateType Animator_Get_Custom_PropStabilizeFeetDelegate;
+		static D_29_delegateType Animator_Get_Custom_PropIsMatchingTargetDelegate;
+		static D_29_delegateType Animator_Get_Custom_PropLayersAffectMassCenterDelegate;
+		static D_29_delegateType Animator_Get_Custom_PropIsInManagerListDelegate;
+		static D_29_delegateType Animator_Get_Custom_PropLogWarningsDelegate;
+		static D_29_delegateType Animator_Get_Custom_PropFireEventsDelegate;
+		static D_29_delegateType Avatar_Get_Custom_PropIsValidDelegate;
+		static D_29_delegateType Avatar_Get_Custom_PropIsHumanDelegate;
+		static D_29_delegateType HumanTrait_CUSTOM_RequiredBoneDelegate;
+		static D_29_delegateType TerrainData_CUSTOM_HasTreeInstancesDelegate;
+		static D_29_delegateType SystemInfo_CUSTOM_SupportsRenderTextureFormatDelegate;
+		static D_29_delegateType CrashReport_CUSTOM_RemoveReportDelegate;
+		static D_29_delegateType OcclusionPortal_Get_Custom_PropOpenDelegate;
+		static D_29_delegateType Mesh_Get_Custom_PropIsReadableDelegate;
+		static D_29_delegateType Mesh_Get_Custom_PropCanAccessDelegate;
+		static D_29_delegateType SkinnedMeshRenderer_Get_Custom_PropUpdateWhenOffscreenDelegate;
+		static D_29_delegateType Renderer_Get_Custom_PropIsPartOfStaticBatchDelegate;
+		static D_29_delegateType Renderer_Get_Custom_PropEnabledDelegate;
+		static D_29_delegateType Renderer_Get_Custom_PropCastShadowsDelegate;
+		static D_29_delegateType Renderer_Get_Custom_PropReceiveShadowsDelegate;
+		static D_29_delegateType Renderer_Get_Custom_PropIsVisibleDelegate;
+		static D_29_delegateType Renderer_Get_Custom_PropUseLightProbesDelegate;
+		static D_29_delegateType Projector_Get_Custom_PropOrthographicDelegate;
+		static D_29_delegateType TextMesh_Get_Custom_PropRichTextDelegate;
+		static D_29_delegateType ParticleEmitter_Get_Custom_PropEmitDelegate;
+		static D_29_delegateType ParticleEmitter_Get_Custom_PropUseWorldSpaceDelegate;
+		static D_29_delegateType ParticleEmitter_Get_Custom_PropRndRotationDelegate;
+		static D_29_delegateType ParticleEmitter_Get_Custom_PropEnabledDelegate;
+		static D_29_delegateType ParticleAnimator_Get_Custom_PropDoesAnimateColorDelegate;
+		static D_29_delegateType ParticleAnimator_Get_Custom_PropAutodestructDelegate;
+		static D_29_delegateType TrailRenderer_Get_Custom_PropAutodestructDelegate;
+		static D_29_delegateType LineRenderer_Get_Custom_PropUseWorldSpaceDelegate;
+		static D_29_delegateType GUIText_Get_Custom_PropRichTextDelegate;
+		static D_29_delegateType RenderTexture_Get_Custom_PropIsPowerOfTwoDelegate;
+		static D_29_delegateType RenderTexture_Get_Custom_PropSRGBDelegate;
+		static D_29_delegateType RenderTexture_Get_Custom_PropUseMipMapDelegate;
+		static D_29_delegateType RenderTexture_Get_Custom_PropGenerateMipsDelegate;
+		static D_29_delegateType RenderTexture_Get_Custom_PropIsCubemapDelegate;
+		static D_29_delegateType RenderTexture_Get_Custom_PropIsVolumeDelegate;
+		static D_29_delegateType RenderTexture_Get_Custom_PropEnableRandomWriteDelegate;
+		static D_29_delegateType RenderTexture_CUSTOM_INTERNAL_CALL_CreateDelegate;
+		static D_29_delegateType RenderTexture_CUSTOM_INTERNAL_CALL_IsCreatedDelegate;
+		static D_29_delegateType RenderTexture_CUSTOM_SupportsStencilDelegate;
+		static D_29_delegateType LODGroup_Get_Custom_PropEnabledDelegate;
+
 		public static unsafe bool Animator_Get_Custom_PropApplyRootMotion(object self)
 		{
 			if (InternalCalls.Animator_Get_Custom_PropApplyRootMotionDelegate == null)

@@ -9,12 +9,61 @@ namespace UnityEngineProxy
 
     public static partial class InternalCalls
     {
+        static D_0_delegateType WWW_CUSTOM_WWWDelegate;
+        static D_1_delegateType WWW_CUSTOM_DestroyWWWDelegate;
+        static D_1_delegateType Collider_Set_Custom_PropEnabledDelegate;
+        static D_1_delegateType Collider_Set_Custom_PropIsTriggerDelegate;
+        static D_1_delegateType Collider2D_Set_Custom_PropIsTriggerDelegate;
+        static D_1_delegateType AnimationState_Set_Custom_PropEnabledDelegate;
+        static D_1_delegateType TouchScreenKeyboard_Set_Custom_PropActiveDelegate;
+        static D_1_delegateType GUIStyle_Set_Custom_PropWordWrapDelegate;
+        static D_1_delegateType GUIStyle_Set_Custom_PropStretchWidthDelegate;
+        static D_1_delegateType GUIStyle_Set_Custom_PropStretchHeightDelegate;
+        static D_1_delegateType GUIStyle_Set_Custom_PropRichTextDelegate;
+        static D_1_delegateType AsyncOperation_Set_Custom_PropAllowSceneActivationDelegate;
+        static D_1_delegateType Compass_Set_Custom_PropEnabledDelegate;
+        static D_2_delegateType WWW_CUSTOM_InitWWWDelegate;
+        static D_3_delegateType WWW_CUSTOM_enforceWebSecurityRestrictionsDelegate;
+        static D_3_delegateType WWW_Get_Custom_PropIsDoneDelegate;
+        static D_3_delegateType Collider_Get_Custom_PropEnabledDelegate;
+        static D_3_delegateType Collider_Get_Custom_PropIsTriggerDelegate;
+        static D_3_delegateType Collider2D_Get_Custom_PropIsTriggerDelegate;
+        static D_3_delegateType AnimationState_Get_Custom_PropEnabledDelegate;
+        static D_3_delegateType TouchScreenKeyboard_Get_Custom_PropActiveDelegate;
+        static D_3_delegateType TouchScreenKeyboard_Get_Custom_PropDoneDelegate;
+        static D_3_delegateType TouchScreenKeyboard_Get_Custom_PropWasCanceledDelegate;
+        static D_3_delegateType GUIStyle_Get_Custom_PropWordWrapDelegate;
+        static D_3_delegateType GUIStyle_Get_Custom_PropStretchWidthDelegate;
+        static D_3_delegateType GUIStyle_Get_Custom_PropStretchHeightDelegate;
+        static D_3_delegateType GUIStyle_Get_Custom_PropRichTextDelegate;
+        static D_3_delegateType AsyncOperation_Get_Custom_PropIsDoneDelegate;
+        static D_3_delegateType AsyncOperation_Get_Custom_PropAllowSceneActivationDelegate;
+        static D_3_delegateType LocationService_Get_Custom_PropIsEnabledByUserDelegate;
+        static D_3_delegateType Compass_Get_Custom_PropEnabledDelegate;
+        static D_4_delegateType WWW_Get_Custom_PropResponseHeadersStringDelegate;
+        static D_4_delegateType WWW_Get_Custom_PropUrlDelegate;
+        static D_4_delegateType AnimationEvent_Get_Custom_PropDataDelegate;
+        static D_4_delegateType AnimationEvent_Get_Custom_PropStringParameterDelegate;
+        static D_4_delegateType AnimationEvent_Get_Custom_PropFunctionNameDelegate;
+        static D_4_delegateType AnimationState_Get_Custom_PropNameDelegate;
+        static D_4_delegateType TouchScreenKeyboard_Get_Custom_PropTextDelegate;
+        static D_4_delegateType GUIStyle_Get_Custom_PropNameDelegate;
+        static D_4_delegateType Event_Get_Custom_PropCommandNameDelegate;
+        static D_5_delegateType WWW_Get_Custom_PropBytesDelegate;
+        static D_5_delegateType WWW_Get_Custom_PropMovieDelegate;
+        static D_5_delegateType WWW_Get_Custom_PropAssetBundleDelegate;
+        static D_5_delegateType Collider_Get_Custom_PropAttachedRigidbodyDelegate;
+        static D_5_delegateType Collider_Get_Custom_PropMaterialDelegate;
+        static D_5_delegateType Collider_Get_Custom_PropSharedMaterialDelegate;
+
         public static bool IsPlatformInvokeSupported()
         {
             return false;
         }
 
-        public static void SetupDelegates()
+        internal static unsafe long* funcPointers;
+
+        public static unsafe void SetupDelegates()
         {
             int actualFuncCount = FunctionDefsDictionary.GetPointersCount();
 

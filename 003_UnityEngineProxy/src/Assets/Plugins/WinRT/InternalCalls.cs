@@ -6,6 +6,57 @@ namespace UnityEngineProxy
     #region Internal Call Prototypes
     public static partial class InternalCalls 
     {
+		static D_12_delegateType QualitySettings_Set_Custom_PropShadowCascadesDelegate;
+		static D_12_delegateType QualitySettings_Set_Custom_PropMasterTextureLimitDelegate;
+		static D_12_delegateType QualitySettings_Set_Custom_PropAnisotropicFilteringDelegate;
+		static D_12_delegateType QualitySettings_Set_Custom_PropMaximumLODLevelDelegate;
+		static D_12_delegateType QualitySettings_Set_Custom_PropParticleRaycastBudgetDelegate;
+		static D_12_delegateType QualitySettings_Set_Custom_PropMaxQueuedFramesDelegate;
+		static D_12_delegateType QualitySettings_Set_Custom_PropVSyncCountDelegate;
+		static D_12_delegateType QualitySettings_Set_Custom_PropAntiAliasingDelegate;
+		static D_12_delegateType QualitySettings_Set_Custom_PropBlendWeightsDelegate;
+		static D_12_delegateType Mesh_CUSTOM_RecalculateBoundsDelegate;
+		static D_12_delegateType Mesh_CUSTOM_RecalculateNormalsDelegate;
+		static D_12_delegateType Mesh_CUSTOM_OptimizeDelegate;
+		static D_12_delegateType Mesh_CUSTOM_MarkDynamicDelegate;
+		static D_12_delegateType ParticleEmitter_CUSTOM_INTERNAL_CALL_ClearParticlesDelegate;
+		static D_12_delegateType Graphics_CUSTOM_DrawTextureDelegate;
+		static D_12_delegateType Graphics_CUSTOM_GetActiveColorBufferDelegate;
+		static D_12_delegateType Graphics_CUSTOM_GetActiveDepthBufferDelegate;
+		static D_12_delegateType LightmapSettings_Set_Custom_PropLightmapsModeDelegate;
+		static D_12_delegateType LightmapSettings_Set_Custom_PropBakedColorSpaceDelegate;
+		static D_12_delegateType LightmapSettings_Set_Custom_PropLightProbesDelegate;
+		static D_12_delegateType Screen_Set_Custom_PropOrientationDelegate;
+		static D_12_delegateType Screen_Set_Custom_PropSleepTimeoutDelegate;
+		static D_12_delegateType GL_CUSTOM_INTERNAL_CALL_VertexDelegate;
+		static D_12_delegateType GL_CUSTOM_INTERNAL_CALL_ColorDelegate;
+		static D_12_delegateType GL_CUSTOM_INTERNAL_CALL_TexCoordDelegate;
+		static D_12_delegateType GL_CUSTOM_BeginDelegate;
+		static D_12_delegateType GL_CUSTOM_INTERNAL_CALL_ViewportDelegate;
+		static D_12_delegateType GL_CUSTOM_INTERNAL_CALL_LoadProjectionMatrixDelegate;
+		static D_12_delegateType GL_CUSTOM_INTERNAL_get_modelviewDelegate;
+		static D_12_delegateType GL_CUSTOM_INTERNAL_set_modelviewDelegate;
+		static D_12_delegateType GL_CUSTOM_INTERNAL_CALL_MultMatrixDelegate;
+		static D_12_delegateType GL_CUSTOM_IssuePluginEventDelegate;
+		static D_12_delegateType Texture_Set_Custom_PropMasterTextureLimitDelegate;
+		static D_12_delegateType Texture_Set_Custom_PropAnisotropicFilteringDelegate;
+		static D_12_delegateType RenderTexture_CUSTOM_ReleaseTemporaryDelegate;
+		static D_12_delegateType RenderTexture_CUSTOM_INTERNAL_CALL_ReleaseDelegate;
+		static D_12_delegateType RenderTexture_CUSTOM_INTERNAL_CALL_DiscardContentsDelegate;
+		static D_12_delegateType RenderTexture_CUSTOM_INTERNAL_CALL_MarkRestoreExpectedDelegate;
+		static D_12_delegateType RenderTexture_Set_Custom_PropActiveDelegate;
+		static D_12_delegateType LODGroup_CUSTOM_RecalculateBoundsDelegate;
+		static D_12_delegateType GUI_CUSTOM_INTERNAL_get_colorDelegate;
+		static D_12_delegateType GUI_CUSTOM_INTERNAL_set_colorDelegate;
+		static D_12_delegateType GUI_CUSTOM_INTERNAL_get_backgroundColorDelegate;
+		static D_12_delegateType GUI_CUSTOM_INTERNAL_set_backgroundColorDelegate;
+		static D_12_delegateType GUI_CUSTOM_INTERNAL_get_contentColorDelegate;
+		static D_12_delegateType GUI_CUSTOM_INTERNAL_set_contentColorDelegate;
+		static D_12_delegateType GUI_CUSTOM_Internal_SetTooltipDelegate;
+		static D_12_delegateType GUI_Set_Custom_PropDepthDelegate;
+		static D_12_delegateType GUI_CUSTOM_SetNextControlNameDelegate;
+		static D_12_delegateType GUI_CUSTOM_FocusControlDelegate;
+
 		unsafe public static void QualitySettings_Set_Custom_PropShadowCascades(int paramValue) { if(QualitySettings_Set_Custom_PropShadowCascadesDelegate == null) QualitySettings_Set_Custom_PropShadowCascadesDelegate = (D_12_delegateType)Marshal.GetDelegateForFunctionPointer((IntPtr)(*(funcPointers + 278)), typeof(D_12_delegateType)); QualitySettings_Set_Custom_PropShadowCascadesDelegate(paramValue); }
 		unsafe public static void QualitySettings_Set_Custom_PropMasterTextureLimit(int paramValue) { if(QualitySettings_Set_Custom_PropMasterTextureLimitDelegate == null) QualitySettings_Set_Custom_PropMasterTextureLimitDelegate = (D_12_delegateType)Marshal.GetDelegateForFunctionPointer((IntPtr)(*(funcPointers + 279)), typeof(D_12_delegateType)); QualitySettings_Set_Custom_PropMasterTextureLimitDelegate(paramValue); }
 		unsafe public static void QualitySettings_Set_Custom_PropAnisotropicFiltering(int paramValue) { if(QualitySettings_Set_Custom_PropAnisotropicFilteringDelegate == null) QualitySettings_Set_Custom_PropAnisotropicFilteringDelegate = (D_12_delegateType)Marshal.GetDelegateForFunctionPointer((IntPtr)(*(funcPointers + 280)), typeof(D_12_delegateType)); QualitySettings_Set_Custom_PropAnisotropicFilteringDelegate(paramValue); }

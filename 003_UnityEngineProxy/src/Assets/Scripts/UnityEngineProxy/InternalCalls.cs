@@ -6,6 +6,52 @@ namespace UnityEngineProxy
 {
     public static partial class InternalCalls
     {
+        static D_30_delegateType Joint_Set_Custom_PropAutoConfigureConnectedAnchorDelegate;
+        static D_30_delegateType HingeJoint_Set_Custom_PropUseMotorDelegate;
+        static D_30_delegateType HingeJoint_Set_Custom_PropUseLimitsDelegate;
+        static D_30_delegateType HingeJoint_Set_Custom_PropUseSpringDelegate;
+        static D_30_delegateType ConfigurableJoint_Set_Custom_PropConfiguredInWorldSpaceDelegate;
+        static D_30_delegateType ConfigurableJoint_Set_Custom_PropSwapBodiesDelegate;
+        static D_30_delegateType MeshCollider_Set_Custom_PropConvexDelegate;
+        static D_30_delegateType MeshCollider_Set_Custom_PropSmoothSphereCollisionsDelegate;
+        static D_30_delegateType CharacterController_Set_Custom_PropDetectCollisionsDelegate;
+        static D_30_delegateType Cloth_Set_Custom_PropUseGravityDelegate;
+        static D_30_delegateType Cloth_Set_Custom_PropSelfCollisionDelegate;
+        static D_30_delegateType Cloth_Set_Custom_PropEnabledDelegate;
+        static D_30_delegateType ClothRenderer_Set_Custom_PropPauseWhenNotVisibleDelegate;
+        static D_30_delegateType Rigidbody2D_Set_Custom_PropIsKinematicDelegate;
+        static D_30_delegateType Rigidbody2D_Set_Custom_PropFixedAngleDelegate;
+        static D_30_delegateType Joint2D_Set_Custom_PropCollideConnectedDelegate;
+        static D_30_delegateType HingeJoint2D_Set_Custom_PropUseMotorDelegate;
+        static D_30_delegateType HingeJoint2D_Set_Custom_PropUseLimitsDelegate;
+        static D_30_delegateType SliderJoint2D_Set_Custom_PropUseMotorDelegate;
+        static D_30_delegateType SliderJoint2D_Set_Custom_PropUseLimitsDelegate;
+        static D_30_delegateType NavMeshAgent_CUSTOM_ActivateCurrentOffMeshLinkDelegate;
+        static D_30_delegateType NavMeshAgent_Set_Custom_PropAutoTraverseOffMeshLinkDelegate;
+        static D_30_delegateType NavMeshAgent_Set_Custom_PropAutoBrakingDelegate;
+        static D_30_delegateType NavMeshAgent_Set_Custom_PropAutoRepathDelegate;
+        static D_30_delegateType NavMeshAgent_CUSTOM_StopDelegate;
+        static D_30_delegateType NavMeshAgent_Set_Custom_PropUpdatePositionDelegate;
+        static D_30_delegateType NavMeshAgent_Set_Custom_PropUpdateRotationDelegate;
+        static D_30_delegateType OffMeshLink_Set_Custom_PropActivatedDelegate;
+        static D_30_delegateType OffMeshLink_Set_Custom_PropBiDirectionalDelegate;
+        static D_30_delegateType OffMeshLink_Set_Custom_PropAutoUpdatePositionsDelegate;
+        static D_30_delegateType NavMeshObstacle_Set_Custom_PropCarvingDelegate;
+        static D_30_delegateType AudioSource_Set_Custom_PropLoopDelegate;
+        static D_30_delegateType AudioSource_Set_Custom_PropIgnoreListenerVolumeDelegate;
+        static D_30_delegateType AudioSource_Set_Custom_PropPlayOnAwakeDelegate;
+        static D_30_delegateType AudioSource_Set_Custom_PropIgnoreListenerPauseDelegate;
+        static D_30_delegateType AudioSource_Set_Custom_PropBypassEffectsDelegate;
+        static D_30_delegateType AudioSource_Set_Custom_PropBypassListenerEffectsDelegate;
+        static D_30_delegateType AudioSource_Set_Custom_PropBypassReverbZonesDelegate;
+        static D_30_delegateType AudioSource_Set_Custom_PropMuteDelegate;
+        static D_30_delegateType MovieTexture_Set_Custom_PropLoopDelegate;
+        static D_30_delegateType Animation_Set_Custom_PropPlayAutomaticallyDelegate;
+        static D_30_delegateType Animation_Set_Custom_PropAnimatePhysicsDelegate;
+        static D_30_delegateType Animation_Set_Custom_PropAnimateOnlyIfVisibleDelegate;
+        static D_30_delegateType GameObject_Set_Custom_PropIsStaticDelegate;
+        static D_30_delegateType GameObject_Set_Custom_PropActiveDelegate;
+
         public static void Joint_Set_Custom_PropAutoConfigureConnectedAnchor(System.Object self, System.Boolean paramValue) { unsafe { if (Joint_Set_Custom_PropAutoConfigureConnectedAnchorDelegate == null) { Joint_Set_Custom_PropAutoConfigureConnectedAnchorDelegate = (D_30_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(*(long*)((byte*)funcPointers + 12896)), typeof(D_30_delegateType)); } Joint_Set_Custom_PropAutoConfigureConnectedAnchorDelegate((self) != null ? ((global::UnityEngine.Object)self).m_CachedPtr : (IntPtr)0, paramValue); } }
         public static void HingeJoint_Set_Custom_PropUseMotor(System.Object self, System.Boolean paramValue) { unsafe { if (HingeJoint_Set_Custom_PropUseMotorDelegate == null) { HingeJoint_Set_Custom_PropUseMotorDelegate = (D_30_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(*(long*)((byte*)funcPointers + 12904)), typeof(D_30_delegateType)); } HingeJoint_Set_Custom_PropUseMotorDelegate((self) != null ? ((global::UnityEngine.Object)self).m_CachedPtr : (IntPtr)0, paramValue); } }
         public static void HingeJoint_Set_Custom_PropUseLimits(System.Object self, System.Boolean paramValue) { unsafe { if (HingeJoint_Set_Custom_PropUseLimitsDelegate == null) { HingeJoint_Set_Custom_PropUseLimitsDelegate = (D_30_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(*(long*)((byte*)funcPointers + 12912)), typeof(D_30_delegateType)); } HingeJoint_Set_Custom_PropUseLimitsDelegate((self) != null ? ((global::UnityEngine.Object)self).m_CachedPtr : (IntPtr)0, paramValue); } }

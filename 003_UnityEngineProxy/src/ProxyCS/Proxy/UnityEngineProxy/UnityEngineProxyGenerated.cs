@@ -10,6 +10,50 @@ using Object = UnityEngine.Object;
 namespace UnityEngineProxy
 {
     public static partial class InternalCalls {
+        static D_31_delegateType Application_CUSTOM_GetNumericUnityVersionDelegate;
+        static D_31_delegateType Camera_Get_Custom_PropRenderingPathDelegate;
+        static D_31_delegateType Camera_Get_Custom_PropActualRenderingPathDelegate;
+        static D_31_delegateType Camera_Get_Custom_PropTransparencySortModeDelegate;
+        static D_31_delegateType Camera_Get_Custom_PropCullingMaskDelegate;
+        static D_31_delegateType Camera_Get_Custom_PropEventMaskDelegate;
+        static D_31_delegateType Camera_Get_Custom_PropClearFlagsDelegate;
+        static D_31_delegateType Camera_Get_Custom_PropDepthTextureModeDelegate;
+        static D_31_delegateType Object_Get_Custom_PropHideFlagsDelegate;
+        static D_31_delegateType Light_Get_Custom_PropTypeDelegate;
+        static D_31_delegateType Light_Get_Custom_PropShadowsDelegate;
+        static D_31_delegateType Light_Get_Custom_PropRenderModeDelegate;
+        static D_31_delegateType Light_Get_Custom_PropCullingMaskDelegate;
+        static D_31_delegateType Transform_Get_Custom_PropChildCountDelegate;
+        static D_31_delegateType Transform_CUSTOM_GetChildCountDelegate;
+        static D_32_delegateType Rigidbody_CUSTOM_INTERNAL_CALL_AddForceDelegate;
+        static D_32_delegateType Rigidbody_CUSTOM_INTERNAL_CALL_AddRelativeForceDelegate;
+        static D_32_delegateType Rigidbody_CUSTOM_INTERNAL_CALL_AddTorqueDelegate;
+        static D_32_delegateType Rigidbody_CUSTOM_INTERNAL_CALL_AddRelativeTorqueDelegate;
+        static D_32_delegateType Rigidbody2D_CUSTOM_INTERNAL_CALL_AddForceAtPositionDelegate;
+        static D_32_delegateType Microphone_CUSTOM_GetDeviceCapsDelegate;
+        static D_32_delegateType AnimatorOverrideController_CUSTOM_Internal_SetClipByNameDelegate;
+        static D_32_delegateType AnimatorOverrideController_CUSTOM_Internal_SetClipDelegate;
+        static D_32_delegateType Animator_CUSTOM_INTERNAL_CALL_SetIKPositionDelegate;
+        static D_32_delegateType Animator_CUSTOM_INTERNAL_CALL_SetIKRotationDelegate;
+        static D_32_delegateType Animator_CUSTOM_SetIntegerStringDelegate;
+        static D_32_delegateType Animator_CUSTOM_SetIntegerIDDelegate;
+        static D_32_delegateType TerrainData_CUSTOM_SetDetailResolutionDelegate;
+        static D_32_delegateType Terrain_CUSTOM_SetEditorRenderFlagsDelegate;
+        static D_32_delegateType Terrain_CUSTOM_Internal_SetTerrainDataDelegate;
+        static D_32_delegateType Terrain_CUSTOM_Internal_SetTreeMaximumFullLODCountDelegate;
+        static D_32_delegateType Terrain_CUSTOM_Internal_SetHeightmapMaximumLODDelegate;
+        static D_32_delegateType Terrain_CUSTOM_Internal_SetLightmapIndexDelegate;
+        static D_32_delegateType Terrain_CUSTOM_Internal_SetLightmapSizeDelegate;
+        static D_32_delegateType Terrain_CUSTOM_Internal_SetMaterialTemplateDelegate;
+        static D_32_delegateType Terrain_CUSTOM_INTERNAL_CALL_Internal_AddTreeInstanceDelegate;
+        static D_32_delegateType Terrain_CUSTOM_Internal_OnTerrainChangedDelegate;
+        static D_32_delegateType Cursor_CUSTOM_INTERNAL_CALL_SetCursorDelegate;
+        static D_32_delegateType Renderer_CUSTOM_SetSubsetIndexDelegate;
+        static D_32_delegateType LineRenderer_CUSTOM_INTERNAL_CALL_SetColorsDelegate;
+        static D_32_delegateType LineRenderer_CUSTOM_INTERNAL_CALL_SetPositionDelegate;
+        static D_32_delegateType Graphics_CUSTOM_INTERNAL_CALL_Internal_DrawMeshNow2Delegate;
+        static D_32_delegateType Graphics_CUSTOM_DrawProceduralDelegate;
+
         public static unsafe int Application_CUSTOM_GetNumericUnityVersion (string version) {
             if (Application_CUSTOM_GetNumericUnityVersionDelegate == null)
                 Application_CUSTOM_GetNumericUnityVersionDelegate = (D_31_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(*(long*)((byte*)(long)funcPointers + 14760)), typeof(D_31_delegateType));

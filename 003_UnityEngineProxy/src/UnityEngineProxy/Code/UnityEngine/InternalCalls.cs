@@ -6,6 +6,51 @@ namespace UnityEngineProxy
 {
   public static partial class InternalCalls 
   {
+    static D_26_delegateType Camera_CUSTOM_INTERNAL_get_worldToCameraMatrixDelegate;
+    static D_26_delegateType Camera_CUSTOM_INTERNAL_set_worldToCameraMatrixDelegate;
+    static D_26_delegateType Camera_CUSTOM_INTERNAL_get_projectionMatrixDelegate;
+    static D_26_delegateType Camera_CUSTOM_INTERNAL_set_projectionMatrixDelegate;
+    static D_26_delegateType Camera_CUSTOM_INTERNAL_get_velocityDelegate;
+    static D_26_delegateType Camera_Set_Custom_PropClearFlagsDelegate;
+    static D_26_delegateType Camera_CUSTOM_CopyFromDelegate;
+    static D_26_delegateType Camera_Set_Custom_PropDepthTextureModeDelegate;
+    static D_26_delegateType MonoBehaviour_CUSTOM_CancelInvokeDelegate;
+    static D_26_delegateType MonoBehaviour_CUSTOM_StopCoroutineDelegate;
+    static D_26_delegateType Object_Set_Custom_PropNameDelegate;
+    static D_26_delegateType Object_Set_Custom_PropHideFlagsDelegate;
+    static D_26_delegateType Component_Set_Custom_PropTagDelegate;
+    static D_26_delegateType Light_Set_Custom_PropTypeDelegate;
+    static D_26_delegateType Light_CUSTOM_INTERNAL_get_colorDelegate;
+    static D_26_delegateType Light_CUSTOM_INTERNAL_set_colorDelegate;
+    static D_26_delegateType Light_Set_Custom_PropShadowsDelegate;
+    static D_26_delegateType Light_Set_Custom_PropCookieDelegate;
+    static D_26_delegateType Light_Set_Custom_PropFlareDelegate;
+    static D_26_delegateType Light_Set_Custom_PropRenderModeDelegate;
+    static D_26_delegateType Light_Set_Custom_PropCullingMaskDelegate;
+    static D_26_delegateType Transform_CUSTOM_INTERNAL_get_positionDelegate;
+    static D_26_delegateType Transform_CUSTOM_INTERNAL_set_positionDelegate;
+    static D_26_delegateType Transform_CUSTOM_INTERNAL_get_localPositionDelegate;
+    static D_26_delegateType Transform_CUSTOM_INTERNAL_set_localPositionDelegate;
+    static D_26_delegateType Transform_CUSTOM_INTERNAL_get_localEulerAnglesDelegate;
+    static D_26_delegateType Transform_CUSTOM_INTERNAL_set_localEulerAnglesDelegate;
+    static D_26_delegateType Transform_CUSTOM_INTERNAL_get_rotationDelegate;
+    static D_26_delegateType Transform_CUSTOM_INTERNAL_set_rotationDelegate;
+    static D_26_delegateType Transform_CUSTOM_INTERNAL_get_localRotationDelegate;
+    static D_26_delegateType Transform_CUSTOM_INTERNAL_set_localRotationDelegate;
+    static D_26_delegateType Transform_CUSTOM_INTERNAL_get_localScaleDelegate;
+    static D_26_delegateType Transform_CUSTOM_INTERNAL_set_localScaleDelegate;
+    static D_26_delegateType Transform_Set_Custom_PropParentDelegate;
+    static D_26_delegateType Transform_CUSTOM_INTERNAL_get_worldToLocalMatrixDelegate;
+    static D_26_delegateType Transform_CUSTOM_INTERNAL_get_localToWorldMatrixDelegate;
+    static D_26_delegateType Transform_CUSTOM_INTERNAL_get_lossyScaleDelegate;
+    static D_27_delegateType Rigidbody_Get_Custom_PropDragDelegate;
+    static D_27_delegateType Rigidbody_Get_Custom_PropAngularDragDelegate;
+    static D_27_delegateType Rigidbody_Get_Custom_PropMassDelegate;
+    static D_27_delegateType Rigidbody_Get_Custom_PropSleepVelocityDelegate;
+    static D_27_delegateType Rigidbody_Get_Custom_PropSleepAngularVelocityDelegate;
+    static D_27_delegateType Rigidbody_Get_Custom_PropMaxAngularVelocityDelegate;
+    static D_27_delegateType Joint_Get_Custom_PropBreakForceDelegate;
+    static D_27_delegateType Joint_Get_Custom_PropBreakTorqueDelegate;
             
     public static unsafe void Camera_CUSTOM_INTERNAL_get_worldToCameraMatrix (/* UnityEngine.Camera  */ System.Object self, Int32 paramValue)
     {

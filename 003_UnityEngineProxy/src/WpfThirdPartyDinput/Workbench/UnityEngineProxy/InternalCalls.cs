@@ -7,6 +7,56 @@ namespace UnityEngineProxy
 {
     public static partial class InternalCalls
     {
+        static IntArgDelegate GUI_CUSTOM_INTERNAL_CALL_DragWindowDelegate;
+        static IntArgDelegate GUI_CUSTOM_BringWindowToFrontDelegate;
+        static IntArgDelegate GUI_CUSTOM_BringWindowToBackDelegate;
+        static IntArgDelegate GUI_CUSTOM_FocusWindowDelegate;
+        static IntArgDelegate GUIUtility_CUSTOM_Internal_SetHotControlDelegate;
+        static IntArgDelegate GUIUtility_Set_Custom_PropKeyboardControlDelegate;
+        static IntArgDelegate GUIUtility_Set_Custom_PropSystemCopyBufferDelegate;
+        static IntArgDelegate GUIClip_CUSTOM_INTERNAL_CALL_Unclip_Vector2Delegate;
+        static IntArgDelegate GUIClip_CUSTOM_INTERNAL_CALL_Unclip_RectDelegate;
+        static IntArgDelegate GUIClip_CUSTOM_INTERNAL_CALL_Clip_Vector2Delegate;
+        static IntArgDelegate GUIClip_CUSTOM_INTERNAL_CALL_Internal_Clip_RectDelegate;
+        static IntArgDelegate GUIClip_CUSTOM_INTERNAL_CALL_SetMatrixDelegate;
+        static IntArgDelegate GUIClip_CUSTOM_Internal_GetAbsoluteMousePositionDelegate;
+        static IntArgDelegate Handheld_CUSTOM_SetActivityIndicatorStyleImplDelegate;
+        static IntArgDelegate GUIStyle_CUSTOM_SetDefaultFontDelegate;
+        static IntArgDelegate Event_CUSTOM_Internal_SetNativeEventDelegate;
+        static IntArgDelegate Gizmos_CUSTOM_INTERNAL_get_colorDelegate;
+        static IntArgDelegate Gizmos_CUSTOM_INTERNAL_set_colorDelegate;
+        static IntArgDelegate Gizmos_CUSTOM_INTERNAL_get_matrixDelegate;
+        static IntArgDelegate Gizmos_CUSTOM_INTERNAL_set_matrixDelegate;
+        static IntArgDelegate ParticleSystem_CUSTOM_Internal_PlayDelegate;
+        static IntArgDelegate ParticleSystem_CUSTOM_Internal_StopDelegate;
+        static IntArgDelegate ParticleSystem_CUSTOM_Internal_PauseDelegate;
+        static IntArgDelegate ParticleSystem_CUSTOM_Internal_ClearDelegate;
+        static IntArgDelegate Shader_CUSTOM_EnableKeywordDelegate;
+        static IntArgDelegate Shader_CUSTOM_DisableKeywordDelegate;
+        static IntArgDelegate Shader_Set_Custom_PropGlobalMaximumLODDelegate;
+        static IntArgDelegate Caching_Set_Custom_PropExpirationDelayDelegate;
+        static IntArgDelegate Application_CUSTOM_DontDestroyOnLoadDelegate;
+        static IntArgDelegate Application_CUSTOM_OpenURLDelegate;
+        static IntArgDelegate Application_CUSTOM_CommitSuicideDelegate;
+        static IntArgDelegate Application_Set_Custom_PropTargetFrameRateDelegate;
+        static IntArgDelegate Application_Set_Custom_PropBackgroundLoadingPriorityDelegate;
+        static IntArgDelegate Camera_CUSTOM_INTERNAL_CALL_ResetWorldToCameraMatrixDelegate;
+        static IntArgDelegate Camera_CUSTOM_INTERNAL_CALL_ResetProjectionMatrixDelegate;
+        static IntArgDelegate Camera_CUSTOM_INTERNAL_CALL_ResetAspectDelegate;
+        static IntArgDelegate Camera_CUSTOM_DoClearDelegate;
+        static IntArgDelegate Camera_CUSTOM_RenderDelegate;
+        static IntArgDelegate Camera_CUSTOM_INTERNAL_CALL_ResetReplacementShaderDelegate;
+        static IntArgDelegate Camera_CUSTOM_RenderDontRestoreDelegate;
+        static IntArgDelegate Camera_CUSTOM_SetupCurrentDelegate;
+        static IntArgDelegate MonoBehaviour_CUSTOM_Internal_CancelInvokeAllDelegate;
+        static IntArgDelegate MonoBehaviour_CUSTOM_StopAllCoroutinesDelegate;
+        static IntArgDelegate Input_Set_Custom_PropImeCompositionModeDelegate;
+        static IntArgDelegate Input_CUSTOM_INTERNAL_get_compositionCursorPosDelegate;
+        static IntArgDelegate Input_CUSTOM_INTERNAL_set_compositionCursorPosDelegate;
+        static IntArgDelegate Object_CUSTOM_DontDestroyOnLoadDelegate;
+        static IntArgDelegate Light_Set_Custom_PropPixelLightCountDelegate;
+        static IntArgDelegate Transform_CUSTOM_DetachChildrenDelegate;
+
         public static void GUI_CUSTOM_INTERNAL_CALL_DragWindow(int position)
         {
             unsafe { if (GUI_CUSTOM_INTERNAL_CALL_DragWindowDelegate == null) { GUI_CUSTOM_INTERNAL_CALL_DragWindowDelegate = (IntArgDelegate)Marshal.GetDelegateForFunctionPointer(new IntPtr(*((long*)funcPointers + 328)), typeof(IntArgDelegate)); } }

@@ -2,6 +2,60 @@ namespace UnityEngineProxy
 {
     public static partial class InternalCalls
     {
+        static D_45_delegateType Camera_Set_Custom_PropLayerCullDistancesDelegate;
+        static D_45_delegateType File_CUSTOM_WriteAllBytesDelegate;
+        static D_46_delegateType SkinnedCloth_CUSTOM_SetEnabledFadingDelegate;
+        static D_47_delegateType Physics2D_Get_Custom_PropRaycastsHitTriggersDelegate;
+        static D_47_delegateType AudioListener_Get_Custom_PropPauseDelegate;
+        static D_47_delegateType SystemInfo_Get_Custom_PropSupportsShadowsDelegate;
+        static D_47_delegateType SystemInfo_Get_Custom_PropSupportsRenderTexturesDelegate;
+        static D_47_delegateType SystemInfo_Get_Custom_PropSupportsRenderToCubemapDelegate;
+        static D_47_delegateType SystemInfo_Get_Custom_PropSupportsImageEffectsDelegate;
+        static D_47_delegateType SystemInfo_Get_Custom_PropSupports3DTexturesDelegate;
+        static D_47_delegateType SystemInfo_Get_Custom_PropSupportsComputeShadersDelegate;
+        static D_47_delegateType SystemInfo_Get_Custom_PropSupportsInstancingDelegate;
+        static D_47_delegateType SystemInfo_Get_Custom_PropSupportsVertexProgramsDelegate;
+        static D_47_delegateType SystemInfo_Get_Custom_PropSupportsAccelerometerDelegate;
+        static D_47_delegateType SystemInfo_Get_Custom_PropSupportsGyroscopeDelegate;
+        static D_47_delegateType SystemInfo_Get_Custom_PropSupportsLocationServiceDelegate;
+        static D_47_delegateType SystemInfo_Get_Custom_PropSupportsVibrationDelegate;
+        static D_47_delegateType Profiler_Get_Custom_PropSupportedDelegate;
+        static D_47_delegateType Profiler_Get_Custom_PropEnableBinaryLogDelegate;
+        static D_47_delegateType Profiler_Get_Custom_PropEnabledDelegate;
+        static D_47_delegateType RenderSettings_Get_Custom_PropFogDelegate;
+        static D_47_delegateType QualitySettings_Get_Custom_PropSoftVegetationDelegate;
+        static D_47_delegateType Screen_Get_Custom_PropShowCursorDelegate;
+        static D_47_delegateType Screen_Get_Custom_PropLockCursorDelegate;
+        static D_47_delegateType Screen_Get_Custom_PropFullScreenDelegate;
+        static D_47_delegateType Screen_Get_Custom_PropAutorotateToPortraitDelegate;
+        static D_47_delegateType Screen_Get_Custom_PropAutorotateToPortraitUpsideDownDelegate;
+        static D_47_delegateType Screen_Get_Custom_PropAutorotateToLandscapeLeftDelegate;
+        static D_47_delegateType Screen_Get_Custom_PropAutorotateToLandscapeRightDelegate;
+        static D_47_delegateType GL_Get_Custom_PropWireframeDelegate;
+        static D_47_delegateType GL_Get_Custom_PropSRGBWriteDelegate;
+        static D_47_delegateType RenderTexture_Get_Custom_PropEnabledDelegate;
+        static D_47_delegateType GUI_Get_Custom_PropChangedDelegate;
+        static D_47_delegateType GUI_Get_Custom_PropEnabledDelegate;
+        static D_47_delegateType GUI_Get_Custom_PropUsePageScrollbarsDelegate;
+        static D_47_delegateType GUIUtility_Get_Custom_PropMouseUsedDelegate;
+        static D_47_delegateType GUIUtility_Get_Custom_PropHasModalWindowDelegate;
+        static D_47_delegateType GUIUtility_Get_Custom_PropTextFieldInputDelegate;
+        static D_47_delegateType GUIClip_Get_Custom_PropEnabledDelegate;
+        static D_47_delegateType Handheld_Get_Custom_PropUse32BitDisplayBufferDelegate;
+        static D_47_delegateType TouchScreenKeyboard_Get_Custom_PropHideInputDelegate;
+        static D_47_delegateType TouchScreenKeyboard_Get_Custom_PropVisibleDelegate;
+        static D_47_delegateType ProceduralMaterial_Get_Custom_PropIsSupportedDelegate;
+        static D_47_delegateType Caching_CUSTOM_CleanCacheDelegate;
+        static D_47_delegateType Caching_Get_Custom_PropEnabledDelegate;
+        static D_47_delegateType Caching_Get_Custom_PropReadyDelegate;
+        static D_47_delegateType Application_Get_Custom_PropIsLoadingLevelDelegate;
+        static D_47_delegateType Application_Get_Custom_PropIsPlayingDelegate;
+        static D_47_delegateType Application_Get_Custom_PropIsEditorDelegate;
+        static D_47_delegateType Application_Get_Custom_PropIsWebPlayerDelegate;
+        static D_47_delegateType Application_Get_Custom_PropRunInBackgroundDelegate;
+        static D_47_delegateType Application_CUSTOM_HasProLicenseDelegate;
+        static D_47_delegateType Application_CUSTOM_HasAdvancedLicenseDelegate;
+
         public static unsafe void Camera_Set_Custom_PropLayerCullDistances(object self, object paramValue)
         {
             if (Camera_Set_Custom_PropLayerCullDistancesDelegate == null)

@@ -9,6 +9,50 @@ namespace UnityEngineProxy
 {
     public static partial class InternalCalls
     {
+        static D_26_delegateType SkinnedMeshRenderer_Set_Custom_PropQualityDelegate;
+        static D_26_delegateType SkinnedMeshRenderer_Set_Custom_PropSharedMeshDelegate;
+        static D_26_delegateType SkinnedMeshRenderer_CUSTOM_INTERNAL_get_localBoundsDelegate;
+        static D_26_delegateType SkinnedMeshRenderer_CUSTOM_INTERNAL_set_localBoundsDelegate;
+        static D_26_delegateType SkinnedMeshRenderer_CUSTOM_BakeMeshDelegate;
+        static D_26_delegateType LensFlare_Set_Custom_PropFlareDelegate;
+        static D_26_delegateType LensFlare_CUSTOM_INTERNAL_get_colorDelegate;
+        static D_26_delegateType LensFlare_CUSTOM_INTERNAL_set_colorDelegate;
+        static D_26_delegateType Renderer_Set_Custom_PropStaticBatchRootTransformDelegate;
+        static D_26_delegateType Renderer_CUSTOM_INTERNAL_get_worldToLocalMatrixDelegate;
+        static D_26_delegateType Renderer_CUSTOM_INTERNAL_get_localToWorldMatrixDelegate;
+        static D_26_delegateType Renderer_Set_Custom_PropMaterialDelegate;
+        static D_26_delegateType Renderer_Set_Custom_PropSharedMaterialDelegate;
+        static D_26_delegateType Renderer_Set_Custom_PropLightmapIndexDelegate;
+        static D_26_delegateType Renderer_CUSTOM_INTERNAL_get_lightmapTilingOffsetDelegate;
+        static D_26_delegateType Renderer_CUSTOM_INTERNAL_set_lightmapTilingOffsetDelegate;
+        static D_26_delegateType Renderer_Set_Custom_PropLightProbeAnchorDelegate;
+        static D_26_delegateType Renderer_Set_Custom_PropSortingLayerNameDelegate;
+        static D_26_delegateType Renderer_Set_Custom_PropSortingLayerIDDelegate;
+        static D_26_delegateType Renderer_Set_Custom_PropSortingOrderDelegate;
+        static D_26_delegateType Renderer_CUSTOM_RenderDelegate;
+        static D_26_delegateType Projector_Set_Custom_PropIgnoreLayersDelegate;
+        static D_26_delegateType Projector_Set_Custom_PropMaterialDelegate;
+        static D_26_delegateType Skybox_Set_Custom_PropMaterialDelegate;
+        static D_26_delegateType TextMesh_Set_Custom_PropTextDelegate;
+        static D_26_delegateType TextMesh_Set_Custom_PropFontDelegate;
+        static D_26_delegateType TextMesh_Set_Custom_PropFontSizeDelegate;
+        static D_26_delegateType TextMesh_Set_Custom_PropFontStyleDelegate;
+        static D_26_delegateType TextMesh_Set_Custom_PropAlignmentDelegate;
+        static D_26_delegateType TextMesh_Set_Custom_PropAnchorDelegate;
+        static D_26_delegateType TextMesh_CUSTOM_INTERNAL_get_colorDelegate;
+        static D_26_delegateType TextMesh_CUSTOM_INTERNAL_set_colorDelegate;
+        static D_26_delegateType ParticleEmitter_CUSTOM_INTERNAL_get_worldVelocityDelegate;
+        static D_26_delegateType ParticleEmitter_CUSTOM_INTERNAL_set_worldVelocityDelegate;
+        static D_26_delegateType ParticleEmitter_CUSTOM_INTERNAL_get_localVelocityDelegate;
+        static D_26_delegateType ParticleEmitter_CUSTOM_INTERNAL_set_localVelocityDelegate;
+        static D_26_delegateType ParticleEmitter_CUSTOM_INTERNAL_get_rndVelocityDelegate;
+        static D_26_delegateType ParticleEmitter_CUSTOM_INTERNAL_set_rndVelocityDelegate;
+        static D_26_delegateType ParticleEmitter_CUSTOM_Emit2Delegate;
+        static D_26_delegateType ParticleEmitter_CUSTOM_Emit3Delegate;
+        static D_26_delegateType ParticleAnimator_CUSTOM_INTERNAL_get_worldRotationAxisDelegate;
+        static D_26_delegateType ParticleAnimator_CUSTOM_INTERNAL_set_worldRotationAxisDelegate;
+        static D_26_delegateType ParticleAnimator_CUSTOM_INTERNAL_get_localRotationAxisDelegate;
+
         public static unsafe void SkinnedMeshRenderer_Set_Custom_PropQuality(object self, int paramValue)
         {
             if (null == InternalCalls.SkinnedMeshRenderer_Set_Custom_PropQualityDelegate)

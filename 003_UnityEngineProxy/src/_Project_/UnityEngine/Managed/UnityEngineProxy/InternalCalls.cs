@@ -5,6 +5,49 @@ using UnityEngine;
 
 namespace UnityEngineProxy {
 	public static partial class InternalCalls {
+		static D_62_delegateType Light_CUSTOM_GetLightsDelegate;
+		static D_62_delegateType Transform_CUSTOM_FindDelegate;
+		static D_62_delegateType Transform_CUSTOM_GetChildDelegate;
+		static D_63_delegateType PolygonCollider2D_CUSTOM_SetPathDelegate;
+		static D_63_delegateType CrashReport_CUSTOM_GetReportDataDelegate;
+		static D_63_delegateType Material_CUSTOM_SetBufferDelegate;
+		static D_63_delegateType ComputeShader_CUSTOM_Internal_SetFloatsDelegate;
+		static D_63_delegateType ComputeShader_CUSTOM_Internal_SetIntsDelegate;
+		static D_63_delegateType Debug_CUSTOM_Internal_LogDelegate;
+		static D_64_delegateType HingeJoint2D_Get_Custom_PropMotorDelegate;
+		static D_64_delegateType HingeJoint2D_Get_Custom_PropLimitsDelegate;
+		static D_64_delegateType SliderJoint2D_Get_Custom_PropMotorDelegate;
+		static D_64_delegateType SliderJoint2D_Get_Custom_PropLimitsDelegate;
+		static D_64_delegateType NavMeshAgent_CUSTOM_GetCurrentOffMeshLinkDataInternalDelegate;
+		static D_64_delegateType NavMeshAgent_CUSTOM_GetNextOffMeshLinkDataInternalDelegate;
+		static D_64_delegateType Animator_Get_Custom_PropDeltaPositionDelegate;
+		static D_64_delegateType Animator_Get_Custom_PropDeltaRotationDelegate;
+		static D_64_delegateType Animator_Get_Custom_PropPivotPositionDelegate;
+		static D_64_delegateType Animator_Get_Custom_PropTargetPositionDelegate;
+		static D_64_delegateType Animator_Get_Custom_PropTargetRotationDelegate;
+		static D_64_delegateType TerrainData_Get_Custom_PropHeightmapScaleDelegate;
+		static D_64_delegateType Renderer_Get_Custom_PropBoundsDelegate;
+		static D_64_delegateType GUILayoutUtility_CUSTOM_Internal_GetWindowRectDelegate;
+		static D_64_delegateType Quaternion_CUSTOM_INTERNAL_CALL_InverseDelegate;
+		static D_64_delegateType Quaternion_CUSTOM_INTERNAL_CALL_Internal_ToEulerRadDelegate;
+		static D_64_delegateType Quaternion_CUSTOM_INTERNAL_CALL_Internal_FromEulerRadDelegate;
+		static D_64_delegateType Matrix4x4_CUSTOM_INTERNAL_CALL_InverseDelegate;
+		static D_64_delegateType Matrix4x4_CUSTOM_INTERNAL_CALL_TransposeDelegate;
+		static D_64_delegateType Sprite_Get_Custom_PropBoundsDelegate;
+		static D_64_delegateType Sprite_Get_Custom_PropRectDelegate;
+		static D_64_delegateType Sprite_Get_Custom_PropTextureRectDelegate;
+		static D_64_delegateType Sprite_Get_Custom_PropTextureRectOffsetDelegate;
+		static D_64_delegateType Gyroscope_CUSTOM_rotationRate_InternalDelegate;
+		static D_64_delegateType Gyroscope_CUSTOM_rotationRateUnbiased_InternalDelegate;
+		static D_64_delegateType Gyroscope_CUSTOM_gravity_InternalDelegate;
+		static D_64_delegateType Gyroscope_CUSTOM_userAcceleration_InternalDelegate;
+		static D_64_delegateType Gyroscope_CUSTOM_attitude_InternalDelegate;
+		static D_64_delegateType Input_CUSTOM_GetAccelerationEventDelegate;
+		static D_64_delegateType Input_CUSTOM_GetTouchDelegate;
+		static D_65_delegateType NavMeshAgent_CUSTOM_SetPathDelegate;
+		static D_65_delegateType Texture2D_CUSTOM_LoadImageDelegate;
+		static D_66_delegateType NavMeshAgent_CUSTOM_INTERNAL_CALL_RaycastDelegate;
+		static D_66_delegateType NavMesh_CUSTOM_INTERNAL_CALL_FindClosestEdgeDelegate;
 
 		public static unsafe object Light_CUSTOM_GetLights(int type, int layer) {
 			if (Light_CUSTOM_GetLightsDelegate == null) {

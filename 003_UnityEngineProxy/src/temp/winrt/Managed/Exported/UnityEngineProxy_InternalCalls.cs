@@ -6,6 +6,58 @@ namespace UnityEngineProxy
 {
     public static partial class InternalCalls
     {
+    static D_69_delegateType Terrain_CUSTOM_Internal_GetHeightmapPixelErrorDelegate;
+    static D_69_delegateType Terrain_CUSTOM_Internal_GetBasemapDistanceDelegate;
+    static D_69_delegateType SkinnedMeshRenderer_CUSTOM_GetBlendShapeWeightDelegate;
+    static D_69_delegateType Bounds_CUSTOM_INTERNAL_CALL_Internal_SqrDistanceDelegate;
+    static D_69_delegateType Material_CUSTOM_GetFloatDelegate;
+    static D_70_delegateType NavMesh_CUSTOM_INTERNAL_CALL_RaycastDelegate;
+    static D_70_delegateType Handheld_CUSTOM_INTERNAL_CALL_PlayFullScreenMovieDelegate;
+    static D_71_delegateType NavMesh_CUSTOM_INTERNAL_CALL_CalculatePathInternalDelegate;
+    static D_72_delegateType NavMesh_CUSTOM_AddOffMeshLinksDelegate;
+    static D_72_delegateType NavMesh_CUSTOM_RestoreNavMeshDelegate;
+    static D_72_delegateType Profiler_CUSTOM_EndSampleDelegate;
+    static D_72_delegateType Graphics_CUSTOM_ClearRandomWriteTargetsDelegate;
+    static D_72_delegateType GL_CUSTOM_EndDelegate;
+    static D_72_delegateType GL_CUSTOM_LoadOrthoDelegate;
+    static D_72_delegateType GL_CUSTOM_LoadPixelMatrixDelegate;
+    static D_72_delegateType GL_CUSTOM_LoadIdentityDelegate;
+    static D_72_delegateType GL_CUSTOM_PushMatrixDelegate;
+    static D_72_delegateType GL_CUSTOM_PopMatrixDelegate;
+    static D_72_delegateType GL_CUSTOM_InvalidateStateDelegate;
+    static D_72_delegateType GUI_CUSTOM_InitializeGUIClipTextureDelegate;
+    static D_72_delegateType GUI_CUSTOM_InternalRepaintEditorWindowDelegate;
+    static D_72_delegateType GUI_CUSTOM_UnfocusWindowDelegate;
+    static D_72_delegateType GUI_CUSTOM_Internal_BeginWindowsDelegate;
+    static D_72_delegateType GUI_CUSTOM_Internal_EndWindowsDelegate;
+    static D_72_delegateType GUIUtility_CUSTOM_UpdateUndoNameDelegate;
+    static D_72_delegateType GUIUtility_CUSTOM_Internal_ExitGUIDelegate;
+    static D_72_delegateType GUIClip_CUSTOM_PopDelegate;
+    static D_72_delegateType GUIClip_CUSTOM_ReapplyDelegate;
+    static D_72_delegateType Handheld_CUSTOM_VibrateDelegate;
+    static D_72_delegateType Handheld_CUSTOM_StartActivityIndicatorDelegate;
+    static D_72_delegateType Handheld_CUSTOM_StopActivityIndicatorDelegate;
+    static D_72_delegateType Handheld_CUSTOM_ClearShaderCacheDelegate;
+    static D_72_delegateType Shader_CUSTOM_WarmupAllShadersDelegate;
+    static D_72_delegateType ProceduralMaterial_CUSTOM_StopRebuildsDelegate;
+    static D_72_delegateType Application_CUSTOM_QuitDelegate;
+    static D_72_delegateType Application_CUSTOM_CancelQuitDelegate;
+    static D_72_delegateType Debug_CUSTOM_BreakDelegate;
+    static D_72_delegateType Debug_CUSTOM_DebugBreakDelegate;
+    static D_72_delegateType Debug_CUSTOM_ClearDeveloperConsoleDelegate;
+    static D_72_delegateType Debug_CUSTOM_OpenConsoleFileDelegate;
+    static D_72_delegateType Input_CUSTOM_ResetInputAxesDelegate;
+    static D_72_delegateType PlayerPrefs_CUSTOM_DeleteAllDelegate;
+    static D_72_delegateType PlayerPrefs_CUSTOM_SaveDelegate;
+    static D_72_delegateType SerializedStateReader_CUSTOM_INTERNAL_AlignDelegate;
+    static D_72_delegateType SerializedStateWriter_CUSTOM_INTERNAL_AlignDelegate;
+    static D_73_delegateType AudioSettings_Get_Custom_PropDspTimeDelegate;
+    static D_73_delegateType SerializedStateReader_CUSTOM_INTERNAL_ReadDoubleDelegate;
+    static D_74_delegateType AudioClip_CUSTOM_GetDataDelegate;
+    static D_74_delegateType AudioClip_CUSTOM_SetDataDelegate;
+    static D_74_delegateType AudioSource_CUSTOM_GetOutputDataHelperDelegate;
+    static D_74_delegateType Mesh_CUSTOM_SetTrianglesDelegate;
+
     public static unsafe float Terrain_CUSTOM_Internal_GetHeightmapPixelError (object self, int terrainInstance) { if (Terrain_CUSTOM_Internal_GetHeightmapPixelErrorDelegate == null) Terrain_CUSTOM_Internal_GetHeightmapPixelErrorDelegate = (D_69_delegateType)Marshal.GetDelegateForFunctionPointer((IntPtr)(*((long*)funcPointers + 2374)), typeof(D_69_delegateType)); return Terrain_CUSTOM_Internal_GetHeightmapPixelErrorDelegate(((UnityEngine.Object)self)?.m_CachedPtr ?? 0, terrainInstance);  }
     public static unsafe float Terrain_CUSTOM_Internal_GetBasemapDistance (object self, int terrainInstance) { if (Terrain_CUSTOM_Internal_GetBasemapDistanceDelegate == null) Terrain_CUSTOM_Internal_GetBasemapDistanceDelegate = (D_69_delegateType)Marshal.GetDelegateForFunctionPointer((IntPtr)(*((long*)funcPointers + 2375)), typeof(D_69_delegateType)); return Terrain_CUSTOM_Internal_GetBasemapDistanceDelegate(((UnityEngine.Object)self)?.m_CachedPtr ?? 0, terrainInstance);  }
     public static unsafe float SkinnedMeshRenderer_CUSTOM_GetBlendShapeWeight (object self, int index) { if (SkinnedMeshRenderer_CUSTOM_GetBlendShapeWeightDelegate == null) SkinnedMeshRenderer_CUSTOM_GetBlendShapeWeightDelegate = (D_69_delegateType)Marshal.GetDelegateForFunctionPointer((IntPtr)(*((long*)funcPointers + 2376)), typeof(D_69_delegateType)); return SkinnedMeshRenderer_CUSTOM_GetBlendShapeWeightDelegate(((UnityEngine.Object)self)?.m_CachedPtr ?? 0, index);  }

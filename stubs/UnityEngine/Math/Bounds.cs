@@ -1,0 +1,22 @@
+// Part of the stand-in for the Unity engine's API, written from what the game calls.
+using System.Runtime.InteropServices;
+
+namespace UnityEngine
+{
+    [StructLayout(LayoutKind.Sequential)]
+    public struct Bounds
+    {
+        private Vector3 m_Center;
+        private Vector3 m_Extents;
+
+        public Bounds(Vector3 center, Vector3 size)
+        {
+            m_Center = center;
+            m_Extents = size * 0.5f;
+        }
+
+        public Vector3 center { get { return m_Center; } set { m_Center = value; } }
+        public Vector3 extents { get { return m_Extents; } set { m_Extents = value; } }
+        public Vector3 size { get { return m_Extents * 2f; } set { m_Extents = value * 0.5f; } }
+    }
+}
