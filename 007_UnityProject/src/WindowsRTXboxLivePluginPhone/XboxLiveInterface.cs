@@ -290,7 +290,7 @@ namespace WindowsRTXboxLivePlugin
 
         public void CancelXboxLiveAsyncOperations()
         {
-            cancelationTokenSource.Cancel();
+            cancelationTokenSource?.Cancel();
         }
 
         public async void GetLeaderboards(Action<List<ILeaderboard>> onSuccess, Action onFailure)

@@ -104,7 +104,7 @@ namespace XboxLiveWrapper
             get { return achievementIcons[this.PictureUrl]; }
         }
 
-        public PlatformType Platform { get { return achievement.Platform; } }
+        public PlatformType Platform { get { return (PlatformType)achievement.Platform; } }
 
         public uint Sequence { get { return achievement.Sequence; } }
 

@@ -2,16 +2,33 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Xml.Serialization;
+using MicrosoftXLeaderboard = Microsoft.Xbox.Leaderboards.Leaderboard;
 
 namespace XboxLiveWrapper
 {
     /// <summary>
     /// Encapsualates leaderboard metadata, top list and calling player row.
     /// </summary>
-    public class Leaderboard : ILeaderboard
+    public partial class Leaderboard : ILeaderboard
     {
+        MicrosoftXLeaderboard leaderboard;
+
         public Leaderboard()
         {
+        }
+
+        public Leaderboard(MicrosoftXLeaderboard leaderboard)
+        {
+            this.leaderboard = leaderboard;
+            this.metadata = new LeaderboardMetadata(this.leaderboard.Metadata);
+        }
+
+        internal LeaderboardMetadata InternalMetadata
+        {
+            get
+            {
+                return metadata;
+            }
         }
 
         public Leaderboard(LeaderboardMetadata _meta)
@@ -96,10 +113,17 @@ namespace XboxLiveWrapper
     /// create this to agree with the recordset model and not force game developers to conform to XDK internal
     /// model.
     /// </summary>
-    public class LeaderboardMetadata : ILeaderboardMetadata
+    public partial class LeaderboardMetadata : ILeaderboardMetadata
     {
         public LeaderboardMetadata()
         {
+        }
+
+        public LeaderboardMetadata(Microsoft.Xbox.Leaderboards.LeaderboardMetadata metadata)
+        {
+            LeaderboardId = metadata.LeaderboardId;
+            LeaderboardName = metadata.LeaderboardName;
+            RatingColumnName = metadata.RatingColumnName;
         }
 
         public LeaderboardMetadata(uint _id, string _name)

@@ -59,8 +59,19 @@ namespace XboxLiveWrapper
     /// <summary>
     /// Represents an Xbox Live user.
     /// </summary>
-    public class User : IUser
+    public partial class User : IUser
     {
+        private Microsoft.Xbox.User user;
+
+        public User()
+        {
+        }
+
+        public User(Microsoft.Xbox.User user)
+        {
+            this.user = user;
+        }
+
         /// <summary>
         /// Gets an IUserIdentity object encapsulating the current user's primary identifying information.
         /// </summary>

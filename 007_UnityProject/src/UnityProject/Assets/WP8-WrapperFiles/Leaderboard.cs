@@ -3,26 +3,11 @@ using MicrosoftXLeaderboard = Microsoft.Xbox.Leaderboards.Leaderboard;
 
 namespace XboxLiveWrapper
 {
-    class Leaderboard : ILeaderboard
+    partial class Leaderboard : ILeaderboard
     {
-        MicrosoftXLeaderboard leaderboard;
         private LeaderboardMetadata metadata;
 
-        public Leaderboard(MicrosoftXLeaderboard leaderboard)
-        {
-            this.leaderboard = leaderboard;
-            this.metadata = new LeaderboardMetadata(this.leaderboard.Metadata);
-        }
-
         public ILeaderboardMetadata Metadata
-        {
-            get
-            {
-                return metadata;
-            }
-        }
-
-        internal LeaderboardMetadata InternalMetadata
         {
             get
             {

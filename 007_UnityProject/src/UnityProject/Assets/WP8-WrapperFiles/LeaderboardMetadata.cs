@@ -2,15 +2,8 @@ using Microsoft.Xbox.Leaderboards;
 
 namespace XboxLiveWrapper
 {
-    class LeaderboardMetadata : ILeaderboardMetadata
+    partial class LeaderboardMetadata : ILeaderboardMetadata
     {
-        public LeaderboardMetadata(Microsoft.Xbox.Leaderboards.LeaderboardMetadata metadata)
-        {
-            LeaderboardId = metadata.LeaderboardId;
-            LeaderboardName = metadata.LeaderboardName;
-            RatingColumnName = metadata.RatingColumnName;
-        }
-
         public uint LeaderboardId
         {
             get;

@@ -8,14 +8,13 @@ namespace XboxLiveWrapper
     /// <summary>
     /// Represents a generic xbox user, logged in or not
     /// </summary>
-    public class User : IUser
+    public partial class User : IUser
     {
         /// <summary>
         /// Always ask for a end number of achievements, since null will trigger an exception
         /// </summary>
         private const uint MAX_ACHIEVEMENTS = 50;
 
-        private Microsoft.Xbox.User user;
         private Action<List<IAchievement>> onAchievementsRefreshed;
         public IUserIdentity Identity
         {
@@ -25,11 +24,6 @@ namespace XboxLiveWrapper
         public IUserStatus Status
         {
             get { return new UserStatus(user.Status); }
-        }
-
-        public User(Microsoft.Xbox.User user)
-        {
-            this.user = user;
         }
 
         /// <summary>

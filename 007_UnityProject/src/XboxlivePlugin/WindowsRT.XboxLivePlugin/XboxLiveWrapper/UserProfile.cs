@@ -27,7 +27,7 @@ namespace XboxLiveWrapper
         public string Bio
         {
             get { return userProfile.Bio; }
-            set { userProfile.put_Bio(value); }
+            set { userProfile.Bio = value; }
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace XboxLiveWrapper
         public string Location
         {
             get { return userProfile.Location; }
-            set { userProfile.put_Location(value); }
+            set { userProfile.Location = value; }
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace XboxLiveWrapper
         /// </summary>
         public MembershipType MembershipLevel
         {
-            get { return userProfile.MembershipLevel; }
+            get { return (MembershipType)userProfile.MembershipLevel; }
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace XboxLiveWrapper
         public string Motto
         {
             get { return userProfile.Motto; }
-            set { userProfile.put_Motto(value); }
+            set { userProfile.Motto = value; }
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace XboxLiveWrapper
         public string Name
         {
             get { return userProfile.Name; }
-            set { userProfile.put_Name(value); }
+            set { userProfile.Name = value; }
         }
 
         /// <summary>

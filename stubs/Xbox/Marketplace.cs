@@ -1,0 +1,61 @@
+// Stand-in for the Xbox Live marketplace (Microsoft.Xbox.Marketplace) that 007's MarketplaceInterface calls. It answers
+// "unpaid": no offers, the purchase page closes with nothing bought, nothing is owned. Only a test may put assets in
+// OwnedAssets (as a purchase on the phone would); consuming them removes them.
+using System;
+using System.Collections.Generic;
+using Windows.Foundation;
+
+namespace Microsoft.Xbox.Marketplace
+{
+    public enum ItemType { Game = 1 }
+
+    public enum OrderingOption { ReleaseDate }
+
+    public sealed class Offer
+    {
+        public Guid OfferId { get; }
+        public string DisplayPrice { get; }
+    }
+
+    public sealed class OfferCollection
+    {
+        public IList<Offer> Items { get; } = new List<Offer>();
+    }
+
+    public sealed class AssetBalance
+    {
+        public uint Id { get; set; }
+        public uint Quantity { get; set; }
+        public string Json { get; set; }
+    }
+
+    public sealed class AssetBalanceCollection
+    {
+        public IList<AssetBalance> Items { get; } = new List<AssetBalance>();
+    }
+
+    public static class MarketplaceService
+    {
+        public static readonly List<AssetBalance> OwnedAssets = new List<AssetBalance>();
+
+        public static IAsyncOperation<OfferCollection> EnumerateOffersAsync(uint titleId, uint startIndex, uint count, ItemType type, uint category, OrderingOption ordering, bool includeUnavailable)
+        {
+            return Offline.Result(new OfferCollection());
+        }
+
+        public static IAsyncAction ShowPurchaseAsync(Guid offerId) { return Offline.Done(); }
+
+        public static IAsyncOperation<AssetBalanceCollection> GetAssetsAsync(uint titleId, uint startIndex, uint count, IEnumerable<uint> assetIds)
+        {
+            AssetBalanceCollection owned = new AssetBalanceCollection();
+            foreach (AssetBalance asset in OwnedAssets) owned.Items.Add(asset);
+            return Offline.Result(owned);
+        }
+
+        public static IAsyncAction ConsumeAssetsAsync(uint titleId, IList<AssetBalance> assets)
+        {
+            foreach (AssetBalance asset in assets) OwnedAssets.Remove(asset);
+            return Offline.Done();
+        }
+    }
+}
