@@ -1,0 +1,7 @@
+namespace AgilityGame
+{
+	public enum UserTiming
+	{
+		Good
+	}
+}
