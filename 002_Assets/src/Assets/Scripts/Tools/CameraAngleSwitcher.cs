@@ -71,7 +71,7 @@ public class CameraAngleSwitcher : MonoBehaviour, IUnitySerializable
 	
 	IEnumerator RunLockToAnimBonePos( CubUtils _cub, QueuedAnimation _anim )
 	{
-		while( _anim.state < QueuedAnimation.State.Playing )
+		while( _anim.state < QueuedAnimState.Playing )
 		{
 			yield return null;
 		}
@@ -80,7 +80,7 @@ public class CameraAngleSwitcher : MonoBehaviour, IUnitySerializable
 		
 		const CubUtils.Bone cameraBone = CubUtils.Bone.CameraBone;
 		
-		while( transition == m_activeTransition && _anim.state < QueuedAnimation.State.Finished )
+		while( transition == m_activeTransition && _anim.state < QueuedAnimState.Finished )
 		{
 			Vector3? pos = _cub.GetBonePos( cameraBone );
 			var rawRot = _cub.GetBoneRot( cameraBone );

@@ -17,6 +17,7 @@ public class AnimationSequence
 		Playing,
 		Looping,
 		Frozen,
+		Null,
 	}
 	
 	public string name;
