@@ -16,7 +16,7 @@ namespace GameCodeShared
     public class StageGrooveData : IBinarySerializable
     {
         [XmlAttribute]
-        public UnlockableItemID GroovePropItem = UnlockableItemID.Prop_FountainPebble;
+        public UnlockableItemID GroovePropItem = IDs.FirstStageProp;
 
         /// <summary>
         /// Value controlling whether the groove prop makes sound or not 

@@ -157,7 +157,7 @@ namespace GameCodeShared
         public void AddXP(uint _addition)
         {
             TotalXP += _addition;
-            GameState.LeaderboardPostFlags[(int)LeaderBoardType.XP] = true;
+            GameState.LeaderboardPostFlags[(int)LeaderboardType.XP] = true;
             if (Level == GetMaxLevel()) return; // no more levels
             if (XPUntilNextLevel <= _addition)
             {
@@ -172,7 +172,7 @@ namespace GameCodeShared
                     ++Level;
                     XPUntilNextLevel = GetLevelData(Level).m_xpCostForNextLevel;
                 }
-                while (XPUntilNextLevel < remainingLudons);
+                while (XPUntilNextLevel < remainingLudons && Level < GetMaxLevel());
 
                 if (Level != GetMaxLevel())
                 {
@@ -467,11 +467,11 @@ namespace GameCodeShared
 
                         try
                         {
-                            float[]      baseNeedRates   = new float[(int)CubNeeds.CubNeed.COUNT];
-                            baseNeedRates[(int)CubNeeds.CubNeed.Hunger]     = float.Parse(reader.GetAttribute(c_xml_attrName_hunger),       CultureInfo.InvariantCulture);
-                            baseNeedRates[(int)CubNeeds.CubNeed.Thirst]     = float.Parse(reader.GetAttribute(c_xml_attrName_thirst),       CultureInfo.InvariantCulture);
-                            baseNeedRates[(int)CubNeeds.CubNeed.Dirtiness]  = float.Parse(reader.GetAttribute(c_xml_attrName_dirtiness),    CultureInfo.InvariantCulture);
-                            baseNeedRates[(int)CubNeeds.CubNeed.Sleepiness] = float.Parse(reader.GetAttribute(c_xml_attrName_sleepiness),   CultureInfo.InvariantCulture);
+                            float[]      baseNeedRates   = new float[(int)NeedsAndStats.COUNT];
+                            baseNeedRates[(int)NeedsAndStats.Hunger]     = float.Parse(reader.GetAttribute(c_xml_attrName_hunger),       CultureInfo.InvariantCulture);
+                            baseNeedRates[(int)NeedsAndStats.Thirst]     = float.Parse(reader.GetAttribute(c_xml_attrName_thirst),       CultureInfo.InvariantCulture);
+                            baseNeedRates[(int)NeedsAndStats.Dirtiness]  = float.Parse(reader.GetAttribute(c_xml_attrName_dirtiness),    CultureInfo.InvariantCulture);
+                            baseNeedRates[(int)NeedsAndStats.Sleepiness] = float.Parse(reader.GetAttribute(c_xml_attrName_sleepiness),   CultureInfo.InvariantCulture);
 
                             CubNeeds.StaticInit(baseNeedRates);
 

@@ -27,6 +27,10 @@ namespace GameCodeShared {
             }
             return PetType.Dog;
         }
+        public static uint GetDirtMapIdx(this CatID animalId)
+        {
+            return BreedDatabase.GetDirtMapIdx(animalId);
+        }
         //Utility functions
         public static bool IsNothing(this UnlockableItemID itemId)
         {
@@ -50,7 +54,7 @@ namespace GameCodeShared {
         }
         public static bool IsTreat(this UnlockableItemID itemId)
         {
-            return (itemId >= UnlockableItemID.Treat_Carrot && itemId <= UnlockableItemID.Treat_Orange);
+            return (itemId >= UnlockableItemID.Treats_Zingy && itemId <= UnlockableItemID.Treats_Super);
         }
         public static bool IsCamera(this UnlockableItemID itemId)
         {
@@ -58,51 +62,51 @@ namespace GameCodeShared {
         }
         public static bool IsSmallBall(this UnlockableItemID itemId)
         {
-            return (itemId >= UnlockableItemID.FirstBall && itemId <= UnlockableItemID.LastBall);
+            return (itemId >= IDs.FirstSmallBall && itemId <= IDs.LastSmallBall);
         }
         public static bool IsLargeBall(this UnlockableItemID itemId)
         {
-            return (itemId >= UnlockableItemID.FirstLargeBall && itemId <= UnlockableItemID.LastLargeBall);
+            return (itemId >= IDs.FirstLargeBall && itemId <= IDs.LastLargeBall);
         }
         public static bool IsFlyingDisc(this UnlockableItemID itemId)
         {
-            return (itemId >= UnlockableItemID.FirstDisc && itemId <= UnlockableItemID.LastDisc);
+            return (itemId >= IDs.FirstFlyingDisc && itemId <= IDs.LastFlyingDisc);
         }
         public static bool IsSkippingRope(this UnlockableItemID itemId)
         {
-            return (itemId >= UnlockableItemID.FirstRope && itemId <= UnlockableItemID.LastRope);
+            return (itemId >= IDs.FirstSkippingRope && itemId <= IDs.LastSkippingRope);
         }
         public static bool IsCollar(this UnlockableItemID itemId)
         {
-            return (itemId >= UnlockableItemID.FirstCollar && itemId <= UnlockableItemID.LastCollar);
+            return (itemId >= IDs.FirstCollar && itemId <= IDs.LastCollar);
         }
         public static bool IsPendant(this UnlockableItemID itemId)
         {
-            return (itemId >= UnlockableItemID.FirstPendant && itemId <= UnlockableItemID.LastPendant);
+            return (itemId >= IDs.FirstPendant && itemId <= IDs.LastPendant);
         }
         public static bool IsSponge(this UnlockableItemID itemId)
         {
-            return (itemId >= UnlockableItemID.FirstCleaningItem && itemId <= UnlockableItemID.LastCleaningItem);
+            return (itemId >= IDs.FirstCleaningItem && itemId <= IDs.LastCleaningItem);
         }
         public static bool IsEnvironment(this UnlockableItemID itemId)
         {
-            return (itemId >= UnlockableItemID.FirstEnvironment && itemId <= UnlockableItemID.LastEnvironment);
+            return (itemId >= IDs.FirstEnvironment && itemId <= IDs.LastEnvironment);
         }
         public static bool IsStageForeground(this UnlockableItemID itemId)
         {            
-            return (itemId >= UnlockableItemID.FirstStageForeground && itemId <= UnlockableItemID.LastStageForeground);
+            return (itemId >= IDs.FirstStageForeground && itemId <= IDs.LastStageForeground);
         }
         public static bool IsStageBackground(this UnlockableItemID itemId)
         {           
-            return (itemId >= UnlockableItemID.FirstStageBackground && itemId <= UnlockableItemID.LastStageBackground);
+            return (itemId >= IDs.FirstStageBackground && itemId <= IDs.LastStageBackground);
         }
         public static bool IsStageProp(this UnlockableItemID itemId)
         {
-            return (itemId >= UnlockableItemID.FirstStageProp && itemId <= UnlockableItemID.LastStageProp);
+            return (itemId >= IDs.FirstStageProp && itemId <= IDs.LastStageProp);
         }
         public static bool IsAgilityCourse(this UnlockableItemID itemId)
         {
-            return (itemId >= UnlockableItemID.FirstAgilityCourse && itemId <= UnlockableItemID.LastAgilityCourse);
+            return (itemId >= IDs.FirstAgilityCourse && itemId <= IDs.LastAgilityCourse);
         }
         public static UnlockableType Type(this UnlockableItemID itemId)
         {
@@ -179,15 +183,15 @@ namespace GameCodeShared {
 
         public static bool IsFood(this StackableItemID itemId)
         {
-            return (itemId >= StackableItemID.FirstFoodItem && itemId <= StackableItemID.LastFoodItem);
+            return (itemId >= IDs.FirstFoodItem && itemId <= IDs.LastFoodItem);
         }
         public static bool IsDrink(this StackableItemID itemId)
         {
-            return (itemId >= StackableItemID.FirstDrinkItem && itemId <= StackableItemID.LastDrinkItem);
+            return (itemId >= IDs.FirstDrinkItem && itemId <= IDs.LastDrinkItem);
         }
         public static bool IsTreat(this StackableItemID itemId)
         {
-            return (itemId >= StackableItemID.FirstEnergyItem && itemId <= StackableItemID.LastEnergyItem);
+            return (itemId >= IDs.FirstEnergyItem && itemId <= IDs.LastEnergyItem);
         }
         public static bool IsNone(this StackableItemID itemId)
         {
@@ -329,30 +333,30 @@ namespace GameCodeShared {
         public const UnlockableItemID FirstAgilityCourse = UnlockableItemID.AgilityCourse_Canira; 
         public const UnlockableItemID LastAgilityCourse = UnlockableItemID.AgilityCourse_Lemuria;
 
-        public const StackableItemID FirstStackableItem = StackableItemID.Meat;        
-        public const StackableItemID FirstFoodItem = StackableItemID.Meat;
-        public const StackableItemID LastFoodItem = StackableItemID.Peanut;
-        public const StackableItemID FirstDrinkItem = StackableItemID.Milk;
-        public const StackableItemID LastDrinkItem = StackableItemID.Juice;
-        public const StackableItemID FirstEnergyItem = StackableItemID.Treat_Carrot;
-        public const StackableItemID LastEnergyItem = StackableItemID.Treat_Orange; 
-        public const StackableItemID LastStackableItem = StackableItemID.Treat_Orange; 
-        public const ChallengeID FirstChallenge = ChallengeID.Tricks_Play_Dead;
-        public const ChallengeID LastChallenge = ChallengeID.Photo_BalanceGrowl;
-        public const ChallengeID FirstTricksChallenge = ChallengeID.Tricks_Play_Dead;
-        public const ChallengeID LastTricksChallenge = ChallengeID.Tricks_MorningRoutine;
-        public const ChallengeID FirstBallChallenge = ChallengeID.Ball_Six_Hardflick;
-        public const ChallengeID LastBallChallenge = ChallengeID.Ball_Clowns_Ball_Pile;
-        public const ChallengeID FirstLargeBallChallenge = ChallengeID.LargeBall_EvenMove;
-        public const ChallengeID LastLargeBallChallenge = ChallengeID.LargeBall_JugglingProblem;
-        public const ChallengeID FirstSkippingChallenge = ChallengeID.JumpRope_Stockings_Galore;
-        public const ChallengeID LastSkippingChallenge = ChallengeID.JumpRope_You_Cant_Be_Srsly;
-        public const ChallengeID FirstDiscChallenge = ChallengeID.Disc_Sporty_Stretching;
-        public const ChallengeID LastDiscChallenge = ChallengeID.Disc_SeeSoSo;
-        public const ChallengeID FirstAgilityChallenge = ChallengeID.AgilityCourse_Sign;
-        public const ChallengeID LastAgilityChallenge = ChallengeID.AgilityCourse_East_Wind;
-        public const ChallengeID FirstPhotoChallenge = ChallengeID.Photo_FaceBasic;
-        public const ChallengeID LastPhotoChallenge = ChallengeID.Photo_BalanceGrowl;
+        public const StackableItemID FirstStackableItem = StackableItemID.Food_Roots;        
+        public const StackableItemID FirstFoodItem = StackableItemID.Food_Roots;
+        public const StackableItemID LastFoodItem = StackableItemID.Food_Steak;
+        public const StackableItemID FirstDrinkItem = StackableItemID.Drink_Water;
+        public const StackableItemID LastDrinkItem = StackableItemID.Drink_HoneyAndLemon;
+        public const StackableItemID FirstEnergyItem = StackableItemID.Treats_Zingy;
+        public const StackableItemID LastEnergyItem = StackableItemID.Treats_Super; 
+        public const StackableItemID LastStackableItem = StackableItemID.Treats_Super; 
+        public const ChallengeID FirstChallenge = ChallengeID.Tricks_Tutorial_Sit;
+        public const ChallengeID LastChallenge = ChallengeID.PhotoCat_Vacation;
+        public const ChallengeID FirstTricksChallenge = ChallengeID.Tricks_Tutorial_Sit;
+        public const ChallengeID LastTricksChallenge = ChallengeID.TricksGame_38;
+        public const ChallengeID FirstBallChallenge = ChallengeID.Ball_Tutorial;
+        public const ChallengeID LastBallChallenge = ChallengeID.Ball_Gift_01;
+        public const ChallengeID FirstLargeBallChallenge = ChallengeID.LargeBall_Tutorial;
+        public const ChallengeID LastLargeBallChallenge = ChallengeID.LargeBall_39;
+        public const ChallengeID FirstSkippingChallenge = ChallengeID.JumpRope_Tutorial;
+        public const ChallengeID LastSkippingChallenge = ChallengeID.JumpRope_39;
+        public const ChallengeID FirstDiscChallenge = ChallengeID.Disc_Tutorial;
+        public const ChallengeID LastDiscChallenge = ChallengeID.Disc_39;
+        public const ChallengeID FirstAgilityChallenge = ChallengeID.AgilityCourse_Tutorial;
+        public const ChallengeID LastAgilityChallenge = ChallengeID.AgilityCourse_50;
+        public const ChallengeID FirstPhotoChallenge = ChallengeID.PhotoCat_Home;
+        public const ChallengeID LastPhotoChallenge = ChallengeID.PhotoCat_Vacation;
 
         public  const CatID FirstActualCat = CatID.Meelo;
         public  const CatID LastActualCat = CatID.Winston;
@@ -363,9 +367,9 @@ namespace GameCodeShared {
         public const CatID FirstCub = CatID.Meelo;
         public const CatID LastCub = CatID.Hamish;
 
-        public const TrickID FirstTrick = TrickID.Play_Dead;
-        public const TrickID LastTrick = TrickID.Bridge;
-        public const TrickID FirstTrickDummy = TrickID.Distracted;
+        public const TrickID FirstTrick = TrickID.Jump;
+        public const TrickID LastTrick = TrickID.SittingJump;
+        public const TrickID FirstTrickDummy = TrickID.BallerinaDummy;
     }
 
 }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using BallGame;
 using System.IO;
-using ThrowingGame;
 using Object = UnityEngine.Object;
 
 namespace GameCodeShared

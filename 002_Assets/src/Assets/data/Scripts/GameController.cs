@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using AchievementManagement;
-using ChallengeManagement;
 using Resource;
 
 namespace GameCodeShared

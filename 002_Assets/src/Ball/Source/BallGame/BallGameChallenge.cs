@@ -180,7 +180,7 @@ namespace BallGame
             {
                 if (_succeeded)
                 {
-                    if (_numBOunces == 0 || m_params.Type == ChallengeSetupBallGame.BallGameType.ThrownOrBounced)
+                    if (_numBOunces == 0 || m_params.Type == BallGameChallengeType.ThrownOrBounced)
                     {
                         ++Catches;
                         return true;

@@ -23,6 +23,11 @@ public class IsolatedStorageFile : IDisposable
 		return Windows8StorageBinder.OpenFileRead(name);
 	}
 
+	public Stream OpenFile(string name, FileMode mode)
+	{
+		return Windows8StorageBinder.OpenFileRead(name);
+	}
+
 	public Stream OpenFileWrite(string name)
 	{
 		return Windows8StorageBinder.OpenFileReadWrite(name);

@@ -132,7 +132,7 @@ namespace StageGame
         /// </summary>
 		public void Update()
 		{
-			if ( Stage.Get().GetSelectedGrooveItemID() == UnlockableItemID.StageItemNone )
+			if ( Stage.Get().GetSelectedGrooveItemID() == UnlockableItemID.Unlockable_None )
 				return;
 
 			if (Active)

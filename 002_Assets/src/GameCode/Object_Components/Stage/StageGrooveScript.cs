@@ -220,7 +220,7 @@ public class StageGrooveScript : MonoBehaviour
 
 		m_gObj = null;
 
-		if (m_grooveData.GroovePropItem == UnlockableItemID.StageItemNone)
+		if (m_grooveData.GroovePropItem == UnlockableItemID.Unlockable_None)
 		{
 			m_grooveData.GrooveProp = 0.5f; // center the prop as it had no shape
 		}
@@ -228,7 +228,7 @@ public class StageGrooveScript : MonoBehaviour
 		m_grooveData.GroovePropItem = _id;
 
 		// we want to set the new item now:
-		if (m_grooveData.GroovePropItem != UnlockableItemID.StageItemNone)
+		if (m_grooveData.GroovePropItem != UnlockableItemID.Unlockable_None)
 		{
 			m_gObj = Stage.CreateStageItem(_id);
             m_gObj.transform.rotation = gameObject.transform.rotation;

@@ -203,7 +203,7 @@ namespace FrontEnd
 			statBacking.Layout.Add(statPanel, GUILocation.Centre, new Vector2(-statBacking.Size.x * 0.025f, 0));
 
 			// If it's not locked
-			if (m_unlockableLocationID == GameCodeShared.UnlockableItemID.Invalid ||
+			if (m_unlockableLocationID == GameCodeShared.UnlockableItemID.Unlockable_None ||
 				GameCodeShared.GameState.UnlockedItems.ContainsKey(m_unlockableLocationID))
 			{
 				statBacking.Layout.Add(BuildStatGrid( (GameCodeShared.CatID) elementId), GUILocation.Centre, new Vector2(-statBacking.Size.x * 0.025f, 0));
@@ -263,7 +263,7 @@ namespace FrontEnd
 					new Vector2(-labelArea.Size.x * 0.08f, -labelArea.Size.y * 0.08f));
 			}
 
-			if (m_unlockableLocationID != GameCodeShared.UnlockableItemID.Invalid)
+			if (m_unlockableLocationID != GameCodeShared.UnlockableItemID.Unlockable_None)
 			{
 				GUIImage unlockableNotification = new GUIImage(ResTexture2D.Get("GUI_" + m_unlockableLocationID.ToString()));
 				unlockableNotification.ASize = new Vector2(labelArea.Size.y * 0.6f, labelArea.Size.y * 0.6f);

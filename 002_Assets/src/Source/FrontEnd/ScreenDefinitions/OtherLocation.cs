@@ -10,7 +10,7 @@ namespace FrontEnd
 
 	public class OtherLocation : FrontEndScreen
 	{
-		public UnlockableItemID locationID = UnlockableItemID.INVALID;
+		public UnlockableItemID locationID = UnlockableItemID.Unlockable_None;
 		private MapLocation m_currentMapLocation = null;
 		public int UnlockLevel = 1;
 		public int CoinCost = 0;
@@ -73,7 +73,7 @@ namespace FrontEnd
 		public override void OnInboundBegin()
 		{
 			m_unlockableCats = new List<CatID>();
-			if(locationID != UnlockableItemID.INVALID)
+			if(locationID != UnlockableItemID.Unlockable_None)
 			{
 				for (int i = 0; i <= (int)CatID.EddyBearcat; ++i)
 				{

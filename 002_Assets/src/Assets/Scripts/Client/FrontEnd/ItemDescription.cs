@@ -442,7 +442,7 @@ namespace FrontEnd
                 {
                     if (GameCodeShared.GameState.Money < m_item.coinPrice)
                         m_purchaseButton.ButtonReleased += PromptCoinPurchase;
-                    else if ( m_item.unlockableLocationID != GameCodeShared.UnlockableItemID.Invalid && 
+                    else if ( m_item.unlockableLocationID != GameCodeShared.UnlockableItemID.Unlockable_None && 
                         !GameCodeShared.GameState.UnlockedItems.ContainsKey(m_item.unlockableLocationID))
                         m_purchaseButton.Deactivate();
                     else
@@ -460,7 +460,7 @@ namespace FrontEnd
                 else
                 {
                     m_purchaseButton.Activate();
-                    if (m_item.unlockableLocationID != GameCodeShared.UnlockableItemID.Invalid && 
+                    if (m_item.unlockableLocationID != GameCodeShared.UnlockableItemID.Unlockable_None && 
                         !GameCodeShared.GameState.UnlockedItems.ContainsKey(m_item.unlockableLocationID))
                         m_purchaseButton.Deactivate();
                     else if (GameCodeShared.GameState.Gems < m_item.gemPrice)
@@ -715,7 +715,7 @@ namespace FrontEnd
                 //Base description
                 GUIEngine.GUIContainer descriptionBox;
 
-                if (_goody.unlockableLocationID == GameCodeShared.UnlockableItemID.Invalid)
+                if (_goody.unlockableLocationID == GameCodeShared.UnlockableItemID.Unlockable_None)
                 {
                     descriptionBox = new GUIEngine.GUIContainer(new GUIEngine.GUIRectangle(0.0f, 0.0f, baseContainer.Size.x * 0.52f, baseContainer.Size.y - (titleBar.Size.y + baseContainer.Size.y * 0.1f)));
                     baseContainer.Layout.Add(descriptionBox, GUIEngine.GUILocation.BottomRight, new Vector2(-titleBar.Size.y * 0.25f, -titleBar.Size.y * 0.25f));
@@ -736,7 +736,7 @@ namespace FrontEnd
                 ConstructBonusBox(ref bonusContainer, _goody, out bonus);
 
                 if (bonus || _goody.category == Shop.MainCategory.Avatar || _goody.category == Shop.MainCategory.PendantsCollars ||
-                    (_goody.category == Shop.MainCategory.Pets && _goody.unlockableLocationID != GameCodeShared.UnlockableItemID.Invalid))
+                    (_goody.category == Shop.MainCategory.Pets && _goody.unlockableLocationID != GameCodeShared.UnlockableItemID.Unlockable_None))
                 {
                     baseContainer.Layout.Add(iconContainer, GUIEngine.GUILocation.TopLeft, new Vector2(baseContainer.Size.x * 0.25f - iconContainer.Size.x * 0.5f, titleBar.Size.y));
                     ConstructIconBox(ref iconContainer, _goody);
@@ -747,7 +747,7 @@ namespace FrontEnd
                     ConstructIconBox(ref iconContainer, _goody);
                 }
 
-                if (!bonus && _goody.unlockableLocationID != GameCodeShared.UnlockableItemID.Invalid)
+                if (!bonus && _goody.unlockableLocationID != GameCodeShared.UnlockableItemID.Unlockable_None)
                 {
                     GUIEngine.GUIText reqLoc = new GUIEngine.GUIText(GUIFonts.Smaller, GUI.Local("GUI_Requires_Location"));
                     GUIEngine.GUIText islandName = new GUIEngine.GUIText(GUIFonts.Small, GUI.Local(_goody.unlockableLocationID.ToString()));

@@ -1,9 +1,7 @@
 using UnityEngine;
 using System;
 using System.IO;
-using AchievementManagement;
 using Networking;
-using ChallengeManagement;
 
 namespace GameCodeShared
 {	
@@ -155,6 +153,7 @@ namespace GameCodeShared
 			Silver,
 			Gold,
 			Completed,
+			GoldTutorial,
 		}
 
 		UInt32 m_highScore = 0;

@@ -10,6 +10,7 @@ namespace GameCodeShared
         AgilityGame,
         PhotoCat,
         DiscThrowGame,
+        COUNT,
     }
 
 }

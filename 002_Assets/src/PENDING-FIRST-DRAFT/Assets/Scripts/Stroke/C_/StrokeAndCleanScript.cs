@@ -288,7 +288,7 @@ public class StrokeAndCleanScript : MonoBehaviour
 				succeeded = true;
 				positionsCompleted++;
 				//report the log event for this step of the stroking game
-				if (_item == UnlockableItemID.None)
+				if (_item == UnlockableItemID.Unlockable_None)
 				{
 					//cat stroking
 					StartCoroutine(RunStrokeSuccess());
@@ -315,7 +315,7 @@ public class StrokeAndCleanScript : MonoBehaviour
 		if (curStrokePos != null)
 		{
 			//Let the last animation blend out of the idle sequence
-			if (!succeeded && _item != UnlockableItemID.None)
+			if (!succeeded && _item != UnlockableItemID.Unlockable_None)
 			{
 				//unlockable cleaning (appreciate anim):
 				//leave a delay while we wait for visual/sound fx ...)

@@ -15,5 +15,6 @@ namespace GameCodeShared
         Collar_RockSkull,
         Collar_Stitched,
         Collar_HiTech,
+        Num,
     }
 }

@@ -184,7 +184,7 @@ public class ShopItem
     {
         // outfit
         ShopItem requiredItem;
-        for (int key = (int)UnlockableItemID.Outfit_Start; key <= (int)UnlockableItemID.Outfit_End; ++key) 
+        for (int key = (int)IDs.FirstStageBackground; key <= (int)IDs.LastStageBackground; ++key) 
         {
             if (s_unlockableItems.TryGetValue((UnlockableItemID)key, out requiredItem) && requiredItem.m_unlockChallengeIDs != null)
             {
@@ -200,7 +200,7 @@ public class ShopItem
         }
 
         // room
-        for (int key = (int)UnlockableItemID.Room_Start; key <= (int)UnlockableItemID.Room_End; ++key) 
+        for (int key = (int)IDs.FirstStageForeground; key <= (int)IDs.LastStageForeground; ++key) 
         {      
             if (s_unlockableItems.TryGetValue((UnlockableItemID)key, out requiredItem) && requiredItem.m_unlockChallengeIDs != null)
             {
@@ -215,7 +215,7 @@ public class ShopItem
             }
         }
 
-        for (int key = (int)UnlockableItemID.Habitat_Start; key <= (int)UnlockableItemID.Habitat_End; ++key) 
+        for (int key = (int)IDs.FirstStageProp; key <= (int)IDs.LastStageProp; ++key) 
         {
             if (s_unlockableItems.TryGetValue((UnlockableItemID)key, out requiredItem) && requiredItem.m_unlockChallengeIDs != null)
             {
@@ -238,7 +238,7 @@ public class ShopItem
     {
         ShopItem requiredItem;
         // outfit
-        for (int key = (int)UnlockableItemID.Outfit_Start; key <= (int)UnlockableItemID.Outfit_End; ++key) 
+        for (int key = (int)IDs.FirstStageBackground; key <= (int)IDs.LastStageBackground; ++key) 
         {
             if (s_unlockableItems.TryGetValue((UnlockableItemID)key, out requiredItem) && requiredItem.m_unlockChallengeIDs != null)
             {
@@ -253,7 +253,7 @@ public class ShopItem
         }
 
         // room
-        for (int key = (int)UnlockableItemID.Room_Start; key <= (int)UnlockableItemID.Room_End; ++key) 
+        for (int key = (int)IDs.FirstStageForeground; key <= (int)IDs.LastStageForeground; ++key) 
         {      
             if (s_unlockableItems.TryGetValue((UnlockableItemID)key, out requiredItem) && requiredItem.m_unlockChallengeIDs != null)
             {
@@ -267,7 +267,7 @@ public class ShopItem
             }
         }
 
-        for (int key = (int)UnlockableItemID.Habitat_Start; key <= (int)UnlockableItemID.Habitat_End; ++key) 
+        for (int key = (int)IDs.FirstStageProp; key <= (int)IDs.LastStageProp; ++key) 
         {
             if (s_unlockableItems.TryGetValue((UnlockableItemID)key, out requiredItem) && requiredItem.m_unlockChallengeIDs != null)
             {
@@ -287,7 +287,7 @@ public class ShopItem
     {
         ShopItem requiredItem;
         // coins
-        for (int key = (int)UnlockableItemID.Coin_Start; key <= (int)UnlockableItemID.Coin_End; ++key)
+        for (int key = (int)IDs.FirstAgilityCourse; key <= (int)IDs.LastAgilityCourse; ++key)
         {
             if (s_unlockableItems.TryGetValue((UnlockableItemID)key, out requiredItem) && requiredItem.m_unlockChallengeIDs != null)
             {
@@ -307,7 +307,7 @@ public class ShopItem
     {
         ShopItem requiredItem;
         // coins
-        for (int key = (int)UnlockableItemID.Coin_Start; key <= (int)UnlockableItemID.Coin_End; ++key)
+        for (int key = (int)IDs.FirstAgilityCourse; key <= (int)IDs.LastAgilityCourse; ++key)
         {
             if (s_unlockableItems.TryGetValue((UnlockableItemID)key, out requiredItem) && requiredItem.m_unlockChallengeIDs != null)
             {

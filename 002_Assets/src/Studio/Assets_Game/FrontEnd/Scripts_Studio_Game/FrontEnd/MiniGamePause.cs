@@ -253,7 +253,7 @@ namespace FrontEnd
                         true );
                 }
             }
-            else if ( itemID != UnlockableItemID.NONE )
+            else if ( itemID != UnlockableItemID.Unlockable_None )
             {
                 if ( MiniGameSetup.Challenge == null )
                 {

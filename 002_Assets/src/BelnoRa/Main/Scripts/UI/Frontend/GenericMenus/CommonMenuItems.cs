@@ -262,7 +262,7 @@ namespace FrontEnd
 
             //assign cats that unlock here to a buffer
             List<CatID> cats_here = new List<CatID>();
-            if (_locationId != UnlockableItemID.Invalid)
+            if (_locationId != UnlockableItemID.Unlockable_None)
             {
                 for (int id = 0; id <= 84; ++id)
                 {

@@ -1,0 +1,9 @@
+namespace BallGame
+{
+    // ChallengeSetupBallGame.Penalty: a miss with IncrementRequiredCount takes a catch back.
+    public enum BallGameFailurePenalty
+    {
+        None,
+        IncrementRequiredCount,
+    }
+}
