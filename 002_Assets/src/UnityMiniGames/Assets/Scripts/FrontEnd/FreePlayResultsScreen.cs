@@ -184,7 +184,7 @@ namespace FrontEnd
             byNameBackCon.Background = new GUIImage(byBacking);
             byContainer.Layout.Add(byNameBackCon, GUILocation.Centre);
 
-            GUIImage gameGraphic = new GUIImage(ResTexture2D.Get("GUI_" + GameState.MiniGameSetup.PlayItem.ToString()));
+            GUIImage gameGraphic = new GUIImage(ResTexture2D.Get("GUI_" + MiniGameSetup.PlayItem.ToString()));
             gameGraphic.Scale = new Vector2(1.0f, 1f);
             gameGraphic.Layer = GUILayer.Text;
 
@@ -227,7 +227,7 @@ namespace FrontEnd
                 catName.AFit(new Vector2(catGroup.Size.x - 8, catGroup.Size.y));
             catGroup.Layout.Add(catName, GUILocation.CentreLeft, new Vector2(8,0));
 
-            GUIText gameName = new GUIText(GUIFonts.Medium, GUI.Local(GameState.MiniGameSetup.PlayItem.ToString()));
+            GUIText gameName = new GUIText(GUIFonts.Medium, GUI.Local(MiniGameSetup.PlayItem.ToString()));
             gameName.Colour = GUIColour.White;
             if (gameName.Size.x > gameGroup.Size.x - 8)
                 gameName.AFit(new Vector2(gameGroup.Size.x - 8, gameGroup.Size.y));
