@@ -137,4 +137,36 @@ namespace GUIEngine
 		
 	}
 
+	// A named list of crawler steps, played in order by GUICrawler: a step waits its time, then is done.
+	public class GUICrawlerScript
+	{
+		public string Name;
+		internal List<GUICrawlerScriptStep> Steps = new List<GUICrawlerScriptStep>();
+		int m_current;
+		float m_waited;
+
+		public GUICrawlerScript(string _name)
+		{
+			Name = _name;
+		}
+
+		internal void Advance(float _frameTime, bool _loop)
+		{
+			if (m_current >= Steps.Count)
+			{
+				if (!_loop || Steps.Count == 0)
+					return;
+				m_current = 0;
+				foreach (GUICrawlerScriptStep step in Steps)
+					step.Reset();
+			}
+			GUICrawlerScriptStep current = Steps[m_current];
+			m_waited += _frameTime;
+			if (current.DoWait && m_waited < current.WaitTime)
+				return;
+			current.Executed = true;
+			m_waited = 0.0f;
+			m_current++;
+		}
+	}
 }

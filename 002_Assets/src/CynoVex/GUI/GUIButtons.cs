@@ -316,7 +316,7 @@ namespace FrontEnd
         private GUIImage m_petWaitingHighlight;
         private GUIBasicEffect m_petWaitingHighlightEffect;
 
-        private GUIAnimationEffect m_petCurrentEffect;
+        private GUIBasicEffect m_petCurrentEffect;
         private GUIBasicEffect m_petShowCurrentEffect;
         private GUIImage m_petCurrentImage;
 

@@ -241,8 +241,8 @@ public class SpriteBatchImpl : MonoBehaviour, UnityEngine.IUnitySerializable
 			}
 			else
 			{
-				float sin = Clouds.Sin(rotation);
-				float cos = Clouds.Sin(rotation + (float)Math.PI * 0.5f);
+				float sin = Mathf.Sin(rotation);
+				float cos = Mathf.Sin(rotation + (float)Math.PI * 0.5f);
 				
 				transform = zeroMatrix;
 				transform.m00 = scale.x * viewScale.x * cos;

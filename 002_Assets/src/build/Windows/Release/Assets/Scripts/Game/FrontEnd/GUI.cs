@@ -1408,7 +1408,7 @@ public static class GUI
             FrontEndScreen screenInstance = (FrontEndScreen)ScreenManager.ActiveScreen;
             if (ScreenManager.InputAllowed && screenInstance != null && screenInstance.State == GUIEffectState.Shown && screenInstance.BackButton != null)
             {
-                screenInstance.BackButton.FakeReleased();
+                screenInstance.BackButton.SimulateRelease();
             }
         }
     }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace GUIEngine
 {
-	public class GUIAnimationEffect : GUIEffect
+	public class GUIBasicEffect : GUIEffect
 	{
 		public const float DefaultTransitionDuration = 0.5f;
 
@@ -15,7 +15,9 @@ namespace GUIEngine
 		public float[] KeyAlphas { get; protected set; }
 		public float[] KeyAngles { get; protected set; }
 
-		public GUIAnimationEffect()
+		public bool ControlOwnerVisible = true;	// the owner is visible only while the effect is not hidden
+
+		public GUIBasicEffect()
 		{
 			NumKeys = 0;
 			Valid = false;
@@ -23,7 +25,7 @@ namespace GUIEngine
 			AnimateWhen(GUIEffectState.Inbound, GUIEffectState.Outbound);
 		}
 
-		public GUIAnimationEffect(params float[] _keySubPhases)
+		public GUIBasicEffect(params float[] _keySubPhases)
 		{
 			SetKeySubPhases(_keySubPhases);
 			SetTransitionDurations(DefaultTransitionDuration);
@@ -65,8 +67,9 @@ namespace GUIEngine
 
 		public void SetKeyScales(params float[] _keys)
 		{
-			KeyScales = new Vector2[NumKeys];
-			for (int i = 0; i < NumKeys; ++i)
+			int count = NumKeys == 0 ? _keys.Length : NumKeys;
+			KeyScales = new Vector2[count];
+			for (int i = 0; i < count; ++i)
 				KeyScales[i].x = KeyScales[i].y = _keys[i];
 			UpdateScale = true;
 		}
@@ -124,7 +127,23 @@ namespace GUIEngine
 				case GUIEffectState.Shown: animate = AnimateWhenShown; phase = ShowPhase; break;
 			}
 
-			if (Valid && animate && Owner != null)
+			if (ControlOwnerVisible && Owner != null)
+				Owner.Visible = State != GUIEffectState.Hidden;
+
+			// Without sub-phases each key list is spread evenly over the phase; when shown, a cycle animates it.
+			if (NumKeys == 0 && Owner != null && State != GUIEffectState.Hidden)
+			{
+				phase = (State == GUIEffectState.Shown && ShowCycleTime == 0.0f) ? TransitionPhase : phase;
+				if (KeyTranslations != null)
+					Owner.Translation = Even(KeyTranslations, phase);
+				if (KeyAlphas != null)
+					Owner.Alpha = Even(KeyAlphas, phase);
+				if (KeyScales != null)
+					Owner.Scale = Even(KeyScales, phase);
+				if (KeyAngles != null)
+					Owner.RotationAngle = Even(KeyAngles, phase);
+			}
+			else if (Valid && animate && Owner != null)
 			{
 				while (KeyIndex < NumKeys - 2 && phase > KeySubPhases[KeyIndex + 1])
 					++KeyIndex;
@@ -145,6 +164,27 @@ namespace GUIEngine
 			}
 
 			base.Update(_context);
+		}
+
+		static float EvenIndex(int _count, float _phase, out int o_index)
+		{
+			float f = Mathf.Clamp(_phase, 0.0f, 1.0f) * (_count - 1);
+			o_index = Mathf.Min((int)f, _count - 2);
+			return f - o_index;
+		}
+
+		static Vector2 Even(Vector2[] _keys, float _phase)
+		{
+			if (_keys.Length < 2) return _keys.Length == 0 ? Vector2.zero : _keys[0];
+			int i; float t = EvenIndex(_keys.Length, _phase, out i);
+			return _keys[i] * (1.0f - t) + _keys[i + 1] * t;
+		}
+
+		static float Even(float[] _keys, float _phase)
+		{
+			if (_keys.Length < 2) return _keys.Length == 0 ? 1.0f : _keys[0];
+			int i; float t = EvenIndex(_keys.Length, _phase, out i);
+			return _keys[i] * (1.0f - t) + _keys[i + 1] * t;
 		}
 
 		int KeyIndex;

@@ -1,0 +1,64 @@
+using UnityEngine;
+
+namespace GUIEngine
+{
+	// A container that lives for LifeTime seconds: it fades in over FadeIn, out over the last FadeOut,
+	// then dies (is detached). A touch on it ends it early unless KeepOnTouch.
+	public class GUIBanner : GUIContainer
+	{
+		public float LifeTime = GUIEffect.Forever;
+		public float Age;
+		public float FadeIn = 0.25f;
+		public float FadeOut = 0.25f;
+		public bool KeepOnTouch;
+
+		public GUIBanner()
+		{
+		}
+
+		public GUIBanner(GUIImage _background, GUIText _legend) : base(_background, _legend)
+		{
+		}
+
+		public GUIBanner(GUIImage _background, GUIText _legend, float _lifeTime) : base(_background, _legend)
+		{
+			LifeTime = _lifeTime;
+		}
+
+		public override void Update(GUIUpdateContext _context)
+		{
+			base.Update(_context);
+			if (!Active)
+				return;
+			Age += _context.FrameTime;
+			if (Age >= LifeTime)
+			{
+				Die();
+				return;
+			}
+			float alpha = 1.0f;
+			if (FadeIn > 0.0f && Age < FadeIn)
+				alpha = Age / FadeIn;
+			else if (FadeOut > 0.0f && Age > LifeTime - FadeOut)
+				alpha = (LifeTime - Age) / FadeOut;
+			Alpha = Mathf.Clamp01(alpha);
+		}
+
+		public override bool HandleInput(GUIInputContext _context)
+		{
+			bool handled = base.HandleInput(_context);
+			if (!KeepOnTouch && !handled && Active && _context.TouchState == GUITouchState.NewPress && InputRect.Contains(_context.GUITouch.TouchPosition))
+			{
+				Age = Mathf.Max(Age, LifeTime - FadeOut);
+				handled = true;
+			}
+			return handled;
+		}
+
+		public virtual void Die()
+		{
+			Active = false;
+			Detach();
+		}
+	}
+}

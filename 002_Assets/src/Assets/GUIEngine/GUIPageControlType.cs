@@ -1,0 +1,9 @@
+namespace GUIEngine
+{
+	public enum GUIPageControlType
+	{
+		Horizontal,
+		HorizontalRing,
+		VerticalRing
+	}
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+
+namespace GUIEngine
+{
+	public struct GUIRectangle
+	{
+		public float X;
+		public float Y;
+		public float Width;
+		public float Height;
+
+		public GUIRectangle(float _x, float _y, float _width, float _height)
+		{
+			X = _x;
+			Y = _y;
+			Width = _width;
+			Height = _height;
+		}
+
+		public float Left { get { return X; } }
+		public float Right { get { return X + Width; } }
+		public float Top { get { return Y; } }
+		public float Bottom { get { return Y + Height; } }
+
+		public bool Contains(Vector2 _point)
+		{
+			return _point.x >= X && _point.x < X + Width && _point.y >= Y && _point.y < Y + Height;
+		}
+
+		public bool Intersects(GUIRectangle _other)
+		{
+			return _other.X < X + Width && X < _other.X + _other.Width && _other.Y < Y + Height && Y < _other.Y + _other.Height;
+		}
+
+		public override string ToString()
+		{
+			return "(" + X + ", " + Y + ", " + Width + " x " + Height + ")";
+		}
+	}
+}

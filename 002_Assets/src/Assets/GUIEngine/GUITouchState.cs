@@ -1,0 +1,10 @@
+namespace GUIEngine
+{
+	public enum GUITouchState
+	{
+		Nothing,
+		NewPress,
+		MoveOrHold,
+		Release
+	}
+}

@@ -1,0 +1,10 @@
+namespace GUIEngine
+{
+	public enum GUIEffectState
+	{
+		Hidden,
+		Inbound,
+		Shown,
+		Outbound
+	}
+}

@@ -1,0 +1,11 @@
+namespace Frontier
+{
+	public enum BlendState
+	{
+		AlphaBlend,
+		Additive,
+		Opaque,
+
+		Default = AlphaBlend
+	}
+}
