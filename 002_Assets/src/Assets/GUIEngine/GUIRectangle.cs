@@ -24,7 +24,12 @@ namespace GUIEngine
 
 		public bool Contains(Vector2 _point)
 		{
-			return _point.x >= X && _point.x < X + Width && _point.y >= Y && _point.y < Y + Height;
+			return Contains(_point.x, _point.y);
+		}
+
+		public bool Contains(float _x, float _y)
+		{
+			return _x >= X && _x < X + Width && _y >= Y && _y < Y + Height;
 		}
 
 		public bool Intersects(GUIRectangle _other)

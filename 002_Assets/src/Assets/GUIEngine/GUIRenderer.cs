@@ -5,8 +5,8 @@ using UnityEngine;
 
 namespace GUIEngine
 {
-	// Nothing is drawn: each frame's texts, images and quads are recorded (cleared at RenderBegin),
-	// with their rectangles in screen pixels (origin top left, y down), so the start can show them.
+	// Draws through a SpriteBatch, sprites in layer order; and records each frame's texts, images and quads
+	// (cleared at RenderBegin) with their rectangles in screen pixels (origin top left, y down), so the start can show them.
 	public class GUIRenderer
 	{
 		public enum DrawKind
@@ -33,6 +33,7 @@ namespace GUIEngine
 		}
 
 		List<DrawItem> m_items = new List<DrawItem>();
+		SpriteBatch m_batch = new SpriteBatch();
 
 		public GUIRectangle Bounds { get; private set; }
 		public Texture2D WhiteTexture { get; private set; }
@@ -54,15 +55,19 @@ namespace GUIEngine
 		public void RenderBegin()
 		{
 			m_items.Clear();
+			m_batch.Begin(Frontier.SpriteSortMode.FrontToBack);
 		}
 
+		// Draws what was added so far; what is added after goes into a new batch.
 		public void Render()
 		{
+			m_batch.End();
+			m_batch.Begin(Frontier.SpriteSortMode.FrontToBack);
 		}
 
 		public void RenderEnd()
 		{
-			Render();
+			m_batch.End();
 		}
 
 		public void DrawScreenQuad(Color _colour, GUILayer _layer)
@@ -72,6 +77,7 @@ namespace GUIEngine
 
 		public void DrawQuad(GUIRectangle _rect, Color _colour, GUILayer _layer)
 		{
+			m_batch.Draw(WhiteTexture, new Vector2(_rect.X, _rect.Y), new GUIRectangle(0, 0, 1, 1), _colour, 0.0f, Vector2.zero, new Vector2(_rect.Width, _rect.Height), Frontier.SpriteEffects.None, (float)_layer);
 			Record(DrawKind.Quad, null, 0, _rect, _colour, 0.0f, _layer);
 		}
 
@@ -84,6 +90,7 @@ namespace GUIEngine
 		{
 			if (_texture == null)
 				return;
+			m_batch.Draw(_texture, _position, _source, _colour, _rotation, _origin, _scale, Frontier.SpriteEffects.None, (float)_layer + _depth, _blendState);
 			Record(DrawKind.Image, _texture.name, 0, Place(_position, _origin, _scale, _source.Width, _source.Height), _colour, _depth, _layer);
 		}
 
@@ -91,6 +98,7 @@ namespace GUIEngine
 		{
 			if (string.IsNullOrEmpty(_text))
 				return;
+			m_batch.DrawString(_font, _text, _position, _colour, _shadowColour, _rotation, _origin, _scale, Frontier.SpriteEffects.None, (float)_layer + _depth);
 			Vector2 size = _font.MeasureString(_text);
 			Record(DrawKind.Text, _text, _font, Place(_position, _origin, _scale, size.x, size.y), _colour, _depth, _layer);
 		}
