@@ -142,19 +142,33 @@ namespace GUIEngine
 				showStack = new Stack<GUIScreen>(rest);
 			}
 			if (below != null && !_popup)
-				below.Hide();
+			{
+				foreach (GUIScreen screen in showStack)		// the active screen and the popups' screen under them
+				{
+					screen.Hide();
+					if (!screen.IsPopup)
+						break;
+				}
+			}
 			_screen.IsPopup = _popup;
 			showStack.Push(_screen);
 			Begin(_screen);
 			Changed();
 		}
 
-		// After a pop: the new active screen comes back if it had been hidden.
+		// After a pop: the new active screen (and, under a popup, the screens down to the first full one)
+		// come back if they had been hidden.
 		void Reveal()
 		{
-			GUIScreen top = ActiveScreen;
-			if (top != null)
-				Begin(top);
+			List<GUIScreen> shown = new List<GUIScreen>();
+			foreach (GUIScreen screen in showStack)
+			{
+				shown.Insert(0, screen);
+				if (!screen.IsPopup)
+					break;
+			}
+			foreach (GUIScreen screen in shown)
+				Begin(screen);
 			Changed();
 		}
 
