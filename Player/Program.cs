@@ -1,0 +1,126 @@
+// The start: what the phone app's page and the Unity player did. It sets the hooks that the phone plug-ins set,
+// registers for each level the objects that its scene held (the scenes themselves are not written), loads
+// "BootScene" and runs the loop. It is the device too: it reads commands on standard input
+//   tap X Y | swipe X1 Y1 X2 Y2 | back | wait N | look | quit
+// (X, Y in screen pixels from the top left of the 800 x 480 screen, as `look` prints them).
+using System;
+using System.Globalization;
+using System.Text;
+using UnityEngine;
+
+namespace Player
+{
+    public static class Program
+    {
+        public static int Main(string[] _args)
+        {
+            Debug.Writer = null;
+            Start();
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                if (!Command(line.Trim(), Console.Out))
+                {
+                    break;
+                }
+            }
+            return 0;
+        }
+
+        // Hooks, levels, then the first level.
+        public static void Start()
+        {
+            DeviceSettings.GetWin8Language = () => CultureInfo.CurrentUICulture.Name.Length > 0 ? CultureInfo.CurrentUICulture.Name : "en-US";
+            WindowsRTFileIOPlugin.FileIO.Initialize();
+            WindowsRTXboxLivePlugin.XboxLivePlugin.Initialize();
+            Networking.Online.IsOnlineWin8 = () => false;
+            Utils.MusicPlayer.IsWin8BackgroundMusicPlaying = () => false;
+            SocialNetworking.FacebookManager.KidsCorner = false;
+            MediaUtils.Windows8PhotoPlugin.IsCameraAvailable = () => false;
+            SceneCommonScript.notifyXaml = (_note, _data) => Console.Error.WriteLine("xaml: " + _note);
+            Scenes.Register();
+            Application.LoadLevel("BootScene");
+            PlayerLoop.Step();
+        }
+
+        // Runs one command; false once the game has quit or on `quit`.
+        public static bool Command(string _line, System.IO.TextWriter _out)
+        {
+            string[] words = _line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0)
+            {
+                return true;
+            }
+            switch (words[0])
+            {
+                case "tap":
+                    Vector2 at = Point(words, 1);
+                    Input.QueueFrame(new Touch(0, at, Vector2.zero, TouchPhase.Began));
+                    Input.QueueFrame(new Touch(0, at, Vector2.zero, TouchPhase.Ended));
+                    return Run(3);
+                case "swipe":
+                    Vector2 from = Point(words, 1), to = Point(words, 3);
+                    const int steps = 8;
+                    for (int i = 0; i <= steps; ++i)
+                    {
+                        Vector2 p = Vector2.Lerp(from, to, i / (float)steps);
+                        Input.QueueFrame(new Touch(0, p, i == 0 ? Vector2.zero : (to - from) / steps, i == 0 ? TouchPhase.Began : i == steps ? TouchPhase.Ended : TouchPhase.Moved));
+                    }
+                    return Run(steps + 2);
+                case "back":
+                    FrontEnd.GUI.BackButtonPressed();
+                    return Run(1);
+                case "wait":
+                    return Run(words.Length > 1 ? int.Parse(words[1], CultureInfo.InvariantCulture) : 1);
+                case "look":
+                    _out.Write(Look());
+                    return true;
+                case "quit":
+                    return false;
+                default:
+                    _out.WriteLine("commands: tap X Y | swipe X1 Y1 X2 Y2 | back | wait N | look | quit");
+                    return true;
+            }
+        }
+
+        // A point on the screen as `look` prints it, made a Unity touch position (y up).
+        static Vector2 Point(string[] _words, int _first)
+        {
+            float x = float.Parse(_words[_first], CultureInfo.InvariantCulture);
+            float y = float.Parse(_words[_first + 1], CultureInfo.InvariantCulture);
+            return new Vector2(x, Screen.height - y);
+        }
+
+        static bool Run(int _frames)
+        {
+            for (int i = 0; i < _frames; ++i)
+            {
+                PlayerLoop.Step();
+                if (FrontEnd.GUI.Exit || PlayerLoop.QuitRequested)
+                {
+                    Console.Out.WriteLine("the game has quit");
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        // The active screen's name, then what the last frame drew: texts and images with their rectangles.
+        public static string Look()
+        {
+            StringBuilder text = new StringBuilder();
+            GUIEngine.GUIScreen screen = FrontEnd.GUI.ScreenManager.ActiveScreen;
+            text.AppendLine("level " + Application.loadedLevelName + ", screen " + (screen == null ? "(none)" : screen.Name));
+            foreach (GUIEngine.GUIRenderer.DrawItem item in FrontEnd.GUI.Renderer.DrawItems)
+            {
+                if (item.Kind == GUIEngine.GUIRenderer.DrawKind.Quad || item.Rect.Width < 1f || item.Rect.Height < 1f)
+                {
+                    continue;
+                }
+                text.AppendLine(string.Format(CultureInfo.InvariantCulture, "  {0,-5} \"{1}\" at {2:0},{3:0} size {4:0}x{5:0}",
+                    item.Kind == GUIEngine.GUIRenderer.DrawKind.Text ? "text" : "image", item.Text, item.Rect.X, item.Rect.Y, item.Rect.Width, item.Rect.Height));
+            }
+            return text.ToString();
+        }
+    }
+}
