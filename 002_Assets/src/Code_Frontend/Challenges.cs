@@ -4,7 +4,6 @@ using UnityEngine;
 using Rendering;
 using GUIEngine;
 using GameCodeShared;
-using MotmotOemScriptingServices;
 
 namespace FrontEnd
 {

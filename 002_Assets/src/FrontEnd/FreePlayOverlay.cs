@@ -724,19 +724,19 @@ namespace FrontEnd
 			switch(_activityString)
 			{
 			case "SmallBalls":
-				gameChallenge = GameCodeShared.ChallengeID.LearnToPlaySmallBall + offset;
+				gameChallenge = GameCodeShared.ChallengeID.Ball_Tutorial + offset;
 				break;
 			case "LargeBalls":
-				gameChallenge = GameCodeShared.ChallengeID.LearnToPlayLargeBall + offset;
+				gameChallenge = GameCodeShared.ChallengeID.LargeBall_Tutorial + offset;
 				break;
 			case "FlyingDisk":
-				gameChallenge = GameCodeShared.ChallengeID.LearnToPlayFlyingDisk + offset;
+				gameChallenge = GameCodeShared.ChallengeID.Disc_Tutorial + offset;
 				break;
 			case "SkippingRope":
-				gameChallenge = GameCodeShared.ChallengeID.LearnToPlaySkippingRope + offset;
+				gameChallenge = GameCodeShared.ChallengeID.JumpRope_Tutorial + offset;
 				break;
 			case "AgilityCourse":
-				gameChallenge = GameCodeShared.ChallengeID.LearnToPlayAgilityCourse + offset;
+				gameChallenge = GameCodeShared.ChallengeID.AgilityCourse_Tutorial + offset;
 				break;
 			default:
 				break;

@@ -108,7 +108,7 @@ namespace GameCodeShared {
 			return 0;
 		}
 
-		public static float GetItemBonus (UnlockableItemID _item, BonusType _bonusType, int checkValue)
+		public static float GetItemBonus (UnlockableItemID _item, BonusType _bonusType, int checkValue = 0)
 		{
 			ShopItem item = ShopItem.Get(_item);
 			if (item != null) {

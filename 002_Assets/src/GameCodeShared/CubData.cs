@@ -123,7 +123,7 @@ namespace GameCodeShared {
 			return 0; 
 		}
 		
-		public float GetTotalBonus(Bonus.BonusType bonusType, int checkValue) {
+		public float GetTotalBonus(Bonus.BonusType bonusType, int checkValue = 0) {
 			float total = 0;
 			
 			// all these bonuses only apply on the main menu screen, and if the cubs are owned

@@ -2,6 +2,7 @@ using UnityEngine;
 using GameCodeShared;
 using System.Collections.Generic;
 using GUIEngine;
+using Rendering;
 
 namespace FrontEnd
 {

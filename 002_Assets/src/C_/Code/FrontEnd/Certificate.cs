@@ -137,7 +137,7 @@ namespace FrontEnd
 					GameState.OldGoldMedalCount = m_newMedalCounts[0];
 					GameState.OldSilverMedalCount = m_newMedalCounts[1];
 					GameState.OldBronzeMedalCount = m_newMedalCounts[2];
-					GameCodeShared.Networking.Online.SetUserProfileDirt();
+					Networking.Online.SetUserProfileDirt();
 				}
 			}
 
@@ -384,7 +384,7 @@ namespace FrontEnd
 					basicEffects[i].OnEffectShown += (GUIEffect _effect) =>
 					{ 
 						GUIBasicEffect ef = CreateInitialSwingEffectChain();
-						ef.SetDelays(Random.Range(0.2f, 0.6f));
+						ef.SetDelays(UnityEngine.Random.Range(0.2f, 0.6f));
 						_effect.Owner.AddEffect(ef);
 						ef.Show();
 					}; 
@@ -513,7 +513,7 @@ namespace FrontEnd
 			{
 				ChallengeID cID = kvp.Key;
 				ChallengeHistory entry = kvp.Value;
-				if((int)cID >= (int)ChallengeID.Level1_1 && (int)cID <= (int)ChallengeID.Level1_LastStageBearTail)
+				if((int)cID >= (int)ChallengeID.Tricks_Tutorial_Sit && (int)cID <= (int)ChallengeID.Disc_39)
 				{
 					switch ( entry.BestMedal )
 					{
@@ -536,7 +536,7 @@ namespace FrontEnd
 
 		void OnTwitterButtonReleased(object _sender, GUIButton.ButtonEventArgs _args)
 		{
-			if (GameCodeShared.Networking.Online.IsOnline == true)
+			if (Networking.Online.IsOnline == true)
 			{
 				if(SocialNetworking.TwitterManager.ProcessingRequest == false)
 				{
@@ -547,13 +547,13 @@ namespace FrontEnd
 			}
 			else
 			{
-				GUI.ShowOfflinePopup(GameCodeShared.Networking.Online.IsOnline);
+				GUI.ShowOfflinePopup(Networking.Online.IsOnline);
 			}
 		}
 
 		void OnFacebookButtonReleased(object _sender, GUIButton.ButtonEventArgs _args)
 		{
-			if (GameCodeShared.Networking.Online.IsOnline == true)
+			if (Networking.Online.IsOnline == true)
 			{
 				m_facebookButton.Interactive = false;
 				m_sendViaTwitter = false;
@@ -561,7 +561,7 @@ namespace FrontEnd
 			}
 			else
 			{
-				GUI.ShowOfflinePopup(GameCodeShared.Networking.Online.IsOnline);
+				GUI.ShowOfflinePopup(Networking.Online.IsOnline);
 			}
 			
 		}

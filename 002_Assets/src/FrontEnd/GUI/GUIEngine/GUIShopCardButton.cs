@@ -33,7 +33,7 @@ namespace FrontEnd
         public UnlockableItemID UnlockableLocationID { get; set; }
 
         public ShopCardButton(GUIButton.ButtonEventHandler _action, GUIButton.ButtonEventHandler _infoAction, GUIText _label, GUIImage _icon, int _id,
-            ShopGoody.GoodyType _type, bool _hasOnClickEffect) :
+            ShopGoody.GoodyType _type, bool _hasOnClickEffect = true) :
             base(null, _label, _icon, _id)
         {
             Action = OnButtonReleased;

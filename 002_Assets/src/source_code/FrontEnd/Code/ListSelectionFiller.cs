@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.Linq;
 using GameCodeShared;
-using Cub;
-using Localization;
 using Rendering;
 using Networking;
 using GUIEngine;

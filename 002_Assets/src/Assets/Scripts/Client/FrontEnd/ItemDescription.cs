@@ -676,7 +676,7 @@ namespace FrontEnd
             //---------------------------------------------------------------------------------
             private bool HasNewPendants()
             {
-                for (int i_ID = (int)GameCodeShared.UnlockableItemID.Pendant_Begin; i_ID <= (int)GameCodeShared.UnlockableItemID.Pendant_End; ++i_ID)
+                for (int i_ID = (int)GameCodeShared.IDs.FirstPendant; i_ID <= (int)GameCodeShared.IDs.LastPendant; ++i_ID)
                 {
                     if (GameCodeShared.GameState.UnlockedItems.ContainsKey((GameCodeShared.UnlockableItemID)i_ID) &&
                         GameCodeShared.GameState.UnlockedItems[(GameCodeShared.UnlockableItemID)i_ID].PlayCount == 0)
@@ -688,7 +688,7 @@ namespace FrontEnd
             //---------------------------------------------------------------------------------
             private bool HasNewCollars()
             {
-                for (int i_ID = (int)GameCodeShared.UnlockableItemID.Collar_Begin; i_ID <= (int)GameCodeShared.UnlockableItemID.Collar_End; ++i_ID)
+                for (int i_ID = (int)GameCodeShared.IDs.FirstCollar; i_ID <= (int)GameCodeShared.IDs.LastCollar; ++i_ID)
                 {
                     if (GameCodeShared.GameState.UnlockedItems.ContainsKey((GameCodeShared.UnlockableItemID)i_ID) &&
                         GameCodeShared.GameState.UnlockedItems[(GameCodeShared.UnlockableItemID)i_ID].PlayCount == 0)

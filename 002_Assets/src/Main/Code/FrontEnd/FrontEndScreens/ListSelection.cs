@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using FrontEnd.Screens.DailyChallengeEnd;
 using GameCodeShared;
 using Rendering;
 using UnityEngine;
@@ -130,7 +129,7 @@ namespace FrontEnd
 		/// <param name='_barType'>Bar type</param>
 		/// <param name='_screenSpecificButton'>Screen specific button</param>
 		/// <param name='_hasBackButton'> We are withour a back butotn in some cases has icon to show</param>
-		public void SetContents(string _title, List<GUIScrollingListButton> _items, BottomBarType _barType, StandardButton _screenSpecificButton, bool _hasBackButton)
+		public void SetContents(string _title, List<GUIScrollingListButton> _items, BottomBarType _barType, StandardButton _screenSpecificButton = null, bool _hasBackButton = true)
 		{
 			SetContents(_title, _items, _barType, _screenSpecificButton, _hasBackButton, (GUIScrollingListButton)null);
 		}

@@ -19,7 +19,8 @@ namespace FrontEnd
 			PendantsCollars,
 			Gems,
 			CoinsBox,
-			NUM_MAIN_CATEGORY
+			NUM_MAIN_CATEGORY,
+			Avatar
 		}
 		
 		public enum SubCategory

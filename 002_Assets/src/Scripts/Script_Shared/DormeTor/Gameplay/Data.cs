@@ -462,5 +462,6 @@ namespace GameCodeShared
         StageProp,
         AgilityCourse,
         Treat,
+        Total,
     }
 }

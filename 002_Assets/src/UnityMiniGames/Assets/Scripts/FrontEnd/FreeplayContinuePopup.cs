@@ -1,7 +1,6 @@
 using UnityEngine;
 using GameCodeShared;
 using Rendering;
-using GameCodeShared.score;
 using BallGame;
 
 namespace FrontEnd

@@ -5,7 +5,6 @@ using GameCodeShared;
 using Rendering;
 using GUIEngine;
 using InAppPurchase;
-using Account;
 
 
 namespace FrontEnd

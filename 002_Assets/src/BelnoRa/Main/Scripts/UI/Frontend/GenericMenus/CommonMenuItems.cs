@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using GUIEngine;
-using GUIEngine.GUIMathsUtility;
 using Rendering;
 using GameCodeShared;
 

@@ -3,14 +3,13 @@ using System.Linq;
 using UnityEngine;
 using GameCodeShared;
 using GUIEngine;
-using GUIEngine.Organisms;
 using Rendering;
 
 namespace FrontEnd
 {
     public class ScrollingFriendListButton : GUIScrollingListButton, IComparable
     {
-        public ScrollingFriendListButton(GUIButton.ButtonEventHandler _action, GUIText _label, GUIImage _icon, int _id, int _colour, bool giftGem)
+        public ScrollingFriendListButton(GUIButton.ButtonEventHandler _action, GUIText _label, GUIImage _icon, int _id, int _colour, bool giftGem = true)
             :base(_action, _label, _icon, _id)
         {
             showGiftGemButton = giftGem;
