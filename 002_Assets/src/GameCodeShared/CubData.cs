@@ -118,7 +118,7 @@ namespace GameCodeShared {
 			StatGains.Increase(_event.NeedSatisfied, value);
 		}
 
-		public float GetBonus(Bonus.BonusType bonusType, int checkValue) {
+		public float GetBonus(Bonus.BonusType bonusType, int checkValue = 0) {
 			if(Bonus != null) return Bonus.GetValue(bonusType, checkValue);
 			return 0; 
 		}

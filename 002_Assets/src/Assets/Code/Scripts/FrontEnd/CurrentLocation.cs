@@ -234,7 +234,7 @@ namespace FrontEnd {
 				if(uChallenges.Contains(wc))
 				{
 					buttonList.Add(CreateChallengeButton(wc));
-					if (GameState.UnlockedChallenges[wc].BestMedal == ChallengeScoreMedal.None) 
+					if (GameState.UnlockedChallenges[wc].BestMedal == ChallengeHistory.Medal.None) 
 					{
 						if((tmpMinIndex == -1 || (pos != -1 && tmpMinIndex < pos)))
 						{
@@ -253,7 +253,7 @@ namespace FrontEnd {
 					if(uChallenges.Contains(wc))
 					{
 						buttonList.Add(CreateChallengeButton(wc));
-						if (GameState.UnlockedChallenges[wc].BestMedal == ChallengeScoreMedal.None) 
+						if (GameState.UnlockedChallenges[wc].BestMedal == ChallengeHistory.Medal.None) 
 						{
 							if((tmpMinIndex == -1 || (pos != -1 && tmpMinIndex < pos)))
 							{
@@ -305,7 +305,7 @@ namespace FrontEnd {
 			
 			if(buttonList != null && buttonList.Count > 0)
 			{
-				if(GameState.UnlockedChallenges.ContainsKey(_id) && GameState.UnlockedChallenges[_id].BestMedal != ChallengeScoreMedal.None && tmpMinIndex != -1)
+				if(GameState.UnlockedChallenges.ContainsKey(_id) && GameState.UnlockedChallenges[_id].BestMedal != ChallengeHistory.Medal.None && tmpMinIndex != -1)
 				{
 					pos = tmpMinIndex;
 				}
@@ -391,7 +391,7 @@ namespace FrontEnd {
 			if(uChallenges.Contains(wc))
 			{
 				buttonList.Add(CreateChallengeButton(wc));
-				if (GameState.UnlockedChallenges[wc].BestMedal == ChallengeScoreMedal.None) 
+				if (GameState.UnlockedChallenges[wc].BestMedal == ChallengeHistory.Medal.None) 
 				{
 					if((tmpMinIndex == -1 || (pos != -1 && tmpMinIndex < pos)))
 					{
@@ -410,7 +410,7 @@ namespace FrontEnd {
 				if(uChallenges.Contains(wc))
 				{
 					buttonList.Add(CreateChallengeButton(wc));
-					if (GameState.UnlockedChallenges[wc].BestMedal == ChallengeScoreMedal.None) 
+					if (GameState.UnlockedChallenges[wc].BestMedal == ChallengeHistory.Medal.None) 
 					{
 						if((tmpMinIndex == -1 || (pos != -1 && tmpMinIndex < pos)))
 						{
@@ -461,7 +461,7 @@ namespace FrontEnd {
 			
 			if(buttonList != null && buttonList.Count > 0)
 			{
-				if(GameState.UnlockedChallenges.ContainsKey(_id) && GameState.UnlockedChallenges[_id].BestMedal != ChallengeScoreMedal.None && tmpMinIndex != -1)
+				if(GameState.UnlockedChallenges.ContainsKey(_id) && GameState.UnlockedChallenges[_id].BestMedal != ChallengeHistory.Medal.None && tmpMinIndex != -1)
 				{
 					pos = tmpMinIndex;
 				}
