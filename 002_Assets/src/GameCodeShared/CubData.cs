@@ -118,12 +118,12 @@ namespace GameCodeShared {
 			StatGains.Increase(_event.NeedSatisfied, value);
 		}
 
-		public float GetBonus(Bonus.BonusType bonusType, int checkValue) {
+		public float GetBonus(Bonus.BonusType bonusType, int checkValue = 0) {
 			if(Bonus != null) return Bonus.GetValue(bonusType, checkValue);
 			return 0; 
 		}
 		
-		public float GetTotalBonus(Bonus.BonusType bonusType, int checkValue) {
+		public float GetTotalBonus(Bonus.BonusType bonusType, int checkValue = 0) {
 			float total = 0;
 			
 			// all these bonuses only apply on the main menu screen, and if the cubs are owned
