@@ -45,6 +45,7 @@ namespace FrontEnd
 
 
 		public PagingScreen(string _name) : base(_name) { }		
+		public PagingScreen(System.UIntPtr dummy) : base(dummy) { }
 		public override void Init()
 		{
 			WantsNullInputs = true;

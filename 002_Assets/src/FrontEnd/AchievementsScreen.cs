@@ -14,7 +14,7 @@ public static class AchievementsExtensions
 
     }
 
-    public static string GetIconName(GameCodeShared.AchievementID id)
+    public static string GetIconName(this GameCodeShared.AchievementID id)
     {
         string iconName = string.Empty;
         switch (id)

@@ -16,6 +16,10 @@ namespace GUIEngine
 		{
 		}
 
+		public GUIBanner(System.UIntPtr dummy) : base(dummy)
+		{
+		}
+
 		public GUIBanner(GUIImage _background, GUIText _legend) : base(_background, _legend)
 		{
 		}
@@ -23,6 +27,11 @@ namespace GUIEngine
 		public GUIBanner(GUIImage _background, GUIText _legend, float _lifeTime) : base(_background, _legend)
 		{
 			LifeTime = _lifeTime;
+		}
+
+		public GUIBanner(Vector2 _size, GUIImage _background, GUIText _legend) : base(_background, _legend)
+		{
+			ASize = _size;
 		}
 
 		public override void Update(GUIUpdateContext _context)

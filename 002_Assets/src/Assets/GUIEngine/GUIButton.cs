@@ -37,6 +37,14 @@ namespace GUIEngine
 		{
 		}
 
+		public GUIButton(GUIImage _background, GUIText _legend) : base(_background, _legend)
+		{
+		}
+
+		public GUIButton(System.UIntPtr dummy) : base(dummy)
+		{
+		}
+
 		public virtual void Activate()
 		{
 			Interactive = true;

@@ -30,6 +30,10 @@ namespace GUIEngine
 			CommonConstruct();
 		}
 
+		public GUIContainer(System.UIntPtr dummy)
+		{
+		}
+
 		public GUIContainer(GUIRectangle _bounds)
 		{
 			ASize 		= new Vector2(_bounds.Width, _bounds.Height);

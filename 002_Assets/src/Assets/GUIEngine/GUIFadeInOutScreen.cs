@@ -10,6 +10,10 @@ namespace GUIEngine
 			SetTransitionDurations(DefaultTransitionDuration);
 		}
 
+		public GUIFadeInOutScreen(System.UIntPtr dummy) : base(dummy)
+		{
+		}
+
 		public override void Draw(GUIRenderContext _context)
 		{
 			Root.Alpha = TransitionPhase;

@@ -7,7 +7,7 @@ namespace GUIEngine
 	public class GUIScreen : GUIEffect
 	{
 		public string Name { get; protected set; }
-		public GUIContainer Root { get; set; }
+		public GUIContainer Root;
 		public GUIScreenManager ScreenManager { get; internal set; }
 		public bool WantsNullInputs;
 		public bool IsPopup { get; internal set; }
@@ -19,6 +19,10 @@ namespace GUIEngine
 			Root = new GUIContainer(_bounds);
 			screenSpecial = this;
 			FrontEnd.GUI.OnScreenSizeChanged += HandleScreenResize;
+		}
+
+		public GUIScreen(System.UIntPtr dummy)
+		{
 		}
 
 		public void Add(GUIObject _object, Vector2 _position) { Root.Add(_object, _position); }

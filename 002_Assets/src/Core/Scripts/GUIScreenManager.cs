@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace GUIEngine
 {
 	// Keeps the registered screens and the show stack: the top of the stack is the active screen and
-	// takes the input; screens under a popup stay shown; screens being shown or hidden are stepped
-	// and drawn until they are hidden.
+	// takes the input; screens under a popup stay shown (drawn, not updated); screens being shown or
+	// hidden are stepped and drawn until they are hidden.
 	public class GUIScreenManager
 	{
 		public enum ShowType
@@ -205,6 +205,9 @@ namespace GUIEngine
 		{
 			foreach (GUIScreen screen in m_live.ToArray())
 			{
+				// a shown screen under a popup waits until the popup is gone
+				if (screen.State == GUIEffectState.Shown && screen != ActiveScreen && showStack.Contains(screen))
+					continue;
 				if (m_live.Contains(screen))
 					screen.UpdateEffect(_context);
 			}

@@ -81,6 +81,10 @@ namespace FrontEnd
             Name = "unshow";
         }
 
+        public GUIButtonToUnshowScreen(System.UIntPtr dummy) : base(dummy)
+        {
+        }
+
         public GUIButtonToUnshowScreen(GUIImage _icon)
             : base(DefaultSize,
                    new GUIImage(ResTexture2D.Get("GUI_ButtonBannerBackground")),
@@ -207,7 +211,7 @@ namespace FrontEnd
 
             if( xpBonus > 0 )
             {
-                Vector2 size = DefaultSize * 0.6f;
+                Vector2 size = StandardButton.DefaultSize * 0.6f;
                 GUIContainer icon = new GUIContainer( new GUIRectangle( 0.0f, 0.0f, size.x, size.y ) );
                 Layout.Add( icon, GUILocation.BottomLeft, new Vector2( Size.x * 0.025f, Size.y * -0.1f ) );
 
@@ -227,7 +231,7 @@ namespace FrontEnd
             if ( GameState.CubDataStore.GetCubData( _petID ).Stats.Energy >= 1.0f )
             {
                 GUIImage unlimitedEnergyImage = new GUIImage( ResTexture2D.Get( "GUI_Unlimited_Energy" ) );
-                unlimitedEnergyImage.AFit( DefaultSize * 0.75f );
+                unlimitedEnergyImage.AFit( StandardButton.DefaultSize * 0.75f );
                 unlimitedEnergyImage.Layer = GUILayer.ImageSort;
                 Layout.Add( unlimitedEnergyImage, GUILocation.TopRight, new Vector2( unlimitedEnergyImage.Size.x * 0.25f, unlimitedEnergyImage.Size.y * -0.25f ) );
             }

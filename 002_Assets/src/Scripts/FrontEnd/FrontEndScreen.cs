@@ -15,6 +15,10 @@ namespace FrontEnd
             GUI.ScreenManager.AddScreen(this);
         }
 
+        public FrontEndScreen(System.UIntPtr dummy) : base(dummy)
+        {
+        }
+
         public override void BackButtonPressed()
         {
             if (BackButton != null)

@@ -1,7 +1,6 @@
 using System;
 
 using GUIEngine;
-using UI;
 
 namespace FrontEnd
 {

@@ -32,6 +32,10 @@ public class GUIText : GUIObject
         Font = _font;
         CommonConstruct();
     }
+
+    public GUIText(System.UIntPtr dummy)
+    {
+    }
     
     public GUIText(GUIFonts.Type _font, string _text, Vector2 _relOffset, Vector2 _absOffset)
     {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using GameCodeShared;
 using UnityEngine;
 using System.Xml;
+using GUI = UnityEngine.ImmediateMode.GUI;
 
 namespace Utils
 {

@@ -9,5 +9,10 @@ namespace GUIEngine
 		{
 			SetKeyScales(_from, _to);
 		}
+
+		public GUIScaleInOutEffect(float _from, float _to)
+		{
+			SetKeyScales(_from, _to);
+		}
 	}
 }

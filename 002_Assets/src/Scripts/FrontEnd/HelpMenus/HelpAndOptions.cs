@@ -5,9 +5,6 @@ using System;
 using GUIEngine;
 using UnityEngine;
 using Rendering;
-using Language;
-using Audio;
-using External;
 using GameCodeShared;
 
 namespace FrontEnd

@@ -33,6 +33,10 @@ namespace FrontEnd
 			ButtonReleased += ReleasedHandler;
 		}
 
+		public StandardButton(System.UIntPtr dummy) : base(dummy)
+		{
+		}
+
 		public StandardButton(string _legend)
 			: this()
 		{

@@ -1,9 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using GUIEngine;
-using Data;
 using Rendering;
-using MathHelper;
 
 namespace FrontEnd
 {

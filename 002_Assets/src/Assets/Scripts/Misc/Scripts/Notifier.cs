@@ -193,7 +193,7 @@ namespace FrontEnd
             }
         }
 
-        public static void ShowNotifier(string iconName, string text, bool isGreen, Vector2 offset, Action callback)
+        public static void ShowNotifier(string iconName, string text, bool isGreen, Vector2 offset, Action callback = null)
         {
             FrontEndScreen currentScreen = (FrontEndScreen)GUI.ScreenManager.ActiveScreen;
 

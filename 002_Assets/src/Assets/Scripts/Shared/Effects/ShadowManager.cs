@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-using BehaviorEngine;
 using GUIEngine;
-using CollisionEngine;
 using Frontier;
 
 using UnityEngine;

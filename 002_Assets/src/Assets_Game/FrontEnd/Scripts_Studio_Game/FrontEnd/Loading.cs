@@ -50,7 +50,7 @@ namespace FrontEnd
             Setup( _loadingAction, ScreenManager.GetScreen( _targetScreen ), _asRoot );
         }
 
-        public void Go( System.Action _loadingAction, GUIScreen _targetScreen, bool _asRoot )
+        public void Go( System.Action _loadingAction, GUIScreen _targetScreen, bool _asRoot = true )
         {
             Setup( _loadingAction, _targetScreen, _asRoot );
             GUI.ScreenManager.ShowScreen( this );

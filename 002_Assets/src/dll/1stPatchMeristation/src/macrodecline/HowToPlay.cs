@@ -8,8 +8,6 @@ using GameCodeShared;
 using Rendering;
 using GUIEngine;
 using InAppPurchase;
-using GameEventTracking;
-using Account;
 
 namespace FrontEnd
 {

@@ -1,7 +1,5 @@
 using UnityEngine;
 using GUIEngine;
-using Account;
-using Multiplayer;
 
 namespace FrontEnd
 {

@@ -314,7 +314,7 @@ public static class GUI
                 return popupContainer;
             };
 
-            GUI.Popup.ShowPopup( buildMsgPopup );
+            Popup.ShowPopup( buildMsgPopup );
         }
 
         public static void ShowCollectionErrorPopup(Action callbackAction)
@@ -328,7 +328,7 @@ public static class GUI
                     false);
             };
             
-            GUI.Popup.ShowPopup( buildMsgPopup );
+            Popup.ShowPopup( buildMsgPopup );
         }
 
         public static void ShowCollection()
@@ -525,7 +525,7 @@ public static class GUI
                 return popupContainer;
             };
             
-            GUI.Popup.ShowPopup( buildMsgPopup );
+            Popup.ShowPopup( buildMsgPopup );
 
             // Start loading data
             CoroutineWrapper.StartWrappedCoroutine(new CoroutineWrapper.Routine( () => { return GUI.DelayedStartUpdateFriendData(); } ));
@@ -826,7 +826,7 @@ public static class GUI
                 return popupContainer;
             };
 
-            GUI.Popup.ShowPopup( buildMsgPopup );
+            Popup.ShowPopup( buildMsgPopup );
         }
     //
     // Popups
@@ -893,7 +893,7 @@ public static class GUI
             return popupContainer;
         }
 
-        public static ConfirmationDialog BuildPopupConfirmationDialog(string _text, GUIButton.ButtonEventHandler _okHandler)
+        public static ConfirmationDialog BuildPopupConfirmationDialog(string _text, GUIButton.ButtonEventHandler _okHandler = null)
         {
             ConfirmationDialog root = new ConfirmationDialog();
             GUIContainer messageBox = new GUIContainer(new GUIRectangle(0.0f, 0.0f, Bounds.Width * 0.6f, Bounds.Height * 0.5f));
@@ -999,7 +999,7 @@ public static class GUI
             return popupContainer;
         };
             
-        GUI.Popup.ShowPopup( buildMsgPopup );
+        Popup.ShowPopup( buildMsgPopup );
     }
  
     public static void UnshowLoadingPopup()
@@ -1326,7 +1326,7 @@ public static class GUI
                 break;
 			case "PhotoCat":
 				TutorialScreen.DestinationScreenName = "Stage";
-				ScreenManager.ShowScreenAsRoot("TutorialScreen");
+				ScreenManager.ShowScreenAsRoot("Tutorial Screen");
 				break;
 			default:
 				ScreenManager.ShowScreenAsRoot("MiniGame");
