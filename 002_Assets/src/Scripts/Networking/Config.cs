@@ -48,7 +48,7 @@ namespace Networking.Rest
 
         public string Url
         {
-            get { return "http://game-dev.example/"; }
+            get { return "http://127.0.0.1/"; }
         }
 
         public int ServerVersion
@@ -82,7 +82,7 @@ namespace Networking.Rest
 
         public string Url
         {
-            get { return "https://game.example/"; }
+            get { return "https://127.0.0.1/"; }
         }
 
         public int ServerVersion

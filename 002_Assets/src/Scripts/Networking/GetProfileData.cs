@@ -1,5 +1,4 @@
 using System;
-using GamePersistence;
 using UnityEngine;
 using GameCodeShared;
 using System.IO;

@@ -12,7 +12,7 @@ namespace FrontEnd
 		private GUIDialog m_banner;	//	We need to know if the banner goes so that we can put it in the correct place again
 		private string m_text;
 
-		public void UpdateInLayout(GUILayout _layout, string _newText)
+		public void UpdateInLayout(GUILayout _layout, string _newText = null)
 		{
 			bool textChange = m_banner != null 
 							&& _newText != null 

@@ -1,6 +1,5 @@
 using System;
 using XboxLiveWrapper;
-using Networking.Protocol;
 
 namespace GameCodeShared
 {

@@ -5,7 +5,6 @@ using GameCodeShared;
 using Networking.Rest;
 using Networking;
 using XboxLiveWrapper;
-using CatID = GameMath.CatData.ID;
 
 namespace GameCodeShared
 {

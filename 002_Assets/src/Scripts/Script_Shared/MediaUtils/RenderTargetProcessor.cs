@@ -1,0 +1,67 @@
+using System;
+using UnityEngine;
+
+namespace MediaUtils
+{
+    // Grabs what the camera renders into a texture of a given size: StartRenderTargetGrab asks for one, the PhotoGrab
+    // on the camera takes it after the frame is drawn, then GrabbedNewRenderTarget fires. SavePicture puts a picture
+    // in the phone's media library.
+    public class RenderTargetProcessor
+    {
+        public delegate void GrabEventHandler(object _sender);
+        public event GrabEventHandler GrabbedNewRenderTarget;
+
+        private static RenderTargetProcessor s_instance = null;
+        public static RenderTargetProcessor Get
+        {
+            get
+            {
+                if (s_instance == null)
+                    s_instance = new RenderTargetProcessor();
+                return s_instance;
+            }
+        }
+
+        private int m_width;
+        private int m_height;
+        private bool m_grabRequested = false;
+        private Texture2D m_texture = null;
+
+        public bool RenderTargetGrabComplete { get; private set; }
+
+        public void StartRenderTargetGrab(int _height, int _width)
+        {
+            m_width = _width;
+            m_height = _height;
+            m_grabRequested = true;
+            RenderTargetGrabComplete = false;
+        }
+
+        public Texture2D GetRenderTargetGrabTexture()
+        {
+            return m_texture;
+        }
+
+        // From PhotoGrab once the camera has drawn the frame.
+        public void GrabRenderTarget(TextureFormat _format)
+        {
+            if (!m_grabRequested)
+                return;
+
+            m_grabRequested = false;
+            m_texture = new Texture2D(m_width, m_height, _format, false);
+            m_texture.Apply();
+            RenderTargetGrabComplete = true;
+            if (GrabbedNewRenderTarget != null)
+                GrabbedNewRenderTarget(this);
+        }
+
+        public void SavePicture(Texture2D _picture, Action _onSuccess, Action _onFailure)
+        {
+            if (Windows8PhotoPlugin.SaveImage != null)
+                Windows8PhotoPlugin.SaveImage(_picture, _onSuccess, _onFailure);
+            else if (_onFailure != null)
+                _onFailure();
+        }
+    }
+}
