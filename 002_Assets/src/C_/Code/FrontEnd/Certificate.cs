@@ -137,7 +137,7 @@ namespace FrontEnd
 					GameState.OldGoldMedalCount = m_newMedalCounts[0];
 					GameState.OldSilverMedalCount = m_newMedalCounts[1];
 					GameState.OldBronzeMedalCount = m_newMedalCounts[2];
-					GameCodeShared.Networking.Online.SetUserProfileDirt();
+					Networking.Online.SetUserProfileDirt();
 				}
 			}
 
@@ -536,7 +536,7 @@ namespace FrontEnd
 
 		void OnTwitterButtonReleased(object _sender, GUIButton.ButtonEventArgs _args)
 		{
-			if (GameCodeShared.Networking.Online.IsOnline == true)
+			if (Networking.Online.IsOnline == true)
 			{
 				if(SocialNetworking.TwitterManager.ProcessingRequest == false)
 				{
@@ -547,13 +547,13 @@ namespace FrontEnd
 			}
 			else
 			{
-				GUI.ShowOfflinePopup(GameCodeShared.Networking.Online.IsOnline);
+				GUI.ShowOfflinePopup(Networking.Online.IsOnline);
 			}
 		}
 
 		void OnFacebookButtonReleased(object _sender, GUIButton.ButtonEventArgs _args)
 		{
-			if (GameCodeShared.Networking.Online.IsOnline == true)
+			if (Networking.Online.IsOnline == true)
 			{
 				m_facebookButton.Interactive = false;
 				m_sendViaTwitter = false;
@@ -561,7 +561,7 @@ namespace FrontEnd
 			}
 			else
 			{
-				GUI.ShowOfflinePopup(GameCodeShared.Networking.Online.IsOnline);
+				GUI.ShowOfflinePopup(Networking.Online.IsOnline);
 			}
 			
 		}
