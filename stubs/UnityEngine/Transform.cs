@@ -103,6 +103,7 @@ namespace UnityEngine
 
         public void Translate(Vector3 t) { Translate(t, Space.Self); }
         public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
+        public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
         public void Translate(Vector3 t, Space relativeTo)
         {
             position += relativeTo == Space.World ? t : TransformDirection(t);
@@ -127,6 +128,8 @@ namespace UnityEngine
             position = point + q * (position - point);
             rotation = q * rotation;
         }
+        // The old form: turns about a world axis through the object's own position, by an angle in radians.
+        public void RotateAround(Vector3 axis, float angle) { Rotate(axis, angle * Mathf.Rad2Deg, Space.World); }
         public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
         public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
         public void LookAt(Vector3 worldPosition, Vector3 worldUp)

@@ -4,7 +4,6 @@ using FrontEnd;
 
 using XboxLiveWrapper;
 
-using GamepadSystem;
 
 using UnityEngine;
 using UnityEngine.Serialization;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using FrontEnd;
 using GestureLib;
-using GestureLib.GestureSystem;
+using static GestureLib.GestureSystem;
 using GameCodeShared;
 using UnityEngine;
 using GUI = FrontEnd.GUI;

@@ -3,6 +3,7 @@ namespace FrontEnd {
 	using UnityEngine;
 	using GUIEngine;
 	using GameCodeShared;
+	using Rendering;
 	using System.Collections.Generic;
 
 	public class CurrentLocation : FrontEndScreen {
@@ -204,11 +205,11 @@ namespace FrontEnd {
 			ChallengeID tmpWC = ChallengeID.DailyChallenge;
 			
 			switch(_activityString) {
-			case "SmallBalls": tmpWC = (ChallengeID)(ChallengeID.SmallBallsDay1OnePerfect + offset); break;
-			case "LargeBalls": tmpWC = (ChallengeID)(ChallengeID.LargeBallsDay1OnePerfect + offset); break;
-			case "FlyingDisk": tmpWC = (ChallengeID)(ChallengeID.FlyingDiskDay1ThreePerfects + offset); break;
-			case "SkippingRope": tmpWC = (ChallengeID)(ChallengeID.SkippingRopeDay1BestTime + offset); break;
-			case "AgilityCourse": tmpWC = (ChallengeID)(ChallengeID.AgilityCourseDay1TotalTime + offset); break;
+			case "SmallBalls": tmpWC = (ChallengeID)(ChallengeID.Ball_Tutorial + offset); break;
+			case "LargeBalls": tmpWC = (ChallengeID)(ChallengeID.LargeBall_Tutorial + offset); break;
+			case "FlyingDisk": tmpWC = (ChallengeID)(ChallengeID.Disc_Tutorial + offset); break;
+			case "SkippingRope": tmpWC = (ChallengeID)(ChallengeID.JumpRope_Tutorial + offset); break;
+			case "AgilityCourse": tmpWC = (ChallengeID)(ChallengeID.AgilityCourse_Tutorial + offset); break;
 			default: break;
 			}
 

@@ -142,7 +142,7 @@ namespace FrontEnd
 					ListSelectionFiller.CreateStageSceneryRoster(Shop.SubCategory.StageBackground, delegate(UnlockableItemID _itemId)
 					 {
 						    
-						if(_itemId != UnlockableItemID.Unknown && _itemId >= UnlockableItemID.StageBackgrounds_Start && _itemId <= UnlockableItemID.StageBackgrounds_End)
+						if(_itemId != UnlockableItemID.Unlockable_None && _itemId >= IDs.FirstStageBackground && _itemId <= IDs.LastStageBackground)
 						{
 							Stage.Get().SetProp(_itemId);
 							
@@ -161,7 +161,7 @@ namespace FrontEnd
 					ListSelectionFiller.CreateStageSceneryRoster(Shop.SubCategory.StageForeground, delegate(UnlockableItemID _itemId)
 				     {
 						    
-						if(_itemId != UnlockableItemID.Unknown && _itemId >= UnlockableItemID.StageForegrounds_Start && _itemId <= UnlockableItemID.StageForegrounds_End)
+						if(_itemId != UnlockableItemID.Unlockable_None && _itemId >= IDs.FirstStageForeground && _itemId <= IDs.LastStageForeground)
 						{
 							Stage.Get().SetProp(_itemId);
 							
@@ -179,7 +179,7 @@ namespace FrontEnd
 						delegate(UnlockableItemID _itemId)
 						{
 						    
-							if(_itemId != UnlockableItemID.Unknown && _itemId >= UnlockableItemID.StageProps_Start && _itemId <= UnlockableItemID.StageProps_End)
+							if(_itemId != UnlockableItemID.Unlockable_None && _itemId >= IDs.FirstStageProp && _itemId <= IDs.LastStageProp)
 							{
 								Stage.Get().SetProp(_itemId);
 								

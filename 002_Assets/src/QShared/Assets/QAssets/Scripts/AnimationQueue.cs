@@ -32,7 +32,7 @@ public class AnimationQueue : MonoBehaviour, IEnumerable
 		sequences.Update();
 	}
 
-	public QueuedAnimation PlayAnimNow(string _name, float _fade, bool _loop = false)
+	public QueuedAnimation PlayAnimNow(string _name, float _fade = 0.3f, bool _loop = false)
 	{
 		ClearPendingAnims();
 		QueuedAnimation anim = Create(_name, _fade, _loop);
@@ -40,7 +40,7 @@ public class AnimationQueue : MonoBehaviour, IEnumerable
 		return anim;
 	}
 
-	public QueuedAnimation QueueAnim(string _name, float _fade, bool _loop = false)
+	public QueuedAnimation QueueAnim(string _name, float _fade = 0.3f, bool _loop = false)
 	{
 		QueuedAnimation anim = Create(_name, _fade, _loop);
 		anim.state = QueuedAnimState.Pending;

@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using GUIEngine;
 using GameCodeShared;
-using Cloud;
 
 namespace FrontEnd
 {

@@ -435,6 +435,8 @@ namespace GameCodeShared
         AgilityCourse_Canira            =   13402,
         AgilityCourse_Mira              =   13403,
         AgilityCourse_Lemuria           =   13404,
+        Popup_Start                     =   14001,  // no popup items: an empty range
+        Popup_End                       =   14000,
     }
 
     /// <summary>

@@ -1,0 +1,7 @@
+// The kind of a map location (MapLocations.xml, attribute Type).
+public enum LocationType
+{
+    Normal,
+    TrainingCourse,
+    ManagementScreen
+}
