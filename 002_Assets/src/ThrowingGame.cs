@@ -5,15 +5,11 @@ using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 using UnityEngine;
-using CoroutineWrapper = CysaTia.CoroutineWrapper;
 using GestureLib;
 using GUIEngine;
 using FrontEnd;
-using FrontEndGUI;
 using Trajectory = BallGame.Trajectory;
-using Login;
 using GameCodeShared;
-using GestureARGHUD;
 using GUI = FrontEnd.GUI;
 using GUIText = GUIEngine.GUIText;
 

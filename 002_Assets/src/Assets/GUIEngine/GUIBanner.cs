@@ -11,6 +11,8 @@ namespace GUIEngine
 		public float FadeIn = 0.25f;
 		public float FadeOut = 0.25f;
 		public bool KeepOnTouch;
+		public float VSpeed;
+		public float Delay;
 
 		public GUIBanner()
 		{
@@ -39,7 +41,14 @@ namespace GUIEngine
 			base.Update(_context);
 			if (!Active)
 				return;
+			if (Delay > 0.0f)
+			{
+				Delay -= _context.FrameTime;
+				Alpha = 0.0f;
+				return;
+			}
 			Age += _context.FrameTime;
+			AOffset = new Vector2(AOffset.x, AOffset.y - VSpeed * _context.FrameTime);
 			if (Age >= LifeTime)
 			{
 				Die();
@@ -62,6 +71,12 @@ namespace GUIEngine
 				handled = true;
 			}
 			return handled;
+		}
+
+		public string Text
+		{
+			get { return Legend == null ? null : Legend.Text; }
+			set { Legend.Text = value; }
 		}
 
 		public virtual void Die()

@@ -452,7 +452,7 @@ namespace GameCodeShared
 			return img;
 		}
 
-		public static void GenerateMessage(bool newMessage)
+		public static void GenerateMessage(bool newMessage = false)
 		{
 			addFingerGesture = false;
 

@@ -490,7 +490,7 @@ public static class GUI
             ScreenManager.ShowScreen(ItemDescriptionScreen); 
         }
 
-		public static void ShowOfflinePopup(bool gameCenter)
+		public static void ShowOfflinePopup(bool gameCenter = false)
 		{
 			string message;
 			if (gameCenter)
@@ -833,7 +833,7 @@ public static class GUI
 
         public static GUIContainer BuildPopup(  string _message, 
                                                 GUIButton.ButtonEventHandler _yesHandler, 
-                                                bool _hasCancel )
+                                                bool _hasCancel = false )
         {
             return BuildPopup(_message, _yesHandler, _hasCancel, null);
         }
