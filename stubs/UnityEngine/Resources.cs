@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's Resources: a TextAsset is read from 002_Assets/Resources/<path>.<any extension>;
 // missing art (textures, sounds, fonts, materials, shaders, meshes, prefabs) is a blank placeholder of that type and name.
+// A prefab whose scripts the code reads is described by <path>.prefab: one line per object, "[child/path:] Component, ...".
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -52,14 +53,15 @@ namespace UnityEngine
 
         internal static void Reset() { s_placeholders.Clear(); }
 
-        static string FindFile(string path)
+        static string FindFile(string path) { return FindFile(path, false); }
+        static string FindFile(string path, bool prefab)
         {
             string full = Path.Combine(Root, path.Replace('\\', '/'));
             string dir = Path.GetDirectoryName(full);
             if (!Directory.Exists(dir)) return null;
             string stem = Path.GetFileName(full);
             foreach (string f in Directory.GetFiles(dir))
-                if (Path.GetFileNameWithoutExtension(f) == stem) return f;
+                if (Path.GetFileNameWithoutExtension(f) == stem && (Path.GetExtension(f) == ".prefab") == prefab) return f;
             return null;
         }
 
@@ -79,7 +81,7 @@ namespace UnityEngine
             Object asset;
             if (s_placeholders.TryGetValue(key, out asset) && asset) return asset;
             string name = Path.GetFileName(path);
-            if (type == typeof(GameObject)) asset = new GameObject(name, true);
+            if (type == typeof(GameObject)) asset = Prefab(name, FindFile(path, true));
             else if (type.IsAbstract || !typeof(Object).IsAssignableFrom(type)) return null;
             else
             {
@@ -88,6 +90,31 @@ namespace UnityEngine
             }
             s_placeholders[key] = asset;
             return asset;
+        }
+
+        static GameObject Prefab(string name, string file)
+        {
+            GameObject root = new GameObject(name, true);
+            if (file == null) return root;
+            foreach (string line in File.ReadAllLines(file))
+            {
+                int colon = line.IndexOf(':');
+                GameObject target = root;
+                if (colon >= 0)
+                    foreach (string part in line.Substring(0, colon).Trim().Split('/'))
+                    {
+                        Transform child = target.transform.Find(part);
+                        if (child == null)
+                        {
+                            child = new GameObject(part, true).transform;
+                            child.SetParent(target.transform, false);
+                        }
+                        target = child.gameObject;
+                    }
+                foreach (string component in line.Substring(colon + 1).Split(','))
+                    if (component.Trim().Length > 0) target.AddComponent(PlayerLoop.FindType(component.Trim()));
+            }
+            return root;
         }
 
         public static Object[] LoadAll(string path) { return LoadAll(path, typeof(TextAsset)); }

@@ -130,18 +130,19 @@ namespace GUIEngine
 			if (ControlOwnerVisible && Owner != null)
 				Owner.Visible = State != GUIEffectState.Hidden;
 
-			// Without sub-phases each key list is spread evenly over the phase; when shown, a cycle animates it.
+			// Without sub-phases a key list runs over the effect's life: the inbound goes from the first key to the
+			// second, the shown time (four keys) from the second to the third, the outbound on to the last key; two
+			// keys play back to the first on an outbound that takes time; more than four keys spread over the inbound.
 			if (NumKeys == 0 && Owner != null && State != GUIEffectState.Hidden)
 			{
-				phase = (State == GUIEffectState.Shown && ShowCycleTime == 0.0f) ? TransitionPhase : phase;
 				if (KeyTranslations != null)
-					Owner.Translation = Even(KeyTranslations, phase);
+					Owner.Translation = AtKey(KeyTranslations, LifePosition(KeyTranslations.Length));
 				if (KeyAlphas != null)
-					Owner.Alpha = Even(KeyAlphas, phase);
+					Owner.Alpha = AtKey(KeyAlphas, LifePosition(KeyAlphas.Length));
 				if (KeyScales != null)
-					Owner.Scale = Even(KeyScales, phase);
+					Owner.Scale = AtKey(KeyScales, LifePosition(KeyScales.Length));
 				if (KeyAngles != null)
-					Owner.RotationAngle = Even(KeyAngles, phase);
+					Owner.RotationAngle = AtKey(KeyAngles, LifePosition(KeyAngles.Length));
 			}
 			else if (Valid && animate && Owner != null)
 			{
@@ -166,24 +167,41 @@ namespace GUIEngine
 			base.Update(_context);
 		}
 
-		static float EvenIndex(int _count, float _phase, out int o_index)
+		// Where the effect is along a key list of _count keys, in keys.
+		float LifePosition(int _count)
 		{
-			float f = Mathf.Clamp(_phase, 0.0f, 1.0f) * (_count - 1);
+			int last = _count - 1;
+			switch (State)
+			{
+				case GUIEffectState.Inbound:
+					return TransitionPhase * (_count > 4 ? last : 1);
+				case GUIEffectState.Shown:
+					return _count == 4 ? 1.0f + ShowPhase : Mathf.Min(1.0f, last);
+				default:
+					if (_count == 2)
+						return OutboundDuration > 0.0f ? TransitionPhase : 1.0f;
+					return _count > 4 ? last : last - TransitionPhase;
+			}
+		}
+
+		static float AtIndex(int _count, float _position, out int o_index)
+		{
+			float f = Mathf.Clamp(_position, 0.0f, _count - 1);
 			o_index = Mathf.Min((int)f, _count - 2);
 			return f - o_index;
 		}
 
-		static Vector2 Even(Vector2[] _keys, float _phase)
+		static Vector2 AtKey(Vector2[] _keys, float _position)
 		{
 			if (_keys.Length < 2) return _keys.Length == 0 ? Vector2.zero : _keys[0];
-			int i; float t = EvenIndex(_keys.Length, _phase, out i);
+			int i; float t = AtIndex(_keys.Length, _position, out i);
 			return _keys[i] * (1.0f - t) + _keys[i + 1] * t;
 		}
 
-		static float Even(float[] _keys, float _phase)
+		static float AtKey(float[] _keys, float _position)
 		{
 			if (_keys.Length < 2) return _keys.Length == 0 ? 1.0f : _keys[0];
-			int i; float t = EvenIndex(_keys.Length, _phase, out i);
+			int i; float t = AtIndex(_keys.Length, _position, out i);
 			return _keys[i] * (1.0f - t) + _keys[i + 1] * t;
 		}
 

@@ -214,7 +214,7 @@ namespace FrontEnd
 			float _menuWidth = m_leaderboards.Size.x;
 			Root.Layout.Add(m_leaderboardsLabel,
 				GUIEngine.GUILocation.CentreLeft,
-				new Vector2(-GUI.Bounds.Width * horizontalMargin +
+				new Vector2(GUI.Bounds.Width * horizontalMargin -
 					(m_leaderboardsLabel.Size.x - _menuWidth) * 0.5f,
 					-m_playNow.Size.y * 0.5f + m_leaderboardsLabel.Size.y * 0.6f));
 
@@ -222,17 +222,17 @@ namespace FrontEnd
 			Root.Layout.Add(m_playNow, GUIEngine.GUILocation.Centre, new Vector2(0.0f, -m_playNow.Size.y * 0.1f));
 			Root.Layout.Add(m_leaderboards,
 				GUIEngine.GUILocation.CentreLeft,
-				new Vector2(-GUI.Bounds.Width * horizontalMargin, -m_playNow.Size.y * 0.5f));
+				new Vector2(GUI.Bounds.Width * horizontalMargin, -m_playNow.Size.y * 0.5f));
 
 			if (!SocialNetworking.XboxLiveManager.UseIOSGameCenter)
 			{
 				Root.Layout.Add(m_signIn,
 					GUIEngine.GUILocation.CentreLeft,
-					new Vector2(-GUI.Bounds.Width * 0.22f, -m_playNow.Size.y * 0.2f));
+					new Vector2(GUI.Bounds.Width * 0.22f, -m_playNow.Size.y * 0.2f));
 
 				Root.Layout.Add(m_signInLabel,
 					GUIEngine.GUILocation.CentreLeft,
-					new Vector2(-GUI.Bounds.Width * 0.22f +
+					new Vector2(GUI.Bounds.Width * 0.22f -
 						(m_signInLabel.Size.x - _menuWidth) * 0.5f,
 						-m_playNow.Size.y * 0.2f + m_leaderboardsLabel.Size.y * 0.6f));
 			}
@@ -243,13 +243,13 @@ namespace FrontEnd
 				//right labels first
 				Root.Layout.Add(m_achievementsLabel,
 				GUIEngine.GUILocation.CentreRight,
-				new Vector2(GUI.Bounds.Width * _horizontalMargin2 -
+				new Vector2(-GUI.Bounds.Width * _horizontalMargin2 +
 					(m_achievementsLabel.Size.x - _menuWidth) * 0.5f,
 					-m_playNow.Size.y * 0.5f + m_leaderboardsLabel.Size.y * 0.6f));
 
 				Root.Layout.Add(m_achievements,
 					GUIEngine.GUILocation.CentreRight,
-					new Vector2(GUI.Bounds.Width * _horizontalMargin2, -m_playNow.Size.y * 0.5f));
+					new Vector2(-GUI.Bounds.Width * _horizontalMargin2, -m_playNow.Size.y * 0.5f));
 
 			}
 			if (!SocialNetworking.XboxLiveManager.UseIOSGameCenter)
@@ -257,13 +257,13 @@ namespace FrontEnd
 				// Label and Icon
 				Root.Layout.Add(m_helpButtonLabel,
 				GUIEngine.GUILocation.CentreRight,
-				new Vector2(GUI.Bounds.Width * 0.22f -
+				new Vector2(-GUI.Bounds.Width * 0.22f +
 					(m_helpButtonLabel.Size.x - _menuWidth) * 0.5f,
 					-m_playNow.Size.y * 0.2f + m_helpButtonLabel.Size.y * 0.6f));
 
 				Root.Layout.Add(m_helpButton,
 					GUIEngine.GUILocation.CentreRight,
-					new Vector2(GUI.Bounds.Width * 0.22f, -m_playNow.Size.y * 0.2f));
+					new Vector2(-GUI.Bounds.Width * 0.22f, -m_playNow.Size.y * 0.2f));
 			}
 			
 			
