@@ -1,6 +1,7 @@
 namespace AgilityGame
 {
-	// The player's input as AgilityMotionSet indexes it: none, early, good, late, last.
+	// The player's input as AgilityMotionSet indexes it: none, early, good, late, last; AgilityGameScript sends the
+	// same slots by gesture (tap, swipe up, down, sideways).
 	public enum UserInput
 	{
 		None,
@@ -8,6 +9,10 @@ namespace AgilityGame
 		Good,
 		Late,
 		Last,
-		Num
+		Num,
+		StdJump = Early,
+		HighJump = Good,
+		Crawl = Late,
+		LongJump = Last
 	}
 }

@@ -3,6 +3,7 @@ using UnityEngine;
 public abstract class IMiniGame : MonoBehaviour
 {
     protected IMiniGame(){}
+    protected IMiniGame(System.UIntPtr dummy) : base(dummy){}
    bool updateEnabled = true;
 
     public void SetUpdateEnabled(bool updateEnabled)
