@@ -38,7 +38,8 @@ namespace BallGame
             CatchingAtPosition,
             MissingAtPosition,
             CelebratingAtPosition,
-            FailAtPosition
+            FailAtPosition,
+            None = -1
         }
 
         public enum DebugChangeRequest

@@ -5,7 +5,7 @@ using System.IO;
 using System.Xml.Serialization;
 using UnityEngine;
 
-public class TricksGame : GameCodeShared.IMiniGame, Trick.ITrickResultsReceiver
+public class TricksGame : IMiniGame, Trick.ITrickResultsReceiver
 {
 	protected const int c_maxParticleEmitters = 4;
 	protected const bool c_displayFingerTrail = true;
@@ -309,7 +309,7 @@ public class TricksGame : GameCodeShared.IMiniGame, Trick.ITrickResultsReceiver
 							m_currentChallenge.SetFailureReason(failureReason);
 						}
 						
-						if (failureReason == Trick.TrickFailureReason.Success)
+						if (failureReason == Trick.TrickFailureReason.None)
 						{
 							if (!gestureRecognised)
 							{

@@ -59,7 +59,7 @@ public class HeadLookBehaviour : MonoBehaviour
         }
     }
 
-    public HeadLookBehaviour.Target AddTarget(HeadLookBehaviour.Target _newTarget, bool _forceActive)
+    public HeadLookBehaviour.Target AddTarget(HeadLookBehaviour.Target _newTarget, bool _forceActive = false)
     {
         this.m_targets.Add(_newTarget);
         _newTarget.Owner = this;

@@ -89,6 +89,12 @@ namespace GUIEngine
 		public virtual float SubPhaseMap(float _subPhase, int _keyIndex)
 		{ return _subPhase; }
 
+		public virtual float InboundPhaseMap(float _phase)
+		{ return _phase; }
+
+		public virtual float OutboundPhaseMap(float _phase)
+		{ return _phase; }
+
 		public void Run(int direction) {
 			if (direction > 0) {
 				Show();
@@ -122,8 +128,8 @@ namespace GUIEngine
 			float phase = 0.0f;;
 			switch (State)
 			{
-				case GUIEffectState.Inbound: animate = AnimateWhenInbound; phase = TransitionPhase; break;
-				case GUIEffectState.Outbound: animate = AnimateWhenOutbound; phase = TransitionPhase; break;
+				case GUIEffectState.Inbound: animate = AnimateWhenInbound; phase = InboundPhaseMap(TransitionPhase); break;
+				case GUIEffectState.Outbound: animate = AnimateWhenOutbound; phase = OutboundPhaseMap(TransitionPhase); break;
 				case GUIEffectState.Shown: animate = AnimateWhenShown; phase = ShowPhase; break;
 			}
 

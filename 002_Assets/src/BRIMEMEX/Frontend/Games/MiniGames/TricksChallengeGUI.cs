@@ -247,7 +247,7 @@ public class TricksChallengeGUI : ITricksGUI
 		if (_displayScore)
 		{
 			m_scoringGUI = new MiniGameScoringGUI();
-			m_scoringGUI.Init(showBackground: true, showInTraining: true);
+			m_scoringGUI.Init(true, true);
 			m_scoreRow = m_scoringGUI.CreateNewRow(FrontEnd.GUI.Local("GUI_Score"), MiniGameScoringRow.AlignType.Right, MiniGameScoringRow.AlignType.Right);
 			m_scoreRow.SetFormat(MiniGameScoringRow.FormatType.ScoreLarge);
 			if (_timed)
@@ -399,7 +399,7 @@ public class TricksChallengeGUI : ITricksGUI
 			{
 				ClearBanner(ref m_trickNameBanner, 0f);
 				TrickSequenceElement trickSequenceElement = _getTrick(m_currentTrickIndex);
-				SetTrickName((trickSequenceElement != null && trickSequenceElement.m_id < TrickID.MAX) ? trickSequenceElement.m_id.ToString() : null);
+				SetTrickName((trickSequenceElement != null && trickSequenceElement.m_id < TrickID.END_OF_TRICKS) ? trickSequenceElement.m_id.ToString() : null);
 			}
 		}
 	}

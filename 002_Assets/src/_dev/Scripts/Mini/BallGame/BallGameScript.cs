@@ -1,5 +1,4 @@
 using UnityEngine;
-using MiscUtils;
 using BallGame;
 using GameCodeShared;
 
