@@ -180,13 +180,14 @@ namespace GUIEngine
 			switch (State)
 			{
 				case GUIEffectState.Inbound:
-					return TransitionPhase * (_count > 4 ? last : 1);
+					return InboundPhaseMap(TransitionPhase) * (_count > 4 ? last : 1);
 				case GUIEffectState.Shown:
 					return _count == 4 ? 1.0f + ShowPhase : Mathf.Min(1.0f, last);
 				default:
+					float phase = OutboundPhaseMap(TransitionPhase);
 					if (_count == 2)
-						return OutboundDuration > 0.0f ? TransitionPhase : 1.0f;
-					return _count > 4 ? last : last - TransitionPhase;
+						return OutboundDuration > 0.0f ? phase : 1.0f;
+					return _count > 4 ? last : last - phase;
 			}
 		}
 
