@@ -1211,17 +1211,17 @@ public class BattingGame : IMiniGame
 
         GameCodeShared.UnlockableItemID loadedEnvironment = GameCodeShared.GameController.LoadedEnvironment;
 
-        if (loadedEnvironment >= GameCodeShared.UnlockableItemID.SpaceEnv_Hub && loadedEnvironment <= GameCodeShared.UnlockableItemID.SpaceEnv_cbwv)
+        if (loadedEnvironment >= GameCodeShared.UnlockableItemID.Environment_DogResidential && loadedEnvironment <= GameCodeShared.UnlockableItemID.Environment_DogFairground)
         {
             launcherHeight = 70f;
             m_launcherPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load(c_launchersPath + "/CaniraLauncher");
         }
-        else if (loadedEnvironment >= GameCodeShared.UnlockableItemID.JungleEnv_Hub && loadedEnvironment <= GameCodeShared.UnlockableItemID.JungleEnv_Water)
+        else if (loadedEnvironment >= GameCodeShared.UnlockableItemID.Environment_BearBeach && loadedEnvironment <= GameCodeShared.UnlockableItemID.Environment_BearLake)
         {
             launcherHeight = 30f;
             m_launcherPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load(c_launchersPath + "/MiraLauncher");
         }
-        else if (loadedEnvironment >= GameCodeShared.UnlockableItemID.SnowEnv_Hub && loadedEnvironment <= GameCodeShared.UnlockableItemID.SnowEnv_Fishing)
+        else if (loadedEnvironment >= GameCodeShared.UnlockableItemID.Environment_Beach && loadedEnvironment <= GameCodeShared.UnlockableItemID.Environment_MountainLake)
         {
             launcherHeight = 70f;
             m_launcherPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load(c_launchersPath + "/LemuriaLauncher");
@@ -1295,7 +1295,7 @@ public class BattingGame : IMiniGame
 
             if (m_bonusBalls.Count == 0)
             {
-                GameCodeShared.UnlockableItemID candidateID = GameCodeShared.MiniGameSetup.PlayItem == GameCodeShared.UnlockableItemID.LargeBall_Beach ? GameCodeShared.UnlockableItemID.LargeBall_Beach2 : GameCodeShared.UnlockableItemID.LargeBall_Beach;
+                GameCodeShared.UnlockableItemID candidateID = GameCodeShared.MiniGameSetup.PlayItem == GameCodeShared.UnlockableItemID.LargeBall_Beach ? GameCodeShared.UnlockableItemID.LargeBall_BeachSilver : GameCodeShared.UnlockableItemID.LargeBall_Beach;
                 UnityEngine.GameObject candidateBall;
                 if (lookup.TryGetValue(candidateID, out candidateBall))
                 {

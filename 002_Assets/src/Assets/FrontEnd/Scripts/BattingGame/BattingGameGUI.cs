@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GUIEngine;
-using GUILayouts;
 using UnityEngine;
 using FrontEnd;
 using GameCodeShared;
@@ -155,11 +154,11 @@ public class BattingGameGUI
             {
                 s_colours[i] = GUIColour.Transparent;
             }
-            s_colours[(int)BattingBall.Result.Hr] = GUIColour.Turquoise;
-            s_colours[(int)BattingBall.Result.Triple] = GUIColour.SpringGreen;
-            s_colours[(int)BattingBall.Result.Double] = GUIColour.Yellow;
-            s_colours[(int)BattingBall.Result.Single] = GUIColour.DarkOrange;
-            s_colours[(int)BattingBall.Result.Foul] = GUIColour.Tomato;
+            s_colours[(int)BattingBall.Result.Perfect] = GUIColour.Turquoise;
+            s_colours[(int)BattingBall.Result.Excellent] = GUIColour.SpringGreen;
+            s_colours[(int)BattingBall.Result.Good] = GUIColour.Yellow;
+            s_colours[(int)BattingBall.Result.OK] = GUIColour.DarkOrange;
+            s_colours[(int)BattingBall.Result.Bad] = GUIColour.Tomato;
             s_colours[(int)BattingBall.Result.NearMiss] = GUIColour.OrangeRed;
             s_colours[(int)BattingBall.Result.Miss] = GUIColour.OrangeRed;
         }
