@@ -14,7 +14,7 @@ namespace Player
     {
         public static int Main(string[] _args)
         {
-            Debug.Writer = null;
+            if (Environment.GetEnvironmentVariable("PETGAME_LOG") == null) Debug.Writer = null;
             Start();
             string line;
             while ((line = Console.ReadLine()) != null)

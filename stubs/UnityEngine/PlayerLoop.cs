@@ -36,7 +36,7 @@ namespace UnityEngine
 
         // Exceptions thrown by game scripts: logged and kept, as the player goes on after them.
         public static readonly List<Exception> Exceptions = new List<Exception>();
-        public static bool QuitRequested { get; internal set; }
+        public static bool QuitRequested { get; set; }
         public static int FrameCount { get; private set; }
 
         public static void RegisterLevel(string name, Action build)

@@ -7,27 +7,18 @@ namespace Game.Tests
 {
     // The player's state (GameState over GameStateStore), saved through IsolatedStorageFile, the
     // Windows8StorageBinder hooks and 006's FileIO into a folder on disk; the pet, XP, money, unlocks, challenges.
-    [Collection("GameState")]
+    [Collection("Game")]
     public class GameStateTests
     {
-        private static readonly string s_folder = Path.Combine(Path.GetTempPath(), "GameStateTests_" + Environment.ProcessId);
-        private static bool s_started;
+        private static string s_folder
+        {
+            get { return Windows.Storage.ApplicationData.LocalFolderPath; }
+        }
 
-        // What the phone page and SceneCommonScript.Awake do before the first screen.
+        // The program started as the Player starts it: the phone page's hooks, then SceneCommonScript.Awake.
         private static void Start()
         {
-            UnityEngine.PlayerLoop.Reset();
-            if (s_started)
-                return;
-            s_started = true;
-            Directory.CreateDirectory(s_folder);
-            Windows.Storage.ApplicationData.LocalFolderPath = s_folder;
-            DeviceSettings.GetWin8Language = () => "en-GB";
-            WindowsRTFileIOPlugin.FileIO.Initialize();
-            GameState.LoadEncryptedTuning();
-            PlayerStats.StaticInit();
-            ShopItem.StaticInit();
-            GameController.EnsureGameState();
+            GameHost.Start();
         }
 
         // A new game, as GameController.ResetGame makes it.
@@ -38,6 +29,7 @@ namespace Game.Tests
             MoneyManager.Clear();
             GameState.Clear();
             GameController.SetupNewGame(true);
+            GameState.OnQuitTutorial(); // the tutorial keeps the needs still and the XP unscaled
         }
 
         [Fact]

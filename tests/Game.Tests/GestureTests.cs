@@ -70,6 +70,7 @@ namespace Game.Tests
         {
             PlayerLoop.Reset();
             GlobalGestureSystem.Instance.GestureSet = LoadTricksGestureSet();
+            GlobalGestureSystem.Instance.RemoveNewGestureHandler(FrontEnd.GUI.HandleInput); // the front end's, when it has started
             GlobalGestureSystem.Instance.AddNewGestureHandler(Handler);
             try
             {
@@ -116,6 +117,7 @@ namespace Game.Tests
         {
             PlayerLoop.Reset();
             GlobalGestureSystem.Instance.GestureSet = LoadTricksGestureSet();
+            GlobalGestureSystem.Instance.RemoveNewGestureHandler(FrontEnd.GUI.HandleInput); // the front end's, when it has started
             GlobalGestureSystem.Instance.AddNewGestureHandler(Handler);
             try
             {

@@ -1,0 +1,91 @@
+using FrontEnd;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The jobs of the front end, run from the start as the Player runs them: what is on screen, taps, the back key.
+    [Collection("Game")]
+    public class FrontEndTests
+    {
+        [Fact]
+        public void GameStartsOfflineAndReachesTheStartMenu()
+        {
+            GameHost.ToStartMenu();
+            Assert.Equal("StartScreen", Application.loadedLevelName);
+            Assert.NotNull(GameHost.Find("Play"));
+            Assert.NotNull(GameHost.Find("Help"));
+            Assert.NotNull(GameHost.Find("Achievements"));
+        }
+
+        [Fact]
+        public void HelpOpensHowToPlayATopicItsDetailAndBackReturns()
+        {
+            GameHost.ToStartMenu();
+            GameHost.Tap("GUI_Help");
+            GameHost.Frames(60);
+            Assert.Equal("List Selection", GameHost.ScreenName);
+            Assert.True(GameHost.Tap("Caring for your pet"));
+            GameHost.Frames(60);
+            Assert.Same(GUI.HowToPlayDetailScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.NotNull(GameHost.Find("Feed your pet,"));
+            Player.Program.Command("back", System.IO.TextWriter.Null);
+            GameHost.Frames(60);
+            Assert.Equal("List Selection", GameHost.ScreenName);
+            Assert.NotNull(GameHost.Find("Caring for your pet"));
+        }
+
+        [Fact]
+        public void AchievementsOfflineShowsWhatTheCodeSays()
+        {
+            GameHost.ToStartMenu();
+            GameHost.Tap("GUI_Achievements_competitor");
+            GameHost.Frames(30);
+            Assert.Same(GUI.PopupScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.Contains(GUI.Renderer.DrawItems, _item => _item.Text != null && _item.Text.Replace("\n", " ") == GUI.Local("LEADERBOARD_NO_NETWORK"));
+            GameHost.Tap("GUI_icon_tick");
+            GameHost.Frames(30);
+            Assert.Same(GUI.StartMenuScreen, GUI.ScreenManager.ActiveScreen);
+        }
+
+        [Fact]
+        public void BackOnTheStartMenuAsksToExitNoStaysYesQuits()
+        {
+            GameHost.ToStartMenu();
+            Player.Program.Command("back", System.IO.TextWriter.Null);
+            GameHost.Frames(30);
+            Assert.NotNull(GameHost.Find(GUI.Local("GUI_Exit_Game_Confirmation")));
+            GameHost.Tap("GUI_Cross");
+            GameHost.Frames(30);
+            Assert.Same(GUI.StartMenuScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.False(PlayerLoop.QuitRequested);
+
+            Player.Program.Command("back", System.IO.TextWriter.Null);
+            GameHost.Frames(30);
+            Assert.False(GameHost.Tap("GUI_icon_tick"));
+            Assert.True(PlayerLoop.QuitRequested);
+            PlayerLoop.QuitRequested = false; // the phone would have closed the game; here it goes on
+            GameHost.Tap("GUI_Cross");
+            GameHost.Frames(30);
+            Assert.Same(GUI.StartMenuScreen, GUI.ScreenManager.ActiveScreen);
+        }
+
+        [Fact]
+        public void PlayRunsTheLoadingScreenAndLoadsMainInteraction()
+        {
+            GameHost.ToStartMenu();
+            GameHost.Tap("Play");
+            bool loadingShown = false;
+            for (int frame = 0; frame < 150 && Application.loadedLevelName != "MainInteraction"; ++frame)
+            {
+                loadingShown |= GUI.ScreenManager.ActiveScreen == GUI.LoadingScreen;
+                GameHost.Frames(1);
+            }
+            Assert.True(loadingShown);
+            GameHost.Frames(30);
+            Assert.Equal("MainInteraction", Application.loadedLevelName);
+            Assert.False(LevelLoader.Get().IsLoading);
+            Assert.Same(GUI.FreePlayOverlayScreen, GUI.ScreenManager.ActiveScreen);
+        }
+    }
+}

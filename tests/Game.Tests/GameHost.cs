@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using FrontEnd;
+using GUIEngine;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The program started once, as the Player starts it (hooks, scene table, BootScene), with its saves in a temp
+    // folder; tests drive it as a person does: frames, taps on what the last frame drew, the back key.
+    public static class GameHost
+    {
+        static bool s_started;
+
+        public static void Start()
+        {
+            if (s_started && Application.loadedLevelName != "")
+                return;
+            bool restart = s_started;
+            s_started = true;
+            string folder = Path.Combine(Path.GetTempPath(), "PetGameTests_" + Environment.ProcessId);
+            Directory.CreateDirectory(folder);
+            Windows.Storage.ApplicationData.LocalFolderPath = folder;
+            Player.Program.Start();
+            if (restart)
+                GUI.GotoStartScreen();
+        }
+
+        // Boots (or goes back) to the start menu, answering the offline popup on the way, until its buttons take taps.
+        public static void ToStartMenu()
+        {
+            Start();
+            if (GUI.ScreenManager.ActiveScreen != GUI.StartMenuScreen)
+                GUI.GotoStartScreen();
+            for (int frame = 0; frame < 900; ++frame)
+            {
+                GUIScreen screen = GUI.ScreenManager.ActiveScreen;
+                if (screen == GUI.StartMenuScreen && screen.Root.Interactive)
+                    return;
+                if (screen == GUI.PopupScreen && Find("GUI_icon_tick") != null)
+                    Tap("GUI_icon_tick");
+                else
+                    Frames(1);
+            }
+            Assert.Fail("the start menu did not come up; the screen is " + GUI.ScreenManager.ActiveScreen.Name);
+        }
+
+        public static void Frames(int _count)
+        {
+            Assert.True(Player.Program.Command("wait " + _count, TextWriter.Null));
+        }
+
+        public static string ScreenName
+        {
+            get { return GUI.ScreenManager.ActiveScreen.Name; }
+        }
+
+        // What the last frame drew under that text or texture name, if anything.
+        public static GUIRenderer.DrawItem Find(string _textOrTexture)
+        {
+            foreach (GUIRenderer.DrawItem item in GUI.Renderer.DrawItems)
+                if (item.Text == _textOrTexture)
+                    return item;
+            return null;
+        }
+
+        // Taps the middle of what the last frame drew under that name; false once the game has quit.
+        public static bool Tap(string _textOrTexture)
+        {
+            GUIRenderer.DrawItem item = Find(_textOrTexture);
+            Assert.True(item != null, "nothing drawn as " + _textOrTexture + " on " + ScreenName);
+            return Player.Program.Command(string.Format(System.Globalization.CultureInfo.InvariantCulture, "tap {0} {1}",
+                item.Rect.X + item.Rect.Width * 0.5f, item.Rect.Y + item.Rect.Height * 0.5f), TextWriter.Null);
+        }
+    }
+}
