@@ -46,7 +46,7 @@ public class StrokingArea : StrokingComponent
 				}
 			}
 		}
-		return (oldMatchTooShort ? MatchType.MatchTooShort : MatchType.MatchComplete);
+		return (oldMatchTooShort ? MatchType.MatchTooShort : MatchType.MatchDone);
 	}
 
 	override public bool IsInside(UnityEngine.Vector2 _touchPos)
