@@ -14,7 +14,6 @@ namespace UnityEngine
         internal bool m_isAsset;
         Transform m_transform;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { }
         public GameObject(string name, params Type[] components) : this(name, false)
         {
@@ -31,7 +30,6 @@ namespace UnityEngine
 
         public string tag { get; set; }
         public int layer { get; set; }
-        public bool isStatic { get; set; }
         public Transform transform { get { return m_transform; } }
         public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return m_activeSelf; } }
@@ -43,11 +41,6 @@ namespace UnityEngine
                 Transform p = m_transform.parent;
                 return p == null || p.gameObject.activeInHierarchy;
             }
-        }
-        public bool active
-        {
-            get { return activeInHierarchy; }
-            set { SetActive(value); }
         }
 
         public void SetActive(bool value)
@@ -61,7 +54,6 @@ namespace UnityEngine
             foreach (Transform c in m_transform) c.gameObject.SetActiveRecursively(state);
             SetActive(state);
         }
-        public bool CompareTag(string t) { return tag == t; }
 
         public Component AddComponent(Type type) { return PlayerLoop.AddComponent(this, type); }
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
@@ -73,12 +65,6 @@ namespace UnityEngine
             return null;
         }
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in m_components) if (c.GetType().Name == type) return c;
-            return null;
-        }
-        public Component[] GetComponents(Type type) { return m_components.FindAll(type.IsInstanceOfType).ToArray(); }
         public T[] GetComponents<T>() { return m_components.FindAll(c => c is T).ConvertAll(c => (T)(object)c).ToArray(); }
         public Component GetComponentInChildren(Type type)
         {
@@ -93,7 +79,6 @@ namespace UnityEngine
             return null;
         }
         public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T)); }
-        public Component[] GetComponentsInChildren(Type type) { return GetComponentsInChildren(type, false); }
         public Component[] GetComponentsInChildren(Type type, bool includeInactive)
         {
             List<Component> list = new List<Component>();
@@ -109,9 +94,6 @@ namespace UnityEngine
             foreach (Transform t in m_transform) t.gameObject.CollectInChildren(type, includeInactive, list);
         }
 
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             bool found = false;
@@ -120,8 +102,6 @@ namespace UnityEngine
             if (!found && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
-        public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.DontRequireReceiver); }
-        public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.DontRequireReceiver); }
         public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
         {
             if (!activeInHierarchy) return;

@@ -50,8 +50,6 @@ namespace UnityEngine
 
         public static Touch[] touches { get { return (Touch[])s_touches.Clone(); } }
         public static int touchCount { get { return s_touches.Length; } }
-        public static Touch GetTouch(int index) { return s_touches[index]; }
-        public static bool multiTouchEnabled { get; set; }
         public static Vector3 mousePosition { get { return s_mousePosition; } }
 
         static bool FirstTouch(params TouchPhase[] phases)
@@ -59,8 +57,6 @@ namespace UnityEngine
             return s_touches.Length > 0 && System.Array.IndexOf(phases, s_touches[0].phase) >= 0;
         }
         public static bool GetMouseButton(int button) { return button == 0 && FirstTouch(TouchPhase.Began, TouchPhase.Moved, TouchPhase.Stationary); }
-        public static bool GetMouseButtonDown(int button) { return button == 0 && FirstTouch(TouchPhase.Began); }
-        public static bool GetMouseButtonUp(int button) { return button == 0 && FirstTouch(TouchPhase.Ended, TouchPhase.Canceled); }
         public static float GetAxis(string axisName) { return 0f; }
         public static void ResetInputAxes() { }
     }

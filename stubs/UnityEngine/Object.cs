@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
     [Flags]
-    public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
+    public enum HideFlags { DontSaveInEditor = 4, DontSave = 52 }
 
     public class Object
     {
@@ -46,10 +46,7 @@ namespace UnityEngine
             if (t > 0f) { PlayerLoop.DestroyLater(obj, Time.time + t); return; }
             PlayerLoop.DestroyAtEndOfFrame(obj);
         }
-        public static void DestroyImmediate(Object obj) { PlayerLoop.DestroyNow(obj); }
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { PlayerLoop.DestroyNow(obj); }
         public static void DestroyObject(Object obj) { Destroy(obj); }
-        public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
 
         public static void DontDestroyOnLoad(Object target)
         {
@@ -66,7 +63,6 @@ namespace UnityEngine
             foreach (Object o in PlayerLoop.FindObjects(type)) return o;
             return null;
         }
-        public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
         public static Object[] FindObjectsOfType(Type type)
         {
             List<Object> found = PlayerLoop.FindObjects(type);
@@ -74,6 +70,5 @@ namespace UnityEngine
             found.CopyTo(result);
             return result;
         }
-        public static T[] FindObjectsOfType<T>() where T : Object { return PlayerLoop.FindObjects(typeof(T)).ConvertAll(o => (T)o).ToArray(); }
     }
 }

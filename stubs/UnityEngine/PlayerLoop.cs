@@ -31,7 +31,6 @@ namespace UnityEngine
             public MonoBehaviour owner;
             public string method;
             public float time;
-            public float repeat;
         }
 
         // Exceptions thrown by game scripts: logged and kept, as the player goes on after them.
@@ -45,9 +44,6 @@ namespace UnityEngine
             s_levels[name] = build;
         }
 
-        internal static string LevelName(int index) { return index >= 0 && index < s_levelNames.Count ? s_levelNames[index] : null; }
-        internal static int LevelCount { get { return s_levelNames.Count; } }
-        internal static bool IsLoadingLevel { get { return s_pendingLevel != null; } }
 
         internal static void RequestLevel(string name, bool additive)
         {
@@ -261,13 +257,6 @@ namespace UnityEngine
             return true;
         }
 
-        internal static object Invoke(MonoBehaviour mb, string name, object value)
-        {
-            MethodInfo m = FindMethod(mb.GetType(), name, value == null ? 0 : 1) ?? FindMethod(mb.GetType(), name, 0);
-            if (m == null) throw new MissingMethodException(mb.GetType().Name, name);
-            return Call(mb, m, m.GetParameters().Length == 0 ? null : new object[] { value });
-        }
-
         static object Call(object target, MethodInfo m, object[] args)
         {
             try { return m.Invoke(m.IsStatic ? null : target, args); }
@@ -325,25 +314,9 @@ namespace UnityEngine
             }
         }
 
-        internal static void StopCoroutines(MonoBehaviour owner, Predicate<Coroutine> which)
+        internal static void AddInvoke(MonoBehaviour owner, string method, float time)
         {
-            foreach (Coroutine co in s_coroutines.ToArray())
-                if (co.m_owner == owner && which(co)) Finish(co);
-        }
-
-        internal static void AddInvoke(MonoBehaviour owner, string method, float time, float repeat)
-        {
-            s_invokes.Add(new InvokeEntry { owner = owner, method = method, time = Time.time + time, repeat = repeat });
-        }
-
-        internal static void CancelInvoke(MonoBehaviour owner, string method)
-        {
-            s_invokes.RemoveAll(e => e.owner == owner && (method == null || e.method == method));
-        }
-
-        internal static bool IsInvoking(MonoBehaviour owner, string method)
-        {
-            return s_invokes.Exists(e => e.owner == owner && (method == null || e.method == method));
+            s_invokes.Add(new InvokeEntry { owner = owner, method = method, time = Time.time + time });
         }
 
         static void RunInvokes()
@@ -352,8 +325,7 @@ namespace UnityEngine
             {
                 if (e.owner.m_destroyed) { s_invokes.Remove(e); continue; }
                 if (Time.time < e.time || !s_invokes.Contains(e)) continue;
-                if (e.repeat < 0f) s_invokes.Remove(e);
-                else e.time += e.repeat;
+                s_invokes.Remove(e);
                 CallMessage(e.owner, e.method, null);
             }
         }

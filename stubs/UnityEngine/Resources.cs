@@ -26,8 +26,6 @@ namespace UnityEngine
 
     public class AsyncOperation : YieldInstruction
     {
-        public bool isDone { get { return true; } }
-        public float progress { get { return 1f; } }
     }
 
     public static class Resources
@@ -66,7 +64,6 @@ namespace UnityEngine
         }
 
         public static Object Load(string path) { return Load(path, null); }
-        public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
 
         public static Object Load(string path, Type systemTypeInstance)
         {

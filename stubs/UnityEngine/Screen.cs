@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine's Screen: the phone's 800 x 480 landscape screen.
 namespace UnityEngine
 {
-    public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5, Landscape = 3 }
+    public enum ScreenOrientation { LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5 }
 
     public struct Resolution
     {
@@ -14,14 +14,11 @@ namespace UnityEngine
     {
         public static int width { get { return 800; } }
         public static int height { get { return 480; } }
-        public static float dpi { get { return 240f; } }
         public static Resolution currentResolution { get { return new Resolution { width = width, height = height, refreshRate = 60 }; } }
         public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
         public static bool autorotateToPortrait { get; set; }
         public static bool autorotateToPortraitUpsideDown { get; set; }
         public static bool autorotateToLandscapeLeft { get; set; } = true;
         public static bool autorotateToLandscapeRight { get; set; } = true;
-        public static int sleepTimeout { get; set; }
-        public static bool fullScreen { get; set; } = true;
     }
 }

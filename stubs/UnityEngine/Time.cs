@@ -8,11 +8,8 @@ namespace UnityEngine
 
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
-        public static float smoothDeltaTime { get { return deltaTime; } }
-        public static float unscaledDeltaTime { get { return FrameStep; } }
         public static float realtimeSinceStartup { get; private set; }
         public static float timeSinceLevelLoad { get; private set; }
-        public static float fixedTime { get { return time; } }
         public static float fixedDeltaTime { get; set; }
         public static float maximumDeltaTime { get; set; }
         public static int frameCount { get; private set; }

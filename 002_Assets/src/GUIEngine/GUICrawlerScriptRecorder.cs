@@ -21,11 +21,6 @@ namespace GUIEngine
             }
         }
 
-        public List<Vector2> Taps
-        {
-            get { return m_taps; }
-        }
-
         public void AddTap(Vector2 _position)
         {
             m_taps.Add(_position);

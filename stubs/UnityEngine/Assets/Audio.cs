@@ -92,7 +92,6 @@ namespace UnityEngine
             if (m_oneShotsLeft > 0f) { m_oneShotsEnd = Time.time + m_oneShotsLeft; m_oneShotsLeft = 0f; }
         }
 
-        public void PlayOneShot(AudioClip clip) { PlayOneShot(clip, 1f); }
         public void PlayOneShot(AudioClip clip, float volumeScale)
         {
             if (clip == null || m_pitch == 0f) return;

@@ -76,7 +76,6 @@ namespace UnityEngine
             }
         }
 
-        public void Render() { }
 
         Vector3 Position { get { return transform.position; } }
         Quaternion Rotation { get { return transform.rotation; } }

@@ -8,7 +8,6 @@ namespace UnityEngine
         internal Vector3 m_center;
         internal Vector3 m_size = Vector3.one;
 
-        public bool enabled { get; set; } = true;
 
         // The world-space box round the collider's box in the object's space.
         public Bounds bounds
@@ -31,7 +30,5 @@ namespace UnityEngine
 
     public sealed class BoxCollider : Collider
     {
-        public Vector3 center { get { return m_center; } set { m_center = value; } }
-        public Vector3 size { get { return m_size; } set { m_size = value; } }
     }
 }

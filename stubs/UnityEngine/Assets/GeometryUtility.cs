@@ -8,17 +8,6 @@ namespace UnityEngine
         Vector3 m_normal;
         float m_distance;
 
-        public Plane(Vector3 inNormal, float d)
-        {
-            m_normal = inNormal.normalized;
-            m_distance = d;
-        }
-        public Plane(Vector3 inNormal, Vector3 inPoint)
-        {
-            m_normal = inNormal.normalized;
-            m_distance = -Vector3.Dot(m_normal, inPoint);
-        }
-
         public Vector3 normal { get { return m_normal; } set { m_normal = value; } }
         public float distance { get { return m_distance; } set { m_distance = value; } }
 
@@ -57,19 +46,6 @@ namespace UnityEngine
             p.normal = new Vector3(a / length, b / length, c / length);
             p.distance = d / length;
             return p;
-        }
-
-        // False when the box lies wholly behind one of the planes.
-        public static bool TestPlanesAABB(Plane[] planes, Bounds bounds)
-        {
-            Vector3 c = bounds.center, e = bounds.extents;
-            foreach (Plane p in planes)
-            {
-                Vector3 n = p.normal;
-                float reach = Math.Abs(n.x) * e.x + Math.Abs(n.y) * e.y + Math.Abs(n.z) * e.z;
-                if (Vector3.Dot(n, c) + p.distance + reach < 0f) return false;
-            }
-            return true;
         }
     }
 }

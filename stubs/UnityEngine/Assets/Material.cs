@@ -86,7 +86,5 @@ namespace UnityEngine
 
         public static void SetGlobalFloat(string propertyName, float value) { s_floats[propertyName] = value; }
         public static void SetGlobalVector(string propertyName, Vector4 value) { s_vectors[propertyName] = value; }
-        public static float GetGlobalFloat(string propertyName) { float f; return s_floats.TryGetValue(propertyName, out f) ? f : 0f; }
-        public static Vector4 GetGlobalVector(string propertyName) { Vector4 v; return s_vectors.TryGetValue(propertyName, out v) ? v : new Vector4(0f, 0f, 0f, 0f); }
     }
 }

@@ -60,7 +60,6 @@ namespace UnityEngine
             float energy = (minEnergy + maxEnergy) * 0.5f;
             if (energy > 0f) for (int i = 0; i < count; i++) energies.Add(energy);
         }
-        public void Emit(Vector3 pos, Vector3 velocity, float size, float energy, Color color) { Emit(pos, velocity, size, energy, color, 0f, 0f); }
         public void Emit(Vector3 pos, Vector3 velocity, float size, float energy, Color color, float rotation, float angularVelocity)
         {
             List<float> energies = Sync();
@@ -153,8 +152,6 @@ namespace UnityEngine
             return m_deaths;
         }
 
-        public int particleCount { get { return Sync().Count; } }
-        public bool isPlaying { get { Sync(); return m_playing; } }
         public bool IsAlive() { return Sync().Count > 0 || m_playing; }
 
         public void Play()
@@ -167,12 +164,6 @@ namespace UnityEngine
             m_toEmit = 0f;
         }
 
-        public void Stop()
-        {
-            Sync();
-            m_emitUntil = Math.Min(m_emitUntil, Time.time);
-            m_playing = false;
-        }
 
         public void Emit(int count)
         {

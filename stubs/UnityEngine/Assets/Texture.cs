@@ -56,7 +56,6 @@ namespace UnityEngine
         }
 
         public void Apply() { }
-        public void Apply(bool updateMipmaps) { }
 
         // PNG: 8-bit RGBA (RGB for RGB24), rows from the top down, unfiltered.
         public byte[] EncodeToPNG()

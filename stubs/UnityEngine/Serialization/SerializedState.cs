@@ -26,8 +26,6 @@ namespace UnityEngine.Serialization
         internal readonly List<Object> m_objects = new List<Object>();
         BinaryWriter Out { get { return new BinaryWriter(m_stream, Encoding.UTF8, true); } }
 
-        public byte[] ToArray() { return m_stream.ToArray(); }
-        public List<Object> Objects { get { return m_objects; } }
         public void Align() { }
         public void WriteInt32(int value) { Out.Write(value); }
         public void WriteSingle(float value) { Out.Write(value); }

@@ -26,7 +26,6 @@ namespace GUIEngine
 		}
 
 		public void Add(GUIObject _object, Vector2 _position) { Root.Add(_object, _position); }
-		public void Add(GUIObject _object) { Root.Add(_object); }
 		public void Remove(GUIObject _object) { Root.Remove(_object); }
 
 		// Builds the screen's content; the manager calls it before the first show after a Clear.

@@ -52,10 +52,7 @@ namespace GUIEngine
 			return m_screens.Find(s => s.Name == _name);
 		}
 
-		public void ShowScreen(string _name) { ShowScreen(GetScreen(_name)); }
 		public void ShowScreenAsRoot(string _name) { ShowScreenAsRoot(GetScreen(_name)); }
-		public void ShowScreenNoPush(string _name) { ShowScreenNoPush(GetScreen(_name)); }
-		public void ShowScreenAsPopup(string _name) { ShowScreenAsPopup(GetScreen(_name)); }
 
 		public void ShowScreen(GUIScreen _screen)
 		{

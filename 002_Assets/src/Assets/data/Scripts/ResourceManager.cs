@@ -28,11 +28,6 @@ namespace Resource
 			return s_instance;
 		}
 
-		public bool IsGroupLoaded(string _group)
-		{
-			return m_groups.Contains(_group) || m_separateGroups.Contains(_group);
-		}
-
 		public void LoadGroup(string _group) { m_groups.Add(_group); }
 		public void UnloadGroup(string _group) { m_groups.Remove(_group); }
 		public void LoadSeparateGroup(string _group) { m_separateGroups.Add(_group); }

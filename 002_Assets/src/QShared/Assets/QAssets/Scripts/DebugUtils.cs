@@ -7,11 +7,6 @@ public static class DebugUtils
 	{
 		private static List<string> s_alerts = new List<string>();
 
-		public static List<string> Alerts
-		{
-			get { return s_alerts; }
-		}
-
 		public static void Add(string _alert)
 		{
 			s_alerts.Add(_alert);
