@@ -9,9 +9,22 @@ namespace Game.Tests
 {
     // Touches through the stand-in's Input, GlobalGestureSystem.Advance() once a frame (as SceneCommonScript.LateUpdate),
     // and the gesture set of TricksGame/Tricks.xml read as TricksGame.ParseTricksXml reads it.
-    public class GestureTests
+    public class GestureTests : System.IDisposable
     {
         readonly List<GestureState> m_states = new List<GestureState>();
+
+        public GestureTests()
+        {
+            PlayerLoop.Reset();
+            GlobalGestureSystem.Instance.GestureSet = LoadTricksGestureSet();
+            GlobalGestureSystem.Instance.RemoveNewGestureHandler(FrontEnd.GUI.HandleInput); // the front end's, when it has started
+            GlobalGestureSystem.Instance.AddNewGestureHandler(Handler);
+        }
+
+        public void Dispose()
+        {
+            GlobalGestureSystem.Instance.RemoveNewGestureHandler(Handler);
+        }
 
         void Handler(List<GestureState> _newGestures) { m_states.AddRange(_newGestures); }
 
@@ -68,46 +81,35 @@ namespace Game.Tests
         [Fact]
         public void DrawnGesturesComeOutAsTheirGestures()
         {
-            PlayerLoop.Reset();
-            GlobalGestureSystem.Instance.GestureSet = LoadTricksGestureSet();
-            GlobalGestureSystem.Instance.RemoveNewGestureHandler(FrontEnd.GUI.HandleInput); // the front end's, when it has started
-            GlobalGestureSystem.Instance.AddNewGestureHandler(Handler);
-            try
-            {
-                GestureState circle = Draw(Circle(new Vector2(300, 280), 150, 20, 0, 20));
-                Assert.Equal(GestureState.Types.Gesture, circle.Type);
-                Assert.Equal("Circle", circle.Gesture.Name);
+            GestureState circle = Draw(Circle(new Vector2(300, 280), 150, 20, 0, 20));
+            Assert.Equal(GestureState.Types.Gesture, circle.Type);
+            Assert.Equal("Circle", circle.Gesture.Name);
 
-                GestureState zigzag = Draw(Line(new Vector2(100, 400), new Vector2(400, 400), new Vector2(100, 150), new Vector2(400, 150)));
-                Assert.Equal("Zigzag", zigzag.Gesture.Name);
+            GestureState zigzag = Draw(Line(new Vector2(100, 400), new Vector2(400, 400), new Vector2(100, 150), new Vector2(400, 150)));
+            Assert.Equal("Zigzag", zigzag.Gesture.Name);
 
-                // Swipes are the system's own: back and forth is a RepeatedSwipe, past a full turn a CircularSwipe.
-                GestureState rub = Draw(Line(new Vector2(200, 240), new Vector2(560, 240), new Vector2(200, 240), new Vector2(560, 240)));
-                Assert.Equal(GestureState.Types.RepeatedSwipe, rub.Type);
-                Assert.Equal(2, rub.RepeatedSwipe.Value.Count);
-                Assert.Equal(90f, rub.RepeatedSwipe.Value.Angle, 2);
-                Assert.Null(rub.Gesture);
+            // Swipes are the system's own: back and forth is a RepeatedSwipe, past a full turn a CircularSwipe.
+            GestureState rub = Draw(Line(new Vector2(200, 240), new Vector2(560, 240), new Vector2(200, 240), new Vector2(560, 240)));
+            Assert.Equal(GestureState.Types.RepeatedSwipe, rub.Type);
+            Assert.Equal(2, rub.RepeatedSwipe.Value.Count);
+            Assert.Equal(90f, rub.RepeatedSwipe.Value.Angle, 2);
+            Assert.Null(rub.Gesture);
 
-                GestureState spin = Draw(Circle(new Vector2(300, 280), 150, 20, 0, 30));
-                Assert.Equal(GestureState.Types.CircularSwipe, spin.Type);
-                Assert.Equal(1, spin.CircularSwipe.Value.RotationCount);
-                Assert.Null(spin.Gesture);
+            GestureState spin = Draw(Circle(new Vector2(300, 280), 150, 20, 0, 30));
+            Assert.Equal(GestureState.Types.CircularSwipe, spin.Type);
+            Assert.Equal(1, spin.CircularSwipe.Value.RotationCount);
+            Assert.Null(spin.Gesture);
 
-                // Too short to classify: one straight stroke keeps a single simplified point, and a shape needs three.
-                GestureState stroke = Draw(Line(new Vector2(200, 240), new Vector2(560, 240)));
-                Assert.Equal(GestureState.Types.Gesture, stroke.Type);
-                Assert.Single(stroke.SimplifiedPoints);
-                Assert.Null(stroke.Gesture);
-                Assert.Null(stroke.PossibleGesture);
+            // Too short to classify: one straight stroke keeps a single simplified point, and a shape needs three.
+            GestureState stroke = Draw(Line(new Vector2(200, 240), new Vector2(560, 240)));
+            Assert.Equal(GestureState.Types.Gesture, stroke.Type);
+            Assert.Single(stroke.SimplifiedPoints);
+            Assert.Null(stroke.Gesture);
+            Assert.Null(stroke.PossibleGesture);
 
-                GestureState tap = Draw(new[] { new Vector2(300, 300) });
-                Assert.Equal(GestureState.Types.Touch, tap.Type);
-                Assert.Null(tap.Gesture);
-            }
-            finally
-            {
-                GlobalGestureSystem.Instance.RemoveNewGestureHandler(Handler);
-            }
+            GestureState tap = Draw(new[] { new Vector2(300, 300) });
+            Assert.Equal(GestureState.Types.Touch, tap.Type);
+            Assert.Null(tap.Gesture);
         }
 
         // Points are compared in order from the first: a circle begun 36 degrees late is past the ideal distance and
@@ -115,24 +117,13 @@ namespace Game.Tests
         [Fact]
         public void PoorMatchIsOnlyAPossibleGesture()
         {
-            PlayerLoop.Reset();
-            GlobalGestureSystem.Instance.GestureSet = LoadTricksGestureSet();
-            GlobalGestureSystem.Instance.RemoveNewGestureHandler(FrontEnd.GUI.HandleInput); // the front end's, when it has started
-            GlobalGestureSystem.Instance.AddNewGestureHandler(Handler);
-            try
-            {
-                GestureState possible = Draw(Circle(new Vector2(300, 280), 150, 20, 2, 22));
-                Assert.Null(possible.Gesture);
-                Assert.Equal("Circle", possible.PossibleGesture.Name);
+            GestureState possible = Draw(Circle(new Vector2(300, 280), 150, 20, 2, 22));
+            Assert.Null(possible.Gesture);
+            Assert.Equal("Circle", possible.PossibleGesture.Name);
 
-                GestureState none = Draw(Circle(new Vector2(300, 280), 150, 20, 3, 23));
-                Assert.Null(none.Gesture);
-                Assert.Null(none.PossibleGesture);
-            }
-            finally
-            {
-                GlobalGestureSystem.Instance.RemoveNewGestureHandler(Handler);
-            }
+            GestureState none = Draw(Circle(new Vector2(300, 280), 150, 20, 3, 23));
+            Assert.Null(none.Gesture);
+            Assert.Null(none.PossibleGesture);
         }
     }
 }
