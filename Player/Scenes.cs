@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace Player
 {
-    public static class Scenes
+    public static partial class Scenes
     {
         public static void Register()
         {

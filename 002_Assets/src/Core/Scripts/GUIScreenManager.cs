@@ -223,7 +223,10 @@ namespace GUIEngine
 				}
 			}
 			for (int i = first; i < m_live.Count; i++)
+			{
+				_context.Transform.Reset();
 				m_live[i].Draw(_context);
+			}
 		}
 
 		public void HandleInput(GUIInputContext _context)
