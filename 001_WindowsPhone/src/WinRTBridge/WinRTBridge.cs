@@ -12,10 +12,9 @@ using BridgeInterface;
 
 namespace WinRTBridge
 {
-	public sealed class WinRTBridge : IBridge
+	public sealed partial class WinRTBridge : IBridge
 	{
 		private static ExceptionHandling _exceptionHandling = new ExceptionHandling();
-		private static GCHandles _gcHandles = new GCHandles();
 		private static Marshalling _marshalling = new Marshalling();
 		private static MethodTools _methodTools = new MethodTools();
 		private static MonoBehaviourSerialization _monoBehaviourSerialization = new MonoBehaviourSerialization();
@@ -30,11 +29,6 @@ namespace WinRTBridge
 		
 		private static WinRTBridge _bridge = null;
 
-		internal static GCHandles GetGCHandles()
-		{
-			return _gcHandles;
-		}
-		
 		public static WinRTBridge GetInstance()
 		{
 			if (_bridge == null)

@@ -76,6 +76,7 @@ namespace UnityEngine
     public class GUIStyle
     {
         public Font font;
+        public System.IntPtr m_Ptr;
 
         public float lineHeight { get { return font != null ? font.lineHeight : 0f; } }
     }

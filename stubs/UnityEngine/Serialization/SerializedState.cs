@@ -1,9 +1,7 @@
-// Stand-in for the Unity WP8 player's serialization surface (the weaver's Unity_Serialize code calls it): a state stream
-// that the writer fills and the reader reads back in the same order; object references are kept by position.
+// Stand-in for the Unity WP8 player's serialization surface: the weaver's Unity_Serialize code writes, reads and remaps
+// through SerializedStateWriter/SerializedStateReader/PPtrRemapper.Instance, which forward to what the player's bridge
+// set with SetInstance (001's SerializationWeaverWriter/Reader/Remapper over the native player's callbacks).
 using System;
-using System.Collections.Generic;
-using System.IO;
-using System.Text;
 
 namespace UnityEngine
 {
@@ -15,47 +13,53 @@ namespace UnityEngine
     }
 
     public sealed class SerializeFieldAttribute : Attribute { }
+
+    public interface ISerializedStateWriter
+    {
+        void Align();
+        void WriteInt32(int value);
+        void WriteSingle(float value);
+        void WriteBoolean(bool value);
+        void WriteString(string value);
+        void WriteUnityEngineObject(object value);
+    }
+
+    public interface ISerializedStateReader
+    {
+        void Align();
+        int ReadInt32();
+        float ReadSingle();
+        bool ReadBoolean();
+        string ReadString();
+        object ReadUnityEngineObject();
+    }
+
+    public interface IPPtrRemapper
+    {
+        object GetNewInstanceToReplaceOldInstance(object value);
+    }
 }
 
 namespace UnityEngine.Serialization
 {
-    public class SerializedStateWriter
+    public static class SerializedStateWriter
     {
-        public static SerializedStateWriter Instance = new SerializedStateWriter();
-        internal readonly MemoryStream m_stream = new MemoryStream();
-        internal readonly List<Object> m_objects = new List<Object>();
-        BinaryWriter Out { get { return new BinaryWriter(m_stream, Encoding.UTF8, true); } }
+        public static ISerializedStateWriter Instance { get; private set; }
 
-        public void Align() { }
-        public void WriteInt32(int value) { Out.Write(value); }
-        public void WriteSingle(float value) { Out.Write(value); }
-        public void WriteBoolean(bool value) { Out.Write(value); }
-        public void WriteString(string value) { Out.Write(value ?? ""); }
-        public void WriteUnityEngineObject(Object value) { Out.Write(m_objects.Count); m_objects.Add(value); }
+        public static void SetInstance(ISerializedStateWriter writer) { Instance = writer; }
     }
 
-    public class SerializedStateReader
+    public static class SerializedStateReader
     {
-        public static SerializedStateReader Instance = new SerializedStateReader(new byte[0], new List<Object>());
-        readonly BinaryReader m_in;
-        readonly List<Object> m_objects;
+        public static ISerializedStateReader Instance { get; private set; }
 
-        public SerializedStateReader(byte[] data, List<Object> objects)
-        {
-            m_in = new BinaryReader(new MemoryStream(data), Encoding.UTF8);
-            m_objects = objects;
-        }
-        public void Align() { }
-        public int ReadInt32() { return m_in.ReadInt32(); }
-        public float ReadSingle() { return m_in.ReadSingle(); }
-        public bool ReadBoolean() { return m_in.ReadBoolean(); }
-        public string ReadString() { return m_in.ReadString(); }
-        public Object ReadUnityEngineObject() { return m_objects[m_in.ReadInt32()]; }
+        public static void SetInstance(ISerializedStateReader reader) { Instance = reader; }
     }
 
-    public class PPtrRemapper
+    public static class PPtrRemapper
     {
-        public static PPtrRemapper Instance = new PPtrRemapper();
-        public object GetNewInstanceToReplaceOldInstance(object value) { return value; }
+        public static IPPtrRemapper Instance { get; private set; }
+
+        public static void SetInstance(IPPtrRemapper remapper) { Instance = remapper; }
     }
 }

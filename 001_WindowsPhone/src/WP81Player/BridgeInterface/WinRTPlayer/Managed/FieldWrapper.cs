@@ -64,14 +64,14 @@ namespace WinRTBridge
         {
             get
             {
-                return field.FieldType;
+                return this.field.FieldType;
             }
         }
         internal string Name
         {
             get
             {
-                return field.Name;
+                return this.field.Name;
             }
         }
 
