@@ -3,6 +3,13 @@ using UnityEngine;
 // One animation in an AnimationQueue: what the callers hold to follow its play.
 public class QueuedAnimation
 {
+	// The states by the names that the older testers (IndividualAnimationTest, ItemCarryingTesterScript) read.
+	public static class State
+	{
+		public const QueuedAnimState Playing = QueuedAnimState.Playing;
+		public const QueuedAnimState kExpired = QueuedAnimState.Finished;
+	}
+
 	public QueuedAnimState state = QueuedAnimState.Invalid;
 	public bool isLooping;
 
