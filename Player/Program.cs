@@ -120,6 +120,15 @@ namespace Player
                 text.AppendLine(string.Format(CultureInfo.InvariantCulture, "  {0,-5} \"{1}\" at {2:0},{3:0} size {4:0}x{5:0}",
                     item.Kind == GUIEngine.GUIRenderer.DrawKind.Text ? "text" : "image", item.Text, item.Rect.X, item.Rect.Y, item.Rect.Width, item.Rect.Height));
             }
+            // The map's tappable objects on screen, with the rectangles that the camera projects their colliders to.
+            foreach (GameObject place in Camera.main == null ? new GameObject[0] : GameObject.FindGameObjectsWithTag("Tappable"))
+            {
+                Bounds box = place.collider.bounds;
+                Vector3 a = Camera.main.WorldToScreenPoint(box.center - box.extents), b = Camera.main.WorldToScreenPoint(box.center + box.extents);
+                float left = Mathf.Min(a.x, b.x), top = Screen.height - Mathf.Max(a.y, b.y), right = Mathf.Max(a.x, b.x), bottom = Screen.height - Mathf.Min(a.y, b.y);
+                if (right > 0f && bottom > 0f && left < Screen.width && top < Screen.height)
+                    text.AppendLine(string.Format(CultureInfo.InvariantCulture, "  place \"{0}\" at {1:0},{2:0} size {3:0}x{4:0}", place.name, left, top, right - left, bottom - top));
+            }
             return text.ToString();
         }
     }

@@ -1,0 +1,109 @@
+using System;
+using System.Globalization;
+using System.Text.RegularExpressions;
+using FrontEnd;
+using GameCodeShared;
+using GUIEngine;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The map (level "Map") from a new game: Play, then Map on the pet scene; its places are tapped where `look`
+    // shows them, as the camera projects their colliders.
+    [Collection("Game")]
+    public class MapTests
+    {
+        static MapLogic Logic
+        {
+            get { return GameObject.Find("Script").GetComponent<MapLogic>(); }
+        }
+
+        static void Until(Func<bool> _done, string _what)
+        {
+            for (int frame = 0; frame < 900 && !_done(); ++frame)
+                GameHost.Frames(1);
+            Assert.True(_done(), _what + "; the level is " + Application.loadedLevelName + ", the screen " + GameHost.ScreenName);
+        }
+
+        static bool Shown(GUIScreen _screen)
+        {
+            return GUI.ScreenManager.ActiveScreen == _screen && _screen.State == GUIEffectState.Shown && _screen.Root.Interactive;
+        }
+
+        static bool HomeIdle()
+        {
+            return Application.loadedLevelName == "Map" && Shown(GUI.HomeScreen) && Logic.state == CameraState.Idle;
+        }
+
+        // Whether the last frame drew that text (wrapped or not).
+        static bool Drawn(string _text)
+        {
+            foreach (GUIRenderer.DrawItem item in GUI.Renderer.DrawItems)
+                if (item.Text != null && item.Text.Replace("\n", " ") == _text)
+                    return true;
+            return false;
+        }
+
+        // A new player who has left the tutorial, on the pet scene; then Map.
+        static void ToMap()
+        {
+            GameHost.ToStartMenu();
+            UnlockManager.Clear();
+            MoneyManager.Clear();
+            GameState.Clear();
+            GameController.SetupNewGame(true);
+            GameState.OnQuitTutorial();
+            GameHost.Tap("Play");
+            Until(() => Application.loadedLevelName == "MainInteraction" && Shown(GUI.FreePlayOverlayScreen), "the pet scene did not come up");
+            GameHost.Tap("GUI_MapIcon");
+            Until(HomeIdle, "the map did not come up");
+        }
+
+        // The middle of the rectangle that `look` gives for a map object, if it is on screen.
+        static Vector2? PlaceOnScreen(string _name)
+        {
+            Match m = Regex.Match(Player.Program.Look(), "place \"" + Regex.Escape(_name) + "\" at (-?\\d+),(-?\\d+) size (\\d+)x(\\d+)");
+            if (!m.Success)
+                return null;
+            Func<int, float> n = _i => float.Parse(m.Groups[_i].Value, CultureInfo.InvariantCulture);
+            return new Vector2(n(1) + n(3) * 0.5f, n(2) + n(4) * 0.5f);
+        }
+
+        static void TapPlace(string _name)
+        {
+            Vector2? at = PlaceOnScreen(_name);
+            Assert.True(at.HasValue, _name + " is not on screen");
+            Player.Program.Command(string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", at.Value.x, at.Value.y), System.IO.TextWriter.Null);
+        }
+
+        [Fact]
+        public void MapShowsHomeSwipePansAndBackOffersTheStartMenu()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            ToMap();
+            Assert.NotNull(GameHost.Find(GUI.Local("FriendTitle")));
+            Assert.NotNull(GameHost.Find("GUI_icon_shop"));
+            Assert.NotNull(GameHost.Find("GUI_Pause"));
+            Assert.NotNull(GameHost.Find(GameState.Money.ToString()));
+
+            // A finger drawn 200 pixels left drags the map with it: the camera goes right by as much of the map, less
+            // the finger's first step, which CameraPanZoom takes as the drag's start.
+            Camera camera = Camera.main;
+            float unitsPerPixel = camera.orthographicSize * 2f / Screen.height;
+            Vector3 before = camera.transform.position;
+            Player.Program.Command("swipe 700 330 500 330", System.IO.TextWriter.Null);
+            GameHost.Frames(60);
+            Assert.Equal(before.x + 175f * unitsPerPixel, camera.transform.position.x, 1);
+            Assert.Equal(before.z, camera.transform.position.z, 1);
+            Assert.True(Shown(GUI.HomeScreen));
+
+            Player.Program.Command("back", System.IO.TextWriter.Null);
+            GameHost.Frames(30);
+            Assert.True(Drawn(GUI.Local("GUI_Exit_To_Start_Menu")));
+            GameHost.Tap("GUI_icon_tick");
+            Until(() => Application.loadedLevelName == "StartScreen" && Shown(GUI.StartMenuScreen), "back did not reach the start menu");
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
+    }
+}
