@@ -105,5 +105,49 @@ namespace Game.Tests
             Until(() => Application.loadedLevelName == "StartScreen" && Shown(GUI.StartMenuScreen), "back did not reach the start menu");
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
+
+        [Fact]
+        public void AnOpenPlaceListsItsChallengesWithMedalsLaunchesOneAndTravelsToItsPetScene()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            ToMap();
+            ChallengeHistory won = GameState.UnlockedChallenges[ChallengeID.Ball_Tutorial];
+            won.FinishGame(8, ChallengeHistory.Medal.Gold, UnlockableItemID.Environment_DogCity);
+            won.History.Touch();
+
+            TapPlace("DogCity");
+            GameHost.Frames(30);
+            Assert.True(Drawn(GUI.Local("GUI_VISIT")));
+            TapPlace("DogCity");
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.CurrentLocationScreen, "the place's screen did not come up");
+            Assert.Equal("DogCity", GUI.CurrentLocationScreen.CurrentMapLocation.SceneName);
+            Assert.Equal(UnlockableItemID.Environment_DogCity, GameState.LastMapLocation);
+            Until(() => Application.loadedLevelName == "MainInteraction" && Shown(GUI.FreePlayOverlayScreen), "the travel did not reach the pet scene");
+
+            GameHost.Tap("GUI_ChallengesIcon");
+            Until(() => Shown(GUI.FreePlayScreen), "the place's activities did not come up");
+            GameHost.Tap("GUI_Balls");
+            Until(() => Shown(GUI.ListSelectionScreen), "the challenges list did not come up");
+            Assert.NotNull(GameHost.Find("GUI_CertificateAward_Gold"));
+            GameHost.Tap(GUI.Local("Challenge_Ball_Tutorial"));
+            Until(() => Shown(GUI.ChallengesScreen), "the challenge did not come up");
+
+            System.IO.StringWriter log = new System.IO.StringWriter();
+            System.IO.TextWriter writer = Debug.Writer;
+            Debug.Writer = log;
+            try
+            {
+                GameHost.Tap("Play");
+                GameHost.Frames(60);
+            }
+            finally
+            {
+                Debug.Writer = writer;
+            }
+            Assert.Equal(ChallengeID.Ball_Tutorial, MiniGameSetup.Challenge.ID);
+            Assert.Contains("Level 'ThrowingGame'", log.ToString()); // the ball game's level comes with its own issue
+            Assert.Equal("MainInteraction", Application.loadedLevelName);
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
     }
 }

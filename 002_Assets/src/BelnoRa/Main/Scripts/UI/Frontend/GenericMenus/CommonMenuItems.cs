@@ -266,7 +266,7 @@ namespace FrontEnd
                 for (int id = 0; id <= 84; ++id)
                 {
                     var shop_item = GameCodeShared.ShopItem.Get((CatID)id);
-                    if (shop_item.UnlockableLocationID == _locationId)//this is our location, can we unlock here?
+                    if (shop_item != null && shop_item.UnlockableLocationID == _locationId)//this is our location, can we unlock here?
                     {
                         cats_here.Add((CatID)id);
                     }
