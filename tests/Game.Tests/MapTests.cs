@@ -149,5 +149,26 @@ namespace Game.Tests
             Assert.Equal("MainInteraction", Application.loadedLevelName);
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
+
+        [Fact]
+        public void ALockedPlaceShowsTheLevelThatUnlocksItAndNothingElse()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            ToMap();
+            UnlockableItemID last = GameState.LastMapLocation;
+            uint money = GameState.Money;
+
+            TapPlace("Beach");
+            Until(() => Shown(GUI.OtherLocationScreen), "the locked place's screen did not come up");
+            Assert.NotNull(GameHost.Find(GUI.Local("GUI_Level")));
+            Assert.NotNull(GameHost.Find("4"));
+            Assert.Null(GameHost.Find("unlock"));
+            Player.Program.Command("back", System.IO.TextWriter.Null);
+            Until(HomeIdle, "back did not return to the map");
+            Assert.False(GameState.UnlockedItems.ContainsKey(UnlockableItemID.Environment_Beach));
+            Assert.Equal(last, GameState.LastMapLocation);
+            Assert.Equal(money, GameState.Money);
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
     }
 }

@@ -78,7 +78,7 @@ namespace FrontEnd
 				for (int i = 0; i <= (int)CatID.EddyBearcat; ++i)
 				{
 					ShopItem item = ShopItem.Get((CatID)i);
-					if(item.UnlockableLocationID == locationID)
+					if(item != null && item.UnlockableLocationID == locationID)
 					{
 						m_unlockableCats.Add((CatID)i);
 					}

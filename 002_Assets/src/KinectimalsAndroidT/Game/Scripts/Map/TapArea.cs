@@ -3,8 +3,8 @@ using System.Collections;
 using FrontEnd;
 
 // A place on the map that can be tapped (tag "Tappable"). CameraPanZoom presses it; a press released on it
-// focuses the map on it (MapLogic.FocusOn). A locked place lies under clouds and cannot be tapped until its level
-// is reached; a new place carries a star marker.
+// focuses the map on it (MapLogic.FocusOn). A locked place lies under clouds (tapped, the map shows what unlocks
+// it); a new place carries a star marker.
 public class TapArea : MonoBehaviour
 {
     public enum NamePanelOrientation
@@ -63,7 +63,6 @@ public class TapArea : MonoBehaviour
     public void Lock()
     {
         locked = true;
-        canTap = false;
         SetMarker(ref m_clouds, "Clouds", MapLogic.CloudsY, true);
     }
 
