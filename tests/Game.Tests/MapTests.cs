@@ -170,5 +170,43 @@ namespace Game.Tests
             Assert.Equal(money, GameState.Money);
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
+
+        [Fact]
+        public void TheDaysEventAppearsAtItsSpawnPointAndIsCollectedOnceADayIntoTheSave()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            ToMap();
+            // Map/MapEvents.xml: the beach ball comes every month, always, moving at 3 map units a second.
+            GameObject ball = GameObject.Find("Calendar_Beachball");
+            Assert.NotNull(ball);
+            Vector3 spawn = GameObject.Find("Calendar_Event_Spawnpoints/Spawnpoint0").transform.position;
+            Vector3 away = ball.transform.position - spawn;
+            Assert.InRange(new Vector2(away.x, away.z).magnitude, 0f, 3f * Time.timeSinceLevelLoad);
+            uint money = GameState.Money;
+
+            TapPlace("Calendar_Beachball");
+            Until(HomeIdle, "the map did not settle after the event");
+            Assert.True(GameState.CalendarEventHasBeenCollectedToday[CalendarEventParameters.Appearance.Beachball]);
+            Assert.Equal(money + 20, GameState.Money);
+            GameHost.Frames(60);
+            Assert.Null(GameObject.Find("Calendar_Beachball"));
+            Until(() => GameHost.Find((money + 20).ToString()) != null, "the coins did not reach the Home screen's count");
+
+            // Back on the map another time (the game is saved as the map starts): the save holds the collected
+            // event, and the ball does not come again that day.
+            TapPlace("DogCity");
+            GameHost.Frames(30);
+            TapPlace("DogCity");
+            Until(() => Application.loadedLevelName == "MainInteraction" && Shown(GUI.FreePlayOverlayScreen), "the travel did not reach the pet scene");
+            GameHost.Tap("GUI_MapIcon");
+            Until(HomeIdle, "the map did not come up again");
+            GameState.CalendarEventHasBeenCollectedToday.Clear();
+            GameState.Load();
+            Assert.True(GameState.CalendarEventHasBeenCollectedToday[CalendarEventParameters.Appearance.Beachball]);
+            GameHost.Frames(30);
+            Assert.Null(GameObject.Find("Calendar_Beachball"));
+            Assert.Equal(money + 20, GameState.Money);
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
     }
 }
