@@ -70,8 +70,16 @@ namespace Game.Tests
             return new Vector2(n(1) + n(3) * 0.5f, n(2) + n(4) * 0.5f);
         }
 
+        // Taps a map object, first dragging the map sideways (as a person does) until it is on screen.
         static void TapPlace(string _name)
         {
+            for (int swipe = 0; swipe < 4 && !PlaceOnScreen(_name).HasValue; ++swipe)
+            {
+                float x = Camera.main.WorldToScreenPoint(GameObject.Find(_name).transform.position).x;
+                float drag = Mathf.Clamp(Screen.width * 0.5f - x, -300f, 300f);
+                Player.Program.Command(string.Format(CultureInfo.InvariantCulture, "swipe {0} 330 {1} 330", 400f - drag * 0.5f, 400f + drag * 0.5f), System.IO.TextWriter.Null);
+                GameHost.Frames(30);
+            }
             Vector2? at = PlaceOnScreen(_name);
             Assert.True(at.HasValue, _name + " is not on screen");
             Player.Program.Command(string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", at.Value.x, at.Value.y), System.IO.TextWriter.Null);
@@ -206,6 +214,51 @@ namespace Game.Tests
             GameHost.Frames(30);
             Assert.Null(GameObject.Find("Calendar_Beachball"));
             Assert.Equal(money + 20, GameState.Money);
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
+
+        [Fact]
+        public void TheMapsPlacesOpenTheirScreensOrTheOfflinePopup()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            ToMap();
+            foreach (string place in new[] { "Daily Events", "Daily News", "Leader Boards", "Achievements", "Friends" })
+            {
+                TapPlace(place);
+                Until(() => Shown(GUI.PopupScreen), place + " did not answer");
+                Assert.True(Drawn(GUI.Local("LEADERBOARD_NO_NETWORK")), place + " did not say it is offline");
+                GameHost.Tap("GUI_icon_tick");
+                Until(HomeIdle, "the map did not come back after " + place);
+            }
+            TapPlace("Trainer Stats");
+            Until(() => Shown(GUI.CertificateScreen), "the certificate did not come up");
+            GameHost.Frames(30);
+            Player.Program.Command("back", System.IO.TextWriter.Null);
+            Until(HomeIdle, "the map did not come back after the certificate");
+            TapPlace("Collection");
+            Until(() => Shown(GUI.CollectionScreen), "the collection did not come up");
+            GameHost.Frames(30);
+            Player.Program.Command("back", System.IO.TextWriter.Null);
+            Until(HomeIdle, "the map did not come back after the collection");
+
+            // The stage is a place: the first tap shows what is done there, the second travels to it.
+            TapPlace("Stage");
+            GameHost.Frames(30);
+            TapPlace("Stage");
+            Until(() => Shown(GUI.CurrentLocationScreen), "the stage's screen did not come up");
+            Assert.Equal("Stage", GUI.CurrentLocationScreen.CurrentMapLocation.SceneName);
+            System.IO.StringWriter log = new System.IO.StringWriter();
+            System.IO.TextWriter writer = Debug.Writer;
+            Debug.Writer = log;
+            try
+            {
+                GameHost.Frames(90);
+            }
+            finally
+            {
+                Debug.Writer = writer;
+            }
+            Assert.Contains("Level 'StageGame'", log.ToString()); // the stage's level comes with its own issue
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
     }
