@@ -120,8 +120,8 @@ namespace Player
                 text.AppendLine(string.Format(CultureInfo.InvariantCulture, "  {0,-5} \"{1}\" at {2:0},{3:0} size {4:0}x{5:0}",
                     item.Kind == GUIEngine.GUIRenderer.DrawKind.Text ? "text" : "image", item.Text, item.Rect.X, item.Rect.Y, item.Rect.Width, item.Rect.Height));
             }
-            // The map's tappable objects on screen, with the rectangles that the camera projects their colliders to.
-            foreach (GameObject place in Camera.main == null ? new GameObject[0] : GameObject.FindGameObjectsWithTag("Tappable"))
+            // On the map's Home screen, the tappable objects on screen with the rectangles the camera projects their colliders to.
+            foreach (GameObject place in Camera.main == null || screen != FrontEnd.GUI.HomeScreen ? new GameObject[0] : GameObject.FindGameObjectsWithTag("Tappable"))
             {
                 Bounds box = place.collider.bounds;
                 Vector3 a = Camera.main.WorldToScreenPoint(box.center - box.extents), b = Camera.main.WorldToScreenPoint(box.center + box.extents);

@@ -52,12 +52,13 @@ namespace Player
                 CalendarEventObjectPath duckPath = new GameObject("RubberDuckPath").AddComponent<CalendarEventObjectPath>();
                 duckPath.isLoop = true;
                 duckPath.waypoints = new[] { Child(duckPath.gameObject, "Waypoint0", 6f, -9f).AddComponent<MapWaypoint>(), Child(duckPath.gameObject, "Waypoint1", 18f, -9f).AddComponent<MapWaypoint>() };
+                // The events' objects wait off the places until MapLogic sets them at their spawn point or path.
                 Place("Calendar_Beachball", 0f, -30f).AddComponent<CalendarEventObjectScript>();
                 Place("Calendar_RubberDucky", 0f, -30f).AddComponent<CalendarEventObjectScript>();
             });
         }
 
-        // A tappable object: its TapArea, the tag the camera looks for, and a 6 x 6 box collider.
+        // A tappable object: its TapArea, the tag the camera looks for, and a box collider (the unit box scaled to 6 x 6).
         static GameObject Place(string _name, float _x, float _z)
         {
             GameObject place = new GameObject(_name);
