@@ -1,0 +1,120 @@
+using System.IO;
+using FrontEnd;
+using GameCodeShared;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The show games played from the start: the tricks game and its challenge, the stage and its editor, the photo.
+    [Collection("Game")]
+    public class ShowTests
+    {
+        // Play from the start menu to the pet scene, then the toy: its start button's call (ToySelectDetail), until the
+        // pet scene's toy choice is merged.
+        static void LaunchToy(UnlockableItemID _toy, string _level)
+        {
+            ToPetScene();
+            GUI.LaunchMiniGame(_toy);
+            WaitForLevel(_level);
+        }
+
+        // From the pet scene, a challenge as the challenge screen's Play launches it (Challenges.LoadingAction).
+        static void LaunchChallenge(ChallengeID _id, string _level)
+        {
+            ToPetScene();
+            if (!GameState.UnlockedChallenges.ContainsKey(_id))
+                GameState.UnlockChallenge(_id); // as the shop or the map would have
+            GUI.LoadingScreen.Go(() => GameController.LaunchChallenge(GameController.GetChallenge(_id)), "MiniGame", true);
+            WaitForLevel(_level);
+        }
+
+        static void ToPetScene()
+        {
+            GameHost.ToStartMenu();
+            GameHost.Tap("Play");
+            WaitForLevel("MainInteraction");
+        }
+
+        static void WaitForLevel(string _level)
+        {
+            for (int frame = 0; frame < 300 && (Application.loadedLevelName != _level || LevelLoader.Get().IsLoading); ++frame)
+                GameHost.Frames(1);
+            GameHost.Frames(30);
+            Assert.Equal(_level, Application.loadedLevelName);
+        }
+
+        static void Swipe(int _x1, int _y1, int _x2, int _y2)
+        {
+            Assert.True(Player.Program.Command(string.Format("swipe {0} {1} {2} {3}", _x1, _y1, _x2, _y2), TextWriter.Null));
+        }
+
+        // A finger drawn once round a circle, clockwise on the screen.
+        static void DrawCircle()
+        {
+            for (int i = 0; i <= 20; ++i)
+            {
+                float a = i * 2f * Mathf.PI / 20;
+                Vector2 p = new Vector2(300 + 150 * Mathf.Cos(a), 280 - 150 * Mathf.Sin(a));
+                Input.QueueFrame(new Touch(0, p, Vector2.zero, i == 0 ? TouchPhase.Began : TouchPhase.Moved));
+            }
+            Input.QueueFrame(new Touch(0, new Vector2(450, 280), Vector2.zero, TouchPhase.Ended));
+            GameHost.Frames(24);
+        }
+
+        static bool CatPlays(string _anim)
+        {
+            return GameObject.Find("Cub").animation.IsPlaying(_anim);
+        }
+
+        [Fact]
+        public void WhistleTricksScoreAndPayXPThenResultsLeadToTheStage()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            LaunchToy(UnlockableItemID.Trick_Whistle, "TricksGame");
+            if (GameHost.ScreenName == "FreeplayExplanation")
+                GameHost.Tap("OK");
+            GameHost.Frames(30);
+            Assert.Same(GUI.MiniGameScreen, GUI.ScreenManager.ActiveScreen);
+
+            // A swipe down means nothing; the circle's trick (Backflip) is not yet learnt: neither does anything.
+            Swipe(400, 100, 400, 400);
+            DrawCircle();
+            Assert.False(CatPlays("Tricks_Backflip"));
+            Assert.Equal(0u, GUI.FreePlayResults.Score);
+
+            // A swipe up is the jump: the cat jumps, it scores, and its XP is paid once the trick ends.
+            uint xp = GameState.PlayerStats.TotalXP;
+            Swipe(400, 400, 400, 100);
+            Assert.True(CatPlays("Tricks_Jump"));
+            Assert.Equal(1u, GUI.FreePlayResults.Score);
+            Assert.True(GUI.FreePlayResults.XP > 0);
+            GameHost.Frames(90);
+            Assert.True(GameState.PlayerStats.TotalXP > xp);
+
+            GameHost.Tap("GUI_Pause");
+            GameHost.Frames(30);
+            GameHost.Tap("Stop doing tricks");
+            GameHost.Frames(30);
+            Assert.Same(GUI.FreePlayResults, GUI.ScreenManager.ActiveScreen);
+            Assert.NotNull(GameHost.Find("Tricks done"));
+            GameHost.Tap("OK");
+            WaitForLevel("StageGame");
+            Assert.Same(GUI.s_stageMainScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
+
+        [Fact]
+        public void TricksChallengeEndsInItsMedal()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            LaunchChallenge(ChallengeID.TricksGame_01, "TricksGame");
+            GameHost.Frames(100); // the count down
+            Swipe(400, 400, 400, 100); // the first trick asked, the jump: 20 points, enough for bronze
+            GameHost.Frames(45 * 30);
+            Assert.NotNull(GameHost.Find("You won bronze!"));
+            Assert.Equal(ChallengeHistory.Medal.Bronze, GameState.UnlockedChallenges[ChallengeID.TricksGame_01].BestMedal);
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
+    }
+}
