@@ -36,8 +36,18 @@ namespace Player
             Networking.Online.IsOnlineWin8 = () => false;
             Utils.MusicPlayer.IsWin8BackgroundMusicPlaying = () => false;
             SocialNetworking.FacebookManager.KidsCorner = false;
-            MediaUtils.Windows8PhotoPlugin.IsCameraAvailable = () => false;
-            SceneCommonScript.notifyXaml = (_note, _data) => Console.Error.WriteLine("xaml: " + _note);
+            MediaUtils.Windows8PhotoPlugin.LaunchPhotoPicker = () => Phone.PhotoLibrary.LaunchPhotoPicker(_valid =>
+            {
+                MediaUtils.Windows8PhotoPlugin.OperationValid = _valid;
+                MediaUtils.Windows8PhotoPlugin.OperationCompleted = true;
+            });
+            MediaUtils.Windows8PhotoPlugin.ResetCamera = Phone.PhotoLibrary.Clear;
+            MediaUtils.Windows8PhotoPlugin.GetPhotoData = Phone.PhotoLibrary.GetPhotoData;
+            MediaUtils.Windows8PhotoPlugin.GetPhotoImageWidth = Phone.PhotoLibrary.GetPhotoImageWidth;
+            MediaUtils.Windows8PhotoPlugin.GetPhotoImageHeight = Phone.PhotoLibrary.GetPhotoImageHeight;
+            MediaUtils.Windows8PhotoPlugin.SaveImage = Phone.PhotoLibrary.SaveImage;
+            MediaUtils.Windows8PhotoPlugin.IsCameraAvailable = Phone.PhotoLibrary.IsCameraAvailable;
+            SceneCommonScript.notifyXaml = (_note, _data) => Console.Error.WriteLine("xaml: " + _note + (_data is byte[] ? " (picture, " + ((byte[])_data).Length + " bytes)" : ""));
             Scenes.Register();
             Application.LoadLevel("BootScene");
             PlayerLoop.Step();

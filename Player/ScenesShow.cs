@@ -35,6 +35,25 @@ namespace Player
                 StageSet();
                 new GameObject("GameScript").AddComponent("StageEditorGameScript"); // internal to the game
             });
+            PlayerLoop.RegisterLevel("PhotoCat", () =>
+            {
+                MainCamera();
+                ShowCub();
+                new GameObject("SceneCommon").AddComponent<SceneCommonScript>();
+                StageSet();
+                new GameObject("GameScript").AddComponent("StageGameScript"); // the stage the photo shows
+                new GameObject("Script").AddComponent<PhotoCatScript>().m_poses =
+                    new[] { "PhotoMode_Sitting_Ready", "PhotoMode_Standing_Ready", "PhotoMode_Lying_Ready" };
+            });
+            // The rope, cat and challenge logic of the skipping game is in no file of the first commit: its level holds
+            // only its (empty) root script.
+            PlayerLoop.RegisterLevel("SkippingGame", () =>
+            {
+                MainCamera();
+                ShowCub();
+                new GameObject("SceneCommon").AddComponent<SceneCommonScript>();
+                new GameObject("Script").AddComponent<SkippingGameScript>();
+            });
         }
 
         // The cub of the show levels: the common one, with the attacher and head look that the games reach for.

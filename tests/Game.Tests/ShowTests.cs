@@ -62,6 +62,22 @@ namespace Game.Tests
             GameHost.Frames(24);
         }
 
+        // The stage as the code reaches it after a game (FreePlayResults, PhotoCatPause): its level with Stage Main.
+        static void ToStage()
+        {
+            ToPetScene();
+            GUI.LoadingScreen.Go(() => LevelLoader.LoadLevel("StageGame"), GUI.s_stageMainScreen, true);
+            WaitForLevel("StageGame");
+        }
+
+        // What the last frame drew under that name, its rectangle's size.
+        static Vector2 DrawnSize(string _name)
+        {
+            GUIEngine.GUIRenderer.DrawItem item = GameHost.Find(_name);
+            Assert.True(item != null, "nothing drawn as " + _name);
+            return new Vector2(item.Rect.Width, item.Rect.Height);
+        }
+
         static bool CatPlays(string _anim)
         {
             return GameObject.Find("Cub").animation.IsPlaying(_anim);
@@ -114,6 +130,105 @@ namespace Game.Tests
             GameHost.Frames(45 * 30);
             Assert.NotNull(GameHost.Find("You won bronze!"));
             Assert.Equal(ChallengeHistory.Medal.Bronze, GameState.UnlockedChallenges[ChallengeID.TricksGame_01].BestMedal);
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
+
+        [Fact]
+        public void PhotoPosesScenesTakeSavePostAndExit()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            string folder = Path.Combine(Path.GetTempPath(), "PetGamePictures_" + System.Environment.ProcessId);
+            Phone.PhotoLibrary.FolderPath = folder;
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+            ToStage();
+            SceneCommonScript.NotifyXAML page = SceneCommonScript.notifyXaml;
+            System.Func<bool> online = Networking.Online.IsOnlineWin8;
+            var posts = new System.Collections.Generic.List<string>();
+            try
+            {
+                GameHost.Tap("GUI_icon_takePhoto");
+                WaitForLevel("PhotoCat");
+                Assert.Same(GUI.TutorialScreen, GUI.ScreenManager.ActiveScreen);
+                GameHost.Tap("Tap to continue");
+                GameHost.Frames(30);
+                Assert.Same(GUI.PhotoCatScreen, GUI.ScreenManager.ActiveScreen);
+
+                // Next pose: the cat leaves the stage's sitting pose for the next.
+                Assert.True(CatPlays("PhotoMode_Sitting_Ready"));
+                GameHost.Tap("GUI_Pose_Right");
+                GameHost.Frames(10);
+                Assert.True(CatPlays("PhotoMode_Standing_Ready"));
+
+                // Scene: the stage goes (and with it the control swap), then comes back.
+                GameHost.Tap("GUI_RemoveStageIcon");
+                GameHost.Frames(10);
+                Assert.NotNull(GameHost.Find("GUI_StageIcon"));
+                Assert.Null(GameHost.Find("Control"));
+                GameHost.Tap("GUI_StageIcon");
+                GameHost.Frames(10);
+                Assert.NotNull(GameHost.Find("Control"));
+
+                // Take: the picture taken is on the screen, landscape as the screen.
+                GameHost.Tap("GUI_Take");
+                GameHost.Frames(60);
+                Vector2 picture = DrawnSize("");
+                Assert.True(picture.x > picture.y);
+
+                // Save: into the photo library's folder, then back to the picture.
+                GameHost.Tap("GUI_SaveToDisk");
+                GameHost.Frames(30);
+                Assert.Single(Directory.GetFiles(folder, "*.png"));
+                Assert.NotNull(GameHost.Find(GUI.Local("GUI_Saved_To_Media_Library")));
+                GameHost.Tap("GUI_icon_tick");
+                GameHost.Frames(30);
+
+                // Facebook and Twitter hand the post with its picture to the app page, which answers.
+                Networking.Online.IsOnlineWin8 = () => true;
+                SceneCommonScript.notifyXaml = (_note, _data) => { if (_data is byte[]) posts.Add(_note); };
+                GameHost.Tap("GUI_FacebookIcon");
+                GameHost.Frames(10);
+                SocialNetworking.FacebookManager.OnRequestResult("Cancelled");
+                GameHost.Frames(30);
+                GameHost.Tap("GUI_TwitterIcon");
+                GameHost.Frames(10);
+                SocialNetworking.TwitterManager.OnTweetSheetCompleted("Cancelled");
+                GameHost.Frames(30);
+                Assert.Equal(2, posts.Count);
+                Assert.StartsWith("PostFacebookMessage--", posts[0]);
+                Assert.StartsWith("PostTwitterMessage--", posts[1]);
+
+                // In Kids Corner the picture comes without them.
+                SocialNetworking.FacebookManager.KidsCorner = true;
+                GameHost.Tap("GUI_SaveToDisk");
+                GameHost.Frames(30);
+                GameHost.Tap("GUI_icon_tick");
+                GameHost.Frames(30);
+                Assert.Null(GameHost.Find("GUI_FacebookIcon"));
+                Assert.Null(GameHost.Find("GUI_TwitterIcon"));
+                Assert.NotNull(GameHost.Find("GUI_SaveToDisk"));
+
+                // The cross puts the picture away; the menu's Put away camera, confirmed, goes back to the stage.
+                GUIEngine.GUIRenderer.DrawItem cross = System.Linq.Enumerable.Last(GUI.Renderer.DrawItems, _item => _item.Text == "GUI_Cross");
+                Player.Program.Command(string.Format("tap {0} {1}", (int)(cross.Rect.X + cross.Rect.Width / 2), (int)(cross.Rect.Y + cross.Rect.Height / 2)), TextWriter.Null);
+                GameHost.Frames(30);
+                Assert.Same(GUI.PhotoCatScreen, GUI.ScreenManager.ActiveScreen);
+                GameHost.Tap("GUI_PhotoModeMenu");
+                GameHost.Frames(30);
+                Assert.Same(GUI.PhotoCatPauseScreen, GUI.ScreenManager.ActiveScreen);
+                GameHost.Tap(GUI.Local("GUI_PutAwayCamera"));
+                GameHost.Frames(30);
+                GameHost.Tap("GUI_icon_tick");
+                WaitForLevel("StageGame");
+                Assert.Same(GUI.s_stageMainScreen, GUI.ScreenManager.ActiveScreen);
+            }
+            finally
+            {
+                GUI.HowToPlayScreen.PhotoHelp = false; // the photo screen leaves its help chosen for the start menu's Help
+                SocialNetworking.FacebookManager.KidsCorner = false;
+                Networking.Online.IsOnlineWin8 = online;
+                SceneCommonScript.notifyXaml = page;
+            }
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
     }

@@ -12,6 +12,8 @@ namespace UnityEngine
         internal int m_width;
         internal int m_height;
 
+        public Texture() { name = ""; } // as Unity names a texture made in code
+
         public int width { get { return m_width; } }
         public int height { get { return m_height; } }
         public float mipMapBias { get; set; }

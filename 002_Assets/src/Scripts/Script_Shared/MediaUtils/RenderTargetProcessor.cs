@@ -49,7 +49,8 @@ namespace MediaUtils
                 return;
 
             m_grabRequested = false;
-            m_texture = new Texture2D(m_width, m_height, _format, false);
+            // The phone's back buffer stands portrait; PhotoCat's WP8 adjustments turn the grab to the landscape screen.
+            m_texture = new Texture2D(m_height, m_width, _format, false);
             m_texture.Apply();
             RenderTargetGrabComplete = true;
             if (GrabbedNewRenderTarget != null)
