@@ -25,6 +25,7 @@ namespace Player
             PlayerLoop.RegisterLevel("StageGame", () =>
             {
                 MainCamera();
+                GameObject.Find("Camera").AddComponent<AudioSource>(); // the editor's placing sounds play on it
                 ShowCub();
                 new GameObject("SceneCommon").AddComponent<SceneCommonScript>();
                 new GameObject("StageCamera").transform.position = new Vector3(0f, 1f, -5f);

@@ -231,5 +231,58 @@ namespace Game.Tests
             }
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
+
+        static StageGrooveData Middle()
+        {
+            return GameState.ActiveStageDesc.GetGroove("Groove_Middle"); // the groove the editor selects first
+        }
+
+        [Fact]
+        public void StageEditorPlacesMovesAndRemovesAPropKeptInTheSaveAndTheShow()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            ToStage();
+            GameHost.Tap("GUI_icon_editStage");
+            GameHost.Frames(30);
+            Assert.Same(GUI.s_stageEditorScreen, GUI.ScreenManager.ActiveScreen);
+
+            // Placed from the props list, removed, placed again and moved along its groove by a finger.
+            GameHost.Tap("GUI_icon_change");
+            GameHost.Frames(30);
+            GameHost.Tap("GUI_Stage_Farm_Prop2");
+            GameHost.Frames(30);
+            Assert.Same(GUI.s_stageEditorScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.Equal(UnlockableItemID.Stage_Farm_Prop2, Middle().GroovePropItem);
+            GameHost.Tap("GUI_icon_remove");
+            GameHost.Frames(10);
+            Assert.Equal(UnlockableItemID.Unlockable_None, Middle().GroovePropItem);
+            GameHost.Tap("GUI_icon_change");
+            GameHost.Frames(30);
+            GameHost.Tap("GUI_Stage_Farm_Prop2");
+            GameHost.Frames(30);
+            Assert.Equal(0.5f, Middle().GrooveProp);
+            Swipe(200, 300, 500, 300);
+            GameHost.Frames(30);
+            float moved = Middle().GrooveProp;
+            Assert.True(moved > 0.5f);
+
+            // Leaving the editor keeps it; the phone puts the game away (it saves) and it starts again from the save.
+            GameHost.Tap("GUI_BackIcon");
+            GameHost.Frames(30);
+            Assert.Same(GUI.s_stageMainScreen, GUI.ScreenManager.ActiveScreen);
+            SceneCommonScript.OnApplicationPauseWP8(true);
+            GameHost.Frames(1);
+            SceneCommonScript.OnApplicationPauseWP8(false);
+            GameHost.Frames(1);
+            GameState.Clear();
+            GameState.Load();
+            Assert.Equal(UnlockableItemID.Stage_Farm_Prop2, Middle().GroovePropItem);
+            Assert.Equal(moved, Middle().GrooveProp);
+
+            // The show is played on it: the tricks game's stage holds the prop.
+            LaunchToy(UnlockableItemID.Trick_Whistle, "TricksGame");
+            Assert.NotNull(System.Linq.Enumerable.FirstOrDefault(Object.FindObjectsOfType(typeof(GameObject)), _o => _o.name == "Stage_Farm_Prop2(Clone)"));
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
     }
 }
