@@ -1,6 +1,5 @@
 // The show levels of the scene table: the tricks game, the stage and its editor, the photo of the cat, and the
 // skipping game (its script only: the rope game is in no file of the first commit).
-using GameCodeShared;
 using StageGame;
 using UnityEngine;
 
@@ -13,7 +12,7 @@ namespace Player
             PlayerLoop.RegisterLevel("TricksGame", () =>
             {
                 MainCamera();
-                ShowCub();
+                Cub();
                 new GameObject("SceneCommon").AddComponent<SceneCommonScript>();
                 for (int i = 0; i < 4; ++i)
                 {
@@ -26,7 +25,7 @@ namespace Player
             {
                 MainCamera();
                 GameObject.Find("Camera").AddComponent<AudioSource>(); // the editor's placing sounds play on it
-                ShowCub();
+                Cub();
                 new GameObject("SceneCommon").AddComponent<SceneCommonScript>();
                 new GameObject("StageCamera").transform.position = new Vector3(0f, 1f, -5f);
                 GameObject editorCamera = new GameObject("EditorCamera");
@@ -39,7 +38,7 @@ namespace Player
             PlayerLoop.RegisterLevel("PhotoCat", () =>
             {
                 MainCamera();
-                ShowCub();
+                Cub();
                 new GameObject("SceneCommon").AddComponent<SceneCommonScript>();
                 StageSet();
                 new GameObject("GameScript").AddComponent("StageGameScript"); // the stage the photo shows
@@ -51,16 +50,10 @@ namespace Player
             PlayerLoop.RegisterLevel("SkippingGame", () =>
             {
                 MainCamera();
-                ShowCub();
+                Cub();
                 new GameObject("SceneCommon").AddComponent<SceneCommonScript>();
                 new GameObject("Script").AddComponent<SkippingGameScript>();
             });
-        }
-
-        // The cub of the show levels: the common one, with the attacher and head look that the games reach for.
-        static void ShowCub()
-        {
-            Cub();
         }
 
         // The stage's grooves (the background, the foreground and three prop grooves along the floor), which

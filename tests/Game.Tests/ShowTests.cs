@@ -208,14 +208,25 @@ namespace Game.Tests
                 Assert.Null(GameHost.Find("GUI_TwitterIcon"));
                 Assert.NotNull(GameHost.Find("GUI_SaveToDisk"));
 
-                // The cross puts the picture away; the menu's Put away camera, confirmed, goes back to the stage.
+                // The cross puts the picture away.
                 GUIEngine.GUIRenderer.DrawItem cross = System.Linq.Enumerable.Last(GUI.Renderer.DrawItems, _item => _item.Text == "GUI_Cross");
                 Player.Program.Command(string.Format("tap {0} {1}", (int)(cross.Rect.X + cross.Rect.Width / 2), (int)(cross.Rect.Y + cross.Rect.Height / 2)), TextWriter.Null);
                 GameHost.Frames(30);
                 Assert.Same(GUI.PhotoCatScreen, GUI.ScreenManager.ActiveScreen);
+
+                // The menu's Choose a photo: the photo library's picker gives the newest picture saved.
                 GameHost.Tap("GUI_PhotoModeMenu");
                 GameHost.Frames(30);
                 Assert.Same(GUI.PhotoCatPauseScreen, GUI.ScreenManager.ActiveScreen);
+                MediaUtils.MediaImage chosen = MediaUtils.SystemInformationBase.Get.PhotoImage;
+                GameHost.Tap(GUI.Local("GUI_SELECT_PHOTO_FROM_ALBUM"));
+                GameHost.Frames(60);
+                Assert.NotNull(MediaUtils.SystemInformationBase.Get.PhotoImage);
+                Assert.NotSame(chosen, MediaUtils.SystemInformationBase.Get.PhotoImage);
+
+                // The menu's Put away camera, confirmed, goes back to the stage.
+                GameHost.Tap("GUI_PhotoModeMenu");
+                GameHost.Frames(30);
                 GameHost.Tap(GUI.Local("GUI_PutAwayCamera"));
                 GameHost.Frames(30);
                 GameHost.Tap("GUI_icon_tick");
