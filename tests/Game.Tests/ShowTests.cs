@@ -160,13 +160,16 @@ namespace Game.Tests
                 GameHost.Frames(10);
                 Assert.True(CatPlays("PhotoMode_Standing_Ready"));
 
-                // Scene: the stage goes (and with it the control swap), then comes back.
+                // Scene: the stage goes (its wagons and the control swap with it), then comes back.
+                Renderer wagon = GameObject.Find("Env_Stage_TheatreWagon").renderer;
                 GameHost.Tap("GUI_RemoveStageIcon");
                 GameHost.Frames(10);
+                Assert.False(wagon.enabled);
                 Assert.NotNull(GameHost.Find("GUI_StageIcon"));
                 Assert.Null(GameHost.Find("Control"));
                 GameHost.Tap("GUI_StageIcon");
                 GameHost.Frames(10);
+                Assert.True(wagon.enabled);
                 Assert.NotNull(GameHost.Find("Control"));
 
                 // Take: the picture taken is on the screen, landscape as the screen.
