@@ -28,6 +28,7 @@ namespace Player
                 new GameObject("SceneCommon").AddComponent<SceneCommonScript>();
             });
             RegisterMap();
+            RegisterShow();
         }
 
         static void MainCamera()
