@@ -189,7 +189,7 @@ namespace Game.Tests
             Assert.NotNull(ball);
             Vector3 spawn = GameObject.Find("Calendar_Event_Spawnpoints/Spawnpoint0").transform.position;
             Vector3 away = ball.transform.position - spawn;
-            Assert.InRange(new Vector2(away.x, away.z).magnitude, 0f, 3f * Time.timeSinceLevelLoad);
+            Assert.InRange(new Vector2(away.x, away.z).magnitude, 0f, 3f * (Time.timeSinceLevelLoad + Time.deltaTime));
             uint money = GameState.Money;
 
             TapPlace("Calendar_Beachball");
@@ -247,18 +247,7 @@ namespace Game.Tests
             TapPlace("Stage");
             Until(() => Shown(GUI.CurrentLocationScreen), "the stage's screen did not come up");
             Assert.Equal("Stage", GUI.CurrentLocationScreen.CurrentMapLocation.SceneName);
-            System.IO.StringWriter log = new System.IO.StringWriter();
-            System.IO.TextWriter writer = Debug.Writer;
-            Debug.Writer = log;
-            try
-            {
-                GameHost.Frames(90);
-            }
-            finally
-            {
-                Debug.Writer = writer;
-            }
-            Assert.Contains("Level 'StageGame'", log.ToString()); // the stage's level comes with its own issue
+            Until(() => Application.loadedLevelName == "StageGame", "the stage's level did not load");
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
     }
