@@ -176,6 +176,7 @@ namespace FrontEnd
             helpEffect = new GUIWobblySlideEffect(new Vector2(0.0f, -GUI.Bounds.Height), Vector2.zero, Vector2.zero);
             helpEffect.SetDelays(0.25f);
             howtoButton.AddEffect(helpEffect);
+            helpEffect.Reshow();
             if (kinectButton != null) 
             {
                 Root.Layout.Add(kinectButton, GUILocation.Centre, new Vector2(0, menu.Size.y * 0.5f + layout.CellSize.y * 0.5f));

@@ -560,7 +560,7 @@ namespace FrontEnd
                 GameCodeShared.CubData currentCub = GameCodeShared.GameState.CubDataStore.GetCubData((GameCodeShared.CatID)_goody.id);
                 statValues[(int)GameCodeShared.NeedsAndStats.Hunger]    = currentCub.Stats.Get(GameCodeShared.NeedsAndStats.Hunger);
                 statValues[(int)GameCodeShared.NeedsAndStats.Thirst]    = currentCub.Stats.Get(GameCodeShared.NeedsAndStats.Thirst);
-                statValues[(int)GameCodeShared.NeedsAndStats.Dirtiness] = currentCub.Stats.Get(GameCodeShared.NeedsAndStats.Dirtiness);
+                statValues[2] = currentCub.Stats.Get(GameCodeShared.NeedsAndStats.Dirtiness);
 
                 float f_barHeight = GUIFontTypeExtensions.MeasureString(GUIFonts.Small, "W").y * 1.15f;
 
