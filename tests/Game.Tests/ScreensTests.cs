@@ -24,6 +24,12 @@ namespace Game.Tests
             return string.Join(" | ", GUI.Renderer.DrawItems.Where(_item => _item.Text != null).Select(_item => _item.Text));
         }
 
+        // Whether the last frame drew that text, maybe wrapped over lines.
+        static bool Shows(string _text)
+        {
+            return GUI.Renderer.DrawItems.Any(_item => _item.Text != null && _item.Text.Replace("\n", " ") == _text);
+        }
+
         static void Command(string _line)
         {
             Player.Program.Command(_line, System.IO.TextWriter.Null);
@@ -104,6 +110,160 @@ namespace Game.Tests
             Assert.Same(GUI.HelpAndOptionsScreen, GUI.ScreenManager.ActiveScreen);
             Assert.Equal(faults, Faults());
             Back();
+        }
+
+        [Fact]
+        public void ShopBuysWithCoinsAndGemsRefusesWithTooLittleAndKidsCornerBlocksTheStore()
+        {
+            ToOverlay();
+            int faults = Faults();
+            UnlockableItemID ball = UnlockableItemID.SmallBall_CricketJade, pendant = UnlockableItemID.Pendant_Heart;
+            Assert.True(GameState.ShopUnlockableItems.ContainsKey(ball) && GameState.ShopUnlockableItems.ContainsKey(pendant));
+            if (GameState.Money >= 100)
+                GameState.SpendCoins(GameState.Money, 0);
+            Command("tap 672 40");
+            GameHost.Frames(60);
+            Assert.Same(GUI.ShopScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.DoesNotContain("unknown:", Drawn());
+
+            Tap("Toys");
+            Tap(GUI.Local(ball.ToString()));
+            Assert.True(Shows(GUI.Local("GUI_OFFLINE_MORE_PURCHASE_COINS")), Drawn());
+            Tap("GUI_icon_tick");
+            Assert.True(GameState.ShopUnlockableItems.ContainsKey(ball));
+
+            GameState.ReceiveEarnedCoins(150); // as a challenge's reward pays it
+            uint money = GameState.Money;
+            Tap(GUI.Local(ball.ToString()));
+            Assert.True(Shows(GUI.Local("GUI_SHOP_CONFIRM_BUY")), Drawn());
+            Tap("GUI_icon_tick", 120);
+            Assert.Equal(money, GameState.Money + 100);
+            Assert.False(GameState.ShopUnlockableItems.ContainsKey(ball));
+            Assert.True(GameState.UnlockedItems.ContainsKey(ball));
+            Assert.Null(GameHost.Find(GUI.Local(ball.ToString())));
+            Back();
+            Assert.Same(GUI.ShopScreen, GUI.ScreenManager.ActiveScreen);
+
+            uint gems = GameState.Gems;
+            Tap("GUI_PendantsCollars");
+            Tap(GUI.Local(pendant.ToString()));
+            Tap("GUI_icon_tick", 120);
+            if (Shows(string.Format(GUI.Local("GUI_ACCESSORY_CONFIRM"), GUI.CurrentCatName)))
+                Tap("GUI_icon_tick", 120); // the pet wears a collar: the code asks to put the pendant on
+            Assert.Equal(gems - 2, GameState.Gems);
+            Assert.True(GameState.UnlockedItems.ContainsKey(pendant));
+            Assert.Null(GameHost.Find(GUI.Local(pendant.ToString())));
+            Assert.Equal(faults, Faults());
+            ToOverlay();
+            faults = Faults();
+            Command("tap 672 40");
+            GameHost.Frames(60);
+
+            // The store for coins and gems: Kids Corner may not make payments (the store itself is online only).
+            Func<bool> online = Networking.Online.IsOnlineWin8;
+            SocialNetworking.FacebookManager.KidsCorner = true;
+            Networking.Online.IsOnlineWin8 = () => true;
+            try
+            {
+                Tap("GUI_Gems");
+                Assert.True(Shows(GUI.Local("GUI_CANNOT_MAKE_PAYMENTS")), Drawn());
+                Tap("GUI_icon_tick");
+            }
+            finally
+            {
+                Networking.Online.IsOnlineWin8 = online;
+                SocialNetworking.FacebookManager.KidsCorner = false;
+            }
+            Assert.Equal(money - 100, GameState.Money);
+            Assert.Same(GUI.ShopScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.Equal(faults, Faults());
+            Back();
+        }
+
+        [Fact]
+        public void ShopCardsOpenTheirDescriptionAndPetBioAndACollarIsEquipped()
+        {
+            ToOverlay();
+            int faults = Faults();
+            Command("tap 672 40");
+            GameHost.Frames(60);
+            Tap("Toys");
+            Tap("GUI_startmenu_exclamation");
+            Assert.Same(GUI.ItemDescriptionScreen, GUI.ScreenManager.ActiveScreen);
+            Back();
+            Back();
+            Tap("GUI_Pets");
+            Tap("GUI_startmenu_exclamation");
+            Assert.Same(GUI.ItemDescriptionScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.NotNull(GameHost.Find("Winston - British Shorthair"));
+            Back();
+            Back();
+            Back();
+
+            // The pet card in the collection opens the bio with its three stats; its collar button lists the collars.
+            GUI.ShowCollection();
+            GameHost.Frames(60);
+            Tap("GUI_Sherlock");
+            Assert.Same(GUI.ItemDescriptionScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.NotNull(GameHost.Find("GUI_icon_strength"));
+            Assert.NotNull(GameHost.Find("GUI_icon_stamina"));
+            Assert.NotNull(GameHost.Find("GUI_icon_charm"));
+            if (!GameState.UnlockedItems.ContainsKey(UnlockableItemID.Collar_FlowersDaisy))
+                GameState.UnlockAndGiveToPlayer(UnlockableItemID.Collar_FlowersDaisy); // as the shop gives it at level 2
+            Tap("GUI_collar_btn");
+            Tap("Daisy Collar");
+            Tap("Select");
+            Assert.Equal(UnlockableItemID.Collar_FlowersDaisy, GameState.Cat.Collar);
+            Assert.Same(GUI.ItemDescriptionScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.NotNull(GameHost.Find("GUI_Collar_FlowersDaisy"));
+            Assert.Equal(faults, Faults());
+            Back();
+        }
+
+        [Fact]
+        public void CollectionListsWhatIsOwnedAndCertificateTheRanks()
+        {
+            ToOverlay();
+            int faults = Faults();
+            GUI.ShowCollection();
+            GameHost.Frames(60);
+            Assert.Same(GUI.CollectionScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.NotNull(GameHost.Find("Pets (1/1)"));
+            Assert.NotNull(GameHost.Find("GUI_Sherlock"));
+            Tap("GUI_Toys");
+            Assert.DoesNotContain("unknown:", Drawn());
+            Back();
+            GUI.ShowCertificate();
+            GameHost.Frames(60);
+            Assert.Same(GUI.CertificateScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.DoesNotContain("unknown:", Drawn());
+            Assert.NotNull(GameHost.Find("Next rank:"));
+            Assert.NotNull(GameHost.Find("GUI_CertificateBurst"));
+            Back();
+            Assert.Equal(faults, Faults());
+        }
+
+        [Fact]
+        public void ChallengeResultShowsTheMedalPaysTheRewardAndOkAndRetryWork()
+        {
+            ToOverlay();
+            int faults = Faults();
+            uint money = GameState.Money;
+            GUI.ShowChallengeResult(ChallengeID.Ball_Tutorial, 8);
+            GameHost.Frames(60);
+            Assert.Same(GUI.ChallengesScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.DoesNotContain("unknown:", Drawn());
+            Assert.NotNull(GameHost.Find("Score: "));
+            Assert.True(GameHost.Find("GUI_CertificateAward_Gold") != null || GameHost.Find("You won gold!") != null, Drawn());
+            Assert.True(GameState.Money >= money, "the reward was not paid");
+            Tap("OK");
+            Assert.Same(GUI.FreePlayOverlayScreen, GUI.ScreenManager.ActiveScreen);
+            faults = Faults();
+            GUI.ShowChallengeResult(ChallengeID.Ball_Tutorial, 8);
+            GameHost.Frames(60);
+            Tap("Retry");
+            Assert.Same(GUI.MiniGameScreen, GUI.ScreenManager.ActiveScreen); // the ball game's level comes with its issue
+            Assert.Equal(faults, Faults());
         }
     }
 }
