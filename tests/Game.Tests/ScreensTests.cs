@@ -118,9 +118,17 @@ namespace Game.Tests
             ToOverlay();
             int faults = Faults();
             UnlockableItemID ball = UnlockableItemID.SmallBall_CricketJade, pendant = UnlockableItemID.Pendant_Heart;
-            Assert.True(GameState.ShopUnlockableItems.ContainsKey(ball) && GameState.ShopUnlockableItems.ContainsKey(pendant));
+            foreach (UnlockableItemID item in new[] { ball, pendant })
+                if (!GameState.ShopUnlockableItems.ContainsKey(item))
+                {
+                    // another test bought it on this running game: back on the shelf as a new game has it
+                    GameState.UnlockedItems.Remove(item);
+                    GameState.ShopUnlockableItems[item] = false;
+                }
             if (GameState.Money >= 100)
                 GameState.SpendCoins(GameState.Money, 0);
+            if (GameState.Gems < 2)
+                GameState.ReceiveEarnedGems(2);
             Command("tap 672 40");
             GameHost.Frames(60);
             Assert.Same(GUI.ShopScreen, GUI.ScreenManager.ActiveScreen);
@@ -217,7 +225,15 @@ namespace Game.Tests
             Assert.Same(GUI.ItemDescriptionScreen, GUI.ScreenManager.ActiveScreen);
             Assert.NotNull(GameHost.Find("GUI_Collar_FlowersDaisy"));
             Assert.Equal(faults, Faults());
-            Back();
+
+            // The phone leaves the game and comes back (its page calls this); the next start reads the save.
+            SceneCommonScript.OnApplicationPauseWP8(true);
+            SceneCommonScript.OnApplicationPauseWP8(false);
+            GameHost.Frames(10);
+            Assert.Equal(faults, Faults());
+            GameHost.ToStartMenu();
+            GameState.Load();
+            Assert.Equal(UnlockableItemID.Collar_FlowersDaisy, GameState.CubDataStore.GetCubData(CatID.Sherlock).Collar);
         }
 
         [Fact]
