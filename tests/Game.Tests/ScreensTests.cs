@@ -281,5 +281,21 @@ namespace Game.Tests
             Assert.Same(GUI.MiniGameScreen, GUI.ScreenManager.ActiveScreen); // the ball game's level comes with its issue
             Assert.Equal(faults, Faults());
         }
+
+        // The challenge tiles were drawn from a challenge's image name, which the data did not give.
+        [Fact]
+        public void ChallengesOnTheOverlayDrawTheirTilesAndATileOpensItsList()
+        {
+            ToOverlay();
+            int faults = Faults();
+            Command("tap 270 40");
+            GameHost.Frames(60);
+            Assert.Equal("Free Play", GameHost.ScreenName);
+            Assert.NotNull(GameHost.Find(GUI.Local("GUI_CHALLENGES_BUTTON")));
+            Tap("GUI_Balls");
+            Assert.Same(GUI.ListSelectionScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.NotNull(GameHost.Find(GUI.Local("Challenge_Ball_Tutorial")));
+            Assert.Equal(faults, Faults());
+        }
     }
 }
