@@ -253,8 +253,10 @@ namespace Game.Tests
             GameHost.Frames(60);
             Assert.Same(GUI.CertificateScreen, GUI.ScreenManager.ActiveScreen);
             Assert.DoesNotContain("unknown:", Drawn());
-            Assert.NotNull(GameHost.Find("Next rank:"));
-            Assert.NotNull(GameHost.Find("GUI_CertificateBurst"));
+            uint rank = GameState.PlayerStats.Level;
+            Assert.NotNull(GameHost.Find(GUI.Local(GameState.PlayerStats.GetLevelName(rank))));
+            Assert.NotNull(GameHost.Find(GUI.Local("GUI_CERTIFICATE_NEXT_RANK")));
+            Assert.NotNull(GameHost.Find(GUI.Local(GameState.PlayerStats.GetLevelName(rank + 1))));
             Back();
             Assert.Equal(faults, Faults());
         }
@@ -264,14 +266,17 @@ namespace Game.Tests
         {
             ToOverlay();
             int faults = Faults();
-            uint money = GameState.Money;
-            GUI.ShowChallengeResult(ChallengeID.Ball_Tutorial, 8);
+            uint money = GameState.Money, gems = GameState.Gems;
+            bool firstGold = GameState.UnlockedChallenges[ChallengeID.Ball_Tutorial].BestMedal == ChallengeHistory.Medal.None;
+            GUI.ShowChallengeResult(ChallengeID.Ball_Tutorial, 8); // 8 catches: gold
             GameHost.Frames(60);
             Assert.Same(GUI.ChallengesScreen, GUI.ScreenManager.ActiveScreen);
             Assert.DoesNotContain("unknown:", Drawn());
             Assert.NotNull(GameHost.Find("Score: "));
             Assert.True(GameHost.Find("GUI_CertificateAward_Gold") != null || GameHost.Find("You won gold!") != null, Drawn());
-            Assert.True(GameState.Money >= money, "the reward was not paid");
+            // Each medal beaten for the first time pays: bronze 10, silver 20, gold 30 coins and a gem (Challenges.xml).
+            Assert.Equal(firstGold ? money + 60 : money, GameState.Money);
+            Assert.Equal(firstGold ? gems + 1 : gems, GameState.Gems);
             Tap("OK");
             Assert.Same(GUI.FreePlayOverlayScreen, GUI.ScreenManager.ActiveScreen);
             faults = Faults();
