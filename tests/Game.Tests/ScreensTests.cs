@@ -95,6 +95,8 @@ namespace Game.Tests
             Tap("Credits");
             Assert.Same(GUI.ViewCreditsScreen, GUI.ScreenManager.ActiveScreen);
             Assert.NotNull(GameHost.Find("Developed by"));
+            GameHost.Frames(180);
+            Assert.NotNull(GameHost.Find("Published by"));
             Back();
             Assert.Same(GUI.HelpAndOptionsScreen, GUI.ScreenManager.ActiveScreen);
 
