@@ -1,7 +1,7 @@
 // The start: what the phone app's page and the Unity player did. It sets the hooks that the phone plug-ins set,
 // registers for each level the objects that its scene held (the scenes themselves are not written), loads
 // "BootScene" and runs the loop. It is the device too: it reads commands on standard input
-//   tap X Y | swipe X1 Y1 X2 Y2 | back | wait N | look | quit
+//   tap X Y | swipe X1 Y1 X2 Y2 | back | wait N | type TEXT | look | quit
 // (X, Y in screen pixels from the top left of the 800 x 480 screen, as `look` prints them).
 using System;
 using System.Globalization;
@@ -12,6 +12,10 @@ namespace Player
 {
     public static class Program
     {
+        // The phone's keyboard while it is open: its text and what takes the typed text.
+        static string s_keyboardText;
+        static Action<string> s_keyboardEntered;
+
         public static int Main(string[] _args)
         {
             if (Environment.GetEnvironmentVariable("PETGAME_LOG") == null) Debug.Writer = null;
@@ -38,6 +42,7 @@ namespace Player
             SocialNetworking.FacebookManager.KidsCorner = false;
             MediaUtils.Windows8PhotoPlugin.IsCameraAvailable = () => false;
             SceneCommonScript.notifyXaml = (_note, _data) => Console.Error.WriteLine("xaml: " + _note);
+            FrontEnd.CatNaming.ShowWindowsKeyboard = (_text, _entered, _cancelled) => { s_keyboardText = _text; s_keyboardEntered = _entered; };
             Scenes.Register();
             Application.LoadLevel("BootScene");
             PlayerLoop.Step();
@@ -72,13 +77,23 @@ namespace Player
                     return Run(1);
                 case "wait":
                     return Run(words.Length > 1 ? int.Parse(words[1], CultureInfo.InvariantCulture) : 1);
+                case "type":
+                    Action<string> entered = s_keyboardEntered;
+                    if (entered == null)
+                    {
+                        _out.WriteLine("no keyboard is open");
+                        return true;
+                    }
+                    s_keyboardEntered = null;
+                    entered(_line.Trim().Length > 5 ? _line.Trim().Substring(5) : "");
+                    return Run(1);
                 case "look":
                     _out.Write(Look());
                     return true;
                 case "quit":
                     return false;
                 default:
-                    _out.WriteLine("commands: tap X Y | swipe X1 Y1 X2 Y2 | back | wait N | look | quit");
+                    _out.WriteLine("commands: tap X Y | swipe X1 Y1 X2 Y2 | back | wait N | type TEXT | look | quit");
                     return true;
             }
         }
@@ -111,6 +126,10 @@ namespace Player
             StringBuilder text = new StringBuilder();
             GUIEngine.GUIScreen screen = FrontEnd.GUI.ScreenManager.ActiveScreen;
             text.AppendLine("level " + Application.loadedLevelName + ", screen " + (screen == null ? "(none)" : screen.Name));
+            if (s_keyboardEntered != null)
+            {
+                text.AppendLine("  keyboard \"" + s_keyboardText + "\"");
+            }
             foreach (GUIEngine.GUIRenderer.DrawItem item in FrontEnd.GUI.Renderer.DrawItems)
             {
                 if (item.Kind == GUIEngine.GUIRenderer.DrawKind.Quad || item.Rect.Width < 1f || item.Rect.Height < 1f)

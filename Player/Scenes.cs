@@ -20,13 +20,7 @@ namespace Player
                 new GameObject("SceneCommon").AddComponent<SceneCommonScript>();
                 new GameObject("StartScreen").AddComponent<StartScreenScript>();
             });
-            PlayerLoop.RegisterLevel("MainInteraction", () =>
-            {
-                MainCamera();
-                new GameObject("CameraDefault").AddComponent<Camera>().enabled = false;
-                Cub();
-                new GameObject("SceneCommon").AddComponent<SceneCommonScript>();
-            });
+            RegisterPet();
         }
 
         static void MainCamera()

@@ -137,6 +137,7 @@ namespace UnityEngine
 
         internal static GameObject FindGameObject(string name)
         {
+            if (name == null) return null; // as the engine: no object is found by no name
             if (name.StartsWith("/")) name = name.Substring(1);
             int slash = name.IndexOf('/');
             if (slash >= 0)

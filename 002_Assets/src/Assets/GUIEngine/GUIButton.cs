@@ -70,7 +70,8 @@ namespace GUIEngine
 
 		public override bool HandleInput(GUIInputContext _context)
 		{
-			if (!Visible || !Active || !Interactive || _context.GUITouch == null)
+			// The button that the tutorial's breadcrumb points at takes the touch even while the screen keeps it inactive.
+			if (!Visible || !Active || (!Interactive && !GameCodeShared.Tutorial.isButtonBreadcrumbed(Name)) || _context.GUITouch == null)
 				return false;
 
 			bool inside = InputRect.Contains(_context.GUITouch.TouchPosition);
@@ -106,6 +107,7 @@ namespace GUIEngine
 					if (inside)
 					{
 						Released = true;
+						GameCodeShared.Tutorial.HandleInputForButton(Name);
 						Fire(ButtonReleased, _context);
 					}
 					return true;

@@ -168,6 +168,9 @@ namespace GameCodeShared
         public static void ForceSave()
         {
             Save(false);
+            // The tutorial waits for the save icon to fade before it goes on (Notifier → Tutorial.SaveComplete).
+            if (Tutorial.IsSaving)
+                FrontEnd.Notifier.ShowSaveNotifier();
         }
 
         public static void SaveSettings()
