@@ -29,16 +29,16 @@ namespace Player
         }
 
         // What the editor set on the stroking script: one place on the cat's back to stroke (an area in the middle of the
-        // screen), the same place for each sponge, and plain effects.
+        // screen, in the touch system's units: screen heights from the centre), the same place for each sponge, and plain effects.
         static void StrokeAndClean(StrokeAndCleanScript _script, Camera _petCare)
         {
             GameObject back = new GameObject("StrokingBack");
             back.transform.parent = GameObject.Find("Cub").transform;
             StrokingArea area = back.AddComponent<StrokingArea>();
             area.minimumTouchTime = 0.1f;
-            area.minimumLength = 20f;
-            area.screenPositions = new System.Collections.Generic.List<Circle> { new Circle(new Vector2(Screen.width * 0.5f, Screen.height * 0.5f), Screen.height * 0.4f) };
-            StrokingAreaData stroke = new StrokingAreaData { shape = area, reactions = new[] { "Stroke Happy" }, celebrations = new[] { "Stroke Happy" }, scorePerDistance = 0.02f, scoreCompleteThreshold = 10f };
+            area.minimumLength = 0.05f;
+            area.screenPositions = new System.Collections.Generic.List<Circle> { new Circle(Vector2.zero, 0.4f) };
+            StrokingAreaData stroke = new StrokingAreaData { shape = area, reactions = new[] { "Stroke Happy" }, celebrations = new[] { "Stroke Happy" }, scorePerDistance = 1f, scoreCompleteThreshold = 2f };
             _script.strokingPositions = new[] { new StrokingPositionData { name = "Back", mainSequence = "Stroke Idle", strokes = new[] { stroke }, cameraAngle = _petCare } };
             _script.firstPositionStroking = "Back";
             _script.effectsStroking = new StrokingEffectsSpec { soundName = "Stroke" };
