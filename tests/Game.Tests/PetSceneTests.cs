@@ -42,6 +42,18 @@ namespace Game.Tests
             GameHost.Tap(_textOrTexture);
         }
 
+        // Taps the cat until its needs show, as a person taps again while the cat is busy with something of its own.
+        static void ShowNeeds()
+        {
+            for (int tries = 0; tries < 10 && !GUI.FreePlayOverlayScreen.PetInteractionActive; ++tries)
+            {
+                TapCat();
+                WaitFor(() => GUI.FreePlayOverlayScreen.PetInteractionActive, 60);
+            }
+            Assert.True(GUI.FreePlayOverlayScreen.PetInteractionActive, "the needs did not show");
+            GameHost.Frames(30);
+        }
+
         // The pet scene with its top menu up: the cat is idle and takes taps.
         static bool PetSceneIdle()
         {
@@ -51,11 +63,13 @@ namespace Game.Tests
 
         static MainInteractionScript Script { get { return GameObject.Find("Script").GetComponent<MainInteractionScript>(); } }
 
-        // A new game as the game makes one (the save deleted), then Play, up to the offer to name the cat.
+        // A new game as the game makes one (the save deleted, the tutorial's state as the game's start leaves it), then
+        // Play, up to the offer to name the cat.
         static void PlayNewGame()
         {
             GameHost.ToStartMenu();
             GameState.OnDeleteSave();
+            Tutorial.Reset();
             GameHost.ToStartMenu();
             GameHost.Tap("Play");
             Assert.True(WaitFor(() => Application.loadedLevelName == "MainInteraction" && Shown(GUI.Local("GUI_NAME_QUESTION")), 900), "no offer to name the cat");
@@ -72,8 +86,9 @@ namespace Game.Tests
             {
                 if (Shown(GUI.Local("GUI_NAME_QUESTION")) && GUI.ScreenManager.ActiveScreen.State == GUIEngine.GUIEffectState.Shown)
                     GameHost.Tap("GUI_Cross");
-                return Application.loadedLevelName == "MainInteraction" && PetSceneIdle();
+                return Application.loadedLevelName == "MainInteraction" && !MainInteractionScript.IsRenameInProgress() && PetSceneIdle();
             }, 1500), "the pet scene did not settle; the screen is " + GameHost.ScreenName);
+            GameHost.Frames(60);
         }
 
         // The tutorial's message and its step counter once it has slid in.
@@ -143,6 +158,92 @@ namespace Game.Tests
             AssertTutorialStep(3, "Tutorial_Challenge_Title");
             Assert.Equal("MapButton", Tutorial.CurrentBreadCrumb.element);
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
+
+        [Fact]
+        public void FirstPlayOffersANameTheTypedNameIsShownAndSavedAnEmptyOneRefused()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            PlayNewGame();
+            TapWhenReady("GUI_icon_tick");
+            Assert.True(WaitFor(() => Player.Program.Look().Contains("keyboard \""), 300), "the keyboard did not open");
+
+            // An empty name: refused, and the keyboard opens again.
+            Command("type");
+            Assert.True(WaitFor(() => Shown(GUI.Local("GUI_NAME_INVALID_CHARACTERS") + "\n" + GUI.Local("GUI_NAME_REENTER_QUESTION")), 300), "the empty name was not refused");
+            TapWhenReady("GUI_icon_tick");
+            Assert.True(WaitFor(() => Player.Program.Look().Contains("keyboard \""), 300), "the keyboard did not open again");
+
+            Command("type Tom");
+            Assert.True(WaitFor(() => Shown(string.Format(GUI.Local("GUI_NAME_CONFIRM_QUESTION"), "Tom")), 300));
+            TapWhenReady("GUI_icon_tick");
+            Assert.True(WaitFor(() => GUI.ScreenManager.ActiveScreen == GUI.FreePlayOverlayScreen, 300));
+            Assert.Equal("Tom", GameState.Cat.PetName);
+
+            // The phone leaves the game (it saves), the game starts again from its save and the name is over the cat.
+            SceneCommonScript.OnApplicationPauseWP8(true);
+            SceneCommonScript.OnApplicationPauseWP8(false);
+            GameState.Clear();
+            GameState.Load();
+            Assert.Equal("Tom", GameState.Cat.PetName);
+            GameHost.ToStartMenu();
+            GameHost.Tap("Play");
+            Assert.True(WaitFor(() => Application.loadedLevelName == "MainInteraction" && GUI.ScreenManager.ActiveScreen == GUI.FreePlayOverlayScreen && Shown("Tom"), 900), "the name is not over the cat");
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
+
+        [Fact]
+        public void TappingTheCatShowsItsNeedsAndTheBackButtonClosesThem()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            PlayAfterTheTutorial();
+            ShowNeeds();
+            foreach (string need in new[] { "Need_Hunger", "Need_Thirst", "Need_Cleanliness", "Need_Sleepiness" })
+                Assert.True(Shown(GUI.Local(need)), need);
+            foreach (string icon in new[] { "GUI_Food_Icon", "GUI_Drink_Icon", "GUI_Cleaning_Icon", "GUI_Bolt_Icon" })
+                Assert.True(Shown(icon), icon);
+            Assert.Equal(4, System.Linq.Enumerable.Count(GUI.Renderer.DrawItems, _item => _item.Text == "GUI_needs_statbar_arrow"));
+            TapWhenReady("GUI_BackIcon");
+            Assert.True(WaitFor(PetSceneIdle, 300), "the needs did not close");
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
+        [Fact]
+        public void FoodAndWaterFromTheNeedsAreBoughtServedInTheirBowlsAndFulfilTheNeed()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            PlayAfterTheTutorial();
+            MoneyManager.Award(100, true);
+            foreach (string[] care in new[] { new[] { "GUI_Drink_Icon", "GUI_Drink_Water", "Bowl_Water(Clone)" }, new[] { "GUI_Food_Icon", "GUI_Food_Roots", "Bowl_Food(Clone)" } })
+            {
+                NeedsAndStats need = care[0] == "GUI_Drink_Icon" ? NeedsAndStats.Thirst : NeedsAndStats.Hunger;
+                GameState.Cat.Needs.SetNeed_Debug(need, 0.6f);
+                uint money = GameState.Money;
+                ShowNeeds();
+                TapWhenReady(care[0]);
+                Assert.True(WaitFor(() => GUI.ScreenManager.ActiveScreen == GUI.ListSelectionScreen, 120));
+                TapWhenReady(care[1]);
+                TapWhenReady("GUI_icon_tick");
+                Assert.True(WaitFor(() => GameObject.Find(care[2]) != null, 300), "no " + care[2]);
+                Assert.True(money > GameState.Money);
+                // CubNeeds: the need falls below nothing by the item's bonus (ItemList.xml), then grows again slowly.
+                Assert.InRange(GameState.Cat.Needs.GetNeed(need), -0.2f, 0.01f);
+                Assert.True(WaitFor(() => GameObject.Find(care[2]) == null && GUI.FreePlayOverlayScreen.PetInteractionActive && !Script.IsPetDoingAction(), 900), "the needs did not come back");
+                TapWhenReady("GUI_BackIcon");
+                Assert.True(WaitFor(PetSceneIdle, 300), "the top menu did not come back");
+            }
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
+
+        static string Priv()
+        {
+            var script = UnityEngine.Object.FindObjectOfType(typeof(MainInteractionScript)) as MainInteractionScript;
+            if (script == null) return " noscript";
+            string r = "";
+            foreach (string f in new[] { "m_launchInteraction", "m_relaunchPetCare", "m_buttonPressed", "m_isSleeping", "m_launchSleep", "m_actionOnStart", "m_allowRandomVariations", "m_gestureHandler" })
+                r += " " + f + "=" + typeof(MainInteractionScript).GetField(f, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(script);
+            var q = GameObject.Find("Cub").GetComponent<AnimationQueue>();
+            r += " playing=" + (q.sequences.m_playingNow == null ? "-" : q.sequences.m_playingNow.sequence.name + "/" + q.sequences.m_playingNow.state) + " req=" + q.sequences.RequestCount + " tut " + GameState.TutorialIndex + " " + Tutorial.IsIndexValid();
+            return r;
         }
     }
 }
