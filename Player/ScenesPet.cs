@@ -48,7 +48,8 @@ namespace Player
             _script.effectsSpongeStar = _script.effectsSpongeAmmonite = _script.effectsSpongeNatural = _script.effectsSpongeBasic;
         }
 
-        // The shared Cub, and what the pet scene's Cub had more: its head and eyes, and the scripts that turn them and hold items.
+        // The shared Cub, and what the pet scene's Cub had more: its head and eyes, the scripts that turn them and hold
+        // items, and its fur's dirt.
         static void PetCub()
         {
             Cub();
@@ -66,6 +67,8 @@ namespace Player
             cub.AddComponent<HeadLookBehaviour>();
             cub.AddComponent<ItemAttacher>();
             cub.AddComponent<ItemAnimatingComponent>();
+            cub.AddComponent<FurDirtComponent>();
+            SceneCommonScript.cub = cub;   // whose fur shows the dirt
         }
     }
 }

@@ -234,6 +234,48 @@ namespace Game.Tests
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
 
+        [Fact]
+        public void StrokesOverTheCatStrokeItAndTheSpongeCleansADirtyCat()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            PlayAfterTheTutorial();
+
+            // Stroking: the needs, the cat again, then strokes over its back until it is happy.
+            ShowNeeds();
+            TapCat();
+            Assert.True(WaitFor(() => !GUI.FreePlayOverlayScreen.PetInteractionActive, 120), "stroking did not start");
+            ParticleEmitter rings = GameObject.Find("ParticlesStrokeSuccessRings").particleEmitter;
+            bool ringsEmitted = false;
+            for (int i = 0; i < 8 && !ringsEmitted; ++i)
+            {
+                StrokeCat(1);
+                for (int frame = 0; frame < 30 && !ringsEmitted; ++frame, GameHost.Frames(1))
+                    ringsEmitted = rings.emit;
+            }
+            Assert.True(ringsEmitted, "the stroke did not succeed");
+            Assert.True(WaitFor(PetSceneIdle, 900), "stroking did not end");
+
+            // Cleaning: a dirty cat, the sponge from the needs, then strokes; the dirt and the needs' bar fall.
+            GameState.Cat.Needs.SetNeed_Debug(NeedsAndStats.Dirtiness, 0.7f);
+            MoneyManager.Award(100, true);
+            FurDirtComponent fur = GameObject.Find("Cub").GetComponent<FurDirtComponent>();
+            Assert.True(WaitFor(() => fur.OverallDirtiness > 0.5f, 300), "the fur shows no dirt");
+            float dirt = fur.OverallDirtiness;
+            ShowNeeds();
+            TapWhenReady("GUI_Cleaning_Icon");
+            Assert.True(WaitFor(() => GUI.ScreenManager.ActiveScreen == GUI.ListSelectionScreen, 120));
+            TapWhenReady("GUI_Cleaning_SpongeBasic");
+            TapWhenReady("GUI_icon_tick");
+            Assert.True(WaitFor(() => GameObject.Find("TrailInstance") != null || Script.IsPetDoingAction(), 300));
+            GameHost.Frames(60);
+            for (int i = 0; i < 8 && GameState.Cat.Needs.GetNeed(NeedsAndStats.Dirtiness) > 0.6f; ++i)
+                StrokeCat(1);
+            // CubNeeds: a place of the cat cleaned takes a third of the dirt off.
+            Assert.InRange(GameState.Cat.Needs.GetNeed(NeedsAndStats.Dirtiness), 0.45f, 0.48f);
+            Assert.True(WaitFor(() => GUI.FreePlayOverlayScreen.PetInteractionActive && fur.OverallDirtiness < dirt, 900), "the needs did not show the cleaner cat");
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
+
         static string Priv()
         {
             var script = UnityEngine.Object.FindObjectOfType(typeof(MainInteractionScript)) as MainInteractionScript;
