@@ -276,16 +276,39 @@ namespace Game.Tests
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
 
-        static string Priv()
+        [Fact]
+        public void FreePlayListsTheOwnedToysAndAToyLaunchesItsGameAnUnknownLevelLeavesThePetSceneWhole()
         {
-            var script = UnityEngine.Object.FindObjectOfType(typeof(MainInteractionScript)) as MainInteractionScript;
-            if (script == null) return " noscript";
-            string r = "";
-            foreach (string f in new[] { "m_launchInteraction", "m_relaunchPetCare", "m_buttonPressed", "m_isSleeping", "m_launchSleep", "m_actionOnStart", "m_allowRandomVariations", "m_gestureHandler" })
-                r += " " + f + "=" + typeof(MainInteractionScript).GetField(f, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(script);
-            var q = GameObject.Find("Cub").GetComponent<AnimationQueue>();
-            r += " playing=" + (q.sequences.m_playingNow == null ? "-" : q.sequences.m_playingNow.sequence.name + "/" + q.sequences.m_playingNow.state) + " req=" + q.sequences.RequestCount + " tut " + GameState.TutorialIndex + " " + Tutorial.IsIndexValid();
-            return r;
+            int exceptions = PlayerLoop.Exceptions.Count;
+            PlayAfterTheTutorial();
+            Command("tap 166 40");
+            Assert.True(WaitFor(() => GUI.ScreenManager.ActiveScreen == GUI.FreePlayScreen, 120));
+            Assert.True(WaitFor(() => Shown("GUI_Balls") && Shown("GUI_Stopwatch"), 120), "the owned toys are not listed");
+            TapWhenReady("GUI_Balls");
+
+            // The ball's game is asked for; here its level may not be built (it comes with its own issue).
+            TextWriter log = Debug.Writer;
+            StringWriter asked = new StringWriter();
+            Debug.Writer = asked;
+            try
+            {
+                TapWhenReady("GUI_SmallBall_MarvinCheetah");
+                Assert.True(WaitFor(() => Application.loadedLevelName == "ThrowingGame" || asked.ToString().Contains("'ThrowingGame'"), 120), "the ball's game was not asked for");
+            }
+            finally
+            {
+                Debug.Writer = log;
+            }
+            Assert.Equal(UnlockableItemID.SmallBall_MarvinCheetah, MiniGameSetup.PlayItem);
+            if (Application.loadedLevelName == "MainInteraction")
+            {
+                // No such level: the game's screen can be left, and the way back leads to the pet scene as it was.
+                TapWhenReady("GUI_Cross");
+                TapWhenReady(GUI.Local("GUI_OK"));
+                Assert.True(WaitFor(() => !LevelLoader.Get().IsLoading && PetSceneIdle(), 900), "the pet scene did not come back");
+            }
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+            GameHost.ToStartMenu();
         }
     }
 }
