@@ -71,7 +71,7 @@ namespace GUIEngine
 		public override bool HandleInput(GUIInputContext _context)
 		{
 			// The button that the tutorial's breadcrumb points at takes the touch even while the screen keeps it inactive.
-			if (!Visible || !Active || (!Interactive && !GameCodeShared.Tutorial.isButtonBreadcrumbed(Name)) || _context.GUITouch == null)
+			if (!Visible || !Active || (!Interactive && !(GameCodeShared.GameState.Store != null && GameCodeShared.Tutorial.isButtonBreadcrumbed(Name))) || _context.GUITouch == null)
 				return false;
 
 			bool inside = InputRect.Contains(_context.GUITouch.TouchPosition);
@@ -107,7 +107,8 @@ namespace GUIEngine
 					if (inside)
 					{
 						Released = true;
-						GameCodeShared.Tutorial.HandleInputForButton(Name);
+						if (GameCodeShared.GameState.Store != null)
+							GameCodeShared.Tutorial.HandleInputForButton(Name);
 						Fire(ButtonReleased, _context);
 					}
 					return true;
