@@ -1,0 +1,314 @@
+using System;
+using System.IO;
+using FrontEnd;
+using GameCodeShared;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The pet's home (MainInteraction), driven from the start as a person does: Play, the cat in the middle of the
+    // screen, taps, swipes and the phone's keyboard.
+    [Collection("Game")]
+    public class PetSceneTests
+    {
+        static void Command(string _line) { Assert.True(Player.Program.Command(_line, TextWriter.Null)); }
+
+        static void TapCat() { Command("tap 400 240"); }
+
+        static void StrokeCat(int _times)
+        {
+            for (int i = 0; i < _times; ++i)
+            {
+                Command("swipe 300 240 500 240");
+                Command("swipe 500 240 300 240");
+            }
+        }
+
+        // Steps frames until the condition holds; false if it never did.
+        static bool WaitFor(Func<bool> _condition, int _frames)
+        {
+            for (int frame = 0; frame < _frames && !_condition(); ++frame)
+                GameHost.Frames(1);
+            return _condition();
+        }
+
+        static bool Shown(string _textOrTexture) { return GameHost.Find(_textOrTexture) != null; }
+
+        // Taps what the screen draws under that name once the screen has come in and takes taps.
+        static void TapWhenReady(string _textOrTexture)
+        {
+            Assert.True(WaitFor(() => Shown(_textOrTexture) && GUI.ScreenManager.ActiveScreen.State == GUIEngine.GUIEffectState.Shown, 300), "not shown: " + _textOrTexture);
+            GameHost.Tap(_textOrTexture);
+        }
+
+        // Taps the cat until its needs show, as a person taps again while the cat is busy with something of its own.
+        static void ShowNeeds()
+        {
+            for (int tries = 0; tries < 10 && !GUI.FreePlayOverlayScreen.PetInteractionActive; ++tries)
+            {
+                TapCat();
+                WaitFor(() => GUI.FreePlayOverlayScreen.PetInteractionActive, 60);
+            }
+            Assert.True(GUI.FreePlayOverlayScreen.PetInteractionActive, "the needs did not show");
+            GameHost.Frames(30);
+        }
+
+        // The pet scene with its top menu up: the cat is idle and takes taps.
+        static bool PetSceneIdle()
+        {
+            return GUI.ScreenManager.ActiveScreen == GUI.FreePlayOverlayScreen && Shown("GUI_MapIcon") && Shown("GUI_icon_shop")
+                && !GUI.FreePlayOverlayScreen.PetInteractionActive && !Script.IsPetDoingAction();
+        }
+
+        static MainInteractionScript Script { get { return GameObject.Find("Script").GetComponent<MainInteractionScript>(); } }
+
+        // A new game as the game makes one (the save deleted, the tutorial's state as the game's start leaves it), then
+        // Play, up to the offer to name the cat.
+        static void PlayNewGame()
+        {
+            GameHost.ToStartMenu();
+            GameState.OnDeleteSave();
+            Tutorial.Reset();
+            GameHost.ToStartMenu();
+            GameHost.Tap("Play");
+            Assert.True(WaitFor(() => Application.loadedLevelName == "MainInteraction" && Shown(GUI.Local("GUI_NAME_QUESTION")), 900), "no offer to name the cat");
+        }
+
+        // Play on a save whose tutorial was quit (as the quit-tutorial popup does), the name kept, up to the idle cat.
+        static void PlayAfterTheTutorial()
+        {
+            GameHost.ToStartMenu();
+            if (Tutorial.IsIndexValid())
+                GameState.OnQuitTutorial();
+            GameHost.Tap("Play");
+            Assert.True(WaitFor(() =>
+            {
+                if (Shown(GUI.Local("GUI_NAME_QUESTION")) && GUI.ScreenManager.ActiveScreen.State == GUIEngine.GUIEffectState.Shown)
+                    GameHost.Tap("GUI_Cross");
+                return Application.loadedLevelName == "MainInteraction" && !MainInteractionScript.IsRenameInProgress() && PetSceneIdle();
+            }, 1500), "the pet scene did not settle; the screen is " + GameHost.ScreenName);
+            GameHost.Frames(60);
+        }
+
+        // The tutorial's message and its step counter once it has slid in.
+        static void AssertTutorialStep(int _step, string _title)
+        {
+            Assert.Equal(_step, GameState.TutorialIndex);
+            Assert.True(WaitFor(() => Shown(GUI.Local(_title)) && Shown((_step + 1) + "/5"), 300), "no tutorial message " + _title);
+        }
+
+        [Fact]
+        public void NewGameRunsTheTutorialStepsInOrderAndPaysItsGold()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            PlayNewGame();
+            TapWhenReady("GUI_Cross");
+
+            // 1: the needs; the cat is highlighted ("Tap me!"), a tap shows the needs, a tap after them ends the step.
+            AssertTutorialStep(0, "Tutorial_Welcome_Title");
+            Assert.True(WaitFor(() => Shown(GUI.Local("TapMe")) && !Script.IsPetDoingAction(), 300));
+            GameHost.Frames(60);
+            uint money = GameState.Money;
+            TapCat();
+            Assert.True(WaitFor(() => GUI.FreePlayOverlayScreen.PetInteractionActive, 60), "the needs did not show");
+            Assert.True(WaitFor(() => GUI.FreePlayOverlayScreen.PetInteractionInteractive, 600));
+            TapCat();
+            Assert.True(WaitFor(() => Tutorial.State == Tutorial.MessageState.CompletedMessageShown, 300));
+            Assert.Equal(money + 20, GameState.Money);
+            GameHost.Frames(60);
+            Command("tap 680 240");   // the message, to go on
+
+            // 2: feeding; the cat, the needs, the food button, the starred food in the list, bought; then the cat.
+            Assert.True(WaitFor(() => GameState.TutorialIndex == 1, 300));
+            AssertTutorialStep(1, "Tutorial_Feed_Title");
+            TapCat();
+            Assert.True(WaitFor(() => Tutorial.CurrentBreadCrumb != null && Tutorial.CurrentBreadCrumb.element == "FoodButton", 600));
+            TapWhenReady("GUI_Food_Icon");
+            Assert.True(WaitFor(() => GUI.ScreenManager.ActiveScreen == GUI.ListSelectionScreen, 120));
+            Assert.Equal("icon_star", Tutorial.CurrentBreadCrumb.element);
+            Assert.True(Shown("GUI_icon_star"));
+            TapWhenReady("GUI_Food_Roots");
+            TapWhenReady("GUI_icon_tick");
+            Assert.True(WaitFor(() => Script.IsPetDoingAction(), 300), "the cat did not eat");
+            Assert.True(WaitFor(() => GUI.FreePlayOverlayScreen.PetInteractionActive && !Script.IsPetDoingAction(), 900), "the needs did not come back");
+            GameHost.Frames(60);
+            money = GameState.Money;
+            TapCat();
+            Assert.True(WaitFor(() => Tutorial.State == Tutorial.MessageState.CompletedMessageShown, 300));
+            Assert.Equal(money + 20, GameState.Money);
+            GameHost.Frames(60);
+            Command("tap 680 240");
+
+            // 3: stroking; the cat, then strokes over its back.
+            Assert.True(WaitFor(() => GameState.TutorialIndex == 2, 300));
+            AssertTutorialStep(2, "Tutorial_Stroke_Title");
+            TapCat();
+            Assert.True(WaitFor(() => Tutorial.CurrentBreadCrumb != null && Tutorial.CurrentBreadCrumb.element == "Petting2", 300));
+            Assert.True(WaitFor(() => Shown(GUI.Local("FussMe")), 300));
+            money = GameState.Money;
+            StrokeCat(6);
+            Assert.True(WaitFor(() => Tutorial.State == Tutorial.MessageState.CompletedMessageShown, 600));
+            Assert.Equal(money + 20, GameState.Money);
+            GameHost.Frames(60);
+            Command("tap 680 240");
+
+            // 4: the challenge's step points at the map button (the map and the game come with their own issues).
+            Assert.True(WaitFor(() => GameState.TutorialIndex == 3, 300));
+            AssertTutorialStep(3, "Tutorial_Challenge_Title");
+            Assert.Equal("MapButton", Tutorial.CurrentBreadCrumb.element);
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
+
+        [Fact]
+        public void FirstPlayOffersANameTheTypedNameIsShownAndSavedAnEmptyOneRefused()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            PlayNewGame();
+            TapWhenReady("GUI_icon_tick");
+            Assert.True(WaitFor(() => Player.Program.Look().Contains("keyboard \""), 300), "the keyboard did not open");
+
+            // An empty name: refused, and the keyboard opens again.
+            Command("type");
+            Assert.True(WaitFor(() => Shown(GUI.Local("GUI_NAME_INVALID_CHARACTERS") + "\n" + GUI.Local("GUI_NAME_REENTER_QUESTION")), 300), "the empty name was not refused");
+            TapWhenReady("GUI_icon_tick");
+            Assert.True(WaitFor(() => Player.Program.Look().Contains("keyboard \""), 300), "the keyboard did not open again");
+
+            Command("type Tom");
+            Assert.True(WaitFor(() => Shown(string.Format(GUI.Local("GUI_NAME_CONFIRM_QUESTION"), "Tom")), 300));
+            TapWhenReady("GUI_icon_tick");
+            Assert.True(WaitFor(() => GUI.ScreenManager.ActiveScreen == GUI.FreePlayOverlayScreen, 300));
+            Assert.Equal("Tom", GameState.Cat.PetName);
+
+            // The phone leaves the game (it saves), the game starts again from its save and the name is over the cat.
+            SceneCommonScript.OnApplicationPauseWP8(true);
+            SceneCommonScript.OnApplicationPauseWP8(false);
+            GameState.Clear();
+            GameState.Load();
+            Assert.Equal("Tom", GameState.Cat.PetName);
+            GameHost.ToStartMenu();
+            GameHost.Tap("Play");
+            Assert.True(WaitFor(() => Application.loadedLevelName == "MainInteraction" && GUI.ScreenManager.ActiveScreen == GUI.FreePlayOverlayScreen && Shown("Tom"), 900), "the name is not over the cat");
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
+
+        [Fact]
+        public void TappingTheCatShowsItsNeedsAndTheBackButtonClosesThem()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            PlayAfterTheTutorial();
+            ShowNeeds();
+            foreach (string need in new[] { "Need_Hunger", "Need_Thirst", "Need_Cleanliness", "Need_Sleepiness" })
+                Assert.True(Shown(GUI.Local(need)), need);
+            foreach (string icon in new[] { "GUI_Food_Icon", "GUI_Drink_Icon", "GUI_Cleaning_Icon", "GUI_Bolt_Icon" })
+                Assert.True(Shown(icon), icon);
+            Assert.Equal(4, System.Linq.Enumerable.Count(GUI.Renderer.DrawItems, _item => _item.Text == "GUI_needs_statbar_arrow"));
+            TapWhenReady("GUI_BackIcon");
+            Assert.True(WaitFor(PetSceneIdle, 300), "the needs did not close");
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
+        [Fact]
+        public void FoodAndWaterFromTheNeedsAreBoughtServedInTheirBowlsAndFulfilTheNeed()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            PlayAfterTheTutorial();
+            MoneyManager.Award(100, true);
+            foreach (string[] care in new[] { new[] { "GUI_Drink_Icon", "GUI_Drink_Water", "Bowl_Water(Clone)" }, new[] { "GUI_Food_Icon", "GUI_Food_Roots", "Bowl_Food(Clone)" } })
+            {
+                NeedsAndStats need = care[0] == "GUI_Drink_Icon" ? NeedsAndStats.Thirst : NeedsAndStats.Hunger;
+                GameState.Cat.Needs.SetNeed_Debug(need, 0.6f);
+                uint money = GameState.Money;
+                ShowNeeds();
+                TapWhenReady(care[0]);
+                Assert.True(WaitFor(() => GUI.ScreenManager.ActiveScreen == GUI.ListSelectionScreen, 120));
+                TapWhenReady(care[1]);
+                TapWhenReady("GUI_icon_tick");
+                Assert.True(WaitFor(() => GameObject.Find(care[2]) != null, 300), "no " + care[2]);
+                Assert.True(money > GameState.Money);
+                // CubNeeds: the need falls below nothing by the item's bonus (ItemList.xml), then grows again slowly.
+                Assert.InRange(GameState.Cat.Needs.GetNeed(need), -0.2f, 0.01f);
+                Assert.True(WaitFor(() => GameObject.Find(care[2]) == null && GUI.FreePlayOverlayScreen.PetInteractionActive && !Script.IsPetDoingAction(), 900), "the needs did not come back");
+                TapWhenReady("GUI_BackIcon");
+                Assert.True(WaitFor(PetSceneIdle, 300), "the top menu did not come back");
+            }
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
+
+        [Fact]
+        public void StrokesOverTheCatStrokeItAndTheSpongeCleansADirtyCat()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            PlayAfterTheTutorial();
+
+            // Stroking: the needs, the cat again, then strokes over its back until it is happy.
+            ShowNeeds();
+            TapCat();
+            Assert.True(WaitFor(() => !GUI.FreePlayOverlayScreen.PetInteractionActive, 120), "stroking did not start");
+            ParticleEmitter rings = GameObject.Find("ParticlesStrokeSuccessRings").particleEmitter;
+            bool ringsEmitted = false;
+            for (int i = 0; i < 8 && !ringsEmitted; ++i)
+            {
+                StrokeCat(1);
+                for (int frame = 0; frame < 30 && !ringsEmitted; ++frame, GameHost.Frames(1))
+                    ringsEmitted = rings.emit;
+            }
+            Assert.True(ringsEmitted, "the stroke did not succeed");
+            Assert.True(WaitFor(PetSceneIdle, 900), "stroking did not end");
+
+            // Cleaning: a dirty cat, the sponge from the needs, then strokes; the dirt and the needs' bar fall.
+            GameState.Cat.Needs.SetNeed_Debug(NeedsAndStats.Dirtiness, 0.7f);
+            MoneyManager.Award(100, true);
+            FurDirtComponent fur = GameObject.Find("Cub").GetComponent<FurDirtComponent>();
+            Assert.True(WaitFor(() => fur.OverallDirtiness > 0.5f, 300), "the fur shows no dirt");
+            float dirt = fur.OverallDirtiness;
+            ShowNeeds();
+            TapWhenReady("GUI_Cleaning_Icon");
+            Assert.True(WaitFor(() => GUI.ScreenManager.ActiveScreen == GUI.ListSelectionScreen, 120));
+            TapWhenReady("GUI_Cleaning_SpongeBasic");
+            TapWhenReady("GUI_icon_tick");
+            Assert.True(WaitFor(() => GameObject.Find("TrailInstance") != null || Script.IsPetDoingAction(), 300));
+            GameHost.Frames(60);
+            for (int i = 0; i < 8 && GameState.Cat.Needs.GetNeed(NeedsAndStats.Dirtiness) > 0.6f; ++i)
+                StrokeCat(1);
+            // CubNeeds: a place of the cat cleaned takes a third of the dirt off.
+            Assert.InRange(GameState.Cat.Needs.GetNeed(NeedsAndStats.Dirtiness), 0.45f, 0.48f);
+            Assert.True(WaitFor(() => GUI.FreePlayOverlayScreen.PetInteractionActive && fur.OverallDirtiness < dirt, 900), "the needs did not show the cleaner cat");
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
+
+        [Fact]
+        public void FreePlayListsTheOwnedToysAndAToyLaunchesItsGameAnUnknownLevelLeavesThePetSceneWhole()
+        {
+            int exceptions = PlayerLoop.Exceptions.Count;
+            PlayAfterTheTutorial();
+            Command("tap 166 40");
+            Assert.True(WaitFor(() => GUI.ScreenManager.ActiveScreen == GUI.FreePlayScreen, 120));
+            Assert.True(WaitFor(() => Shown("GUI_Balls") && Shown("GUI_Stopwatch"), 120), "the owned toys are not listed");
+            TapWhenReady("GUI_Balls");
+
+            // The ball's game is asked for; here its level may not be built (it comes with its own issue).
+            TextWriter log = Debug.Writer;
+            StringWriter asked = new StringWriter();
+            Debug.Writer = asked;
+            try
+            {
+                TapWhenReady("GUI_SmallBall_MarvinCheetah");
+                Assert.True(WaitFor(() => Application.loadedLevelName == "ThrowingGame" || asked.ToString().Contains("'ThrowingGame'"), 120), "the ball's game was not asked for");
+            }
+            finally
+            {
+                Debug.Writer = log;
+            }
+            Assert.Equal(UnlockableItemID.SmallBall_MarvinCheetah, MiniGameSetup.PlayItem);
+            if (Application.loadedLevelName == "MainInteraction")
+            {
+                // No such level: the game's screen can be left, and the way back leads to the pet scene as it was.
+                TapWhenReady("GUI_Cross");
+                TapWhenReady(GUI.Local("GUI_OK"));
+                Assert.True(WaitFor(() => !LevelLoader.Get().IsLoading && PetSceneIdle(), 900), "the pet scene did not come back");
+            }
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+            GameHost.ToStartMenu();
+        }
+    }
+}
