@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using FrontEnd;
+using GameCodeShared;
 using GUIEngine;
 using UnityEngine;
 using Xunit;
@@ -44,6 +45,33 @@ namespace Game.Tests
                     Frames(1);
             }
             Assert.Fail("the start menu did not come up; the screen is " + GUI.ScreenManager.ActiveScreen.Name);
+        }
+
+        // Play on a save whose tutorial was quit (as the quit-tutorial popup does), the offer to name the cat turned
+        // down, up to the pet scene's top menu with the cat idle.
+        public static void ToPetScene()
+        {
+            ToStartMenu();
+            if (Tutorial.IsIndexValid())
+                GameState.OnQuitTutorial();
+            Tap("Play");
+            for (int frame = 0; frame < 1500 && !PetSceneIdle(); ++frame)
+            {
+                if (Find(GUI.Local("GUI_NAME_QUESTION")) != null && GUI.ScreenManager.ActiveScreen.State == GUIEffectState.Shown)
+                    Tap("GUI_Cross");
+                else
+                    Frames(1);
+            }
+            Assert.True(PetSceneIdle(), "the pet scene did not settle; the screen is " + ScreenName);
+            Frames(60);
+        }
+
+        public static bool PetSceneIdle()
+        {
+            GameObject script = GameObject.Find("Script");
+            return Application.loadedLevelName == "MainInteraction" && !MainInteractionScript.IsRenameInProgress()
+                && GUI.ScreenManager.ActiveScreen == GUI.FreePlayOverlayScreen && Find("GUI_MapIcon") != null && Find("GUI_icon_shop") != null
+                && !GUI.FreePlayOverlayScreen.PetInteractionActive && script != null && !script.GetComponent<MainInteractionScript>().IsPetDoingAction();
         }
 
         public static void Frames(int _count)

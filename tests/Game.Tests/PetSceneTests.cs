@@ -54,13 +54,6 @@ namespace Game.Tests
             GameHost.Frames(30);
         }
 
-        // The pet scene with its top menu up: the cat is idle and takes taps.
-        static bool PetSceneIdle()
-        {
-            return GUI.ScreenManager.ActiveScreen == GUI.FreePlayOverlayScreen && Shown("GUI_MapIcon") && Shown("GUI_icon_shop")
-                && !GUI.FreePlayOverlayScreen.PetInteractionActive && !Script.IsPetDoingAction();
-        }
-
         static MainInteractionScript Script { get { return GameObject.Find("Script").GetComponent<MainInteractionScript>(); } }
 
         // A new game as the game makes one (the save deleted, the tutorial's state as the game's start leaves it), then
@@ -73,22 +66,6 @@ namespace Game.Tests
             GameHost.ToStartMenu();
             GameHost.Tap("Play");
             Assert.True(WaitFor(() => Application.loadedLevelName == "MainInteraction" && Shown(GUI.Local("GUI_NAME_QUESTION")), 900), "no offer to name the cat");
-        }
-
-        // Play on a save whose tutorial was quit (as the quit-tutorial popup does), the name kept, up to the idle cat.
-        static void PlayAfterTheTutorial()
-        {
-            GameHost.ToStartMenu();
-            if (Tutorial.IsIndexValid())
-                GameState.OnQuitTutorial();
-            GameHost.Tap("Play");
-            Assert.True(WaitFor(() =>
-            {
-                if (Shown(GUI.Local("GUI_NAME_QUESTION")) && GUI.ScreenManager.ActiveScreen.State == GUIEngine.GUIEffectState.Shown)
-                    GameHost.Tap("GUI_Cross");
-                return Application.loadedLevelName == "MainInteraction" && !MainInteractionScript.IsRenameInProgress() && PetSceneIdle();
-            }, 1500), "the pet scene did not settle; the screen is " + GameHost.ScreenName);
-            GameHost.Frames(60);
         }
 
         // The tutorial's message and its step counter once it has slid in.
@@ -196,7 +173,7 @@ namespace Game.Tests
         public void TappingTheCatShowsItsNeedsAndTheBackButtonClosesThem()
         {
             int exceptions = PlayerLoop.Exceptions.Count;
-            PlayAfterTheTutorial();
+            GameHost.ToPetScene();
             ShowNeeds();
             foreach (string need in new[] { "Need_Hunger", "Need_Thirst", "Need_Cleanliness", "Need_Sleepiness" })
                 Assert.True(Shown(GUI.Local(need)), need);
@@ -204,14 +181,14 @@ namespace Game.Tests
                 Assert.True(Shown(icon), icon);
             Assert.Equal(4, System.Linq.Enumerable.Count(GUI.Renderer.DrawItems, _item => _item.Text == "GUI_needs_statbar_arrow"));
             TapWhenReady("GUI_BackIcon");
-            Assert.True(WaitFor(PetSceneIdle, 300), "the needs did not close");
+            Assert.True(WaitFor(GameHost.PetSceneIdle, 300), "the needs did not close");
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
         [Fact]
         public void FoodAndWaterFromTheNeedsAreBoughtServedInTheirBowlsAndFulfilTheNeed()
         {
             int exceptions = PlayerLoop.Exceptions.Count;
-            PlayAfterTheTutorial();
+            GameHost.ToPetScene();
             MoneyManager.Award(100, true);
             foreach (string[] care in new[] { new[] { "GUI_Drink_Icon", "GUI_Drink_Water", "Bowl_Water(Clone)" }, new[] { "GUI_Food_Icon", "GUI_Food_Roots", "Bowl_Food(Clone)" } })
             {
@@ -229,7 +206,7 @@ namespace Game.Tests
                 Assert.InRange(GameState.Cat.Needs.GetNeed(need), -0.2f, 0.01f);
                 Assert.True(WaitFor(() => GameObject.Find(care[2]) == null && GUI.FreePlayOverlayScreen.PetInteractionActive && !Script.IsPetDoingAction(), 900), "the needs did not come back");
                 TapWhenReady("GUI_BackIcon");
-                Assert.True(WaitFor(PetSceneIdle, 300), "the top menu did not come back");
+                Assert.True(WaitFor(GameHost.PetSceneIdle, 300), "the top menu did not come back");
             }
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
@@ -238,7 +215,7 @@ namespace Game.Tests
         public void StrokesOverTheCatStrokeItAndTheSpongeCleansADirtyCat()
         {
             int exceptions = PlayerLoop.Exceptions.Count;
-            PlayAfterTheTutorial();
+            GameHost.ToPetScene();
 
             // Stroking: the needs, the cat again, then strokes over its back until it is happy.
             ShowNeeds();
@@ -253,7 +230,7 @@ namespace Game.Tests
                     ringsEmitted = rings.emit;
             }
             Assert.True(ringsEmitted, "the stroke did not succeed");
-            Assert.True(WaitFor(PetSceneIdle, 900), "stroking did not end");
+            Assert.True(WaitFor(GameHost.PetSceneIdle, 900), "stroking did not end");
 
             // Cleaning: a dirty cat, the sponge from the needs, then strokes; the dirt and the needs' bar fall.
             GameState.Cat.Needs.SetNeed_Debug(NeedsAndStats.Dirtiness, 0.7f);
@@ -280,7 +257,7 @@ namespace Game.Tests
         public void FreePlayListsTheOwnedToysAndAToyLaunchesItsGameAnUnknownLevelLeavesThePetSceneWhole()
         {
             int exceptions = PlayerLoop.Exceptions.Count;
-            PlayAfterTheTutorial();
+            GameHost.ToPetScene();
             Command("tap 166 40");
             Assert.True(WaitFor(() => GUI.ScreenManager.ActiveScreen == GUI.FreePlayScreen, 120));
             Assert.True(WaitFor(() => Shown("GUI_Balls") && Shown("GUI_Stopwatch"), 120), "the owned toys are not listed");
@@ -305,7 +282,7 @@ namespace Game.Tests
                 // No such level: the game's screen can be left, and the way back leads to the pet scene as it was.
                 TapWhenReady("GUI_Cross");
                 TapWhenReady(GUI.Local("GUI_OK"));
-                Assert.True(WaitFor(() => !LevelLoader.Get().IsLoading && PetSceneIdle(), 900), "the pet scene did not come back");
+                Assert.True(WaitFor(() => !LevelLoader.Get().IsLoading && GameHost.PetSceneIdle(), 900), "the pet scene did not come back");
             }
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
             GameHost.ToStartMenu();

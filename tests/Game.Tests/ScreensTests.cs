@@ -12,13 +12,6 @@ namespace Game.Tests
     [Collection("Game")]
     public class ScreensTests
     {
-        // The pet scene's tutorial looks for its "Script" object (issue 8) each time the overlay comes in; that fault
-        // is left out of the count here, every other exception counts.
-        static int Faults()
-        {
-            return PlayerLoop.Exceptions.Count(_e => !_e.StackTrace.Contains("Tutorial.RefreshBreadCrumb"));
-        }
-
         static string Drawn()
         {
             return string.Join(" | ", GUI.Renderer.DrawItems.Where(_item => _item.Text != null).Select(_item => _item.Text));
@@ -50,27 +43,11 @@ namespace Game.Tests
             GameHost.Frames(60);
         }
 
-        // From the start menu, Play, until the overlay takes taps.
-        static void ToOverlay()
-        {
-            GameHost.ToStartMenu();
-            GameHost.Tap("Play");
-            for (int frame = 0; frame < 600; ++frame)
-            {
-                GameHost.Frames(1);
-                if (Application.loadedLevelName == "MainInteraction" && GUI.ScreenManager.ActiveScreen == GUI.FreePlayOverlayScreen
-                    && GUI.FreePlayOverlayScreen.Root.Interactive)
-                    break;
-            }
-            GameHost.Frames(30);
-            Assert.Same(GUI.FreePlayOverlayScreen, GUI.ScreenManager.ActiveScreen);
-        }
-
         [Fact]
         public void OptionsSettingsCreditsAboutAndKinectPageAndBackEachTime()
         {
-            ToOverlay();
-            int faults = Faults();
+            GameHost.ToPetScene();
+            int faults = PlayerLoop.Exceptions.Count;
             Command("tap 752 40");
             GameHost.Frames(60);
             Assert.Same(GUI.HelpAndOptionsScreen, GUI.ScreenManager.ActiveScreen);
@@ -110,15 +87,15 @@ namespace Game.Tests
             Assert.NotNull(GameHost.Find(GUI.Local("GUI_KINECT_UPSELL_MESSAGE")));
             Back();
             Assert.Same(GUI.HelpAndOptionsScreen, GUI.ScreenManager.ActiveScreen);
-            Assert.Equal(faults, Faults());
+            Assert.Equal(faults, PlayerLoop.Exceptions.Count);
             Back();
         }
 
         [Fact]
         public void ShopBuysWithCoinsAndGemsRefusesWithTooLittleAndKidsCornerBlocksTheStore()
         {
-            ToOverlay();
-            int faults = Faults();
+            GameHost.ToPetScene();
+            int faults = PlayerLoop.Exceptions.Count;
             UnlockableItemID ball = UnlockableItemID.SmallBall_CricketJade, pendant = UnlockableItemID.Pendant_Heart;
             foreach (UnlockableItemID item in new[] { ball, pendant })
                 if (!GameState.ShopUnlockableItems.ContainsKey(item))
@@ -163,9 +140,9 @@ namespace Game.Tests
             Assert.Equal(gems - 2, GameState.Gems);
             Assert.True(GameState.UnlockedItems.ContainsKey(pendant));
             Assert.Null(GameHost.Find(GUI.Local(pendant.ToString())));
-            Assert.Equal(faults, Faults());
-            ToOverlay();
-            faults = Faults();
+            Assert.Equal(faults, PlayerLoop.Exceptions.Count);
+            GameHost.ToPetScene();
+            faults = PlayerLoop.Exceptions.Count;
             Command("tap 672 40");
             GameHost.Frames(60);
 
@@ -186,15 +163,15 @@ namespace Game.Tests
             }
             Assert.Equal(money - 100, GameState.Money);
             Assert.Same(GUI.ShopScreen, GUI.ScreenManager.ActiveScreen);
-            Assert.Equal(faults, Faults());
+            Assert.Equal(faults, PlayerLoop.Exceptions.Count);
             Back();
         }
 
         [Fact]
         public void ShopCardsOpenTheirDescriptionAndPetBioAndACollarIsEquipped()
         {
-            ToOverlay();
-            int faults = Faults();
+            GameHost.ToPetScene();
+            int faults = PlayerLoop.Exceptions.Count;
             Command("tap 672 40");
             GameHost.Frames(60);
             Tap("Toys");
@@ -226,13 +203,13 @@ namespace Game.Tests
             Assert.Equal(UnlockableItemID.Collar_FlowersDaisy, GameState.Cat.Collar);
             Assert.Same(GUI.ItemDescriptionScreen, GUI.ScreenManager.ActiveScreen);
             Assert.NotNull(GameHost.Find("GUI_Collar_FlowersDaisy"));
-            Assert.Equal(faults, Faults());
+            Assert.Equal(faults, PlayerLoop.Exceptions.Count);
 
             // The phone leaves the game and comes back (its page calls this); the next start reads the save.
             SceneCommonScript.OnApplicationPauseWP8(true);
             SceneCommonScript.OnApplicationPauseWP8(false);
             GameHost.Frames(10);
-            Assert.Equal(faults, Faults());
+            Assert.Equal(faults, PlayerLoop.Exceptions.Count);
             GameHost.ToStartMenu();
             GameState.Load();
             Assert.Equal(UnlockableItemID.Collar_FlowersDaisy, GameState.CubDataStore.GetCubData(CatID.Sherlock).Collar);
@@ -241,8 +218,8 @@ namespace Game.Tests
         [Fact]
         public void CollectionListsWhatIsOwnedAndCertificateTheRanks()
         {
-            ToOverlay();
-            int faults = Faults();
+            GameHost.ToPetScene();
+            int faults = PlayerLoop.Exceptions.Count;
             GUI.ShowCollection();
             GameHost.Frames(60);
             Assert.Same(GUI.CollectionScreen, GUI.ScreenManager.ActiveScreen);
@@ -260,14 +237,14 @@ namespace Game.Tests
             Assert.NotNull(GameHost.Find(GUI.Local("GUI_CERTIFICATE_NEXT_RANK")));
             Assert.NotNull(GameHost.Find(GUI.Local(GameState.PlayerStats.GetLevelName(rank + 1))));
             Back();
-            Assert.Equal(faults, Faults());
+            Assert.Equal(faults, PlayerLoop.Exceptions.Count);
         }
 
         [Fact]
         public void ChallengeResultShowsTheMedalPaysTheRewardAndOkAndRetryWork()
         {
-            ToOverlay();
-            int faults = Faults();
+            GameHost.ToPetScene();
+            int faults = PlayerLoop.Exceptions.Count;
             uint money = GameState.Money, gems = GameState.Gems;
             bool firstGold = GameState.UnlockedChallenges[ChallengeID.Ball_Tutorial].BestMedal == ChallengeHistory.Medal.None;
             GUI.ShowChallengeResult(ChallengeID.Ball_Tutorial, 8); // 8 catches: gold
@@ -281,20 +258,20 @@ namespace Game.Tests
             Assert.Equal(firstGold ? gems + 1 : gems, GameState.Gems);
             Tap("OK");
             Assert.Same(GUI.FreePlayOverlayScreen, GUI.ScreenManager.ActiveScreen);
-            faults = Faults();
+            faults = PlayerLoop.Exceptions.Count;
             GUI.ShowChallengeResult(ChallengeID.Ball_Tutorial, 8);
             GameHost.Frames(60);
             Tap("Retry");
             Assert.Same(GUI.MiniGameScreen, GUI.ScreenManager.ActiveScreen); // the ball game's level comes with its issue
-            Assert.Equal(faults, Faults());
+            Assert.Equal(faults, PlayerLoop.Exceptions.Count);
         }
 
         // The challenge tiles were drawn from a challenge's image name, which the data did not give.
         [Fact]
         public void ChallengesOnTheOverlayDrawTheirTilesAndATileOpensItsList()
         {
-            ToOverlay();
-            int faults = Faults();
+            GameHost.ToPetScene();
+            int faults = PlayerLoop.Exceptions.Count;
             Command("tap 270 40");
             GameHost.Frames(60);
             Assert.Equal("Free Play", GameHost.ScreenName);
@@ -302,7 +279,7 @@ namespace Game.Tests
             Tap("GUI_Balls");
             Assert.Same(GUI.ListSelectionScreen, GUI.ScreenManager.ActiveScreen);
             Assert.NotNull(GameHost.Find(GUI.Local("Challenge_Ball_Tutorial")));
-            Assert.Equal(faults, Faults());
+            Assert.Equal(faults, PlayerLoop.Exceptions.Count);
         }
     }
 }
