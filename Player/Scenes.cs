@@ -27,6 +27,7 @@ namespace Player
                 Cub();
                 new GameObject("SceneCommon").AddComponent<SceneCommonScript>();
             });
+            RegisterMiniGames();
         }
 
         static void MainCamera()

@@ -3,7 +3,7 @@ using UnityEngine;
 namespace GUIEngine
 {
 	// A container that lives for LifeTime seconds: it fades in over FadeIn, out over the last FadeOut,
-	// then dies (is detached). A touch on it ends it early unless KeepOnTouch.
+	// then dies (is detached). A touch on it ends it early unless KeepOnTouch or it lives forever (a HUD panel).
 	public class GUIBanner : GUIContainer
 	{
 		public float LifeTime = GUIEffect.Forever;
@@ -65,7 +65,7 @@ namespace GUIEngine
 		public override bool HandleInput(GUIInputContext _context)
 		{
 			bool handled = base.HandleInput(_context);
-			if (!KeepOnTouch && !handled && Active && _context.TouchState == GUITouchState.NewPress && InputRect.Contains(_context.GUITouch.TouchPosition))
+			if (!KeepOnTouch && LifeTime != GUIEffect.Forever && !handled && Active && _context.TouchState == GUITouchState.NewPress && InputRect.Contains(_context.GUITouch.TouchPosition))
 			{
 				Age = Mathf.Max(Age, LifeTime - FadeOut);
 				handled = true;

@@ -1,0 +1,56 @@
+// The scenes of the mini-games (agility, ball and flying disc, batting): the objects each held and the code finds.
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Player
+{
+    public static partial class Scenes
+    {
+        static void RegisterMiniGames()
+        {
+            PlayerLoop.RegisterLevel("AgilityGame", () =>
+            {
+                MainCamera();
+                GameObject cub = MiniGameCub();
+                foreach (string clip in new string[] { "Jump_Std", "Jump_High", "Jump_Long", "Jump_Triple", "Crawl", "Run", "Run_Finish", "Stumble", "Refuse" })
+                    cub.GetComponent<Animation>().AddClip(new AnimationClip(), "Cat_AgilityCourse_" + clip);
+                new GameObject("SceneCommon").AddComponent<SceneCommonScript>();
+                CoinConfig();
+                new GameObject("SplashParticles").AddComponent<ParticleEmitter>();
+                new GameObject("BonusCoinObjParticles").AddComponent<ParticleEmitter>();
+                new GameObject("Bonus_CoinDrop");
+                new GameObject("Script").AddComponent<AgilityGameScript>();
+            });
+        }
+
+        // The pet as the mini-games hold it: its head looks about (the bones HeadLookController turns).
+        static GameObject MiniGameCub()
+        {
+            Cub();
+            GameObject cub = GameObject.Find("Cub");
+            Transform bone = cub.transform;
+            foreach (string name in new string[] { "Bip01", "Bip01 Pelvis", "Bip01 Spine", "Bip01 Spine1", "Bip01 Spine2", "Bip01 Spine3", "Bip01 Neck", "Bip01 Neck1", "Bip01 Head" })
+            {
+                Transform child = new GameObject(name).transform;
+                child.SetParent(bone, false);
+                bone = child;
+            }
+            new GameObject("Bip01 L Eyeball").transform.SetParent(bone, false);
+            new GameObject("Bip01 R Eyeball").transform.SetParent(bone, false);
+            cub.AddComponent<HeadLookController>();
+            cub.AddComponent<HeadLookBehaviour>();
+            return cub;
+        }
+
+        // The coin drops' settings that the editor set, from the lowest level up.
+        static void CoinConfig()
+        {
+            GameCoinConfig config = new GameObject("CoinConfig").AddComponent<GameCoinConfig>();
+            config.coinConfigs = new List<CoinConfigInfo>
+            {
+                new CoinConfigInfo { m_level = 5, m_minCoinCount = 3, m_maxCoinCount = 6, m_minSequence = 3, m_maxSequence = 6, m_coinLife = 4f, m_minSpraySpeed = 100f, m_maxSpraySpeed = 200f },
+                new CoinConfigInfo { m_level = 50, m_minCoinCount = 5, m_maxCoinCount = 10, m_minSequence = 4, m_maxSequence = 8, m_coinLife = 4f, m_minSpraySpeed = 100f, m_maxSpraySpeed = 200f },
+            };
+        }
+    }
+}

@@ -1,0 +1,147 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using FrontEnd;
+using GameCodeShared;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The mini-games (agility, ball and flying disc, batting) and their HUD, played from the pet scene as a person plays them.
+    [Collection("Game")]
+    public class MiniGameTests
+    {
+        // From the start menu to the pet scene (Play), then the toy chosen there (what the toy's Start button calls).
+        static void LaunchFromPetScene(UnlockableItemID _toy, string _level)
+        {
+            ToPetScene();
+            GUI.LaunchMiniGame(_toy);
+            for (int f = 0; f < 40; ++f) { GameHost.Frames(1); s_diag += " | " + f + " " + Application.loadedLevelName + " " + GameHost.ScreenName + " tgt=" + GUI.LoadingTargetScreen + " n=" + GUI.MiniGameScreen.Root.Children.Count(); }
+            WaitForLevel(_level);
+            // The first time, the game's explanation comes first.
+            for (int frame = 0; frame < 300 && !(GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen && GUI.MiniGameScreen.Root.Interactive); ++frame)
+            {
+                if (GUI.ScreenManager.ActiveScreen == GUI.FreeplayExplanationScreen && GUI.FreeplayExplanationScreen.Root.Interactive && GameHost.Find("OK") != null)
+                    GameHost.Tap("OK");
+                GameHost.Frames(1);
+            }
+            Assert.Same(GUI.MiniGameScreen, GUI.ScreenManager.ActiveScreen);
+        }
+
+        static string s_diag = "";
+        static void ToPetScene()
+        {
+            GameHost.ToStartMenu();
+            GameHost.Tap("Play");
+            WaitForLevel("MainInteraction");
+            GameHost.Frames(30);
+        }
+
+        static void WaitForLevel(string _level)
+        {
+            for (int frame = 0; frame < 300 && (Application.loadedLevelName != _level || LevelLoader.Get().IsLoading); ++frame)
+                GameHost.Frames(1);
+            Assert.Equal(_level, Application.loadedLevelName);
+        }
+
+        static void WaitForScreen(GUIEngine.GUIScreen _screen)
+        {
+            for (int frame = 0; frame < 300 && !(GUI.ScreenManager.ActiveScreen == _screen && _screen.Root.Interactive); ++frame)
+                GameHost.Frames(1);
+            Assert.Same(_screen, GUI.ScreenManager.ActiveScreen);
+        }
+
+        static void Swipe(float _x1, float _y1, float _x2, float _y2)
+        {
+            Player.Program.Command(string.Format(CultureInfo.InvariantCulture, "swipe {0} {1} {2} {3}", _x1, _y1, _x2, _y2), System.IO.TextWriter.Null);
+        }
+
+        static void Tap(float _x, float _y)
+        {
+            Player.Program.Command(string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", _x, _y), System.IO.TextWriter.Null);
+        }
+
+        // The number drawn under a label of the scoring panel (Score, Best).
+        static int ScoreUnder(string _label)
+        {
+            GUIEngine.GUIRenderer.DrawItem label = GameHost.Find(GUI.Local(_label));
+            Assert.NotNull(label);
+            GUIEngine.GUIRenderer.DrawItem value = GUI.Renderer.DrawItems.Where(_i => _i.Kind == GUIEngine.GUIRenderer.DrawKind.Text && _i.Rect.Y > label.Rect.Y && _i.Rect.Y < label.Rect.Y + 2 * label.Rect.Height
+                && _i.Rect.X + _i.Rect.Width >= label.Rect.X).First();
+            return int.Parse(value.Text, CultureInfo.InvariantCulture);
+        }
+
+        static void AssertNoExceptions(int _before)
+        {
+            Assert.True(PlayerLoop.Exceptions.Count == _before, string.Join("\n----\n", PlayerLoop.Exceptions.Skip(_before)));
+        }
+
+        // The obstacle the cat runs at, as the player sees it: the nearest fence or tunnel ahead of the cat.
+        static string NextObstacle()
+        {
+            float catZ = GameObject.Find("Cub").transform.position.z;
+            return UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>()
+                .Where(_o => _o.name == "LowFence(Clone)" || _o.name == "HighFence(Clone)" || _o.name == "Tunnel(Clone)")
+                .Where(_o => _o.transform.position.z > catZ)
+                .OrderBy(_o => _o.transform.position.z).Select(_o => _o.name.Replace("(Clone)", "")).FirstOrDefault();
+        }
+
+        // Runs frames until the next obstacle's prompt is drawn; the obstacle.
+        static string WaitForPrompt()
+        {
+            for (int frame = 0; frame < 1500; ++frame)
+            {
+                if (GameHost.Find("GUI_Trick_Tap") != null || GameHost.Find("GUI_Trick_Jump") != null)
+                    return NextObstacle();
+                GameHost.Frames(1);
+            }
+            Assert.Fail("no obstacle came; the screen is " + GameHost.ScreenName);
+            return null;
+        }
+
+        // The input that clears each obstacle: a tap for the low fence, a swipe up for the high fence, down for the tunnel.
+        static void Clear(string _obstacle)
+        {
+            if (_obstacle == "LowFence")
+                Tap(400, 240);
+            else if (_obstacle == "HighFence")
+                Swipe(400, 400, 400, 100);
+            else
+                Swipe(400, 100, 400, 400);
+        }
+
+        [Fact]
+        public void AgilityInputsClearTheCourseAMissEndsTheRunAndItPlaysAgain()
+        {
+            int before = PlayerLoop.Exceptions.Count;
+            LaunchFromPetScene(UnlockableItemID.Stopwatch, "AgilityGame");
+            uint xpBefore = GameState.PlayerStats.TotalXP;
+            for (int i = 0; i < 2; ++i)
+            {
+                Clear(WaitForPrompt());
+                GameHost.Frames(80);
+            }
+            int score = ScoreUnder("GUI_Score");
+            Assert.True(score > 0);
+            Assert.True(GameState.PlayerStats.TotalXP > xpBefore);
+
+            // The next obstacle missed: the cat stops, the score drains and the run ends; the course starts again.
+            WaitForPrompt();
+            bool exitShown = false;
+            for (int frame = 0; frame < 300 && !(exitShown && GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen); ++frame)
+            {
+                exitShown |= GUI.ScreenManager.ActiveScreen == GUI.AgilityGameExitScreen;
+                GameHost.Frames(1);
+            }
+            Assert.True(exitShown);
+            WaitForScreen(GUI.MiniGameScreen);
+            GameHost.Frames(30);
+            Assert.Equal("AgilityGame", Application.loadedLevelName);
+            Assert.True(GameState.FreePlayHighScore(MiniGameID.AgilityGame) >= score);
+            Assert.Equal(0, ScoreUnder("GUI_Score"));
+            Assert.True(ScoreUnder("GUI_Best") >= score);
+            AssertNoExceptions(before);
+        }
+    }
+}
