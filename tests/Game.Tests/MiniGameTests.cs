@@ -143,5 +143,50 @@ namespace Game.Tests
             Assert.True(ScoreUnder("GUI_Best") >= score);
             AssertNoExceptions(before);
         }
+
+        [Fact]
+        public void HudPauseContinueExitToResultsAndThePetScene()
+        {
+            int before = PlayerLoop.Exceptions.Count;
+            LaunchFromPetScene(UnlockableItemID.Stopwatch, "AgilityGame");
+            float xpBar = GameHost.Find("GUI_ProgressBar_fill").Rect.Width;
+            Clear(WaitForPrompt());
+            for (int frame = 0; frame < 200 && ScoreUnder("GUI_Score") == 0; ++frame)
+                GameHost.Frames(1);
+            int score = ScoreUnder("GUI_Score");
+            Assert.True(score > 0);
+            GameHost.Frames(60);
+            Assert.NotEqual(xpBar, GameHost.Find("GUI_ProgressBar_fill").Rect.Width);   // the XP won fills the bar
+            AgilityGameScript game = GameObject.Find("Script").GetComponent<AgilityGameScript>();
+
+            GameHost.Tap("GUI_Pause");
+            WaitForScreen(GUI.MiniGamePauseScreen);
+            GameHost.Frames(60);
+            Assert.True(GameController.Paused);
+            Assert.NotNull(GameHost.Find(GUI.Local("GUI_LeaveAgilityCourse")));
+
+            GameHost.Tap("GUI_Play");
+            WaitForScreen(GUI.MiniGameScreen);
+            Assert.False(GameController.Paused);
+            Assert.Same(game, GameObject.Find("Script").GetComponent<AgilityGameScript>());
+            Assert.Equal(score, ScoreUnder("GUI_Score"));
+            GameHost.Frames(30);
+
+            GameHost.Tap("GUI_Pause");
+            WaitForScreen(GUI.MiniGamePauseScreen);
+            GameHost.Frames(60);
+            GameHost.Tap(GUI.Local("GUI_LeaveAgilityCourse"));
+            WaitForScreen(GUI.FreePlayResults);
+            GameHost.Frames(150);   // the totals count up
+            Assert.NotNull(GameHost.Find(GUI.Local("Freeplay_Results")));
+            Assert.NotNull(GameHost.Find(score.ToString(CultureInfo.InvariantCulture)));
+            Assert.NotNull(GameHost.Find("GUI_XP"));
+
+            GameHost.Tap(GUI.Local("GUI_OK"));
+            WaitForLevel("MainInteraction");
+            WaitForScreen(GUI.FreePlayOverlayScreen);
+            Assert.True(GameState.FreePlayHighScore(MiniGameID.AgilityGame) >= score);
+            AssertNoExceptions(before);
+        }
     }
 }
