@@ -21,6 +21,26 @@ namespace Player
                 new GameObject("Bonus_CoinDrop");
                 new GameObject("Script").AddComponent<AgilityGameScript>();
             });
+            PlayerLoop.RegisterLevel("ThrowingGame", () =>
+            {
+                MainCamera();
+                GameObject cub = MiniGameCub();
+                cub.AddComponent<ItemAttacher>();
+                foreach (string clip in new string[] { "Throwing_Ready", "Throwing_Run", "Throwing_IdleYawn", "Throwing_Celebration", "Throwing_Failure", "Throwing_JumpCatchLow", "Throwing_JumpCatchMid", "Throwing_JumpCatchHigh" })
+                    cub.GetComponent<Animation>().AddClip(new AnimationClip(), clip);
+                new GameObject("SceneCommon").AddComponent<SceneCommonScript>();
+                CoinConfig();
+                new GameObject("ThrownObjParticles").AddComponent<ParticleEmitter>();
+                foreach (string name in new string[] { "Bonus_CoinDrop_FlyingDisc", "Bonus_CoinDrop_Ball" })
+                {
+                    GameObject bubble = new GameObject("CoinDrop_Bubble");
+                    bubble.transform.SetParent(new GameObject(name).transform, false);
+                    GameObject mesh = new GameObject("CoinDrop_Bubble");
+                    mesh.transform.SetParent(bubble.transform, false);
+                    mesh.AddComponent<MeshRenderer>();
+                }
+                new GameObject("ScriptObject").AddComponent<BallGameScript>();
+            });
         }
 
         // The pet as the mini-games hold it: its head looks about (the bones HeadLookController turns).
@@ -42,9 +62,15 @@ namespace Player
             return cub;
         }
 
-        // The coin drops' settings that the editor set, from the lowest level up.
+        // The coin drops' settings that the editor set, from the lowest level up, and the coins they copy.
         static void CoinConfig()
         {
+            foreach (string coin in new string[] { "Coin_Bronze", "Coin_Silver", "Coin_Gold" })
+            {
+                GameObject prototype = new GameObject(coin);
+                prototype.AddComponent<MeshRenderer>();
+                prototype.AddComponent<GameCodeShared.CoinEffectComponent>();
+            }
             GameCoinConfig config = new GameObject("CoinConfig").AddComponent<GameCoinConfig>();
             config.coinConfigs = new List<CoinConfigInfo>
             {

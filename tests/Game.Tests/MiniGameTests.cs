@@ -188,5 +188,56 @@ namespace Game.Tests
             Assert.True(GameState.FreePlayHighScore(MiniGameID.AgilityGame) >= score);
             AssertNoExceptions(before);
         }
+
+        // A throw as a person makes it: a swipe from the bottom of the screen most of the way towards the pet.
+        static void ThrowTowardsThePet()
+        {
+            Vector3 pet = Camera.main.WorldToScreenPoint(GameObject.Find("Cub").transform.position);
+            Swipe(400, 450, 400 + (pet.x - 400) * 0.85f, 450 - (450 - (Screen.height - pet.y)) * 0.85f);
+        }
+
+        [Fact]
+        public void BallThrowsFlyTheCatCatchesStreaksScoreAndTheResultsEndTheGame()
+        {
+            int before = PlayerLoop.Exceptions.Count;
+            LaunchFromPetScene(UnlockableItemID.SmallBall_MarvinCheetah, "ThrowingGame");
+            uint xpBefore = GameState.PlayerStats.TotalXP;
+            uint coinsBefore = GameState.Money;
+            bool coinsCame = false;
+            for (int i = 0; i < 6 && !coinsCame; ++i)
+            {
+                GameHost.Frames(150);
+                ThrowTowardsThePet();
+                for (int frame = 0; frame < 60 && !coinsCame; ++frame)
+                {
+                    GameHost.Frames(1);
+                    coinsCame = GameHost.Find(GUI.Local("GUI_TapToCollect")) != null;
+                }
+                Assert.Equal(i + 1, ScoreUnder("GUI_CURRENT"));   // each catch adds to the chain
+            }
+            Assert.True(coinsCame);
+            Assert.True(GameState.PlayerStats.TotalXP > xpBefore);
+            GameHost.Frames(20);
+            foreach (GameObject coin in UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>().Where(_o => _o.name.StartsWith("Coin_") && _o.name.EndsWith("(Clone)")).ToList())
+            {
+                Vector3 at = Camera.main.WorldToScreenPoint(coin.transform.position);
+                Tap(at.x, Screen.height - at.y);
+            }
+            GameHost.Frames(120);
+            Assert.True(GameState.Money > coinsBefore, "coins " + coinsBefore + " -> " + GameState.Money);
+            int chain = ScoreUnder("GUI_BEST_CHAIN");
+
+            GameHost.Tap("GUI_Pause");
+            WaitForScreen(GUI.MiniGamePauseScreen);
+            GameHost.Frames(60);
+            GameHost.Tap(GUI.Local("GUI_StopPlayingWithBall"));
+            WaitForScreen(GUI.FreePlayResults);
+            GameHost.Frames(150);
+            Assert.NotNull(GameHost.Find(GUI.Local("SmallBall_MarvinCheetah")));
+            GameHost.Tap(GUI.Local("GUI_OK"));
+            WaitForLevel("MainInteraction");
+            Assert.True(GameState.FreePlayHighScore(MiniGameID.ThrowingGame) >= chain);
+            AssertNoExceptions(before);
+        }
     }
 }
