@@ -239,5 +239,25 @@ namespace Game.Tests
             Assert.True(GameState.FreePlayHighScore(MiniGameID.ThrowingGame) >= chain);
             AssertNoExceptions(before);
         }
+
+        [Fact]
+        public void FlyingDiscFliesItsCurveAndTheCatCatchesIt()
+        {
+            int before = PlayerLoop.Exceptions.Count;
+            LaunchFromPetScene(UnlockableItemID.FlyingDisc_Sombrero, "ThrowingGame");
+            GameObject disc = GameObject.Find("FlyingDisc_Sombrero(Clone)");
+            Assert.NotNull(disc);
+            GameHost.Frames(150);
+            ThrowTowardsThePet();
+            float highest = 0f;
+            for (int frame = 0; frame < 60; ++frame)
+            {
+                GameHost.Frames(1);
+                highest = Mathf.Max(highest, disc.transform.position.y);
+            }
+            Assert.True(highest > 50f);
+            Assert.Equal(1, ScoreUnder("GUI_CURRENT"));
+            AssertNoExceptions(before);
+        }
     }
 }
