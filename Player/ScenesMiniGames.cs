@@ -41,6 +41,26 @@ namespace Player
                 }
                 new GameObject("ScriptObject").AddComponent<BallGameScript>();
             });
+            PlayerLoop.RegisterLevel("BattingGame", () =>
+            {
+                MainCamera();
+                Transform camera = GameObject.Find("Camera").transform;   // behind the player, facing the pet and the launchers
+                camera.position = new Vector3(0f, 50f, 0f);
+                camera.rotation = Quaternion.Euler(0f, 180f, 0f);
+                MiniGameCub();
+                new GameObject("SceneCommon").AddComponent<SceneCommonScript>();
+                CoinConfig();
+                foreach (string name in new string[] { "LargeBall_Melon", "LargeBall_Snowball", "Bonus_Time", "Bonus_CoinDrop" })
+                {
+                    GameObject ball = new GameObject(name);
+                    ball.tag = "BattingBall";
+                    GameObject mesh = new GameObject("Mesh");
+                    mesh.transform.SetParent(ball.transform, false);
+                    mesh.AddComponent<MeshRenderer>();
+                }
+                new GameObject("Bonus_Particles").AddComponent<ParticleEmitter>();
+                new GameObject("ScriptObject").AddComponent<BattingGame>();
+            });
         }
 
         // The pet as the mini-games hold it: its head looks about (the bones HeadLookController turns).

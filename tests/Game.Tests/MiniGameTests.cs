@@ -259,5 +259,51 @@ namespace Game.Tests
             Assert.Equal(1, ScoreUnder("GUI_CURRENT"));
             AssertNoExceptions(before);
         }
+
+        // Waits for the launched or returned ball to come at the player and taps it as it reaches the hitting spot.
+        static bool BatTheBall(GameObject _ball)
+        {
+            for (int frame = 0; frame < 300; ++frame)
+            {
+                Vector3 at = Camera.main.WorldToScreenPoint(_ball.transform.position);
+                if (at.z > 50f && at.z < 66f)
+                {
+                    Tap(at.x, Screen.height - at.y);
+                    return true;
+                }
+                GameHost.Frames(1);
+            }
+            return false;
+        }
+
+        [Fact]
+        public void BattingLauncherThrowsATapBatsHitsScoreAndTheResultsEndTheGame()
+        {
+            int before = PlayerLoop.Exceptions.Count;
+            LaunchFromPetScene(UnlockableItemID.LargeBall_Snowball, "BattingGame");
+            uint xpBefore = GameState.PlayerStats.TotalXP;
+            GameObject ball = GameObject.Find("LargeBall_Snowball");
+            int score = 0;
+            for (int i = 0; i < 3; ++i)
+            {
+                Assert.True(BatTheBall(ball));
+                GameHost.Frames(10);
+                Assert.True(ScoreUnder("GUI_CURRENT") > score);   // each hit back scores
+                score = ScoreUnder("GUI_CURRENT");
+            }
+            Assert.True(GameState.PlayerStats.TotalXP > xpBefore);
+
+            GameHost.Tap("GUI_Pause");
+            WaitForScreen(GUI.MiniGamePauseScreen);
+            GameHost.Frames(60);
+            GameHost.Tap(GUI.Local("GUI_StopPlayingWithBall"));
+            WaitForScreen(GUI.FreePlayResults);
+            GameHost.Frames(150);
+            Assert.NotNull(GameHost.Find(score.ToString(CultureInfo.InvariantCulture)));
+            GameHost.Tap(GUI.Local("GUI_OK"));
+            WaitForLevel("MainInteraction");
+            Assert.True(GameState.FreePlayHighScore(MiniGameID.BattingGame) >= score);
+            AssertNoExceptions(before);
+        }
     }
 }
