@@ -17,7 +17,6 @@ namespace Game.Tests
         {
             ToPetScene();
             GUI.LaunchMiniGame(_toy);
-            for (int f = 0; f < 40; ++f) { GameHost.Frames(1); s_diag += " | " + f + " " + Application.loadedLevelName + " " + GameHost.ScreenName + " tgt=" + GUI.LoadingTargetScreen + " n=" + GUI.MiniGameScreen.Root.Children.Count(); }
             WaitForLevel(_level);
             // The first time, the game's explanation comes first.
             for (int frame = 0; frame < 300 && !(GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen && GUI.MiniGameScreen.Root.Interactive); ++frame)
@@ -29,7 +28,15 @@ namespace Game.Tests
             Assert.Same(GUI.MiniGameScreen, GUI.ScreenManager.ActiveScreen);
         }
 
-        static string s_diag = "";
+        // From the pet scene, a place's challenge as its Play button starts it (the Challenges screen's loading action).
+        static void LaunchChallengeFromPlace(ChallengeID _challenge, string _level)
+        {
+            ToPetScene();
+            GUI.LoadingScreen.Go(() => GameController.LaunchChallenge(GameController.GetChallenge(_challenge)), "MiniGame", true);
+            WaitForLevel(_level);
+            WaitForScreen(GUI.MiniGameScreen);
+        }
+
         static void ToPetScene()
         {
             GameHost.ToStartMenu();
@@ -78,22 +85,28 @@ namespace Game.Tests
         }
 
         // The obstacle the cat runs at, as the player sees it: the nearest fence or tunnel ahead of the cat.
-        static string NextObstacle()
+        static GameObject NextObstacle()
         {
             float catZ = GameObject.Find("Cub").transform.position.z;
             return UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>()
                 .Where(_o => _o.name == "LowFence(Clone)" || _o.name == "HighFence(Clone)" || _o.name == "Tunnel(Clone)")
                 .Where(_o => _o.transform.position.z > catZ)
-                .OrderBy(_o => _o.transform.position.z).Select(_o => _o.name.Replace("(Clone)", "")).FirstOrDefault();
+                .OrderBy(_o => _o.transform.position.z).FirstOrDefault();
         }
 
-        // Runs frames until the next obstacle's prompt is drawn; the obstacle.
+        static GameObject s_lastObstacle;
+
+        // Runs frames until the next obstacle (not the last one cleared) is ahead and its prompt is drawn; its name.
         static string WaitForPrompt()
         {
             for (int frame = 0; frame < 1500; ++frame)
             {
-                if (GameHost.Find("GUI_Trick_Tap") != null || GameHost.Find("GUI_Trick_Jump") != null)
-                    return NextObstacle();
+                GameObject next = NextObstacle();
+                if (next != null && next != s_lastObstacle && (GameHost.Find("GUI_Trick_Tap") != null || GameHost.Find("GUI_Trick_Jump") != null))
+                {
+                    s_lastObstacle = next;
+                    return next.name.Replace("(Clone)", "");
+                }
                 GameHost.Frames(1);
             }
             Assert.Fail("no obstacle came; the screen is " + GameHost.ScreenName);
@@ -303,6 +316,24 @@ namespace Game.Tests
             GameHost.Tap(GUI.Local("GUI_OK"));
             WaitForLevel("MainInteraction");
             Assert.True(GameState.FreePlayHighScore(MiniGameID.BattingGame) >= score);
+            AssertNoExceptions(before);
+        }
+
+        [Fact]
+        public void AgilityChallengeFromAPlaceEndsInTheResultWithItsMedalAndReward()
+        {
+            int before = PlayerLoop.Exceptions.Count;
+            LaunchChallengeFromPlace(ChallengeID.AgilityCourse_01, "AgilityGame");
+            uint coins = GameState.Money;
+            for (int i = 0; i < 3; ++i)
+                Clear(WaitForPrompt());
+            // The finish line ends the course: the result screen, the score and the medal its bounds give (gold at 150), the reward paid.
+            for (int frame = 0; frame < 600 && GUI.ScreenManager.ActiveScreen != GUI.ChallengesScreen; ++frame)
+                GameHost.Frames(1);
+            Assert.Same(GUI.ChallengesScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.Equal(150u, GUI.ChallengesScreen.Result.Score);
+            Assert.Equal(ChallengeHistory.Medal.Gold, GUI.ChallengesScreen.Result.Medal);
+            Assert.True(GUI.ChallengesScreen.Result.Reward == null || GameState.Money > coins);   // paid the first time the medal is won
             AssertNoExceptions(before);
         }
     }
