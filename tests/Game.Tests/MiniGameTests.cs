@@ -336,5 +336,33 @@ namespace Game.Tests
             Assert.True(GUI.ChallengesScreen.Result.Reward == null || GameState.Money > coins);   // paid the first time the medal is won
             AssertNoExceptions(before);
         }
+
+        [Fact]
+        public void BallChallengeFromAPlaceEndsInTheResultWithItsMedal()
+        {
+            int before = PlayerLoop.Exceptions.Count;
+            LaunchChallengeFromPlace(ChallengeID.Ball_Tutorial, "ThrowingGame");
+            int catches = 0;
+            GameHost.Frames(120);
+            for (int i = 0; i < 8 && GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen; ++i)
+            {
+                ThrowTowardsThePet();
+                GameHost.Frames(120);
+                if (GameHost.Find(GUI.Local("GUI_CATCHES")) != null)
+                    catches = ScoreUnder("GUI_CATCHES");
+            }
+            // The time runs out: the result holds the catches and the medal the challenge's bounds give.
+            for (int frame = 0; frame < 1500 && GUI.ScreenManager.ActiveScreen != GUI.ChallengesScreen; ++frame)
+                GameHost.Frames(1);
+            Assert.Same(GUI.ChallengesScreen, GUI.ScreenManager.ActiveScreen);
+            IChallengeSetup challenge = GameController.GetChallenge(ChallengeID.Ball_Tutorial);
+            uint score = GUI.ChallengesScreen.Result.Score;
+            Assert.True(score > 0 && score >= catches);
+            ChallengeHistory.Medal medal = score >= challenge.GoldReward.PointsNeeded ? ChallengeHistory.Medal.GoldTutorial
+                : score >= challenge.SilverReward.PointsNeeded ? ChallengeHistory.Medal.Silver
+                : score >= challenge.BronzeReward.PointsNeeded ? ChallengeHistory.Medal.Bronze : ChallengeHistory.Medal.None;
+            Assert.Equal(medal, GUI.ChallengesScreen.Result.Medal);
+            AssertNoExceptions(before);
+        }
     }
 }
