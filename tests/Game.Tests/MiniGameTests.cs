@@ -364,5 +364,25 @@ namespace Game.Tests
             Assert.Equal(medal, GUI.ChallengesScreen.Result.Medal);
             AssertNoExceptions(before);
         }
+
+        [Fact]
+        public void HudExitFromAChallengeAsksToConfirmAndGoesBackToThePetScene()
+        {
+            int before = PlayerLoop.Exceptions.Count;
+            LaunchChallengeFromPlace(ChallengeID.AgilityCourse_01, "AgilityGame");
+            GameHost.Frames(60);
+            GameHost.Tap("GUI_Pause");
+            WaitForScreen(GUI.MiniGamePauseScreen);
+            GameHost.Frames(60);
+            Assert.NotNull(GameHost.Find(GUI.Local("GUI_RESTART_CHALLENGE")));
+            GameHost.Tap(GUI.Local("GUI_LeaveAgilityCourse"));
+            WaitForScreen(GUI.PopupScreen);
+            GameHost.Frames(30);
+            Assert.Contains(GUI.Renderer.DrawItems, _item => _item.Text != null && _item.Text.Replace("\n", " ") == GUI.Local("GUI_Exit_Challenge_Confirmation"));
+            GameHost.Tap("GUI_icon_tick");
+            WaitForLevel("MainInteraction");
+            WaitForScreen(GUI.FreePlayOverlayScreen);
+            AssertNoExceptions(before);
+        }
     }
 }
