@@ -247,6 +247,7 @@ public class BattingGame : IMiniGame
         FrontEnd.GUI.MiniGameXPBarScreen.OnOutboundBegin();
         FrontEnd.GUI.MiniGameXPBarScreen.ShouldScale = true;
         GameCodeShared.CoinEvent.OnMinigameDestroy();
+        GameCodeShared.GlobalGestureSystem.Instance.RemoveNewGestureHandler(m_gestureHandler);
 
         if(m_challengeSetup == null)
         {
