@@ -384,5 +384,27 @@ namespace Game.Tests
             WaitForScreen(GUI.FreePlayOverlayScreen);
             AssertNoExceptions(before);
         }
+
+        [Fact]
+        public void BattingChallengeFromAPlaceEndsInTheResultWithItsMedal()
+        {
+            int before = PlayerLoop.Exceptions.Count;
+            LaunchChallengeFromPlace(ChallengeID.LargeBall_01, "BattingGame");
+            GameObject ball = GameObject.Find("LargeBall_Melon");
+            while (GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen && BatTheBall(ball))
+                GameHost.Frames(10);
+            // The time runs out: the result holds the points and the medal the challenge's bounds give.
+            for (int frame = 0; frame < 1500 && GUI.ScreenManager.ActiveScreen != GUI.ChallengesScreen; ++frame)
+                GameHost.Frames(1);
+            Assert.Same(GUI.ChallengesScreen, GUI.ScreenManager.ActiveScreen);
+            IChallengeSetup challenge = GameController.GetChallenge(ChallengeID.LargeBall_01);
+            uint score = GUI.ChallengesScreen.Result.Score;
+            Assert.True(score > 0);
+            ChallengeHistory.Medal medal = score >= challenge.GoldReward.PointsNeeded ? ChallengeHistory.Medal.Gold
+                : score >= challenge.SilverReward.PointsNeeded ? ChallengeHistory.Medal.Silver
+                : score >= challenge.BronzeReward.PointsNeeded ? ChallengeHistory.Medal.Bronze : ChallengeHistory.Medal.None;
+            Assert.Equal(medal, GUI.ChallengesScreen.Result.Medal);
+            AssertNoExceptions(before);
+        }
     }
 }
