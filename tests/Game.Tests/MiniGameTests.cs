@@ -12,11 +12,25 @@ namespace Game.Tests
     [Collection("Game")]
     public class MiniGameTests
     {
-        // From the start menu to the pet scene (Play), then the toy chosen there (what the toy's Start button calls).
+        // From the start menu to the pet scene (Play), then the toy chosen there: Free Play, the stopwatch or the ball's card
+        // for the place's own activities; the other toys as their Start button launches them (the place offers no taps to them yet).
         static void LaunchFromPetScene(UnlockableItemID _toy, string _level)
         {
             ToPetScene();
-            GUI.LaunchMiniGame(_toy);
+            if (_toy == UnlockableItemID.Stopwatch || _toy.IsSmallBall())
+            {
+                GameHost.Tap("GUI_icon_whistle");   // the Free Play button
+                WaitForScreen(GUI.FreePlayScreen);
+                GameHost.Frames(30);
+                GameHost.Tap(_toy == UnlockableItemID.Stopwatch ? "GUI_Stopwatch" : "GUI_Balls");
+                if (_toy.IsSmallBall())
+                {
+                    GameHost.Frames(60);
+                    GameHost.Tap("GUI_" + _toy);
+                }
+            }
+            else
+                GUI.LaunchMiniGame(_toy);
             WaitForLevel(_level);
             // The first time, the game's explanation comes first.
             for (int frame = 0; frame < 300 && !(GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen && GUI.MiniGameScreen.Root.Interactive); ++frame)
@@ -42,6 +56,7 @@ namespace Game.Tests
             GameHost.ToStartMenu();
             GameHost.Tap("Play");
             WaitForLevel("MainInteraction");
+            WaitForScreen(GUI.FreePlayOverlayScreen);
             GameHost.Frames(30);
         }
 
