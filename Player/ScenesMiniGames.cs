@@ -82,7 +82,8 @@ namespace Player
             return cub;
         }
 
-        // The coin drops' settings that the editor set, from the lowest level up, and the coins they copy.
+        // The coin drops' settings that the editor set, from the lowest level up, the coins they copy, and the gains
+        // that fly to the XP bar.
         static void CoinConfig()
         {
             foreach (string coin in new string[] { "Coin_Bronze", "Coin_Silver", "Coin_Gold" })
@@ -91,6 +92,8 @@ namespace Player
                 prototype.AddComponent<MeshRenderer>();
                 prototype.AddComponent<GameCodeShared.CoinEffectComponent>();
             }
+            foreach (string gain in new string[] { "Coins_Bronze", "Coins_Silver", "Coins_Gold", "XP_Star", "Gem_Gain" })
+                new GameObject(gain).AddComponent<MeshRenderer>();
             GameCoinConfig config = new GameObject("CoinConfig").AddComponent<GameCoinConfig>();
             config.coinConfigs = new List<CoinConfigInfo>
             {
