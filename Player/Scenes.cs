@@ -23,6 +23,7 @@ namespace Player
             RegisterPet();
             RegisterMap();
             RegisterShow();
+            RegisterMiniGames();
         }
 
         static void MainCamera()

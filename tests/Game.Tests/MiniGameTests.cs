@@ -1,0 +1,425 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using FrontEnd;
+using GameCodeShared;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The mini-games (agility, ball and flying disc, batting) and their HUD, played from the pet scene as a person plays them.
+    [Collection("Game")]
+    public class MiniGameTests
+    {
+        // From the start menu to the pet scene (Play), then the toy chosen there: Free Play, the stopwatch or the ball's card
+        // for the place's own activities; the other toys as their Start button launches them (the place offers no taps to them yet).
+        static void LaunchFromPetScene(UnlockableItemID _toy, string _level)
+        {
+            ToPetScene();
+            if (_toy == UnlockableItemID.Stopwatch || _toy.IsSmallBall())
+            {
+                GameHost.Tap("GUI_icon_whistle");   // the Free Play button
+                WaitForScreen(GUI.FreePlayScreen);
+                GameHost.Frames(30);
+                GameHost.Tap(_toy == UnlockableItemID.Stopwatch ? "GUI_Stopwatch" : "GUI_Balls");
+                if (_toy.IsSmallBall())
+                {
+                    GameHost.Frames(60);
+                    GameHost.Tap("GUI_" + _toy);
+                }
+            }
+            else
+                GUI.LaunchMiniGame(_toy);
+            WaitForLevel(_level);
+            // The first time, the game's explanation comes first.
+            for (int frame = 0; frame < 300 && !(GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen && GUI.MiniGameScreen.Root.Interactive); ++frame)
+            {
+                if (GUI.ScreenManager.ActiveScreen == GUI.FreeplayExplanationScreen && GUI.FreeplayExplanationScreen.Root.Interactive && GameHost.Find("OK") != null)
+                    GameHost.Tap("OK");
+                GameHost.Frames(1);
+            }
+            Assert.Same(GUI.MiniGameScreen, GUI.ScreenManager.ActiveScreen);
+        }
+
+        // From the pet scene, a place's challenge as its Play button starts it (the Challenges screen's loading action).
+        static void LaunchChallengeFromPlace(ChallengeID _challenge, string _level)
+        {
+            ToPetScene();
+            GUI.LoadingScreen.Go(() => GameController.LaunchChallenge(GameController.GetChallenge(_challenge)), "MiniGame", true);
+            WaitForLevel(_level);
+            WaitForScreen(GUI.MiniGameScreen);
+        }
+
+        static void ToPetScene()
+        {
+            GameHost.ToStartMenu();
+            GameHost.Tap("Play");
+            WaitForLevel("MainInteraction");
+            WaitForScreen(GUI.FreePlayOverlayScreen);
+            GameHost.Frames(30);
+        }
+
+        static void WaitForLevel(string _level)
+        {
+            for (int frame = 0; frame < 300 && (Application.loadedLevelName != _level || LevelLoader.Get().IsLoading); ++frame)
+                GameHost.Frames(1);
+            Assert.Equal(_level, Application.loadedLevelName);
+        }
+
+        static void WaitForScreen(GUIEngine.GUIScreen _screen)
+        {
+            for (int frame = 0; frame < 300 && !(GUI.ScreenManager.ActiveScreen == _screen && _screen.Root.Interactive); ++frame)
+                GameHost.Frames(1);
+            Assert.Same(_screen, GUI.ScreenManager.ActiveScreen);
+        }
+
+        static void Swipe(float _x1, float _y1, float _x2, float _y2)
+        {
+            Player.Program.Command(string.Format(CultureInfo.InvariantCulture, "swipe {0} {1} {2} {3}", _x1, _y1, _x2, _y2), System.IO.TextWriter.Null);
+        }
+
+        static void Tap(float _x, float _y)
+        {
+            Player.Program.Command(string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", _x, _y), System.IO.TextWriter.Null);
+        }
+
+        // The number drawn under a label of the scoring panel (Score, Best).
+        static int ScoreUnder(string _label)
+        {
+            GUIEngine.GUIRenderer.DrawItem label = GameHost.Find(GUI.Local(_label));
+            Assert.NotNull(label);
+            GUIEngine.GUIRenderer.DrawItem value = GUI.Renderer.DrawItems.Where(_i => _i.Kind == GUIEngine.GUIRenderer.DrawKind.Text && _i.Rect.Y > label.Rect.Y && _i.Rect.Y < label.Rect.Y + 2 * label.Rect.Height
+                && _i.Rect.X + _i.Rect.Width >= label.Rect.X).First();
+            return int.Parse(value.Text, CultureInfo.InvariantCulture);
+        }
+
+        static void AssertNoExceptions(int _before)
+        {
+            Assert.True(PlayerLoop.Exceptions.Count == _before, string.Join("\n----\n", PlayerLoop.Exceptions.Skip(_before)));
+        }
+
+        // The obstacle the cat runs at, as the player sees it: the nearest fence or tunnel ahead of the cat.
+        static GameObject NextObstacle()
+        {
+            float catZ = GameObject.Find("Cub").transform.position.z;
+            return UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>()
+                .Where(_o => _o.name == "LowFence(Clone)" || _o.name == "HighFence(Clone)" || _o.name == "Tunnel(Clone)")
+                .Where(_o => _o.transform.position.z > catZ)
+                .OrderBy(_o => _o.transform.position.z).FirstOrDefault();
+        }
+
+        static GameObject s_lastObstacle;
+
+        // Runs frames until the next obstacle (not the last one cleared) is ahead and its prompt is drawn; its name.
+        static string WaitForPrompt()
+        {
+            for (int frame = 0; frame < 1500; ++frame)
+            {
+                GameObject next = NextObstacle();
+                if (next != null && next != s_lastObstacle && (GameHost.Find("GUI_Trick_Tap") != null || GameHost.Find("GUI_Trick_Jump") != null))
+                {
+                    s_lastObstacle = next;
+                    return next.name.Replace("(Clone)", "");
+                }
+                GameHost.Frames(1);
+            }
+            Assert.Fail("no obstacle came; the screen is " + GameHost.ScreenName);
+            return null;
+        }
+
+        // The input that clears each obstacle: a tap for the low fence, a swipe up for the high fence, down for the tunnel.
+        static void Clear(string _obstacle)
+        {
+            if (_obstacle == "LowFence")
+                Tap(400, 240);
+            else if (_obstacle == "HighFence")
+                Swipe(400, 400, 400, 100);
+            else
+                Swipe(400, 100, 400, 400);
+        }
+
+        [Fact]
+        public void AgilityInputsClearTheCourseAMissEndsTheRunAndItPlaysAgain()
+        {
+            int before = PlayerLoop.Exceptions.Count;
+            LaunchFromPetScene(UnlockableItemID.Stopwatch, "AgilityGame");
+            uint xpBefore = GameState.PlayerStats.TotalXP;
+            for (int i = 0; i < 2; ++i)
+            {
+                Clear(WaitForPrompt());
+                GameHost.Frames(80);
+            }
+            int score = ScoreUnder("GUI_Score");
+            Assert.True(score > 0);
+            Assert.True(GameState.PlayerStats.TotalXP > xpBefore);
+
+            // The next obstacle missed: the cat stops, the score drains and the run ends; the course starts again.
+            WaitForPrompt();
+            bool exitShown = false;
+            for (int frame = 0; frame < 300 && !(exitShown && GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen); ++frame)
+            {
+                exitShown |= GUI.ScreenManager.ActiveScreen == GUI.AgilityGameExitScreen;
+                GameHost.Frames(1);
+            }
+            Assert.True(exitShown);
+            WaitForScreen(GUI.MiniGameScreen);
+            GameHost.Frames(30);
+            Assert.Equal("AgilityGame", Application.loadedLevelName);
+            Assert.True(GameState.FreePlayHighScore(MiniGameID.AgilityGame) >= score);
+            Assert.Equal(0, ScoreUnder("GUI_Score"));
+            Assert.True(ScoreUnder("GUI_Best") >= score);
+            AssertNoExceptions(before);
+        }
+
+        [Fact]
+        public void HudPauseContinueExitToResultsAndThePetScene()
+        {
+            int before = PlayerLoop.Exceptions.Count;
+            LaunchFromPetScene(UnlockableItemID.Stopwatch, "AgilityGame");
+            float xpBar = GameHost.Find("GUI_ProgressBar_fill").Rect.Width;
+            Clear(WaitForPrompt());
+            for (int frame = 0; frame < 200 && ScoreUnder("GUI_Score") == 0; ++frame)
+                GameHost.Frames(1);
+            int score = ScoreUnder("GUI_Score");
+            Assert.True(score > 0);
+            GameHost.Frames(60);
+            Assert.NotEqual(xpBar, GameHost.Find("GUI_ProgressBar_fill").Rect.Width);   // the XP won fills the bar
+            AgilityGameScript game = GameObject.Find("Script").GetComponent<AgilityGameScript>();
+
+            GameHost.Tap("GUI_Pause");
+            WaitForScreen(GUI.MiniGamePauseScreen);
+            GameHost.Frames(60);
+            Assert.True(GameController.Paused);
+            Assert.NotNull(GameHost.Find(GUI.Local("GUI_LeaveAgilityCourse")));
+
+            GameHost.Tap("GUI_Play");
+            WaitForScreen(GUI.MiniGameScreen);
+            Assert.False(GameController.Paused);
+            Assert.Same(game, GameObject.Find("Script").GetComponent<AgilityGameScript>());
+            Assert.Equal(score, ScoreUnder("GUI_Score"));
+            GameHost.Frames(30);
+
+            GameHost.Tap("GUI_Pause");
+            WaitForScreen(GUI.MiniGamePauseScreen);
+            GameHost.Frames(60);
+            GameHost.Tap(GUI.Local("GUI_LeaveAgilityCourse"));
+            WaitForScreen(GUI.FreePlayResults);
+            GameHost.Frames(150);   // the totals count up
+            Assert.NotNull(GameHost.Find(GUI.Local("Freeplay_Results")));
+            Assert.NotNull(GameHost.Find(score.ToString(CultureInfo.InvariantCulture)));
+            Assert.NotNull(GameHost.Find("GUI_XP"));
+
+            GameHost.Tap(GUI.Local("GUI_OK"));
+            WaitForLevel("MainInteraction");
+            WaitForScreen(GUI.FreePlayOverlayScreen);
+            Assert.True(GameState.FreePlayHighScore(MiniGameID.AgilityGame) >= score);
+            AssertNoExceptions(before);
+        }
+
+        // A throw as a person makes it: a swipe from the bottom of the screen most of the way towards the pet.
+        static void ThrowTowardsThePet()
+        {
+            Vector3 pet = Camera.main.WorldToScreenPoint(GameObject.Find("Cub").transform.position);
+            Swipe(400, 450, 400 + (pet.x - 400) * 0.85f, 450 - (450 - (Screen.height - pet.y)) * 0.85f);
+        }
+
+        [Fact]
+        public void BallThrowsFlyTheCatCatchesStreaksScoreAndTheResultsEndTheGame()
+        {
+            int before = PlayerLoop.Exceptions.Count;
+            LaunchFromPetScene(UnlockableItemID.SmallBall_MarvinCheetah, "ThrowingGame");
+            uint xpBefore = GameState.PlayerStats.TotalXP;
+            uint coinsBefore = GameState.Money;
+            bool coinsCame = false;
+            for (int i = 0; i < 6 && !coinsCame; ++i)
+            {
+                GameHost.Frames(150);
+                ThrowTowardsThePet();
+                for (int frame = 0; frame < 60 && !coinsCame; ++frame)
+                {
+                    GameHost.Frames(1);
+                    coinsCame = GameHost.Find(GUI.Local("GUI_TapToCollect")) != null;
+                }
+                Assert.Equal(i + 1, ScoreUnder("GUI_CURRENT"));   // each catch adds to the chain
+            }
+            Assert.True(coinsCame);
+            Assert.True(GameState.PlayerStats.TotalXP > xpBefore);
+            GameHost.Frames(20);
+            foreach (GameObject coin in UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>().Where(_o => _o.name.StartsWith("Coin_") && _o.name.EndsWith("(Clone)")).ToList())
+            {
+                Vector3 at = Camera.main.WorldToScreenPoint(coin.transform.position);
+                Tap(at.x, Screen.height - at.y);
+            }
+            GameHost.Frames(120);
+            Assert.True(GameState.Money > coinsBefore, "coins " + coinsBefore + " -> " + GameState.Money);
+            int chain = ScoreUnder("GUI_BEST_CHAIN");
+
+            GameHost.Tap("GUI_Pause");
+            WaitForScreen(GUI.MiniGamePauseScreen);
+            GameHost.Frames(60);
+            GameHost.Tap(GUI.Local("GUI_StopPlayingWithBall"));
+            WaitForScreen(GUI.FreePlayResults);
+            GameHost.Frames(150);
+            Assert.NotNull(GameHost.Find(GUI.Local("SmallBall_MarvinCheetah")));
+            GameHost.Tap(GUI.Local("GUI_OK"));
+            WaitForLevel("MainInteraction");
+            Assert.True(GameState.FreePlayHighScore(MiniGameID.ThrowingGame) >= chain);
+            AssertNoExceptions(before);
+        }
+
+        [Fact]
+        public void FlyingDiscFliesItsCurveAndTheCatCatchesIt()
+        {
+            int before = PlayerLoop.Exceptions.Count;
+            LaunchFromPetScene(UnlockableItemID.FlyingDisc_Sombrero, "ThrowingGame");
+            GameObject disc = GameObject.Find("FlyingDisc_Sombrero(Clone)");
+            Assert.NotNull(disc);
+            GameHost.Frames(150);
+            ThrowTowardsThePet();
+            float highest = 0f;
+            for (int frame = 0; frame < 60; ++frame)
+            {
+                GameHost.Frames(1);
+                highest = Mathf.Max(highest, disc.transform.position.y);
+            }
+            Assert.True(highest > 50f);
+            Assert.Equal(1, ScoreUnder("GUI_CURRENT"));
+            AssertNoExceptions(before);
+        }
+
+        // Waits for the launched or returned ball to come at the player and taps it as it reaches the hitting spot.
+        static bool BatTheBall(GameObject _ball)
+        {
+            for (int frame = 0; frame < 300; ++frame)
+            {
+                Vector3 at = Camera.main.WorldToScreenPoint(_ball.transform.position);
+                if (at.z > 50f && at.z < 66f)
+                {
+                    Tap(at.x, Screen.height - at.y);
+                    return true;
+                }
+                GameHost.Frames(1);
+            }
+            return false;
+        }
+
+        [Fact]
+        public void BattingLauncherThrowsATapBatsHitsScoreAndTheResultsEndTheGame()
+        {
+            int before = PlayerLoop.Exceptions.Count;
+            LaunchFromPetScene(UnlockableItemID.LargeBall_Snowball, "BattingGame");
+            uint xpBefore = GameState.PlayerStats.TotalXP;
+            GameObject ball = GameObject.Find("LargeBall_Snowball");
+            int score = 0;
+            for (int i = 0; i < 3; ++i)
+            {
+                Assert.True(BatTheBall(ball));
+                GameHost.Frames(10);
+                Assert.True(ScoreUnder("GUI_CURRENT") > score);   // each hit back scores
+                score = ScoreUnder("GUI_CURRENT");
+            }
+            Assert.True(GameState.PlayerStats.TotalXP > xpBefore);
+
+            GameHost.Tap("GUI_Pause");
+            WaitForScreen(GUI.MiniGamePauseScreen);
+            GameHost.Frames(60);
+            GameHost.Tap(GUI.Local("GUI_StopPlayingWithBall"));
+            WaitForScreen(GUI.FreePlayResults);
+            GameHost.Frames(150);
+            Assert.NotNull(GameHost.Find(score.ToString(CultureInfo.InvariantCulture)));
+            GameHost.Tap(GUI.Local("GUI_OK"));
+            WaitForLevel("MainInteraction");
+            Assert.True(GameState.FreePlayHighScore(MiniGameID.BattingGame) >= score);
+            AssertNoExceptions(before);
+        }
+
+        [Fact]
+        public void AgilityChallengeFromAPlaceEndsInTheResultWithItsMedalAndReward()
+        {
+            int before = PlayerLoop.Exceptions.Count;
+            LaunchChallengeFromPlace(ChallengeID.AgilityCourse_01, "AgilityGame");
+            uint coins = GameState.Money;
+            for (int i = 0; i < 3; ++i)
+                Clear(WaitForPrompt());
+            // The finish line ends the course: the result screen, the score and the medal its bounds give (gold at 150), the reward paid.
+            for (int frame = 0; frame < 600 && GUI.ScreenManager.ActiveScreen != GUI.ChallengesScreen; ++frame)
+                GameHost.Frames(1);
+            Assert.Same(GUI.ChallengesScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.Equal(150u, GUI.ChallengesScreen.Result.Score);
+            Assert.Equal(ChallengeHistory.Medal.Gold, GUI.ChallengesScreen.Result.Medal);
+            Assert.True(GUI.ChallengesScreen.Result.Reward == null || GameState.Money > coins);   // paid the first time the medal is won
+            AssertNoExceptions(before);
+        }
+
+        [Fact]
+        public void BallChallengeFromAPlaceEndsInTheResultWithItsMedal()
+        {
+            int before = PlayerLoop.Exceptions.Count;
+            LaunchChallengeFromPlace(ChallengeID.Ball_Tutorial, "ThrowingGame");
+            int catches = 0;
+            GameHost.Frames(120);
+            for (int i = 0; i < 8 && GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen; ++i)
+            {
+                ThrowTowardsThePet();
+                GameHost.Frames(120);
+                if (GameHost.Find(GUI.Local("GUI_CATCHES")) != null)
+                    catches = ScoreUnder("GUI_CATCHES");
+            }
+            // The time runs out: the result holds the catches and the medal the challenge's bounds give.
+            for (int frame = 0; frame < 1500 && GUI.ScreenManager.ActiveScreen != GUI.ChallengesScreen; ++frame)
+                GameHost.Frames(1);
+            Assert.Same(GUI.ChallengesScreen, GUI.ScreenManager.ActiveScreen);
+            IChallengeSetup challenge = GameController.GetChallenge(ChallengeID.Ball_Tutorial);
+            uint score = GUI.ChallengesScreen.Result.Score;
+            Assert.True(score > 0 && score >= catches);
+            ChallengeHistory.Medal medal = score >= challenge.GoldReward.PointsNeeded ? ChallengeHistory.Medal.GoldTutorial
+                : score >= challenge.SilverReward.PointsNeeded ? ChallengeHistory.Medal.Silver
+                : score >= challenge.BronzeReward.PointsNeeded ? ChallengeHistory.Medal.Bronze : ChallengeHistory.Medal.None;
+            Assert.Equal(medal, GUI.ChallengesScreen.Result.Medal);
+            AssertNoExceptions(before);
+        }
+
+        [Fact]
+        public void HudExitFromAChallengeAsksToConfirmAndGoesBackToThePetScene()
+        {
+            int before = PlayerLoop.Exceptions.Count;
+            LaunchChallengeFromPlace(ChallengeID.AgilityCourse_01, "AgilityGame");
+            GameHost.Frames(60);
+            GameHost.Tap("GUI_Pause");
+            WaitForScreen(GUI.MiniGamePauseScreen);
+            GameHost.Frames(60);
+            Assert.NotNull(GameHost.Find(GUI.Local("GUI_RESTART_CHALLENGE")));
+            GameHost.Tap(GUI.Local("GUI_LeaveAgilityCourse"));
+            WaitForScreen(GUI.PopupScreen);
+            GameHost.Frames(30);
+            Assert.Contains(GUI.Renderer.DrawItems, _item => _item.Text != null && _item.Text.Replace("\n", " ") == GUI.Local("GUI_Exit_Challenge_Confirmation"));
+            GameHost.Tap("GUI_icon_tick");
+            WaitForLevel("MainInteraction");
+            WaitForScreen(GUI.FreePlayOverlayScreen);
+            AssertNoExceptions(before);
+        }
+
+        [Fact]
+        public void BattingChallengeFromAPlaceEndsInTheResultWithItsMedal()
+        {
+            int before = PlayerLoop.Exceptions.Count;
+            LaunchChallengeFromPlace(ChallengeID.LargeBall_01, "BattingGame");
+            GameObject ball = GameObject.Find("LargeBall_Melon");
+            while (GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen && BatTheBall(ball))
+                GameHost.Frames(10);
+            // The time runs out: the result holds the points and the medal the challenge's bounds give.
+            for (int frame = 0; frame < 1500 && GUI.ScreenManager.ActiveScreen != GUI.ChallengesScreen; ++frame)
+                GameHost.Frames(1);
+            Assert.Same(GUI.ChallengesScreen, GUI.ScreenManager.ActiveScreen);
+            IChallengeSetup challenge = GameController.GetChallenge(ChallengeID.LargeBall_01);
+            uint score = GUI.ChallengesScreen.Result.Score;
+            Assert.True(score > 0);
+            ChallengeHistory.Medal medal = score >= challenge.GoldReward.PointsNeeded ? ChallengeHistory.Medal.Gold
+                : score >= challenge.SilverReward.PointsNeeded ? ChallengeHistory.Medal.Silver
+                : score >= challenge.BronzeReward.PointsNeeded ? ChallengeHistory.Medal.Bronze : ChallengeHistory.Medal.None;
+            Assert.Equal(medal, GUI.ChallengesScreen.Result.Medal);
+            AssertNoExceptions(before);
+        }
+    }
+}
