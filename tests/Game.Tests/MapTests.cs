@@ -140,21 +140,9 @@ namespace Game.Tests
             GameHost.Tap(GUI.Local("Challenge_Ball_Tutorial"));
             Until(() => Shown(GUI.ChallengesScreen), "the challenge did not come up");
 
-            System.IO.StringWriter log = new System.IO.StringWriter();
-            System.IO.TextWriter writer = Debug.Writer;
-            Debug.Writer = log;
-            try
-            {
-                GameHost.Tap("Play");
-                GameHost.Frames(60);
-            }
-            finally
-            {
-                Debug.Writer = writer;
-            }
+            GameHost.Tap("Play");
+            Until(() => Application.loadedLevelName == "ThrowingGame" && !LevelLoader.Get().IsLoading, "the ball game did not load");
             Assert.Equal(ChallengeID.Ball_Tutorial, MiniGameSetup.Challenge.ID);
-            Assert.Contains("Level 'ThrowingGame'", log.ToString()); // the ball game's level comes with its own issue
-            Assert.Equal("MainInteraction", Application.loadedLevelName);
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
 

@@ -16,7 +16,7 @@ namespace Game.Tests
         // for the place's own activities; the other toys as their Start button launches them (the place offers no taps to them yet).
         static void LaunchFromPetScene(UnlockableItemID _toy, string _level)
         {
-            ToPetScene();
+            GameHost.ToPetScene();
             if (_toy == UnlockableItemID.Stopwatch || _toy.IsSmallBall())
             {
                 GameHost.Tap("GUI_icon_whistle");   // the Free Play button
@@ -45,19 +45,10 @@ namespace Game.Tests
         // From the pet scene, a place's challenge as its Play button starts it (the Challenges screen's loading action).
         static void LaunchChallengeFromPlace(ChallengeID _challenge, string _level)
         {
-            ToPetScene();
+            GameHost.ToPetScene();
             GUI.LoadingScreen.Go(() => GameController.LaunchChallenge(GameController.GetChallenge(_challenge)), "MiniGame", true);
             WaitForLevel(_level);
             WaitForScreen(GUI.MiniGameScreen);
-        }
-
-        static void ToPetScene()
-        {
-            GameHost.ToStartMenu();
-            GameHost.Tap("Play");
-            WaitForLevel("MainInteraction");
-            WaitForScreen(GUI.FreePlayOverlayScreen);
-            GameHost.Frames(30);
         }
 
         static void WaitForLevel(string _level)
