@@ -3,7 +3,9 @@
 // "BootScene" and runs the loop. It is the device too: it reads commands on standard input
 //   tap X Y | swipe X1 Y1 X2 Y2 | back | wait N | look | quit
 // (X, Y in screen pixels from the top left of the 800 x 480 screen, as `look` prints them).
+// Offline by default; PETGAME_SERVER (the game server's address, e.g. http://127.0.0.1:8080/) takes the game online.
 using System;
+using System.Collections.Concurrent;
 using System.Globalization;
 using System.Text;
 using UnityEngine;
@@ -33,7 +35,8 @@ namespace Player
             DeviceSettings.GetWin8Language = () => CultureInfo.CurrentUICulture.Name.Length > 0 ? CultureInfo.CurrentUICulture.Name : "en-US";
             WindowsRTFileIOPlugin.FileIO.Initialize();
             WindowsRTXboxLivePlugin.XboxLivePlugin.Initialize();
-            Networking.Online.IsOnlineWin8 = () => false;
+            SetServer(Environment.GetEnvironmentVariable("PETGAME_SERVER"));
+            Microsoft.Xbox.Live.AppThread = s_appThread.Enqueue;
             Utils.MusicPlayer.IsWin8BackgroundMusicPlaying = () => false;
             SocialNetworking.FacebookManager.KidsCorner = false;
             MediaUtils.Windows8PhotoPlugin.IsCameraAvailable = () => false;
@@ -42,6 +45,20 @@ namespace Player
             Application.LoadLevel("BootScene");
             PlayerLoop.Step();
         }
+
+        // Online with the game server at that address (the game's REST requests and country lookup go there, and the
+        // Xbox Live service signs the local user in); offline with none.
+        public static void SetServer(string _url)
+        {
+            Networking.Online.IsOnlineWin8 = () => _url != null;
+            Networking.Rest.Config.ServerUrl = _url;
+            if (_url != null)
+                Networking.Geolocation.sServiceUrl = _url + "csv/";
+            Microsoft.Xbox.Live.Connected = _url != null;
+        }
+
+        // What the phone's services hand back to the game's thread, run before the next frame.
+        static readonly ConcurrentQueue<Action> s_appThread = new ConcurrentQueue<Action>();
 
         // Runs one command; false once the game has quit or on `quit`.
         public static bool Command(string _line, System.IO.TextWriter _out)
@@ -95,6 +112,9 @@ namespace Player
         {
             for (int i = 0; i < _frames; ++i)
             {
+                Action work;
+                while (s_appThread.TryDequeue(out work))
+                    work();
                 PlayerLoop.Step();
                 if (FrontEnd.GUI.Exit || PlayerLoop.QuitRequested)
                 {

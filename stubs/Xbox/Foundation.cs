@@ -1,8 +1,10 @@
-// Stand-in for the namespace Microsoft.Xbox.Foundation of the Xbox Live SDK. 007's XboxLiveInterface names it in a
-// using directive only and uses nothing from it; this empty class makes the namespace exist.
+// Stand-in for the namespace Microsoft.Xbox.Foundation of the Xbox Live SDK: a user's identity, which 002's
+// XboxLiveWrapper.User reads. 007's XboxLiveInterface names the namespace in a using directive only.
 namespace Microsoft.Xbox.Foundation
 {
-    public static class FoundationNamespace
+    public sealed class UserIdentity
     {
+        public string Gamertag { get; internal set; }
+        public ulong Xuid { get; internal set; }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the Xbox Live sign-in service (Microsoft.Xbox.XboxLIVEService) that 007's XboxLiveInterface calls.
-// There is no network here: sign-in and sign-out fail offline, so nobody is ever signed in and SignedOut never fires.
+// Offline, sign-in and sign-out fail, so nobody is ever signed in; online (Live.Connected) the local user signs in and
+// out on the game's loop; signing out raises SignedOut.
 // Showing the Xbox Games app is recorded (LastLaunch) and does nothing.
 using System;
 using Windows.Foundation;
@@ -18,11 +19,14 @@ namespace Microsoft.Xbox
     {
         public static LaunchAction? LastLaunch { get; private set; }
 
-        public static event EventHandler<SignedOutEventArgs> SignedOut { add { } remove { } }
+        public static event EventHandler<SignedOutEventArgs> SignedOut;
 
-        public static IAsyncAction SignInAsync() { return Offline.Action(); }
+        public static IAsyncAction SignInAsync() { return Live.Answer(() => { }); }
 
-        public static IAsyncAction SignOutAsync() { return Offline.Action(); }
+        public static IAsyncAction SignOutAsync()
+        {
+            return Live.Answer(() => { if (SignedOut != null) SignedOut(null, new SignedOutEventArgs()); });
+        }
 
         public static void InvalidateCacheGroup(CacheGroup group) { }
 

@@ -43,7 +43,7 @@ namespace GameCodeShared
             {
                 try
                 {
-                    if (Enum.IsDefined(typeof(AchievementID), incomingAchievementList[i].Id))
+                    if (Enum.IsDefined(typeof(AchievementID), (int)incomingAchievementList[i].Id))
                     {
                         var achievementId = (AchievementID)incomingAchievementList[i].Id;
                         if (DeviceSettings.DisplayLanguage == "zh")

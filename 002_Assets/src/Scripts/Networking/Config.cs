@@ -8,6 +8,9 @@ namespace Networking.Rest
 
         public static Config Instance = new Config();
 
+        // The game server's address when a setting names one (the start sets it); else the chosen config's.
+        public static string ServerUrl = null;
+
         public string Key
         {
             get { return mConfig.Key; }
@@ -15,7 +18,7 @@ namespace Networking.Rest
 
         public string Url
         {
-            get { return mConfig.Url; }
+            get { return ServerUrl ?? mConfig.Url; }
         }
 
         public int ServerVersion

@@ -21,6 +21,15 @@ namespace XboxLiveWrapper
         {
             this.leaderboard = leaderboard;
             this.metadata = new LeaderboardMetadata(this.leaderboard.Metadata);
+            this.TotalRecords = this.leaderboard.TotalRecords;
+            this.userList = new List<ILeaderboardRow>();
+            for (int i = 0, n = this.leaderboard.UserList.Count; i < n; i++)
+            {
+                if (this.leaderboard.UserList[i] != null)
+                    this.userList.Add(new LeaderboardRow(this.leaderboard.UserList[i]));
+            }
+            if (this.leaderboard.UserRow != null)
+                this.userRow = new LeaderboardRow(this.leaderboard.UserRow);
         }
 
         internal LeaderboardMetadata InternalMetadata
@@ -159,6 +168,14 @@ namespace XboxLiveWrapper
     {
         public LeaderboardRow()
         {
+        }
+
+        public LeaderboardRow(Microsoft.Xbox.Leaderboards.LeaderboardRow leaderboardRow)
+        {
+            Gamertag = leaderboardRow.Gamertag;
+            Rank = leaderboardRow.Rank;
+            Rating = leaderboardRow.Rating;
+            Xuid = leaderboardRow.Xuid;
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Windows;
 
 namespace XboxLiveWrapper
 {
@@ -70,7 +71,16 @@ namespace XboxLiveWrapper
         public User(Microsoft.Xbox.User user)
         {
             this.user = user;
+            userIdentity.Gamertag = user.Identity.Gamertag;
+            userIdentity.Xuid = user.Identity.Xuid;
         }
+
+        /// <summary>
+        /// Always ask for a end number of achievements, since null will trigger an exception
+        /// </summary>
+        private const uint MAX_ACHIEVEMENTS = 50;
+
+        private Action<List<IAchievement>> onAchievementsRefreshed;
 
         /// <summary>
         /// Gets an IUserIdentity object encapsulating the current user's primary identifying information.
@@ -106,9 +116,29 @@ namespace XboxLiveWrapper
         /// </summary>
         /// <param name="onSuccess">An action to execute after successfully executing the method.</param>
         /// <param name="onFailure">An action to execute if the method does not complete successfully.</param>
-        public void GetAchievements(Action<List<IAchievement>> onSuccess, Action onFailure)
+        public async void GetAchievements(Action<List<IAchievement>> onSuccess, Action onFailure)
         {
+            try
+            {
+                var result = await user.GetAchievementsAsync(0, MAX_ACHIEVEMENTS, false, null);
+                List<IAchievement> achievements = new List<IAchievement>();
+                foreach (Microsoft.Xbox.Achievement achievement in result.Items)
+                {
+                    Achievement newAchievement = new Achievement(achievement);
+                    Deployment.Current.Dispatcher.BeginInvoke(newAchievement.LoadPicture);
+                    achievements.Add(newAchievement);
+                }
 
+                onAchievementsRefreshed = onSuccess;
+                onSuccess(achievements);
+            }
+            catch (Exception ex)
+            {
+                if (onFailure != null)
+                {
+                    onFailure();
+                }
+            }
         }
 
         /// <summary>
@@ -116,9 +146,27 @@ namespace XboxLiveWrapper
         /// </summary>
         /// <param name="onSuccess">An action to execute after successfully executing the method.</param>
         /// <param name="onFailure">An action to execute if the method does not complete successfully.</param>
-        public void GetFriends(Action<List<IUser>> onSuccess, Action onFailure)
+        public async void GetFriends(Action<List<IUser>> onSuccess, Action onFailure)
         {
+            try
+            {
+                var result = await user.GetFriendsAsync();
+                List<IUser> friends = new List<IUser>();
+                foreach (Microsoft.Xbox.User newUser in result.Items)
+                {
+                    //Only add for now users that are a friend
+                    if (newUser.Status.Relation == Microsoft.Xbox.UserRelation.Friend)
+                    {
+                        friends.Add(new User(newUser));
+                    }
+                }
 
+                onSuccess(friends);
+            }
+            catch (Exception ex)
+            {
+                onFailure();
+            }
         }
 
         /// <summary>
@@ -126,18 +174,33 @@ namespace XboxLiveWrapper
         /// </summary>
         /// <param name="onSuccess">An action to execute after successfully executing the method.</param>
         /// <param name="onFailure">An action to execute if the method does not complete successfully.</param>
-        public void GetProfile(Action<IUserProfile> onSuccess, Action onFailure)
+        public async void GetProfile(Action<IUserProfile> onSuccess, Action onFailure)
         {
-
+            try
+            {
+                var result = await user.GetProfileAsync();
+                onSuccess(new UserProfile(result));   
+            }
+            catch (Exception ex)
+            {
+                onFailure();
+            }
         }
 
         /// <summary>
         /// Grants an achievement for the specified user.
         /// </summary>
         /// <param name="achievementId">The ID of the achievement to unlock.</param>
-        public void UnlockAchievement(uint achievementId)
+        public async void UnlockAchievement(uint achievementId)
         {
-
+            try
+            {
+                await user.UnlockAchievementAsync(achievementId);
+                this.GetAchievements(onAchievementsRefreshed, null);
+            }
+            catch (Exception ex)
+            {
+            }
         }
     }
 }
