@@ -33,6 +33,7 @@ namespace GameServer
         // Challenge id -> user id -> score.
         public readonly Dictionary<int, Dictionary<string, uint>> ChallengeResults = new Dictionary<int, Dictionary<string, uint>>();
         public readonly List<Dictionary<string, string>> Stats = new List<Dictionary<string, string>>();
+        // Each request answered: "path status".
         public readonly List<string> Requests = new List<string>();
 
         HttpListener m_listener;
@@ -104,8 +105,8 @@ namespace GameServer
             byte[] answer;
             lock (this)
             {
-                Requests.Add(path);
                 answer = Answer(path, fields, body, ref status);
+                Requests.Add(path + " " + status.ToString(CultureInfo.InvariantCulture));
             }
             Console.WriteLine("game server: " + path + " " + status.ToString(CultureInfo.InvariantCulture));
             _context.Response.StatusCode = status;

@@ -42,7 +42,7 @@ namespace Microsoft.Xbox.Leaderboards
         // The title's boards: id and name.
         static readonly Dictionary<uint, string> s_boards = new Dictionary<uint, string>
         {
-            { 1, "Experience" }, { 14, "Agility" }, { 15, "Ball" }, { 16, "Batting" }, { 17, "Tricks" }, { 18, "Stage" },
+            { 1, "XP" }, { 14, "Skipping" }, { 15, "Disc" }, { 16, "LargeBall" }, { 17, "Agility" }, { 18, "SmallBall" },
         };
 
         static LeaderboardMetadata Metadata(uint _id)

@@ -9,18 +9,25 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // The online jobs, run from the start as the Player runs them with PETGAME_SERVER set: each test has its own game
-    // server stand-in on a free loopback port, signs in from the start menu, and goes offline again at its end.
+    // The online jobs, run from the start as the Player runs them with PETGAME_SERVER set: the game server stand-in
+    // runs in-process on a free loopback port (one for all these tests, as a server keeps its users), each test signs
+    // in as a person does and goes offline again at its end.
     [Collection("Game")]
     public class OnlineTests : IDisposable
     {
-        readonly GameServer.Server m_server = new GameServer.Server();
+        static readonly GameServer.Server m_server = StartServer();
         readonly int m_exceptions;
+
+        static GameServer.Server StartServer()
+        {
+            GameServer.Server server = new GameServer.Server();
+            server.Start(0);
+            return server;
+        }
 
         public OnlineTests()
         {
             GameHost.ToStartMenu();
-            m_server.Start(0);
             Player.Program.SetServer(m_server.Url);
             m_exceptions = PlayerLoop.Exceptions.Count;
         }
@@ -33,7 +40,6 @@ namespace Game.Tests
                 Until(() => !XboxLiveManager.Get().IsSignedIn(), "signed out");
             }
             Player.Program.SetServer(null);
-            m_server.Dispose();
             GameHost.ToStartMenu();
         }
 
@@ -54,22 +60,17 @@ namespace Game.Tests
             Assert.Equal(m_exceptions, PlayerLoop.Exceptions.Count);
         }
 
-        bool Requested(string _path)
-        {
-            lock (m_server)
-                return m_server.Requests.Contains(_path);
-        }
-
         // Start menu -> Play -> Options (pause) -> Sign in -> yes: back on the start menu the local user signs in, and
         // the game logs in to this server and posts its stats.
         void SignIn()
         {
+            int stats = m_server.Stats.Count;
             OpenOptions();
             GameHost.Tap("Sign in");
             GameHost.Frames(30);
             Assert.Same(GUI.PopupScreen, GUI.ScreenManager.ActiveScreen);
             GameHost.Tap("GUI_icon_tick");
-            Until(() => Requested("stats/collect.php"), "the game to log in and post its stats");
+            Until(() => m_server.Stats.Count > stats, "the game to log in and post its stats");
         }
 
         static void OpenOptions()
@@ -95,7 +96,9 @@ namespace Game.Tests
             Assert.Equal(Microsoft.Xbox.Live.LocalGamertag, XboxLiveManager.Get().GetUser().Identity.Gamertag);
             lock (m_server)
             {
-                Assert.Equal(new[] { "getTime.php", "login.php", "registerUser.php", "login.php" }, m_server.Requests.GetRange(0, 4));
+                // the first sign-in on this server: the time, login refused (not registered), register, login
+                Assert.Equal(new[] { "getTime.php 200", "login.php 423", "registerUser.php 200", "login.php 200" }, m_server.Requests.GetRange(0, 4));
+                Assert.Contains("getTuningFile.php 200", m_server.Requests);
                 Assert.Equal(Microsoft.Xbox.Live.LocalGamertag, m_server.Users[Microsoft.Xbox.Live.LocalXuid.ToString()].ScreenName);
                 Assert.Equal(Microsoft.Xbox.Live.LocalXuid.ToString(), m_server.Stats[0]["userId"]);
                 Assert.Equal("GB", m_server.Stats[0]["country"]);
@@ -104,6 +107,40 @@ namespace Game.Tests
             Assert.Equal(100u, GameState.Tuning.m_tuningVersion);
             GameHost.Frames(30);
             Assert.NotNull(GameHost.Find(Microsoft.Xbox.Live.LocalGamertag));
+            NoNewExceptions();
+        }
+
+        [Fact]
+        public void AnAchievementTheGameAwards_ShowsAsWonInTheAchievementsList()
+        {
+            SignIn();
+            AchievementManager.Get().GrantAward(AchievementID.LotsOfPets);
+            Until(() => Microsoft.Xbox.Live.Awarded.ContainsKey((uint)AchievementID.LotsOfPets), "the award to reach Xbox Live");
+
+            GameHost.ToStartMenu();
+            GameHost.Tap("GUI_Achievements_competitor");
+            Until(() => GameHost.Find("Lots of Pets") != null, "the achievements list");
+            Assert.Same(GUI.AchievementsScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.NotNull(GameHost.Find("Own lots of pets."));
+            Assert.NotNull(GameHost.Find("GUI_icon_tick_green"));
+            NoNewExceptions();
+        }
+
+        [Fact]
+        public void XboxLeaderboards_ShowTheXpTheGamePosted_WithTheUsersRow()
+        {
+            SignIn();
+            GameState.PlayerStats.AddXP(5);
+            string xp = GameState.PlayerStats.TotalXP.ToString();
+            Until(() => Microsoft.Xbox.Live.Scores.ContainsKey((uint)LeaderboardManager.ID.XP)
+                && Microsoft.Xbox.Live.Scores[(uint)LeaderboardManager.ID.XP].ContainsKey(Microsoft.Xbox.Live.LocalXuid)
+                && Microsoft.Xbox.Live.Scores[(uint)LeaderboardManager.ID.XP][Microsoft.Xbox.Live.LocalXuid].ToString() == xp, "the XP to be posted");
+
+            GameHost.ToStartMenu();
+            GameHost.Tap("GUI_startmenu_leaderboards");
+            Until(() => GameHost.Find(Microsoft.Xbox.Live.LocalGamertag) != null, "the leaderboards");
+            Assert.Same(GUI.XBoxLeaderboardScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.NotNull(GameHost.Find(xp));
             NoNewExceptions();
         }
     }

@@ -6,6 +6,6 @@ namespace FrontEnd
         Test,
         Normal,
         ChallengeResults,
-        XboxLive,
+        XboxLive = Normal, // the Xbox Live boards are the normal ones (LeaderboardScreen fetches and lists them for Normal)
     }
 }
