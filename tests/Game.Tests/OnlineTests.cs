@@ -143,5 +143,37 @@ namespace Game.Tests
             Assert.NotNull(GameHost.Find(xp));
             NoNewExceptions();
         }
+
+        // Options -> Save/Load: download with nothing on the server shows the code's message for 424; upload puts the
+        // save; after the save changes locally, download brings the uploaded one back.
+        [Fact]
+        public void SaveLoad_UploadsTheSave_DownloadBringsItBack_NoSaveShowsThe424Message()
+        {
+            SignIn();
+            lock (m_server)
+                m_server.Users[Microsoft.Xbox.Live.LocalXuid.ToString()].Save = null;
+            OpenOptions();
+            GameHost.Tap(GUI.Local("GUI_Save_Load_Options"));
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.SaveLoadOptionsScreen && GUI.SaveLoadOptionsScreen.Root.Interactive, "Save/Load");
+            GameHost.Frames(30);
+
+            GameHost.Tap(GUI.Local("GUI_Download_Save"));
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the download's answer");
+            GameHost.Frames(30);
+            Assert.Contains(GUI.Renderer.DrawItems, _item => _item.Text != null && _item.Text.Replace("\n", " ") == GUI.Local("GUI_Download_Save_Fail_Message"));
+            GameHost.Tap("GUI_icon_tick");
+            GameHost.Frames(30);
+
+            uint uploadedXp = GameState.PlayerStats.TotalXP;
+            GameHost.Tap(GUI.Local("GUI_Upload_Save"));
+            Until(() => m_server.Users[Microsoft.Xbox.Live.LocalXuid.ToString()].Save != null, "the upload");
+
+            GameState.PlayerStats.AddXP(3);
+            Assert.Equal(uploadedXp + 3, GameState.PlayerStats.TotalXP);
+            GameHost.Tap(GUI.Local("GUI_Download_Save"));
+            Until(() => GameState.PlayerStats.TotalXP == uploadedXp, "the download");
+            GameHost.Frames(30);
+            NoNewExceptions();
+        }
     }
 }
