@@ -40,6 +40,8 @@ namespace Game.Tests
                 Until(() => !XboxLiveManager.Get().IsSignedIn(), "signed out");
             }
             Player.Program.SetServer(null);
+            for (int i = 0; i < 6 && GUI.ScreenManager.ActiveScreen != GUI.StartMenuScreen && Application.loadedLevelName != "MainInteraction"; ++i)
+                Player.Program.Command("back", System.IO.TextWriter.Null);
             GameHost.ToStartMenu();
         }
 
@@ -49,7 +51,8 @@ namespace Game.Tests
             Stopwatch clock = Stopwatch.StartNew();
             while (!_done())
             {
-                Assert.True(clock.ElapsedMilliseconds < 15000, "timed out waiting for " + _what + "; screen " + GameHost.ScreenName);
+                Assert.True(clock.ElapsedMilliseconds < 15000, "timed out waiting for " + _what + "; screen " + GameHost.ScreenName
+                    + "; requests " + string.Join(" | ", m_server.Requests) + "; " + (PlayerLoop.Exceptions.Count > 0 ? PlayerLoop.Exceptions[PlayerLoop.Exceptions.Count - 1].ToString() : ""));
                 GameHost.Frames(1);
                 Thread.Sleep(1);
             }
@@ -105,6 +108,7 @@ namespace Game.Tests
             }
             Assert.True(Networking.Online.IsSignedIn);
             Assert.Equal(100u, GameState.Tuning.m_tuningVersion);
+            GameHost.ToStartMenu();
             GameHost.Frames(30);
             Assert.NotNull(GameHost.Find(Microsoft.Xbox.Live.LocalGamertag));
             NoNewExceptions();
@@ -173,6 +177,76 @@ namespace Game.Tests
             GameHost.Tap(GUI.Local("GUI_Download_Save"));
             Until(() => GameState.PlayerStats.TotalXP == uploadedXp, "the download");
             GameHost.Frames(30);
+            NoNewExceptions();
+        }
+
+        // A player the server holds (registered, with a profile) and Xbox Live lists as the local user's friend.
+        void AddFriend(ulong _xuid, string _gamertag)
+        {
+            Microsoft.Xbox.Live.Friends[_xuid] = _gamertag;
+            lock (m_server)
+                m_server.Users[_xuid.ToString()] = new GameServer.Server.User
+                {
+                    ScreenName = _gamertag,
+                    Profile = new System.Collections.Generic.Dictionary<string, string>
+                    {
+                        { "animal", GameState.Cat.Breed.ToString() }, { "animalCount", "2" }, { "trophyCount", "1" }, { "level", "3" },
+                    },
+                    ProfileData = PlayerProfile.WriteProfileToByteArray(),
+                };
+        }
+
+        // Taps the middle of the n-th thing the last frame drew under that name.
+        static void TapNth(string _text, int _n)
+        {
+            System.Collections.Generic.List<GUIEngine.GUIRenderer.DrawItem> items = new System.Collections.Generic.List<GUIEngine.GUIRenderer.DrawItem>(GUI.Renderer.DrawItems).FindAll(_item => _item.Text == _text);
+            Assert.True(items.Count > _n, "no " + _text + " #" + _n);
+            GUIEngine.GUIRenderer.DrawItem item = items[_n];
+            Player.Program.Command(string.Format(System.Globalization.CultureInfo.InvariantCulture, "tap {0} {1}",
+                item.Rect.X + item.Rect.Width * 0.5f, item.Rect.Y + item.Rect.Height * 0.5f), System.IO.TextWriter.Null);
+        }
+
+        // As the map's Friends tap does (MapLogic: GUI.ShowFriendSelection()); the lead may swap in the map tap.
+        static void TapMapFriends()
+        {
+            GUI.ShowFriendSelection();
+        }
+
+        [Fact]
+        public void Friends_ListTheServersProfiles_AGiftIsSent_AFailedGiftComesBack()
+        {
+            const ulong friend = 2533274790395905, gone = 2533274790395906;
+            AddFriend(friend, "FriendPlayer");
+            AddFriend(gone, "GonePlayer");
+            SignIn();
+            TapMapFriends();
+            Until(() => GameHost.Find("FriendPlayer") != null && GameHost.Find("GonePlayer") != null, "the friends list");
+            GameHost.Frames(30);
+
+            uint gems = GameState.GiftGems;
+            TapNth(GUI.Local("GUI_GIFT_GEM"), 0);
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the gift's confirmation");
+            GameHost.Frames(30);
+            GameHost.Tap("GUI_icon_tick");
+            Until(() => m_server.Users[friend.ToString()].GemsIn == 1, "the gift to reach the server");
+            GameHost.Frames(10);
+            Assert.Equal(gems - 1, GameState.GiftGems);
+            Assert.True(GameState.DailyGiftRecipients[friend]);
+
+            lock (m_server)
+                m_server.Users.Remove(gone.ToString());
+            TapNth(GUI.Local("GUI_GIFT_GEM"), 1);
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the gift's confirmation");
+            GameHost.Frames(30);
+            GameHost.Tap("GUI_icon_tick");
+            Until(() => m_server.Requests.Contains("giftGems.php 404") && !GameState.DailyGiftRecipients.ContainsKey(gone), "the failed gift");
+            Assert.Equal(gems - 1, GameState.GiftGems);
+            while (GUI.ScreenManager.ActiveScreen == GUI.PopupScreen && GameHost.Find("GUI_icon_tick") != null)
+            {
+                GameHost.Tap("GUI_icon_tick");
+                GameHost.Frames(30);
+            }
+
             NoNewExceptions();
         }
     }
