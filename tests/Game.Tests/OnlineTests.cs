@@ -51,7 +51,7 @@ namespace Game.Tests
             Stopwatch clock = Stopwatch.StartNew();
             while (!_done())
             {
-                Assert.True(clock.ElapsedMilliseconds < 15000, "timed out waiting for " + _what + "; screen " + GameHost.ScreenName
+                Assert.True(clock.ElapsedMilliseconds < 15000, "timed out waiting for " + _what + "; screen " + Player.Program.Look()
                     + "; requests " + string.Join(" | ", m_server.Requests) + "; " + (PlayerLoop.Exceptions.Count > 0 ? PlayerLoop.Exceptions[PlayerLoop.Exceptions.Count - 1].ToString() : ""));
                 GameHost.Frames(1);
                 Thread.Sleep(1);
@@ -60,7 +60,7 @@ namespace Game.Tests
 
         void NoNewExceptions()
         {
-            Assert.Equal(m_exceptions, PlayerLoop.Exceptions.Count);
+            Assert.True(m_exceptions == PlayerLoop.Exceptions.Count, PlayerLoop.Exceptions.Count > m_exceptions ? PlayerLoop.Exceptions[m_exceptions].ToString() : "");
         }
 
         // Start menu -> Play -> Options (pause) -> Sign in -> yes: back on the start menu the local user signs in, and
@@ -196,6 +196,15 @@ namespace Game.Tests
                 };
         }
 
+        // Whether the last frame drew that text (as one item, wrapped or not).
+        static bool Shown(string _text)
+        {
+            foreach (GUIEngine.GUIRenderer.DrawItem item in GUI.Renderer.DrawItems)
+                if (item.Text != null && item.Text.Replace("\n", " ").Trim() == _text)
+                    return true;
+            return false;
+        }
+
         // Taps the middle of the n-th thing the last frame drew under that name.
         static void TapNth(string _text, int _n)
         {
@@ -247,6 +256,65 @@ namespace Game.Tests
                 GameHost.Frames(30);
             }
 
+            NoNewExceptions();
+        }
+
+        // As the map's home screen does on coming in (Home: NotificationManager.CheckForNotifications), then its Daily
+        // News and Daily Events taps (MapLogic); the lead may swap in the map and its taps.
+        static void EnterMap()
+        {
+            NotificationManager.Instance.CheckForNotifications();
+        }
+
+        static void TapMapDailyNews()
+        {
+            GUI.ShowDailyNews();
+        }
+
+        static void TapMapDailyEvents()
+        {
+            GUI.TutorialScreen.DestinationScreenName = "PackChallenge";
+            GUI.ScreenManager.ShowScreen(GUI.TutorialScreen);
+        }
+
+        static void Play()
+        {
+            GameHost.ToStartMenu();
+            GameHost.Tap("Play");
+            Until(() => Application.loadedLevelName == "MainInteraction" && GUI.ScreenManager.ActiveScreen == GUI.FreePlayOverlayScreen, "play");
+        }
+
+        [Fact]
+        public void DailyNews_ListsTheServersNotices()
+        {
+            SignIn();
+            Play();
+            EnterMap();
+            Until(() => m_server.Requests.Contains("getNotice.php 200") && GameState.Notifications.Exists(_n => _n.Data.Message.Text.StartsWith("Welcome to the island")), "the news");
+            GameHost.Frames(30);
+            TapMapDailyNews();
+            Until(() => Shown("Try today's Daily Event") || Shown("Welcome to the island! New pets"), "the Daily News");
+            Assert.NotNull(GameHost.Find("1/2")); // both notices, a page each
+            Assert.Same(GUI.NotificationsScreen, GUI.ScreenManager.ActiveScreen);
+            NoNewExceptions();
+        }
+
+        [Fact]
+        public void DailyEvents_LoadsTheDaysChallengePackFromTheServer_AndPlaysIt()
+        {
+            SignIn();
+            Play();
+            GameHost.Frames(30);
+            TapMapDailyEvents();
+            Until(() => m_server.Requests.Contains("getChallengePack.php 200") && GameHost.Find(GUI.Local("PackChallengePlayButton")) != null, "the Daily Event");
+            GameHost.Frames(60);
+            Assert.Same(GUI.DailyChallengeScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.NotNull(GameHost.Find("40")); // the pack's gold coins
+
+            GameHost.Tap(GUI.Local("PackChallengePlayButton"));
+            Until(() => MiniGameSetup.Challenge != null && MiniGameSetup.Challenge.IsDailyChallenge, "the challenge to launch");
+            Assert.Equal(ChallengeID.Ball_01, MiniGameSetup.Challenge.ID);
+            GameHost.Frames(60);
             NoNewExceptions();
         }
     }
