@@ -57,6 +57,16 @@ namespace Player
             Microsoft.Xbox.Live.Connected = _url != null;
         }
 
+        // The store's purchase page has closed and the game comes back: as the phone app did on resume, it tells the
+        // store front how the purchase ended (1 bought, 2 not bought).
+        static void Resume()
+        {
+            if (!WindowsRTXboxLivePlugin.XboxLivePlugin.IsProcessingPurchase())
+                return;
+            WindowsRTXboxLivePlugin.XboxLivePlugin.SetProcessingPurchase(false);
+            ((InAppPurchase.InAppPurchaseManager)InAppPurchase.InAppPurchaseManagerBase.Instance).HandlePurchaseCallback(Microsoft.Xbox.Marketplace.MarketplaceService.OwnedAssets.Count > 0 ? 1 : 2);
+        }
+
         // What the phone's services hand back to the game's thread, run before the next frame.
         static readonly ConcurrentQueue<Action> s_appThread = new ConcurrentQueue<Action>();
 
@@ -116,6 +126,7 @@ namespace Player
                 while (s_appThread.TryDequeue(out work))
                     work();
                 PlayerLoop.Step();
+                Resume();
                 if (FrontEnd.GUI.Exit || PlayerLoop.QuitRequested)
                 {
                     Console.Out.WriteLine("the game has quit");

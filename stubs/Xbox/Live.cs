@@ -12,6 +12,8 @@ namespace Microsoft.Xbox
     public static class Live
     {
         public static bool Connected;
+        // A sign-in error code that only a test sets (as the phone's service would answer it); 0: sign-in succeeds.
+        public static int SignInError;
         public static Action<Action> AppThread = _work => _work();
 
         public const ulong LocalXuid = 2533274790395904;

@@ -1,6 +1,7 @@
 // Stand-in for the Xbox Live marketplace (Microsoft.Xbox.Marketplace) that 007's MarketplaceInterface calls. It answers
-// "unpaid": no offers, the purchase page closes with nothing bought, nothing is owned. Only a test may put assets in
-// OwnedAssets (as a purchase on the phone would); consuming them removes them.
+// "unpaid": offline no offers, online (Live.Connected) the title's products (the game's Purchasables) with their prices;
+// the purchase page closes with nothing bought, nothing is owned. Only a test may put assets in OwnedAssets (as a
+// purchase on the phone would); consuming them removes them.
 using System;
 using System.Collections.Generic;
 using Windows.Foundation;
@@ -13,8 +14,8 @@ namespace Microsoft.Xbox.Marketplace
 
     public sealed class Offer
     {
-        public Guid OfferId { get; }
-        public string DisplayPrice { get; }
+        public Guid OfferId { get; internal set; }
+        public string DisplayPrice { get; internal set; }
     }
 
     public sealed class OfferCollection
@@ -38,9 +39,24 @@ namespace Microsoft.Xbox.Marketplace
     {
         public static readonly List<AssetBalance> OwnedAssets = new List<AssetBalance>();
 
+        // The title's products: offer id and price.
+        static readonly string[][] s_offers =
+        {
+            new[] { "6e1b7a50-0c3f-4f7e-9a51-1d3c2b000001", "£0.79" }, new[] { "6e1b7a50-0c3f-4f7e-9a51-1d3c2b000002", "£2.29" },
+            new[] { "6e1b7a50-0c3f-4f7e-9a51-1d3c2b000003", "£0.79" }, new[] { "6e1b7a50-0c3f-4f7e-9a51-1d3c2b000004", "£2.29" },
+        };
+
         public static IAsyncOperation<OfferCollection> EnumerateOffersAsync(uint titleId, uint startIndex, uint count, ItemType type, uint category, OrderingOption ordering, bool includeUnavailable)
         {
-            return Offline.Result(new OfferCollection());
+            if (!Live.Connected)
+                return Offline.Result(new OfferCollection());
+            return Live.Answer(() =>
+            {
+                OfferCollection offers = new OfferCollection();
+                for (uint i = startIndex; i < s_offers.Length && i < startIndex + count; ++i)
+                    offers.Items.Add(new Offer { OfferId = new Guid(s_offers[i][0]), DisplayPrice = s_offers[i][1] });
+                return offers;
+            });
         }
 
         public static IAsyncAction ShowPurchaseAsync(Guid offerId) { return Offline.Done(); }

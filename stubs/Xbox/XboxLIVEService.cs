@@ -21,7 +21,10 @@ namespace Microsoft.Xbox
 
         public static event EventHandler<SignedOutEventArgs> SignedOut;
 
-        public static IAsyncAction SignInAsync() { return Live.Answer(() => { }); }
+        public static IAsyncAction SignInAsync()
+        {
+            return Live.Answer(() => { if (Live.SignInError != 0) throw new System.Runtime.InteropServices.COMException("Sign-in failed", Live.SignInError); });
+        }
 
         public static IAsyncAction SignOutAsync()
         {

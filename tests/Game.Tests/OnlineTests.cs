@@ -196,13 +196,14 @@ namespace Game.Tests
                 };
         }
 
-        // Whether the last frame drew that text (as one item, wrapped or not).
+        // Whether the last frame drew that text, on one line or wrapped over several.
         static bool Shown(string _text)
         {
+            System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>();
             foreach (GUIEngine.GUIRenderer.DrawItem item in GUI.Renderer.DrawItems)
-                if (item.Text != null && item.Text.Replace("\n", " ").Trim() == _text)
-                    return true;
-            return false;
+                if (item.Text != null)
+                    lines.Add(item.Text.Replace("\n", " ").Trim());
+            return string.Join(" ", lines).Contains(_text);
         }
 
         // Taps the middle of the n-th thing the last frame drew under that name.
@@ -315,6 +316,32 @@ namespace Game.Tests
             Until(() => MiniGameSetup.Challenge != null && MiniGameSetup.Challenge.IsDailyChallenge, "the challenge to launch");
             Assert.Equal(ChallengeID.Ball_01, MiniGameSetup.Challenge.ID);
             GameHost.Frames(60);
+            NoNewExceptions();
+        }
+
+        // Sign-in refused for the app's receipt: the code offers the OEM activation, which the store refuses.
+        [Fact]
+        public void SignInWithAReceiptError_OffersOemActivation_WhichFails()
+        {
+            Microsoft.Xbox.Live.SignInError = XboxLiveManager.APP_RECEIPT_ERROR;
+            try
+            {
+                OpenOptions();
+                GameHost.Tap("Sign in");
+                GameHost.Frames(30);
+                GameHost.Tap("GUI_icon_tick");
+                Until(() => Shown(GUI.Local("GUI_XBOX_APP_RECEIPT_ERROR")), "the receipt error");
+                GameHost.Frames(30);
+                GameHost.Tap("GUI_icon_tick");
+                Until(() => Shown(GUI.Local("GUI_XBOX_OEM_FAILED")), "the OEM activation to fail");
+                Assert.False(XboxLiveManager.Get().IsSignedIn());
+                GameHost.Tap("GUI_icon_tick");
+                GameHost.Frames(30);
+            }
+            finally
+            {
+                Microsoft.Xbox.Live.SignInError = 0;
+            }
             NoNewExceptions();
         }
     }
