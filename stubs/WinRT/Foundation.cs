@@ -67,7 +67,7 @@ namespace Windows.Foundation
         public static void WhenDone(Task _task, Action<Task> _handler)
         {
             if (_task.IsCompleted) _handler(_task);
-            else _task.ContinueWith(_handler);
+            else _task.ContinueWith(_handler, TaskContinuationOptions.ExecuteSynchronously); // on the thread that ends the work
         }
 
 

@@ -238,10 +238,8 @@ namespace Game.Tests
             Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the gift's confirmation");
             GameHost.Frames(30);
             GameHost.Tap("GUI_icon_tick");
-            Until(() => m_server.Users[friend.ToString()].GemsIn == 1, "the gift to reach the server");
-            GameHost.Frames(10);
+            Until(() => m_server.Users[friend.ToString()].GemsIn == 1 && GameState.DailyGiftRecipients[friend], "the gift to be sent");
             Assert.Equal(gems - 1, GameState.GiftGems);
-            Assert.True(GameState.DailyGiftRecipients[friend]);
 
             lock (m_server)
                 m_server.Users.Remove(gone.ToString());
@@ -316,6 +314,36 @@ namespace Game.Tests
             Until(() => MiniGameSetup.Challenge != null && MiniGameSetup.Challenge.IsDailyChallenge, "the challenge to launch");
             Assert.Equal(ChallengeID.Ball_01, MiniGameSetup.Challenge.ID);
             GameHost.Frames(60);
+            NoNewExceptions();
+        }
+
+        // Play -> Shop -> Gems: the store lists the game's products with their prices; buying one ends unpaid.
+        [Fact]
+        public void BuyingGemsWithMoney_ListsTheStoresProducts_AndEndsUnpaid()
+        {
+            SignIn();
+            Play();
+            GameHost.Frames(60);
+            GameHost.Tap("GUI_icon_shop");
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.ShopScreen && GUI.ShopScreen.Root.Interactive && GameHost.Find("GUI_Gems") != null, "the shop");
+            for (int attempt = 0; attempt < 5 && GUI.ScreenManager.ActiveScreen == GUI.ShopScreen; ++attempt)
+            {
+                GameHost.Frames(30);
+                GameHost.Tap("GUI_Gems");
+            }
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.InAppPurchaseList && GameHost.Find("£0.79") != null, "the store's products");
+            Assert.NotNull(GameHost.Find("£2.29"));
+            GameHost.Frames(30);
+
+            uint gems = GameState.Gems;
+            NoNewExceptions();
+            GameHost.Tap("£0.79");
+            Until(() => Shown(GUI.Local("GUI_PURCHASE_CANCELED")), "the purchase to end");
+            Assert.Equal(gems, GameState.Gems);
+            Assert.Empty(Microsoft.Xbox.Marketplace.MarketplaceService.OwnedAssets);
+            NoNewExceptions();
+            GameHost.Tap("GUI_icon_tick");
+            GameHost.Frames(30);
             NoNewExceptions();
         }
 
