@@ -308,11 +308,13 @@ namespace Game.Tests
             Until(() => m_server.Requests.Contains("getChallengePack.php 200") && GameHost.Find(GUI.Local("PackChallengePlayButton")) != null, "the Daily Event");
             GameHost.Frames(60);
             Assert.Same(GUI.DailyChallengeScreen, GUI.ScreenManager.ActiveScreen);
-            Assert.NotNull(GameHost.Find("40")); // the pack's gold coins
+            Assert.True(Shown("Melon Batting"), Player.Program.Look()); // the pack's challenge
+            Assert.NotNull(GameHost.Find("Goal: 150 points"));
 
             GameHost.Tap(GUI.Local("PackChallengePlayButton"));
             Until(() => MiniGameSetup.Challenge != null && MiniGameSetup.Challenge.IsDailyChallenge, "the challenge to launch");
-            Assert.Equal(ChallengeID.Ball_01, MiniGameSetup.Challenge.ID);
+            Assert.Equal(ChallengeID.LargeBall_01, MiniGameSetup.Challenge.ID);
+            Assert.Equal(MiniGameID.BattingGame, MiniGameSetup.Challenge.Game);
             GameHost.Frames(60);
             NoNewExceptions();
         }
