@@ -124,7 +124,10 @@ namespace Player
             {
                 Action work;
                 while (s_appThread.TryDequeue(out work))
-                    work();
+                {
+                    try { work(); }
+                    catch (Exception e) { PlayerLoop.Exceptions.Add(e); Debug.LogException(e); }
+                }
                 PlayerLoop.Step();
                 Resume();
                 if (FrontEnd.GUI.Exit || PlayerLoop.QuitRequested)
