@@ -15,7 +15,7 @@ namespace Game.Tests
     [Collection("Game")]
     public class OnlineTests : IDisposable
     {
-        static readonly GameServer.Server m_server = StartServer();
+        static readonly GameServer.Server s_server = StartServer();
         readonly int m_exceptions;
 
         static GameServer.Server StartServer()
@@ -28,7 +28,7 @@ namespace Game.Tests
         public OnlineTests()
         {
             GameHost.ToStartMenu();
-            Player.Program.SetServer(m_server.Url);
+            Player.Program.SetServer(s_server.Url);
             m_exceptions = PlayerLoop.Exceptions.Count;
         }
 
@@ -52,7 +52,7 @@ namespace Game.Tests
             while (!_done())
             {
                 Assert.True(clock.ElapsedMilliseconds < 15000, "timed out waiting for " + _what + "; screen " + Player.Program.Look()
-                    + "; requests " + string.Join(" | ", m_server.Requests) + "; " + (PlayerLoop.Exceptions.Count > 0 ? PlayerLoop.Exceptions[PlayerLoop.Exceptions.Count - 1].ToString() : ""));
+                    + "; requests " + string.Join(" | ", s_server.Requests) + "; " + (PlayerLoop.Exceptions.Count > 0 ? PlayerLoop.Exceptions[PlayerLoop.Exceptions.Count - 1].ToString() : ""));
                 GameHost.Frames(1);
                 Thread.Sleep(1);
             }
@@ -67,13 +67,13 @@ namespace Game.Tests
         // the game logs in to this server and posts its stats.
         void SignIn()
         {
-            int stats = m_server.Stats.Count;
+            int stats = s_server.Stats.Count;
             OpenOptions();
             GameHost.Tap("Sign in");
             GameHost.Frames(30);
             Assert.Same(GUI.PopupScreen, GUI.ScreenManager.ActiveScreen);
             GameHost.Tap("GUI_icon_tick");
-            Until(() => m_server.Stats.Count > stats, "the game to log in and post its stats");
+            Until(() => s_server.Stats.Count > stats, "the game to log in and post its stats");
         }
 
         static void OpenOptions()
@@ -97,14 +97,14 @@ namespace Game.Tests
 
             Assert.True(XboxLiveManager.Get().IsSignedIn());
             Assert.Equal(Microsoft.Xbox.Live.LocalGamertag, XboxLiveManager.Get().GetUser().Identity.Gamertag);
-            lock (m_server)
+            lock (s_server)
             {
                 // the first sign-in on this server: the time, login refused (not registered), register, login
-                Assert.Equal(new[] { "getTime.php 200", "login.php 423", "registerUser.php 200", "login.php 200" }, m_server.Requests.GetRange(0, 4));
-                Assert.Contains("getTuningFile.php 200", m_server.Requests);
-                Assert.Equal(Microsoft.Xbox.Live.LocalGamertag, m_server.Users[Microsoft.Xbox.Live.LocalXuid.ToString()].ScreenName);
-                Assert.Equal(Microsoft.Xbox.Live.LocalXuid.ToString(), m_server.Stats[0]["userId"]);
-                Assert.Equal("GB", m_server.Stats[0]["country"]);
+                Assert.Equal(new[] { "getTime.php 200", "login.php 423", "registerUser.php 200", "login.php 200" }, s_server.Requests.GetRange(0, 4));
+                Assert.Contains("getTuningFile.php 200", s_server.Requests);
+                Assert.Equal(Microsoft.Xbox.Live.LocalGamertag, s_server.Users[Microsoft.Xbox.Live.LocalXuid.ToString()].ScreenName);
+                Assert.Equal(Microsoft.Xbox.Live.LocalXuid.ToString(), s_server.Stats[0]["userId"]);
+                Assert.Equal("GB", s_server.Stats[0]["country"]);
             }
             Assert.True(Networking.Online.IsSignedIn);
             Assert.Equal(100u, GameState.Tuning.m_tuningVersion);
@@ -154,8 +154,8 @@ namespace Game.Tests
         public void SaveLoad_UploadsTheSave_DownloadBringsItBack_NoSaveShowsThe424Message()
         {
             SignIn();
-            lock (m_server)
-                m_server.Users[Microsoft.Xbox.Live.LocalXuid.ToString()].Save = null;
+            lock (s_server)
+                s_server.Users[Microsoft.Xbox.Live.LocalXuid.ToString()].Save = null;
             OpenOptions();
             GameHost.Tap(GUI.Local("GUI_Save_Load_Options"));
             Until(() => GUI.ScreenManager.ActiveScreen == GUI.SaveLoadOptionsScreen && GUI.SaveLoadOptionsScreen.Root.Interactive, "Save/Load");
@@ -170,7 +170,7 @@ namespace Game.Tests
 
             uint uploadedXp = GameState.PlayerStats.TotalXP;
             GameHost.Tap(GUI.Local("GUI_Upload_Save"));
-            Until(() => m_server.Users[Microsoft.Xbox.Live.LocalXuid.ToString()].Save != null, "the upload");
+            Until(() => s_server.Users[Microsoft.Xbox.Live.LocalXuid.ToString()].Save != null, "the upload");
 
             GameState.PlayerStats.AddXP(3);
             Assert.Equal(uploadedXp + 3, GameState.PlayerStats.TotalXP);
@@ -184,8 +184,8 @@ namespace Game.Tests
         void AddFriend(ulong _xuid, string _gamertag)
         {
             Microsoft.Xbox.Live.Friends[_xuid] = _gamertag;
-            lock (m_server)
-                m_server.Users[_xuid.ToString()] = new GameServer.Server.User
+            lock (s_server)
+                s_server.Users[_xuid.ToString()] = new GameServer.Server.User
                 {
                     ScreenName = _gamertag,
                     Profile = new System.Collections.Generic.Dictionary<string, string>
@@ -238,16 +238,16 @@ namespace Game.Tests
             Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the gift's confirmation");
             GameHost.Frames(30);
             GameHost.Tap("GUI_icon_tick");
-            Until(() => m_server.Users[friend.ToString()].GemsIn == 1 && GameState.DailyGiftRecipients[friend], "the gift to be sent");
+            Until(() => s_server.Users[friend.ToString()].GemsIn == 1 && GameState.DailyGiftRecipients[friend], "the gift to be sent");
             Assert.Equal(gems - 1, GameState.GiftGems);
 
-            lock (m_server)
-                m_server.Users.Remove(gone.ToString());
+            lock (s_server)
+                s_server.Users.Remove(gone.ToString());
             TapNth(GUI.Local("GUI_GIFT_GEM"), 1);
             Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the gift's confirmation");
             GameHost.Frames(30);
             GameHost.Tap("GUI_icon_tick");
-            Until(() => m_server.Requests.Contains("giftGems.php 404") && !GameState.DailyGiftRecipients.ContainsKey(gone), "the failed gift");
+            Until(() => s_server.Requests.Contains("giftGems.php 404") && !GameState.DailyGiftRecipients.ContainsKey(gone), "the failed gift");
             Assert.Equal(gems - 1, GameState.GiftGems);
             while (GUI.ScreenManager.ActiveScreen == GUI.PopupScreen && GameHost.Find("GUI_icon_tick") != null)
             {
@@ -289,7 +289,7 @@ namespace Game.Tests
             SignIn();
             Play();
             EnterMap();
-            Until(() => m_server.Requests.Contains("getNotice.php 200") && GameState.Notifications.Exists(_n => _n.Data.Message.Text.StartsWith("Welcome to the island")), "the news");
+            Until(() => s_server.Requests.Contains("getNotice.php 200") && GameState.Notifications.Exists(_n => _n.Data.Message.Text.StartsWith("Welcome to the island")), "the news");
             GameHost.Frames(30);
             TapMapDailyNews();
             Until(() => Shown("Try today's Daily Event") || Shown("Welcome to the island! New pets"), "the Daily News");
@@ -305,7 +305,7 @@ namespace Game.Tests
             Play();
             GameHost.Frames(30);
             TapMapDailyEvents();
-            Until(() => m_server.Requests.Contains("getChallengePack.php 200") && GameHost.Find(GUI.Local("PackChallengePlayButton")) != null, "the Daily Event");
+            Until(() => s_server.Requests.Contains("getChallengePack.php 200") && GameHost.Find(GUI.Local("PackChallengePlayButton")) != null, "the Daily Event");
             GameHost.Frames(60);
             Assert.Same(GUI.DailyChallengeScreen, GUI.ScreenManager.ActiveScreen);
             Assert.True(Shown("Melon Batting"), Player.Program.Look()); // the pack's challenge
@@ -326,12 +326,12 @@ namespace Game.Tests
         {
             const ulong rival = 2533274790395907;
             AddFriend(rival, "RivalPlayer");
-            lock (m_server)
+            lock (s_server)
                 foreach (int day in new[] { DateTime.Now.AddDays(-1).Day, DateTime.Now.Day })
                 {
-                    if (!m_server.ChallengeResults.ContainsKey(day))
-                        m_server.ChallengeResults[day] = new System.Collections.Generic.Dictionary<string, uint>();
-                    m_server.ChallengeResults[day][rival.ToString()] = 120;
+                    if (!s_server.ChallengeResults.ContainsKey(day))
+                        s_server.ChallengeResults[day] = new System.Collections.Generic.Dictionary<string, uint>();
+                    s_server.ChallengeResults[day][rival.ToString()] = 120;
                 }
             SignIn();
             Play();
@@ -342,7 +342,7 @@ namespace Game.Tests
             GameHost.Tap(GUI.Local("GUI_Challenge_Result"));
             Until(() => GUI.ScreenManager.ActiveScreen == GUI.ChallengeLeaderboardScreen && GameHost.Find("RivalPlayer") != null, "the challenge leaderboard");
             Assert.NotNull(GameHost.Find("120"));
-            Assert.Contains("getChallengeResults.php 200", m_server.Requests);
+            Assert.Contains("getChallengeResults.php 200", s_server.Requests);
             NoNewExceptions();
         }
 
