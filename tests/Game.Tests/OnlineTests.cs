@@ -1,0 +1,405 @@
+using System;
+using System.Diagnostics;
+using System.Threading;
+using FrontEnd;
+using GameCodeShared;
+using SocialNetworking;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The online jobs, run from the start as the Player runs them with PETGAME_SERVER set: the game server stand-in
+    // runs in-process on a free loopback port (one for all these tests, as a server keeps its users), each test signs
+    // in as a person does and goes offline again at its end.
+    [Collection("Game")]
+    public class OnlineTests : IDisposable
+    {
+        static readonly GameServer.Server s_server = StartServer();
+        readonly int m_exceptions;
+
+        static GameServer.Server StartServer()
+        {
+            GameServer.Server server = new GameServer.Server();
+            server.Start(0);
+            return server;
+        }
+
+        public OnlineTests()
+        {
+            GameHost.ToStartMenu();
+            Player.Program.SetServer(s_server.Url);
+            m_exceptions = PlayerLoop.Exceptions.Count;
+        }
+
+        public void Dispose()
+        {
+            if (XboxLiveManager.Get().IsSignedIn())
+            {
+                XboxLivePlugin.SignOut(null, null);
+                Until(() => !XboxLiveManager.Get().IsSignedIn(), "signed out");
+            }
+            Player.Program.SetServer(null);
+            for (int i = 0; i < 6 && GUI.ScreenManager.ActiveScreen != GUI.StartMenuScreen && Application.loadedLevelName != "MainInteraction"; ++i)
+                Player.Program.Command("back", System.IO.TextWriter.Null);
+            GameHost.ToStartMenu();
+        }
+
+        // Frames until the condition holds (the server answers in real time).
+        static void Until(Func<bool> _done, string _what)
+        {
+            Stopwatch clock = Stopwatch.StartNew();
+            while (!_done())
+            {
+                Assert.True(clock.ElapsedMilliseconds < 15000, "timed out waiting for " + _what + "; screen " + Player.Program.Look()
+                    + "; requests " + string.Join(" | ", s_server.Requests) + "; " + (PlayerLoop.Exceptions.Count > 0 ? PlayerLoop.Exceptions[PlayerLoop.Exceptions.Count - 1].ToString() : ""));
+                GameHost.Frames(1);
+                Thread.Sleep(1);
+            }
+        }
+
+        void NoNewExceptions()
+        {
+            Assert.True(m_exceptions == PlayerLoop.Exceptions.Count, PlayerLoop.Exceptions.Count > m_exceptions ? PlayerLoop.Exceptions[m_exceptions].ToString() : "");
+        }
+
+        // Start menu -> Play -> Options (pause) -> Sign in -> yes: back on the start menu the local user signs in, and
+        // the game logs in to this server and posts its stats.
+        void SignIn()
+        {
+            int stats = s_server.Stats.Count;
+            OpenOptions();
+            GameHost.Tap("Sign in");
+            GameHost.Frames(30);
+            Assert.Same(GUI.PopupScreen, GUI.ScreenManager.ActiveScreen);
+            GameHost.Tap("GUI_icon_tick");
+            Until(() => s_server.Stats.Count > stats, "the game to log in and post its stats");
+        }
+
+        static void OpenOptions()
+        {
+            GameHost.ToStartMenu();
+            GameHost.Tap("Play");
+            Until(() => Application.loadedLevelName == "MainInteraction" && GUI.ScreenManager.ActiveScreen == GUI.FreePlayOverlayScreen && GameHost.Find("GUI_Pause") != null, "play");
+            for (int attempt = 0; attempt < 10 && GUI.ScreenManager.ActiveScreen != GUI.HelpAndOptionsScreen; ++attempt)
+            {
+                GameHost.Frames(30);
+                GameHost.Tap("GUI_Pause");
+            }
+            GameHost.Frames(30);
+            Assert.Same(GUI.HelpAndOptionsScreen, GUI.ScreenManager.ActiveScreen);
+        }
+
+        [Fact]
+        public void SignIn_RegistersOnTheServer_LogsIn_ReadsTimeAndTuning_PostsStats()
+        {
+            SignIn();
+
+            Assert.True(XboxLiveManager.Get().IsSignedIn());
+            Assert.Equal(Microsoft.Xbox.Live.LocalGamertag, XboxLiveManager.Get().GetUser().Identity.Gamertag);
+            lock (s_server)
+            {
+                // the first sign-in on this server: the time, login refused (not registered), register, login
+                Assert.Equal(new[] { "getTime.php 200", "login.php 423", "registerUser.php 200", "login.php 200" }, s_server.Requests.GetRange(0, 4));
+                Assert.Contains("getTuningFile.php 200", s_server.Requests);
+                Assert.Equal(Microsoft.Xbox.Live.LocalGamertag, s_server.Users[Microsoft.Xbox.Live.LocalXuid.ToString()].ScreenName);
+                Assert.Equal(Microsoft.Xbox.Live.LocalXuid.ToString(), s_server.Stats[0]["userId"]);
+                Assert.Equal("GB", s_server.Stats[0]["country"]);
+            }
+            Assert.True(Networking.Online.IsSignedIn);
+            Assert.Equal(100u, GameState.Tuning.m_tuningVersion);
+            GameHost.ToStartMenu();
+            GameHost.Frames(30);
+            Assert.NotNull(GameHost.Find(Microsoft.Xbox.Live.LocalGamertag));
+            NoNewExceptions();
+        }
+
+        [Fact]
+        public void AnAchievementTheGameAwards_ShowsAsWonInTheAchievementsList()
+        {
+            SignIn();
+            AchievementManager.Get().GrantAward(AchievementID.LotsOfPets);
+            Until(() => Microsoft.Xbox.Live.Awarded.ContainsKey((uint)AchievementID.LotsOfPets), "the award to reach Xbox Live");
+
+            GameHost.ToStartMenu();
+            GameHost.Tap("GUI_Achievements_competitor");
+            Until(() => GameHost.Find("Lots of Pets") != null, "the achievements list");
+            Assert.Same(GUI.AchievementsScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.NotNull(GameHost.Find("Own lots of pets."));
+            Assert.NotNull(GameHost.Find("GUI_icon_tick_green"));
+            NoNewExceptions();
+        }
+
+        [Fact]
+        public void XboxLeaderboards_ShowTheXpTheGamePosted_WithTheUsersRow()
+        {
+            SignIn();
+            GameState.PlayerStats.AddXP(5);
+            string xp = GameState.PlayerStats.TotalXP.ToString();
+            Until(() => Microsoft.Xbox.Live.Scores.ContainsKey((uint)LeaderboardManager.ID.XP)
+                && Microsoft.Xbox.Live.Scores[(uint)LeaderboardManager.ID.XP].ContainsKey(Microsoft.Xbox.Live.LocalXuid)
+                && Microsoft.Xbox.Live.Scores[(uint)LeaderboardManager.ID.XP][Microsoft.Xbox.Live.LocalXuid].ToString() == xp, "the XP to be posted");
+
+            GameHost.ToStartMenu();
+            GameHost.Tap("GUI_startmenu_leaderboards");
+            Until(() => GameHost.Find(Microsoft.Xbox.Live.LocalGamertag) != null, "the leaderboards");
+            Assert.Same(GUI.XBoxLeaderboardScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.NotNull(GameHost.Find(xp));
+            NoNewExceptions();
+        }
+
+        // Options -> Save/Load: download with nothing on the server shows the code's message for 424; upload puts the
+        // save; after the save changes locally, download brings the uploaded one back.
+        [Fact]
+        public void SaveLoad_UploadsTheSave_DownloadBringsItBack_NoSaveShowsThe424Message()
+        {
+            SignIn();
+            lock (s_server)
+                s_server.Users[Microsoft.Xbox.Live.LocalXuid.ToString()].Save = null;
+            OpenOptions();
+            GameHost.Tap(GUI.Local("GUI_Save_Load_Options"));
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.SaveLoadOptionsScreen && GUI.SaveLoadOptionsScreen.Root.Interactive, "Save/Load");
+            GameHost.Frames(30);
+
+            GameHost.Tap(GUI.Local("GUI_Download_Save"));
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the download's answer");
+            GameHost.Frames(30);
+            Assert.Contains(GUI.Renderer.DrawItems, _item => _item.Text != null && _item.Text.Replace("\n", " ") == GUI.Local("GUI_Download_Save_Fail_Message"));
+            GameHost.Tap("GUI_icon_tick");
+            GameHost.Frames(30);
+
+            uint uploadedXp = GameState.PlayerStats.TotalXP;
+            GameHost.Tap(GUI.Local("GUI_Upload_Save"));
+            Until(() => s_server.Users[Microsoft.Xbox.Live.LocalXuid.ToString()].Save != null, "the upload");
+
+            GameState.PlayerStats.AddXP(3);
+            Assert.Equal(uploadedXp + 3, GameState.PlayerStats.TotalXP);
+            GameHost.Tap(GUI.Local("GUI_Download_Save"));
+            Until(() => GameState.PlayerStats.TotalXP == uploadedXp, "the download");
+            GameHost.Frames(30);
+            NoNewExceptions();
+        }
+
+        // A player the server holds (registered, with a profile) and Xbox Live lists as the local user's friend.
+        void AddFriend(ulong _xuid, string _gamertag)
+        {
+            Microsoft.Xbox.Live.Friends[_xuid] = _gamertag;
+            lock (s_server)
+                s_server.Users[_xuid.ToString()] = new GameServer.Server.User
+                {
+                    ScreenName = _gamertag,
+                    Profile = new System.Collections.Generic.Dictionary<string, string>
+                    {
+                        { "animal", GameState.Cat.Breed.ToString() }, { "animalCount", "2" }, { "trophyCount", "1" }, { "level", "3" },
+                    },
+                    ProfileData = PlayerProfile.WriteProfileToByteArray(),
+                };
+        }
+
+        // Whether the last frame drew that text, on one line or wrapped over several.
+        static bool Shown(string _text)
+        {
+            System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>();
+            foreach (GUIEngine.GUIRenderer.DrawItem item in GUI.Renderer.DrawItems)
+                if (item.Text != null)
+                    lines.Add(item.Text.Replace("\n", " ").Trim());
+            return string.Join(" ", lines).Contains(_text);
+        }
+
+        // Taps the middle of the n-th thing the last frame drew under that name.
+        static void TapNth(string _text, int _n)
+        {
+            System.Collections.Generic.List<GUIEngine.GUIRenderer.DrawItem> items = new System.Collections.Generic.List<GUIEngine.GUIRenderer.DrawItem>(GUI.Renderer.DrawItems).FindAll(_item => _item.Text == _text);
+            Assert.True(items.Count > _n, "no " + _text + " #" + _n);
+            GUIEngine.GUIRenderer.DrawItem item = items[_n];
+            Player.Program.Command(string.Format(System.Globalization.CultureInfo.InvariantCulture, "tap {0} {1}",
+                item.Rect.X + item.Rect.Width * 0.5f, item.Rect.Y + item.Rect.Height * 0.5f), System.IO.TextWriter.Null);
+        }
+
+        // As the map's Friends tap does (MapLogic: GUI.ShowFriendSelection()); the lead may swap in the map tap.
+        static void TapMapFriends()
+        {
+            GUI.ShowFriendSelection();
+        }
+
+        [Fact]
+        public void Friends_ListTheServersProfiles_AGiftIsSent_AFailedGiftComesBack()
+        {
+            const ulong friend = 2533274790395905, gone = 2533274790395906;
+            AddFriend(friend, "FriendPlayer");
+            AddFriend(gone, "GonePlayer");
+            SignIn();
+            TapMapFriends();
+            Until(() => GameHost.Find("FriendPlayer") != null && GameHost.Find("GonePlayer") != null, "the friends list");
+            GameHost.Frames(30);
+
+            uint gems = GameState.GiftGems;
+            TapNth(GUI.Local("GUI_GIFT_GEM"), 0);
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the gift's confirmation");
+            GameHost.Frames(30);
+            GameHost.Tap("GUI_icon_tick");
+            Until(() => s_server.Users[friend.ToString()].GemsIn == 1 && GameState.DailyGiftRecipients[friend], "the gift to be sent");
+            Assert.Equal(gems - 1, GameState.GiftGems);
+
+            lock (s_server)
+                s_server.Users.Remove(gone.ToString());
+            TapNth(GUI.Local("GUI_GIFT_GEM"), 1);
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the gift's confirmation");
+            GameHost.Frames(30);
+            GameHost.Tap("GUI_icon_tick");
+            Until(() => s_server.Requests.Contains("giftGems.php 404") && !GameState.DailyGiftRecipients.ContainsKey(gone), "the failed gift");
+            Assert.Equal(gems - 1, GameState.GiftGems);
+            while (GUI.ScreenManager.ActiveScreen == GUI.PopupScreen && GameHost.Find("GUI_icon_tick") != null)
+            {
+                GameHost.Tap("GUI_icon_tick");
+                GameHost.Frames(30);
+            }
+
+            NoNewExceptions();
+        }
+
+        // As the map's home screen does on coming in (Home: NotificationManager.CheckForNotifications), then its Daily
+        // News and Daily Events taps (MapLogic); the lead may swap in the map and its taps.
+        static void EnterMap()
+        {
+            NotificationManager.Instance.CheckForNotifications();
+        }
+
+        static void TapMapDailyNews()
+        {
+            GUI.ShowDailyNews();
+        }
+
+        static void TapMapDailyEvents()
+        {
+            GUI.TutorialScreen.DestinationScreenName = "PackChallenge";
+            GUI.ScreenManager.ShowScreen(GUI.TutorialScreen);
+        }
+
+        static void Play()
+        {
+            GameHost.ToStartMenu();
+            GameHost.Tap("Play");
+            Until(() => Application.loadedLevelName == "MainInteraction" && GUI.ScreenManager.ActiveScreen == GUI.FreePlayOverlayScreen, "play");
+        }
+
+        [Fact]
+        public void DailyNews_ListsTheServersNotices()
+        {
+            SignIn();
+            Play();
+            EnterMap();
+            Until(() => s_server.Requests.Contains("getNotice.php 200") && GameState.Notifications.Exists(_n => _n.Data.Message.Text.StartsWith("Welcome to the island")), "the news");
+            GameHost.Frames(30);
+            TapMapDailyNews();
+            Until(() => Shown("Try today's Daily Event") || Shown("Welcome to the island! New pets"), "the Daily News");
+            Assert.NotNull(GameHost.Find("1/2")); // both notices, a page each
+            Assert.Same(GUI.NotificationsScreen, GUI.ScreenManager.ActiveScreen);
+            NoNewExceptions();
+        }
+
+        [Fact]
+        public void DailyEvents_LoadsTheDaysChallengePackFromTheServer_AndPlaysIt()
+        {
+            SignIn();
+            Play();
+            GameHost.Frames(30);
+            TapMapDailyEvents();
+            Until(() => s_server.Requests.Contains("getChallengePack.php 200") && GameHost.Find(GUI.Local("PackChallengePlayButton")) != null, "the Daily Event");
+            GameHost.Frames(60);
+            Assert.Same(GUI.DailyChallengeScreen, GUI.ScreenManager.ActiveScreen);
+            Assert.True(Shown("Melon Batting"), Player.Program.Look()); // the pack's challenge
+            Assert.NotNull(GameHost.Find("Goal: 150 points"));
+
+            GameHost.Tap(GUI.Local("PackChallengePlayButton"));
+            Until(() => MiniGameSetup.Challenge != null && MiniGameSetup.Challenge.IsDailyChallenge, "the challenge to launch");
+            Assert.Equal(ChallengeID.LargeBall_01, MiniGameSetup.Challenge.ID);
+            Assert.Equal(MiniGameID.BattingGame, MiniGameSetup.Challenge.Game);
+            GameHost.Frames(60);
+            NoNewExceptions();
+        }
+
+        // Daily Event -> Previous Results: the challenge leaderboard lists the results the server holds for the user's
+        // friends (yesterday's and today's, as LeaderboardManager asks for them).
+        [Fact]
+        public void ChallengeLeaderboard_ShowsTheChallengeResultsFromTheServer()
+        {
+            const ulong rival = 2533274790395907;
+            AddFriend(rival, "RivalPlayer");
+            lock (s_server)
+                foreach (int day in new[] { DateTime.Now.AddDays(-1).Day, DateTime.Now.Day })
+                {
+                    if (!s_server.ChallengeResults.ContainsKey(day))
+                        s_server.ChallengeResults[day] = new System.Collections.Generic.Dictionary<string, uint>();
+                    s_server.ChallengeResults[day][rival.ToString()] = 120;
+                }
+            SignIn();
+            Play();
+            GameHost.Frames(30);
+            TapMapDailyEvents();
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.DailyChallengeScreen && GameHost.Find(GUI.Local("GUI_Challenge_Result")) != null, "the Daily Event");
+            GameHost.Frames(60);
+            GameHost.Tap(GUI.Local("GUI_Challenge_Result"));
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.ChallengeLeaderboardScreen && GameHost.Find("RivalPlayer") != null, "the challenge leaderboard");
+            Assert.NotNull(GameHost.Find("120"));
+            Assert.Contains("getChallengeResults.php 200", s_server.Requests);
+            NoNewExceptions();
+        }
+
+        // Play -> Shop -> Gems: the store lists the game's products with their prices; buying one ends unpaid.
+        [Fact]
+        public void BuyingGemsWithMoney_ListsTheStoresProducts_AndEndsUnpaid()
+        {
+            SignIn();
+            Play();
+            GameHost.Frames(60);
+            GameHost.Tap("GUI_icon_shop");
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.ShopScreen && GUI.ShopScreen.Root.Interactive && GameHost.Find("GUI_Gems") != null, "the shop");
+            for (int attempt = 0; attempt < 5 && GUI.ScreenManager.ActiveScreen == GUI.ShopScreen; ++attempt)
+            {
+                GameHost.Frames(30);
+                GameHost.Tap("GUI_Gems");
+            }
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.InAppPurchaseList && GameHost.Find("£0.79") != null, "the store's products");
+            Assert.NotNull(GameHost.Find("£2.29"));
+            GameHost.Frames(30);
+
+            uint gems = GameState.Gems;
+            NoNewExceptions();
+            GameHost.Tap("£0.79");
+            Until(() => Shown(GUI.Local("GUI_PURCHASE_CANCELED")), "the purchase to end");
+            Assert.Equal(gems, GameState.Gems);
+            Assert.Empty(Microsoft.Xbox.Marketplace.MarketplaceService.OwnedAssets);
+            NoNewExceptions();
+            GameHost.Tap("GUI_icon_tick");
+            GameHost.Frames(30);
+            NoNewExceptions();
+        }
+
+        // Sign-in refused for the app's receipt: the code offers the OEM activation, which the store refuses.
+        [Fact]
+        public void SignInWithAReceiptError_OffersOemActivation_WhichFails()
+        {
+            Microsoft.Xbox.Live.SignInError = XboxLiveManager.APP_RECEIPT_ERROR;
+            try
+            {
+                OpenOptions();
+                GameHost.Tap("Sign in");
+                GameHost.Frames(30);
+                GameHost.Tap("GUI_icon_tick");
+                Until(() => Shown(GUI.Local("GUI_XBOX_APP_RECEIPT_ERROR")), "the receipt error");
+                GameHost.Frames(30);
+                GameHost.Tap("GUI_icon_tick");
+                Until(() => Shown(GUI.Local("GUI_XBOX_OEM_FAILED")), "the OEM activation to fail");
+                Assert.False(XboxLiveManager.Get().IsSignedIn());
+                GameHost.Tap("GUI_icon_tick");
+                GameHost.Frames(30);
+            }
+            finally
+            {
+                Microsoft.Xbox.Live.SignInError = 0;
+            }
+            NoNewExceptions();
+        }
+    }
+}
