@@ -78,9 +78,7 @@ namespace Game.Tests
 
         static void OpenOptions()
         {
-            GameHost.ToStartMenu();
-            GameHost.Tap("Play");
-            Until(() => Application.loadedLevelName == "MainInteraction" && GUI.ScreenManager.ActiveScreen == GUI.FreePlayOverlayScreen && GameHost.Find("GUI_Pause") != null, "play");
+            GameHost.ToPetScene();
             for (int attempt = 0; attempt < 10 && GUI.ScreenManager.ActiveScreen != GUI.HelpAndOptionsScreen; ++attempt)
             {
                 GameHost.Frames(30);
@@ -278,9 +276,7 @@ namespace Game.Tests
 
         static void Play()
         {
-            GameHost.ToStartMenu();
-            GameHost.Tap("Play");
-            Until(() => Application.loadedLevelName == "MainInteraction" && GUI.ScreenManager.ActiveScreen == GUI.FreePlayOverlayScreen, "play");
+            GameHost.ToPetScene();
         }
 
         [Fact]
