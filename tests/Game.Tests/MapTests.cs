@@ -31,7 +31,7 @@ namespace Game.Tests
             return GUI.ScreenManager.ActiveScreen == _screen && _screen.State == GUIEffectState.Shown && _screen.Root.Interactive;
         }
 
-        static bool HomeIdle()
+        internal static bool HomeIdle()
         {
             return Application.loadedLevelName == "Map" && Shown(GUI.HomeScreen) && Logic.state == CameraState.Idle;
         }
@@ -71,7 +71,7 @@ namespace Game.Tests
         }
 
         // Taps a map object, first dragging the map sideways (as a person does) until it is on screen.
-        static void TapPlace(string _name)
+        internal static void TapPlace(string _name)
         {
             for (int swipe = 0; swipe < 4 && !PlaceOnScreen(_name).HasValue; ++swipe)
             {

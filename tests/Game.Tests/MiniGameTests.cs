@@ -12,25 +12,27 @@ namespace Game.Tests
     [Collection("Game")]
     public class MiniGameTests
     {
-        // From the start menu to the pet scene (Play), then the toy chosen there: Free Play, the stopwatch or the ball's card
-        // for the place's own activities; the other toys as their Start button launches them (the place offers no taps to them yet).
+        // The image of the place's activity button that offers a toy and its challenges (Map/MapLocations.xml's LocString).
+        static string ActivityButton(UnlockableItemID _toy)
+        {
+            return _toy == UnlockableItemID.Stopwatch ? "GUI_Stopwatch" : _toy.IsSmallBall() ? "GUI_Balls"
+                : _toy.IsType(UnlockableType.FlyingDisc) ? "GUI_FlyingDiscs" : "GUI_LargeBalls";
+        }
+
+        // From the start menu to the pet scene (Play), then the toy chosen there: Free Play, its activity (the stopwatch
+        // starts the course) and the toy's card.
         static void LaunchFromPetScene(UnlockableItemID _toy, string _level)
         {
             GameHost.ToPetScene();
-            if (_toy == UnlockableItemID.Stopwatch || _toy.IsSmallBall())
+            GameHost.Tap("GUI_icon_whistle");   // the Free Play button
+            WaitForScreen(GUI.FreePlayScreen);
+            GameHost.Frames(30);
+            GameHost.Tap(ActivityButton(_toy));
+            if (_toy != UnlockableItemID.Stopwatch)
             {
-                GameHost.Tap("GUI_icon_whistle");   // the Free Play button
-                WaitForScreen(GUI.FreePlayScreen);
-                GameHost.Frames(30);
-                GameHost.Tap(_toy == UnlockableItemID.Stopwatch ? "GUI_Stopwatch" : "GUI_Balls");
-                if (_toy.IsSmallBall())
-                {
-                    GameHost.Frames(60);
-                    GameHost.Tap("GUI_" + _toy);
-                }
+                GameHost.Frames(60);
+                GameHost.Tap("GUI_" + _toy);
             }
-            else
-                GUI.LaunchMiniGame(_toy);
             WaitForLevel(_level);
             // The first time, the game's explanation comes first.
             for (int frame = 0; frame < 300 && !(GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen && GUI.MiniGameScreen.Root.Interactive); ++frame)
@@ -42,11 +44,30 @@ namespace Game.Tests
             Assert.Same(GUI.MiniGameScreen, GUI.ScreenManager.ActiveScreen);
         }
 
-        // From the pet scene, a place's challenge as its Play button starts it (the Challenges screen's loading action).
+        // A place's challenge: from the pet scene to the map, DogCity tapped twice (travel), its pet scene's Challenges,
+        // the activity, the challenge's name and Play.
         static void LaunchChallengeFromPlace(ChallengeID _challenge, string _level)
         {
             GameHost.ToPetScene();
-            GUI.LoadingScreen.Go(() => GameController.LaunchChallenge(GameController.GetChallenge(_challenge)), "MiniGame", true);
+            GameHost.Tap("GUI_MapIcon");
+            for (int frame = 0; frame < 600 && !MapTests.HomeIdle(); ++frame)
+                GameHost.Frames(1);
+            MapTests.TapPlace("DogCity");
+            GameHost.Frames(30);
+            MapTests.TapPlace("DogCity");
+            for (int frame = 0; frame < 900 && !GameHost.PetSceneIdle(); ++frame)
+                GameHost.Frames(1);
+            GameHost.Tap("GUI_ChallengesIcon");
+            WaitForScreen(GUI.FreePlayScreen);
+            GameHost.Frames(30);
+            IChallengeSetup challenge = GameController.GetChallenge(_challenge);
+            GameHost.Tap(ActivityButton(challenge.PlayItem));
+            WaitForScreen(GUI.ListSelectionScreen);
+            GameHost.Frames(30);
+            GameHost.Tap(GUI.Local(challenge.Name));
+            WaitForScreen(GUI.ChallengesScreen);
+            GameHost.Frames(30);
+            GameHost.Tap("Play");
             WaitForLevel(_level);
             WaitForScreen(GUI.MiniGameScreen);
         }

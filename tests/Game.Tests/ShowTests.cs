@@ -10,30 +10,48 @@ namespace Game.Tests
     [Collection("Game")]
     public class ShowTests
     {
-        // Play from the start menu to the pet scene, then the toy: its start button's call (ToySelectDetail), until the
-        // pet scene's toy choice is merged.
+        // The whistle as Stage Main's tricks button launches it; that button waits for the trick tutorials
+        // (StageMain.AllTrickTutorialsCompleted), which only Tricks_Tutorial_Sit's data holds: the player is one who did them.
         static void LaunchToy(UnlockableItemID _toy, string _level)
         {
-            ToPetScene();
-            GUI.LaunchMiniGame(_toy);
+            for (ChallengeID id = ChallengeID.Tricks_Tutorial_Sit; id <= ChallengeID.Tricks_Tutorial_RollOverRight; ++id)
+            {
+                GameState.UnlockChallenge(id);
+                GameState.UnlockedChallenges[id].FinishGame(0, ChallengeHistory.Medal.Completed, UnlockableItemID.Environment_Stage);
+            }
+            ToStage();
+            GameHost.Tap("GUI_icon_whistle");
             WaitForLevel(_level);
         }
 
-        // From the pet scene, a challenge as the challenge screen's Play launches it (Challenges.LoadingAction).
+        // A challenge from the stage: Stage Main's Challenges, the challenge's name, Play.
         static void LaunchChallenge(ChallengeID _id, string _level)
         {
-            ToPetScene();
-            if (!GameState.UnlockedChallenges.ContainsKey(_id))
-                GameState.UnlockChallenge(_id); // as the shop or the map would have
-            GUI.LoadingScreen.Go(() => GameController.LaunchChallenge(GameController.GetChallenge(_id)), "MiniGame", true);
+            ToStage();
+            GameHost.Tap("GUI_ChallengesIcon");
+            GameHost.Frames(60);
+            Assert.Same(GUI.ListSelectionScreen, GUI.ScreenManager.ActiveScreen);
+            GameHost.Tap(GUI.Local(GameController.GetChallenge(_id).Name));
+            GameHost.Frames(60);
+            Assert.Same(GUI.ChallengesScreen, GUI.ScreenManager.ActiveScreen);
+            GameHost.Tap("Play");
             WaitForLevel(_level);
         }
 
-        static void ToPetScene()
+        // The stage as a person reaches it: the pet scene's Map, the Stage place tapped twice (travel), Stage Main.
+        static void ToStage()
         {
-            GameHost.ToStartMenu();
-            GameHost.Tap("Play");
-            WaitForLevel("MainInteraction");
+            GameHost.ToPetScene();
+            GameHost.Tap("GUI_MapIcon");
+            for (int frame = 0; frame < 600 && !MapTests.HomeIdle(); ++frame)
+                GameHost.Frames(1);
+            MapTests.TapPlace("Stage");
+            GameHost.Frames(30);
+            MapTests.TapPlace("Stage");
+            for (int frame = 0; frame < 900 && !(GUI.ScreenManager.ActiveScreen == GUI.s_stageMainScreen && GUI.s_stageMainScreen.Root.Interactive); ++frame)
+                GameHost.Frames(1);
+            WaitForLevel("StageGame");
+            Assert.Same(GUI.s_stageMainScreen, GUI.ScreenManager.ActiveScreen);
         }
 
         static void WaitForLevel(string _level)
@@ -60,14 +78,6 @@ namespace Game.Tests
             }
             Input.QueueFrame(new Touch(0, new Vector2(450, 280), Vector2.zero, TouchPhase.Ended));
             GameHost.Frames(24);
-        }
-
-        // The stage as the code reaches it after a game (FreePlayResults, PhotoCatPause): its level with Stage Main.
-        static void ToStage()
-        {
-            ToPetScene();
-            GUI.LoadingScreen.Go(() => LevelLoader.LoadLevel("StageGame"), GUI.s_stageMainScreen, true);
-            WaitForLevel("StageGame");
         }
 
         // What the last frame drew under that name, its rectangle's size.
