@@ -214,10 +214,13 @@ namespace Game.Tests
                 item.Rect.X + item.Rect.Width * 0.5f, item.Rect.Y + item.Rect.Height * 0.5f), System.IO.TextWriter.Null);
         }
 
-        // As the map's Friends tap does (MapLogic: GUI.ShowFriendSelection()); the lead may swap in the map tap.
-        static void TapMapFriends()
+        // Play, Map on the pet scene, then the map's place (Friends, Daily News, Daily Events), tapped where it is drawn.
+        static void TapOnMap(string _place)
         {
-            GUI.ShowFriendSelection();
+            GameHost.ToPetScene();
+            GameHost.Tap("GUI_MapIcon");
+            Until(MapTests.HomeIdle, "the map");
+            MapTests.TapPlace(_place);
         }
 
         [Fact]
@@ -227,7 +230,7 @@ namespace Game.Tests
             AddFriend(friend, "FriendPlayer");
             AddFriend(gone, "GonePlayer");
             SignIn();
-            TapMapFriends();
+            TapOnMap("Friends");
             Until(() => GameHost.Find("FriendPlayer") != null && GameHost.Find("GonePlayer") != null, "the friends list");
             GameHost.Frames(30);
 
@@ -256,24 +259,6 @@ namespace Game.Tests
             NoNewExceptions();
         }
 
-        // As the map's home screen does on coming in (Home: NotificationManager.CheckForNotifications), then its Daily
-        // News and Daily Events taps (MapLogic); the lead may swap in the map and its taps.
-        static void EnterMap()
-        {
-            NotificationManager.Instance.CheckForNotifications();
-        }
-
-        static void TapMapDailyNews()
-        {
-            GUI.ShowDailyNews();
-        }
-
-        static void TapMapDailyEvents()
-        {
-            GUI.TutorialScreen.DestinationScreenName = "PackChallenge";
-            GUI.ScreenManager.ShowScreen(GUI.TutorialScreen);
-        }
-
         static void Play()
         {
             GameHost.ToPetScene();
@@ -283,11 +268,8 @@ namespace Game.Tests
         public void DailyNews_ListsTheServersNotices()
         {
             SignIn();
-            Play();
-            EnterMap();
+            TapOnMap("Daily News");
             Until(() => s_server.Requests.Contains("getNotice.php 200") && GameState.Notifications.Exists(_n => _n.Data.Message.Text.StartsWith("Welcome to the island")), "the news");
-            GameHost.Frames(30);
-            TapMapDailyNews();
             Until(() => Shown("Try today's Daily Event") || Shown("Welcome to the island! New pets"), "the Daily News");
             Assert.NotNull(GameHost.Find("1/2")); // both notices, a page each
             Assert.Same(GUI.NotificationsScreen, GUI.ScreenManager.ActiveScreen);
@@ -298,9 +280,7 @@ namespace Game.Tests
         public void DailyEvents_LoadsTheDaysChallengePackFromTheServer_AndPlaysIt()
         {
             SignIn();
-            Play();
-            GameHost.Frames(30);
-            TapMapDailyEvents();
+            TapOnMap("Daily Events");
             Until(() => s_server.Requests.Contains("getChallengePack.php 200") && GameHost.Find(GUI.Local("PackChallengePlayButton")) != null, "the Daily Event");
             GameHost.Frames(60);
             Assert.Same(GUI.DailyChallengeScreen, GUI.ScreenManager.ActiveScreen);
@@ -330,9 +310,7 @@ namespace Game.Tests
                     s_server.ChallengeResults[day][rival.ToString()] = 120;
                 }
             SignIn();
-            Play();
-            GameHost.Frames(30);
-            TapMapDailyEvents();
+            TapOnMap("Daily Events");
             Until(() => GUI.ScreenManager.ActiveScreen == GUI.DailyChallengeScreen && GameHost.Find(GUI.Local("GUI_Challenge_Result")) != null, "the Daily Event");
             GameHost.Frames(60);
             GameHost.Tap(GUI.Local("GUI_Challenge_Result"));
