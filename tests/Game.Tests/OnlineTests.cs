@@ -224,9 +224,10 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Friends_ListTheServersProfiles_AGiftIsSent_AFailedGiftComesBack()
+        public void Friends_ListTheServersProfiles_AGiftIsSent_AFailedGiftComesBack_AFriendsCollectionOpens()
         {
             const ulong friend = 2533274790395905, gone = 2533274790395906;
+            Microsoft.Xbox.Live.Friends.Clear(); // only these two on the list, whatever other tests added
             AddFriend(friend, "FriendPlayer");
             AddFriend(gone, "GonePlayer");
             SignIn();
@@ -256,6 +257,13 @@ namespace Game.Tests
                 GameHost.Frames(30);
             }
 
+            // The friend's entry opens their collection from the profile data the server holds.
+            GameHost.Tap("FriendPlayer");
+            Until(() => s_server.Requests.Contains("getProfileData.php 200") && GUI.ScreenManager.ActiveScreen == GUI.FriendCollectionScreen, "the friend's collection");
+            GameHost.Frames(60);
+            Assert.NotNull(GameHost.Find("GUI_" + GameState.Cat.Breed)); // the pet the profile holds
+            GameHost.Tap("GUI_BackIcon");
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.ListSelectionScreen && GameHost.Find("FriendPlayer") != null, "the friends list again");
             NoNewExceptions();
         }
 

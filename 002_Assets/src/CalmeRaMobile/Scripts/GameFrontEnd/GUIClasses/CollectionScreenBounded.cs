@@ -725,7 +725,7 @@ namespace FrontEnd
 				{
 					
 					ShopItem shopItem = ShopItem.Get (i);
-					
+					if (shopItem == null) continue;
 					
 					CollectionItem item = new CollectionItem()
 					{	
