@@ -25,6 +25,7 @@ namespace Player
                 }
                 StrokeAndClean(new GameObject("Script_StrokeAndClean").AddComponent<StrokeAndCleanScript>(), petCare.camera);
                 new GameObject("Script").AddComponent<MainInteractionScript>();
+                new GameObject("FireWorks").AddComponent<FireWorksHelper>();
             });
         }
 

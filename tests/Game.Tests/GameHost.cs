@@ -59,6 +59,8 @@ namespace Game.Tests
             {
                 if (Find(GUI.Local("GUI_NAME_QUESTION")) != null && GUI.ScreenManager.ActiveScreen.State == GUIEffectState.Shown)
                     Tap("GUI_Cross");
+                else if (GUI.ScreenManager.ActiveScreen == GUI.CertificateScreen && GUI.CertificateScreen.State == GUIEffectState.Shown)
+                    Tap("GUI_BackIcon");   // a level gained before: its fireworks, then its certificate
                 else
                     Frames(1);
             }
@@ -71,7 +73,7 @@ namespace Game.Tests
             GameObject script = GameObject.Find("Script");
             return Application.loadedLevelName == "MainInteraction" && !MainInteractionScript.IsRenameInProgress()
                 && GUI.ScreenManager.ActiveScreen == GUI.FreePlayOverlayScreen && Find("GUI_MapIcon") != null && Find("GUI_icon_shop") != null
-                && !GUI.FreePlayOverlayScreen.PetInteractionActive && script != null && !script.GetComponent<MainInteractionScript>().IsPetDoingAction();
+                && !GUI.FreePlayOverlayScreen.PetInteractionActive && !FireWorksHelper.launchOnMainInteraction && !FireWorksHelper.areFireworksPlaying && script != null && !script.GetComponent<MainInteractionScript>().IsPetDoingAction();
         }
 
         public static void Frames(int _count)

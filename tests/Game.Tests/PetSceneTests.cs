@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Globalization;
 using FrontEnd;
 using GameCodeShared;
 using UnityEngine;
@@ -52,6 +53,13 @@ namespace Game.Tests
             }
             Assert.True(GUI.FreePlayOverlayScreen.PetInteractionActive, "the needs did not show");
             GameHost.Frames(30);
+        }
+
+        // A tap on what the camera shows of that object.
+        static void TapObject(string _name)
+        {
+            Vector3 at = Camera.main.WorldToScreenPoint(GameObject.Find(_name).transform.position);
+            Command(string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", at.x, Screen.height - at.y));
         }
 
         static MainInteractionScript Script { get { return GameObject.Find("Script").GetComponent<MainInteractionScript>(); } }
@@ -130,10 +138,49 @@ namespace Game.Tests
             GameHost.Frames(60);
             Command("tap 680 240");
 
-            // 4: the challenge's step points at the map button (the map and the game come with their own issues).
+            // 4: the challenge; the map button, the place (Dog City) and its pet scene, the challenges button, the balls,
+            // the tutorial's challenge and its Play; then throws to the cat until the time runs out, and the result.
             Assert.True(WaitFor(() => GameState.TutorialIndex == 3, 300));
             AssertTutorialStep(3, "Tutorial_Challenge_Title");
             Assert.Equal("MapButton", Tutorial.CurrentBreadCrumb.element);
+            TapWhenReady("GUI_MapIcon");
+            Assert.True(WaitFor(() => Application.loadedLevelName == "Map" && Shown("GUI_Tutorial_Notifier_Icon"), 900), "no map");
+            TapObject("DogCity");
+            GameHost.Frames(30);
+            TapObject("DogCity");
+            Assert.True(WaitFor(() => Application.loadedLevelName == "MainInteraction" && Tutorial.CurrentBreadCrumb.element == "ChallengesButton" && Shown("GUI_CertificateBurst"), 900));
+            TapWhenReady("GUI_ChallengesIcon");
+            Assert.True(WaitFor(() => Tutorial.CurrentBreadCrumb.element == "BallsButton" && Shown("GUI_CertificateBurst"), 300));
+            TapWhenReady("GUI_Balls");
+            Assert.True(WaitFor(() => Tutorial.CurrentBreadCrumb.element == "icon_star", 300));
+            TapWhenReady(GUI.Local("Challenge_Ball_Tutorial"));
+            Assert.True(WaitFor(() => Tutorial.CurrentBreadCrumb.element == "OK" && Shown("GUI_CertificateBurst"), 300));
+            TapWhenReady("Play");
+            Assert.True(WaitFor(() => GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen && Application.loadedLevelName == "ThrowingGame", 900), "no ball game");
+            for (int i = 0; i < 30 && GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen; ++i)
+            {
+                Vector3 pet = Camera.main.WorldToScreenPoint(GameObject.Find("Cub").transform.position);
+                Command(string.Format(CultureInfo.InvariantCulture, "swipe 400 450 {0} {1}", 400 + (pet.x - 400) * 0.85f, 450 - (450 - (Screen.height - pet.y)) * 0.85f));
+                GameHost.Frames(120);
+            }
+            Assert.True(GUI.ChallengesScreen.Result.Score > 0);
+            uint gems = GameState.Gems, xp = GameState.PlayerStats.TotalXP, level = GameState.PlayerStats.Level;
+            TapWhenReady("OK");
+            Assert.True(WaitFor(() => Shown(GUI.Local("Tutorial_Challenge_Success")), 300), "the challenge's step did not end");
+            Assert.Equal(gems + 1 + GameState.PlayerStats.Level - level, GameState.Gems);   // a gem, and one for each level the XP gained
+            Assert.Equal(xp + 50, GameState.PlayerStats.TotalXP);
+
+            // 5: the level; the ball game's XP went past level 2, so the level-up's fireworks and certificate come (over the
+            // messages); back on the certificate ends the step, and a tap on its message ends the tutorial.
+            Assert.True(WaitFor(() => GUI.ScreenManager.ActiveScreen == GUI.CertificateScreen && GameState.TutorialIndex == 4, 900), "no certificate");
+            Assert.True(GameState.PlayerStats.Level >= 2);
+            TapWhenReady("GUI_BackIcon");
+            AssertTutorialStep(4, "Tutorial_LevelUp_Title");
+            Assert.Equal("FreePlay", Tutorial.CurrentBreadCrumb.element);
+            Assert.True(WaitFor(() => Shown(GUI.Local("Tutorial_LevelUp_Success")), 300), "the level-up step did not end");
+            GameHost.Frames(60);
+            Command("tap 680 240");
+            Assert.True(WaitFor(() => !Tutorial.IsIndexValid() && !Shown("5/5") && !Shown("GUI_CertificateBurst"), 300), "the tutorial did not end");
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
 

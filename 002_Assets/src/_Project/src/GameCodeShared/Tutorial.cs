@@ -627,9 +627,9 @@ namespace GameCodeShared
 				if (showCompletion)
 				{
 					showCompletion = false;
-					GameState.TutorialIndex++;
-
 					ResetBreadCrumb();
+
+					GameState.TutorialIndex++;
 
 					if (GameState.TutorialIndex == 0)
 					{
