@@ -166,7 +166,8 @@ namespace Game.Tests
             Assert.True(GUI.ChallengesScreen.Result.Score > 0);
             uint gems = GameState.Gems, xp = GameState.PlayerStats.TotalXP, level = GameState.PlayerStats.Level;
             TapWhenReady("OK");
-            Assert.True(WaitFor(() => Shown(GUI.Local("Tutorial_Challenge_Success")), 300), "the challenge's step did not end");
+            // The step ends on the pet scene (its message can flash by as the level-up's fireworks hide it) and pays.
+            Assert.True(WaitFor(() => GameState.TutorialIndex == 4, 900), "the challenge's step did not end");
             Assert.Equal(gems + 1 + GameState.PlayerStats.Level - level, GameState.Gems);   // a gem, and one for each level the XP gained
             Assert.Equal(xp + 50, GameState.PlayerStats.TotalXP);
 
