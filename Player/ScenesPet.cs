@@ -26,6 +26,8 @@ namespace Player
                 StrokeAndClean(new GameObject("Script_StrokeAndClean").AddComponent<StrokeAndCleanScript>(), petCare.camera);
                 new GameObject("Script").AddComponent<MainInteractionScript>();
                 new GameObject("FireWorks").AddComponent<FireWorksHelper>();
+                foreach (string gain in new[] { "Coins_Bronze", "Coins_Silver", "Coins_Gold", "XP_Star", "Gem_Gain" })
+                    new GameObject(gain).AddComponent<MeshRenderer>();   // the gains that fly to the XP bar (the tutorial's rewards)
             });
         }
 
