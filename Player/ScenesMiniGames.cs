@@ -12,10 +12,15 @@ namespace Player
             {
                 MainCamera();
                 GameObject cub = MiniGameCub();
-                foreach (string clip in new string[] { "Jump_Std", "Jump_High", "Jump_Long", "Jump_Triple", "Crawl", "Run", "Run_Finish", "Stumble", "Refuse" })
-                    cub.GetComponent<Animation>().AddClip(new AnimationClip(), "Cat_AgilityCourse_" + clip);
+                CourseClips(cub);
                 new GameObject("SceneCommon").AddComponent<SceneCommonScript>();
-                CoinConfig();
+                // The course's coins: the three that AgilityGameScript lays out on the next obstacle, living until the
+                // cat gets there (three plain strides and the obstacle on).
+                foreach (CoinConfigInfo info in CoinConfig().coinConfigs)
+                {
+                    info.m_minCoinCount = info.m_maxCoinCount = 3;
+                    info.m_coinLife = 8f;
+                }
                 new GameObject("SplashParticles").AddComponent<ParticleEmitter>();
                 new GameObject("BonusCoinObjParticles").AddComponent<ParticleEmitter>();
                 new GameObject("Bonus_CoinDrop");
@@ -82,9 +87,34 @@ namespace Player
             return cub;
         }
 
-        // The coin drops' settings that the editor set, from the lowest level up, the coins they copy, and the gains
-        // that fly to the XP bar.
-        static void CoinConfig()
+        // The cat's course clips move its hip bone ("Bip01") as the rig's animations did: forward over the clip by the
+        // stride of 100 a move that AgileCat's speed is reckoned from, up to the Cub, which AgileCat sets where the motion
+        // ends (the segment after the one it is played on); the hip at a run's height, arcing up in a jump, low in a
+        // crawl: the heights at which AgilityGameScript puts the bonus coin drop for each obstacle (45 on the flat, 70
+        // over the low fence, 90 over the high one, 30 through the tunnel).
+        static void CourseClips(GameObject _cub)
+        {
+            AgilityGame.MotionDef.EnsureDefns();
+            for (int i = 0; i < AgilityGame.MotionDef.GetNumDefs(); ++i)
+            {
+                AgilityGame.MotionDef def = AgilityGame.MotionDef.GetDef(i);
+                if (def == null)
+                    continue;
+                float height = def.m_type == AgilityGame.MotionType.Crawl ? 30f : 45f;
+                float peak = def.m_type == AgilityGame.MotionType.HighJump ? 90f : def.m_type <= AgilityGame.MotionType.Jump3 ? 70f : height;
+                foreach (AgilityGame.PairedAnimInfo anims in def.m_pairedAnims)
+                {
+                    AnimationClip clip = new AnimationClip();
+                    clip.SetCurve("Bip01", typeof(Transform), "localPosition.z", AnimationCurve.Linear(0f, -100f * def.m_moves, clip.length, 0f));
+                    clip.SetCurve("Bip01", typeof(Transform), "localPosition.y", new AnimationCurve(new Keyframe(0f, height), new Keyframe(clip.length * 0.5f, peak), new Keyframe(clip.length, height)));
+                    _cub.GetComponent<Animation>().AddClip(clip, anims.m_startAnim);
+                }
+            }
+        }
+
+        // The coin drops' settings that the editor set, from the lowest level up (a sprayed coin follows the one before
+        // it after min..max SpraySpeed seconds), the coins they copy, and the gains that fly to the XP bar.
+        static GameCoinConfig CoinConfig()
         {
             foreach (string coin in new string[] { "Coin_Bronze", "Coin_Silver", "Coin_Gold" })
             {
@@ -97,9 +127,10 @@ namespace Player
             GameCoinConfig config = new GameObject("CoinConfig").AddComponent<GameCoinConfig>();
             config.coinConfigs = new List<CoinConfigInfo>
             {
-                new CoinConfigInfo { m_level = 5, m_minCoinCount = 3, m_maxCoinCount = 6, m_minSequence = 3, m_maxSequence = 6, m_coinLife = 4f, m_minSpraySpeed = 100f, m_maxSpraySpeed = 200f },
-                new CoinConfigInfo { m_level = 50, m_minCoinCount = 5, m_maxCoinCount = 10, m_minSequence = 4, m_maxSequence = 8, m_coinLife = 4f, m_minSpraySpeed = 100f, m_maxSpraySpeed = 200f },
+                new CoinConfigInfo { m_level = 5, m_minCoinCount = 3, m_maxCoinCount = 6, m_minSequence = 3, m_maxSequence = 6, m_coinLife = 4f, m_minSpraySpeed = 0.1f, m_maxSpraySpeed = 0.2f },
+                new CoinConfigInfo { m_level = 50, m_minCoinCount = 5, m_maxCoinCount = 10, m_minSequence = 4, m_maxSequence = 8, m_coinLife = 4f, m_minSpraySpeed = 0.1f, m_maxSpraySpeed = 0.2f },
             };
+            return config;
         }
     }
 }

@@ -1,6 +1,7 @@
 // Part of the Unity stand-in: types and members that only the engine's call table (003 UnityEngineProxy.InternalCalls) names.
 // The call table takes the address of a local of each of these structs ((int)&ret) for the native player to fill and
-// hands it back boxed; it reads no member. So each one is a blittable struct with no fields.
+// hands it back boxed; it reads no member. So each one is a blittable struct with no fields (Keyframe, which it names
+// too, is with AnimationCurve in BridgeTypes.cs).
 namespace UnityEngine
 {
     public struct AccelerationEvent { }
@@ -14,8 +15,6 @@ namespace UnityEngine
     public struct JointMotor2D { }
 
     public struct JointTranslationLimits2D { }
-
-    public struct Keyframe { }
 
     public struct OffMeshLinkData { }
 }

@@ -89,6 +89,7 @@ namespace UnityEngine
             Broadcast("Update");
             RunInvokes();
             RunCoroutines(false);
+            Animation.SampleAll();
             Broadcast("LateUpdate");
             RunCoroutines(true);
             for (int i = s_destroyLater.Count - 1; i >= 0; i--)

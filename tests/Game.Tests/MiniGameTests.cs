@@ -111,10 +111,10 @@ namespace Game.Tests
             Assert.True(PlayerLoop.Exceptions.Count == _before, string.Join("\n----\n", PlayerLoop.Exceptions.Skip(_before)));
         }
 
-        // The obstacle the cat runs at, as the player sees it: the nearest fence or tunnel ahead of the cat.
+        // The obstacle the cat runs at, as the player sees it: the nearest fence or tunnel ahead of the cat's hips.
         static GameObject NextObstacle()
         {
-            float catZ = GameObject.Find("Cub").transform.position.z;
+            float catZ = GameObject.Find("Cub").transform.Find("Bip01").position.z;
             return UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>()
                 .Where(_o => _o.name == "LowFence(Clone)" || _o.name == "HighFence(Clone)" || _o.name == "Tunnel(Clone)")
                 .Where(_o => _o.transform.position.z > catZ)
@@ -122,16 +122,21 @@ namespace Game.Tests
         }
 
         static GameObject s_lastObstacle;
+        static bool s_lastPassed = true;
 
-        // Runs frames until the next obstacle (not the last one cleared) is ahead and its prompt is drawn; its name.
+        // Runs frames until the next obstacle (not the last one answered: the course uses its obstacles again further
+        // on) comes near the cat, as close as the game takes an input for it and draws its prompt; its name.
         static string WaitForPrompt()
         {
             for (int frame = 0; frame < 1500; ++frame)
             {
                 GameObject next = NextObstacle();
-                if (next != null && next != s_lastObstacle && (GameHost.Find("GUI_Trick_Tap") != null || GameHost.Find("GUI_Trick_Jump") != null))
+                float distance = next == null ? float.MaxValue : next.transform.position.z - GameObject.Find("Cub").transform.Find("Bip01").position.z;
+                s_lastPassed |= next != s_lastObstacle || distance > 275f;
+                if (next != null && s_lastPassed && distance < 260f)
                 {
                     s_lastObstacle = next;
+                    s_lastPassed = false;
                     return next.name.Replace("(Clone)", "");
                 }
                 GameHost.Frames(1);
@@ -157,7 +162,9 @@ namespace Game.Tests
             int before = PlayerLoop.Exceptions.Count;
             LaunchFromPetScene(UnlockableItemID.Stopwatch, "AgilityGame");
             uint xpBefore = GameState.PlayerStats.TotalXP;
-            for (int i = 0; i < 2; ++i)
+            uint coinsBefore = GameState.Money;
+            // A streak of cleared obstacles brings the bonus coin drop: the cat runs through it and the coins it sprays.
+            for (int i = 0; i < 15 && (i < 2 || GameState.Money == coinsBefore); ++i)
             {
                 Clear(WaitForPrompt());
                 GameHost.Frames(80);
@@ -165,6 +172,7 @@ namespace Game.Tests
             int score = ScoreUnder("GUI_Score");
             Assert.True(score > 0);
             Assert.True(GameState.PlayerStats.TotalXP > xpBefore);
+            Assert.True(GameState.Money > coinsBefore);
 
             // The next obstacle missed: the cat stops, the score drains and the run ends; the course starts again.
             WaitForPrompt();

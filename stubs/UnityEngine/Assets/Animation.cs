@@ -1,4 +1,5 @@
-// Part of the stand-in for the Unity engine, written from what the game calls: legacy animation, timed in game time, moving nothing.
+// Part of the stand-in for the Unity engine, written from what the game calls: legacy animation, timed in game time;
+// a clip moves only the transforms its curves name (SetCurve), sampled as Unity does after Update, before LateUpdate.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,6 +17,29 @@ namespace UnityEngine
         public float length { get; internal set; }
         public float frameRate { get; set; }
         public WrapMode wrapMode { get; set; }
+
+        internal readonly List<KeyValuePair<string, AnimationCurve>> m_curves = new List<KeyValuePair<string, AnimationCurve>>();
+
+        // A curve on a transform's localPosition.x, .y or .z (the only properties the scenes animate).
+        public void SetCurve(string relativePath, Type type, string propertyName, AnimationCurve curve)
+        {
+            if (type != typeof(Transform) || !propertyName.StartsWith("localPosition.")) throw new NotSupportedException("AnimationClip.SetCurve: " + propertyName);
+            m_curves.Add(new KeyValuePair<string, AnimationCurve>(relativePath + "|" + propertyName[propertyName.Length - 1], curve));
+        }
+
+        internal void Sample(Transform root, float time)
+        {
+            foreach (KeyValuePair<string, AnimationCurve> c in m_curves)
+            {
+                string[] parts = c.Key.Split('|');
+                Transform t = parts[0].Length == 0 ? root : root.Find(parts[0]);
+                if (t == null) continue;
+                Vector3 p = t.localPosition;
+                float v = c.Value.Evaluate(time);
+                if (parts[1] == "x") p.x = v; else if (parts[1] == "y") p.y = v; else p.z = v;
+                t.localPosition = p;
+            }
+        }
     }
 
     public sealed class AnimationState
@@ -139,6 +163,28 @@ namespace UnityEngine
 
         public Animation() { m_statesOf = this; playAutomatically = true; }
 
+        static readonly List<Animation> s_animating = new List<Animation>();
+
+        // Each frame after Update: the playing states whose clips have curves set the transforms they name.
+        internal static void SampleAll()
+        {
+            s_animating.RemoveAll(a => a.m_destroyed || a.m_gameObject == null || a.m_gameObject.m_destroyed);
+            foreach (Animation a in s_animating.ToArray())
+                if (a.isActiveAndEnabled) a.Sample();
+        }
+
+        // Sets the transforms to the playing states' poses now.
+        public void Sample()
+        {
+            foreach (AnimationState s in States)
+            {
+                if (!s.enabled || s.m_clip.m_curves.Count == 0) continue;
+                WrapMode w = s.EffectiveWrap;
+                float time = w == WrapMode.Loop ? Mathf.Repeat(s.time, s.length) : w == WrapMode.PingPong ? Mathf.PingPong(s.time, s.length) : Mathf.Clamp(s.time, 0f, s.length);
+                s.m_clip.Sample(transform, time);
+            }
+        }
+
         public bool playAutomatically { get; set; }
         public WrapMode wrapMode { get; set; }
 
@@ -168,6 +214,7 @@ namespace UnityEngine
             if (clip == null) throw new NullReferenceException("Animation.AddClip: no clip");
             RemoveClip(newName);
             States.Add(new AnimationState(this, clip, newName));
+            if (clip.m_curves.Count > 0 && !s_animating.Contains(this)) s_animating.Add(this);
         }
         public void RemoveClip(string clipName) { States.RemoveAll(s => s.name == clipName); }
 

@@ -155,6 +155,7 @@ public class AnimationQueue : MonoBehaviour, IEnumerable
 		s.speed = _anim.speed;
 		_anim.m_startTime = Time.time;
 		_anim.state = QueuedAnimState.Playing;
+		m_animation.Sample();	// the cat is posed as the animation begins, where the queue has just put it
 	}
 
 	private void Complete(QueuedAnimation _anim)
