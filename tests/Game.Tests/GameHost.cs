@@ -32,6 +32,9 @@ namespace Game.Tests
         public static void ToStartMenu()
         {
             Start();
+            // As a person would, leave the pet scene only once a level-up's fireworks are over.
+            for (int frame = 0; frame < 900 && Application.loadedLevelName == "MainInteraction" && (FireWorksHelper.launchOnMainInteraction || FireWorksHelper.areFireworksPlaying); ++frame)
+                Frames(1);
             if (GUI.ScreenManager.ActiveScreen != GUI.StartMenuScreen)
                 GUI.GotoStartScreen();
             for (int frame = 0; frame < 900; ++frame)
