@@ -116,8 +116,10 @@ namespace Game.Tests
             TapWhenReady("GUI_Food_Roots");
             TapWhenReady("GUI_icon_tick");
             Assert.True(WaitFor(() => Script.IsPetDoingAction(), 300), "the cat did not eat");
+            GameHost.Frames(30);
+            TapCat();   // while it eats: not yet the step's tap
             Assert.True(WaitFor(() => GUI.FreePlayOverlayScreen.PetInteractionActive && !Script.IsPetDoingAction(), 900), "the needs did not come back");
-            GameHost.Frames(60);
+            Assert.True(WaitFor(() => Shown(GUI.Local("TapMe")), 300));
             money = GameState.Money;
             TapCat();
             Assert.True(WaitFor(() => Tutorial.State == Tutorial.MessageState.CompletedMessageShown, 300));
