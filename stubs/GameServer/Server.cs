@@ -92,14 +92,14 @@ namespace GameServer
             string query = request.Url.Query.TrimStart('?');
             Dictionary<string, string> fields;
             if (query.StartsWith("data=", StringComparison.Ordinal))
-                fields = Fields(RC4(Hex(query.Substring(5))));
+                fields = Fields(Encryption.RC4.Decrypt(query.Substring(5), Key));
             else if (request.HttpMethod == "POST" && Encoding.UTF8.GetString(body).StartsWith("data=", StringComparison.Ordinal))
             {
-                fields = Fields(RC4(Hex(Encoding.UTF8.GetString(body).Substring(5))));
+                fields = Fields(Encryption.RC4.Decrypt(Encoding.UTF8.GetString(body).Substring(5), Key));
                 body = null;
             }
             else
-                fields = Fields(Encoding.UTF8.GetBytes(query));
+                fields = Fields(query);
 
             int status = 200;
             byte[] answer;
@@ -228,13 +228,13 @@ namespace GameServer
         // An encrypted answer: the RC4 of the text's UTF-8 bytes, in upper-case hex.
         static byte[] Encrypted(string _text)
         {
-            return Text(Convert.ToHexString(RC4(Encoding.UTF8.GetBytes(_text))));
+            return Text(Encryption.RC4.Encrypt(_text, Key));
         }
 
-        static Dictionary<string, string> Fields(byte[] _form)
+        static Dictionary<string, string> Fields(string _form)
         {
             Dictionary<string, string> fields = new Dictionary<string, string>();
-            foreach (string pair in Encoding.UTF8.GetString(_form).Split('&'))
+            foreach (string pair in _form.Split('&'))
             {
                 int equals = pair.IndexOf('=');
                 if (equals > 0)
@@ -244,27 +244,5 @@ namespace GameServer
         }
 
         static byte[] Hex(string _hex) { return Convert.FromHexString(_hex.Trim()); }
-
-        static byte[] RC4(byte[] _data)
-        {
-            byte[] key = Encoding.UTF8.GetBytes(Key);
-            byte[] s = new byte[256];
-            for (int i = 0; i < 256; ++i)
-                s[i] = (byte)i;
-            for (int i = 0, j = 0; i < 256; ++i)
-            {
-                j = (j + s[i] + key[i % key.Length]) & 255;
-                byte t = s[i]; s[i] = s[j]; s[j] = t;
-            }
-            byte[] result = new byte[_data.Length];
-            for (int n = 0, i = 0, j = 0; n < _data.Length; ++n)
-            {
-                i = (i + 1) & 255;
-                j = (j + s[i]) & 255;
-                byte t = s[i]; s[i] = s[j]; s[j] = t;
-                result[n] = (byte)(_data[n] ^ s[(s[i] + s[j]) & 255]);
-            }
-            return result;
-        }
     }
 }

@@ -86,6 +86,17 @@ namespace Game.Tests
             Assert.Same(_screen, GUI.ScreenManager.ActiveScreen);
         }
 
+        // Pause, the pause screen's leave button, then the free-play results once their totals have counted up.
+        static void LeaveToResults(string _leaveKey)
+        {
+            GameHost.Tap("GUI_Pause");
+            WaitForScreen(GUI.MiniGamePauseScreen);
+            GameHost.Frames(60);
+            GameHost.Tap(GUI.Local(_leaveKey));
+            WaitForScreen(GUI.FreePlayResults);
+            GameHost.Frames(150);
+        }
+
         static void Swipe(float _x1, float _y1, float _x2, float _y2)
         {
             Player.Program.Command(string.Format(CultureInfo.InvariantCulture, "swipe {0} {1} {2} {3}", _x1, _y1, _x2, _y2), System.IO.TextWriter.Null);
@@ -220,12 +231,7 @@ namespace Game.Tests
             Assert.Equal(score, ScoreUnder("GUI_Score"));
             GameHost.Frames(30);
 
-            GameHost.Tap("GUI_Pause");
-            WaitForScreen(GUI.MiniGamePauseScreen);
-            GameHost.Frames(60);
-            GameHost.Tap(GUI.Local("GUI_LeaveAgilityCourse"));
-            WaitForScreen(GUI.FreePlayResults);
-            GameHost.Frames(150);   // the totals count up
+            LeaveToResults("GUI_LeaveAgilityCourse");
             Assert.NotNull(GameHost.Find(GUI.Local("Freeplay_Results")));
             Assert.NotNull(GameHost.Find(score.ToString(CultureInfo.InvariantCulture)));
             Assert.NotNull(GameHost.Find("GUI_XP"));
@@ -275,12 +281,7 @@ namespace Game.Tests
             Assert.True(GameState.Money > coinsBefore, "coins " + coinsBefore + " -> " + GameState.Money);
             int chain = ScoreUnder("GUI_BEST_CHAIN");
 
-            GameHost.Tap("GUI_Pause");
-            WaitForScreen(GUI.MiniGamePauseScreen);
-            GameHost.Frames(60);
-            GameHost.Tap(GUI.Local("GUI_StopPlayingWithBall"));
-            WaitForScreen(GUI.FreePlayResults);
-            GameHost.Frames(150);
+            LeaveToResults("GUI_StopPlayingWithBall");
             Assert.NotNull(GameHost.Find(GUI.Local("SmallBall_MarvinCheetah")));
             GameHost.Tap(GUI.Local("GUI_OK"));
             WaitForLevel("MainInteraction");
@@ -341,12 +342,7 @@ namespace Game.Tests
             }
             Assert.True(GameState.PlayerStats.TotalXP > xpBefore);
 
-            GameHost.Tap("GUI_Pause");
-            WaitForScreen(GUI.MiniGamePauseScreen);
-            GameHost.Frames(60);
-            GameHost.Tap(GUI.Local("GUI_StopPlayingWithBall"));
-            WaitForScreen(GUI.FreePlayResults);
-            GameHost.Frames(150);
+            LeaveToResults("GUI_StopPlayingWithBall");
             Assert.NotNull(GameHost.Find(score.ToString(CultureInfo.InvariantCulture)));
             GameHost.Tap(GUI.Local("GUI_OK"));
             WaitForLevel("MainInteraction");
