@@ -1,16 +1,14 @@
 // Stand-in for the Windows Phone launcher task (Microsoft.Phone.Tasks.MarketplaceDetailTask) that 007's
-// XboxLiveInterface shows to open the game's store page. There is no store here: Show records the task (LastShown).
+// XboxLiveInterface shows to open the game's store page. There is no store here: Show does nothing.
 namespace Microsoft.Phone.Tasks
 {
     public enum MarketplaceContentType { Applications = 1, Music = 2 }
 
     public sealed class MarketplaceDetailTask
     {
-        public static MarketplaceDetailTask LastShown { get; private set; }
-
         public string ContentIdentifier { get; set; }
         public MarketplaceContentType ContentType { get; set; }
 
-        public void Show() { LastShown = this; }
+        public void Show() { }
     }
 }

@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine's Application: level loading through the player loop's level table, quit and URLs.
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -7,10 +6,7 @@ namespace UnityEngine
 
     public static class Application
     {
-        public static readonly List<string> OpenedURLs = new List<string>();
-
         public static string loadedLevelName { get; internal set; } = "";
-        public static int loadedLevel { get; internal set; } = -1;
         public static bool isEditor { get { return false; } }
         public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
         public static int targetFrameRate { get; set; } = 30;
@@ -19,13 +15,11 @@ namespace UnityEngine
         public static void LoadLevel(string name) { PlayerLoop.RequestLevel(name, false); }
         public static void LoadLevelAdditive(string name) { PlayerLoop.RequestLevel(name, true); }
         public static void Quit() { PlayerLoop.QuitRequested = true; }
-        public static void OpenURL(string url) { OpenedURLs.Add(url); }
+        public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
 
         internal static void Reset()
         {
             loadedLevelName = "";
-            loadedLevel = -1;
-            OpenedURLs.Clear();
         }
     }
 }

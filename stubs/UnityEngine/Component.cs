@@ -64,10 +64,6 @@ namespace UnityEngine
         public virtual void UnityFastInvoke_Start() { }
         public virtual void UnityFastInvoke_Update() { }
         public virtual void UnityFastInvoke_LateUpdate() { }
-        public virtual void UnityFastInvoke_FixedUpdate() { }
-        public virtual void UnityFastInvoke_OnEnable() { }
-        public virtual void UnityFastInvoke_OnDisable() { }
-        public virtual void UnityFastInvoke_OnDestroy() { }
         static FastCallExceptionHandler s_fastCallExceptionHandler;
         public static void SetupFastCallExceptionHandler(FastCallExceptionHandler handler) { s_fastCallExceptionHandler = handler; }
         public static void HandleFastCallException(Exception ex)

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum SendMessageOptions { RequireReceiver = 0, DontRequireReceiver = 1 }
-
     public sealed class GameObject : Object
     {
         internal readonly List<Component> m_components = new List<Component>();
@@ -49,12 +47,6 @@ namespace UnityEngine
             m_activeSelf = value;
             PlayerLoop.ActiveChanged(this);
         }
-        public void SetActiveRecursively(bool state)
-        {
-            foreach (Transform c in m_transform) c.gameObject.SetActiveRecursively(state);
-            SetActive(state);
-        }
-
         public Component AddComponent(Type type) { return PlayerLoop.AddComponent(this, type); }
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
         public Component AddComponent(string className) { return AddComponent(PlayerLoop.FindType(className)); }
@@ -92,21 +84,6 @@ namespace UnityEngine
             if (!includeInactive && !activeInHierarchy) return;
             list.AddRange(m_components.FindAll(type.IsInstanceOfType));
             foreach (Transform t in m_transform) t.gameObject.CollectInChildren(type, includeInactive, list);
-        }
-
-        public void SendMessage(string methodName, object value, SendMessageOptions options)
-        {
-            bool found = false;
-            foreach (Component c in m_components.ToArray())
-                if (c is MonoBehaviour) found |= PlayerLoop.CallMessage(c, methodName, value);
-            if (!found && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
-        {
-            if (!activeInHierarchy) return;
-            SendMessage(methodName, parameter, SendMessageOptions.DontRequireReceiver);
-            foreach (Transform t in m_transform) t.gameObject.BroadcastMessage(methodName, parameter, options);
         }
 
         public Renderer renderer { get { return GetComponent<Renderer>(); } }

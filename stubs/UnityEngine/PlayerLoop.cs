@@ -124,7 +124,6 @@ namespace UnityEngine
                 foreach (GameObject go in s_objects.ToArray())
                     if (!go.m_destroyed && go.transform.parent == null && !go.m_keepOnLoad) DestroyNow(go);
                 Application.loadedLevelName = name;
-                Application.loadedLevel = s_levelNames.IndexOf(name);
                 Time.LevelLoaded();
             }
             s_levels[name]();

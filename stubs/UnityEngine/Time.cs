@@ -12,7 +12,6 @@ namespace UnityEngine
         public static float timeSinceLevelLoad { get; private set; }
         public static float fixedDeltaTime { get; set; }
         public static float maximumDeltaTime { get; set; }
-        public static int frameCount { get; private set; }
         public static float timeScale { get { return s_timeScale; } set { s_timeScale = value; } }
 
         static Time() { Reset(); }
@@ -20,7 +19,6 @@ namespace UnityEngine
         internal static void Reset()
         {
             time = deltaTime = realtimeSinceStartup = timeSinceLevelLoad = 0f;
-            frameCount = 0;
             s_timeScale = 1f;
             fixedDeltaTime = 0.02f;
             maximumDeltaTime = 1f / 3f;
@@ -28,7 +26,6 @@ namespace UnityEngine
 
         internal static void Advance()
         {
-            frameCount++;
             deltaTime = FrameStep * s_timeScale;
             time += deltaTime;
             timeSinceLevelLoad += deltaTime;

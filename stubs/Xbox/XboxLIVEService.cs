@@ -1,7 +1,7 @@
 // Stand-in for the Xbox Live sign-in service (Microsoft.Xbox.XboxLIVEService) that 007's XboxLiveInterface calls.
 // Offline, sign-in and sign-out fail, so nobody is ever signed in; online (Live.Connected) the local user signs in and
 // out on the game's loop; signing out raises SignedOut.
-// Showing the Xbox Games app is recorded (LastLaunch) and does nothing.
+// Showing the Xbox Games app does nothing.
 using System;
 using Windows.Foundation;
 
@@ -17,8 +17,6 @@ namespace Microsoft.Xbox
 
     public static class XboxLIVEService
     {
-        public static LaunchAction? LastLaunch { get; private set; }
-
         public static event EventHandler<SignedOutEventArgs> SignedOut;
 
         public static IAsyncAction SignInAsync()
@@ -35,7 +33,6 @@ namespace Microsoft.Xbox
 
         public static IAsyncAction ShowGamesApplicationAsync(LaunchAction action)
         {
-            LastLaunch = action;
             return Offline.Done();
         }
     }

@@ -42,7 +42,7 @@ namespace Game.Tests
             GameHost.Tap("GUI_Achievements_competitor");
             GameHost.Frames(30);
             Assert.Same(GUI.PopupScreen, GUI.ScreenManager.ActiveScreen);
-            Assert.Contains(GUI.Renderer.DrawItems, _item => _item.Text != null && _item.Text.Replace("\n", " ") == GUI.Local("LEADERBOARD_NO_NETWORK"));
+            Assert.True(GameHost.Shown(GUI.Local("LEADERBOARD_NO_NETWORK")));
             GameHost.Tap("GUI_icon_tick");
             GameHost.Frames(30);
             Assert.Same(GUI.StartMenuScreen, GUI.ScreenManager.ActiveScreen);

@@ -84,9 +84,89 @@ namespace Game.Tests
             Assert.True(Player.Program.Command("wait " + _count, TextWriter.Null));
         }
 
+        // Steps frames until the condition holds; false if it never did.
+        public static bool WaitFor(Func<bool> _condition, int _frames = 900)
+        {
+            for (int frame = 0; frame < _frames && !_condition(); ++frame)
+                Frames(1);
+            return _condition();
+        }
+
+        // Steps frames until the condition holds, else fails saying what did not come and what the screen holds.
+        public static void Until(Func<bool> _condition, string _what, int _frames = 900)
+        {
+            Assert.True(WaitFor(_condition, _frames), "no " + _what + "; " + Player.Program.Look()
+                + (PlayerLoop.Exceptions.Count > 0 ? PlayerLoop.Exceptions[PlayerLoop.Exceptions.Count - 1].ToString() : ""));
+        }
+
+        public static void WaitForLevel(string _level)
+        {
+            Until(() => Application.loadedLevelName == _level && !LevelLoader.Get().IsLoading, "level " + _level);
+        }
+
+        // The screen is the active one, has come in and takes taps.
+        public static bool Shown(GUIScreen _screen)
+        {
+            return GUI.ScreenManager.ActiveScreen == _screen && _screen.State == GUIEffectState.Shown && _screen.Root.Interactive;
+        }
+
+        public static void WaitForScreen(GUIScreen _screen)
+        {
+            Until(() => Shown(_screen), "screen " + _screen.Name);
+        }
+
+        // A new game, as GameController.ResetGame makes it, its tutorial quit (as the quit-tutorial popup does).
+        public static void NewGame()
+        {
+            Start();
+            UnlockManager.Clear();
+            MoneyManager.Clear();
+            GameState.Clear();
+            GameController.SetupNewGame(true);
+            GameState.OnQuitTutorial();
+        }
+
+        // A throw as a person makes it: a swipe from the bottom of the screen most of the way towards the pet.
+        public static void ThrowAtPet()
+        {
+            Vector3 pet = Camera.main.WorldToScreenPoint(GameObject.Find("Cub").transform.position);
+            Assert.True(Player.Program.Command(string.Format(System.Globalization.CultureInfo.InvariantCulture, "swipe 400 450 {0} {1}",
+                400 + (pet.x - 400) * 0.85f, 450 - (450 - (Screen.height - pet.y)) * 0.85f), TextWriter.Null));
+        }
+
+        // Points _from.._to of a circle cut in _steps, clockwise on screen from its right.
+        public static System.Collections.Generic.List<Vector2> Circle(Vector2 _centre, float _radius, int _steps, int _from, int _to)
+        {
+            var points = new System.Collections.Generic.List<Vector2>();
+            for (int i = _from; i <= _to; ++i)
+            {
+                float a = i * 2f * Mathf.PI / _steps;
+                points.Add(new Vector2(_centre.x + _radius * Mathf.Cos(a), _centre.y - _radius * Mathf.Sin(a)));
+            }
+            return points;
+        }
+
+        // The medal that a challenge's bounds give a score.
+        public static ChallengeHistory.Medal MedalFor(ChallengeID _challenge, uint _score, ChallengeHistory.Medal _gold = ChallengeHistory.Medal.Gold)
+        {
+            IChallengeSetup challenge = GameController.GetChallenge(_challenge);
+            return _score >= challenge.GoldReward.PointsNeeded ? _gold : _score >= challenge.SilverReward.PointsNeeded ? ChallengeHistory.Medal.Silver
+                : _score >= challenge.BronzeReward.PointsNeeded ? ChallengeHistory.Medal.Bronze : ChallengeHistory.Medal.None;
+        }
+
         public static string ScreenName
         {
             get { return GUI.ScreenManager.ActiveScreen.Name; }
+        }
+
+        // Whether the last frame drew that texture, or that text on one line or wrapped over several.
+        public static bool Shown(string _textOrTexture)
+        {
+            System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>();
+            foreach (GUIRenderer.DrawItem item in GUI.Renderer.DrawItems)
+                if (item.Kind == GUIRenderer.DrawKind.Text)
+                    lines.Add(item.Text.Replace("\n", " ").Trim());
+            return Find(_textOrTexture) != null || string.Join(" ", lines).Contains(_textOrTexture);
         }
 
         // What the last frame drew under that text or texture name, if anything.

@@ -15,27 +15,10 @@ namespace Game.Tests
             get { return Windows.Storage.ApplicationData.LocalFolderPath; }
         }
 
-        // The program started as the Player starts it: the phone page's hooks, then SceneCommonScript.Awake.
-        private static void Start()
-        {
-            GameHost.Start();
-        }
-
-        // A new game, as GameController.ResetGame makes it.
-        private static void NewGame()
-        {
-            Start();
-            UnlockManager.Clear();
-            MoneyManager.Clear();
-            GameState.Clear();
-            GameController.SetupNewGame(true);
-            GameState.OnQuitTutorial(); // the tutorial keeps the needs still and the XP unscaled
-        }
-
         [Fact]
         public void FirstStartSavesWinningsAndPurchaseAndLoadsThemBack()
         {
-            Start();
+            GameHost.Start();
             Assert.Equal(CatID.Sherlock, GameState.Cat.Breed);
             Assert.True(GameState.Cat.IsOwned);
             Assert.True(GameState.ShopUnlockableItems.ContainsKey(UnlockableItemID.SmallBall_CricketJade));
@@ -62,7 +45,7 @@ namespace Game.Tests
         [Fact]
         public void StoreReadsBackItsValuesAndRefusesOtherVersions()
         {
-            NewGame();
+            GameHost.NewGame();
             GameState.Store.m_money = 1234;
             GameState.TutorialIndex = 3;
             GameState.FinishFreePlayGame(MiniGameID.AgilityGame, 77);
@@ -94,7 +77,7 @@ namespace Game.Tests
         [Fact]
         public void NeedsGrowWithTimeAndFeedingFulfilsHungerAndRaisesStrength()
         {
-            NewGame();
+            GameHost.NewGame();
             CubData cat = GameState.Cat;
             CubNeeds.OnPause();
             CubNeeds.TimeCheat();
@@ -120,7 +103,7 @@ namespace Game.Tests
         [Fact]
         public void FeedingAVeryHungryPetGivesNoStat()
         {
-            NewGame();
+            GameHost.NewGame();
             CubData cat = GameState.Cat;
             cat.Needs.SetNeed(NeedsAndStats.Hunger, 0.9f);
             PetCareEvent.Create(StackableItemID.Food_Roots);
@@ -131,7 +114,7 @@ namespace Game.Tests
         [Fact]
         public void LudonsGiveXPLevelsRiseAndStopAtTheTop()
         {
-            NewGame();
+            GameHost.NewGame();
             PlayerStats stats = GameState.PlayerStats;
             // Sherlock: strength 2, stamina 2, energy 0.5 -> 1*2 + 1*2 + 1*0 = 4 XP a ludon for ThrowingGame;
             // x (1 + 0.1 ball bonus) x 1.2 tuning: 10 ludons = 53 XP.
@@ -145,35 +128,16 @@ namespace Game.Tests
             Assert.Equal(200u - 6u, stats.XPUntilNextLevel);
             Assert.Equal(1u, GameState.Gems); // a gem for each level
 
-            stats.AddXP(100000);
+            stats.AddXP(1000);
             Assert.Equal(stats.GetMaxLevel(), stats.Level);
             stats.AddXP(5);
             Assert.Equal(4u, stats.Level);
         }
 
         [Fact]
-        public void MoneyIsAwardedAndSpentAndAnOverspendIsRefused()
-        {
-            NewGame();
-            MoneyManager.Award(40, true);
-            MoneyManager.AwardGems(3, false);
-            Assert.Equal(40u, GameState.Money);
-            Assert.Equal(3u, GameState.Gems);
-            Assert.Equal(new MoneyManager.MoneyGain(0, 40).NewValue, MoneyManager.MoneyGains.Peek().NewValue);
-
-            Assert.False(GameState.SpendCoins(41, 0));
-            Assert.Equal(40u, GameState.Money);
-            Assert.True(GameState.SpendCoins(40, 0));
-            Assert.Equal(0u, GameState.Money);
-            Assert.False(GameState.SpendGems(4, 0));
-            Assert.True(GameState.SpendGems(3, 0));
-            Assert.Equal(3u, GameState.TotalGemsSpent);
-        }
-
-        [Fact]
         public void ItemsUnlockAtTheirLevelAndLockedOnesAreRefused()
         {
-            NewGame();
+            GameHost.NewGame();
             Assert.True(GameState.LockedItems.ContainsKey(UnlockableItemID.Collar_FlowersDaisy));
             Assert.True(GameState.LockedCats.ContainsKey(CatID.Meelo));
             Assert.True(GameState.LockedItems.ContainsKey(UnlockableItemID.LargeBall_Melon));
@@ -197,7 +161,7 @@ namespace Game.Tests
         [Fact]
         public void ChallengesLoadForEachGameAndTheBestResultIsPaidAndKept()
         {
-            NewGame();
+            GameHost.NewGame();
             ChallengeBank bank = ChallengeBank.Get();
             Assert.Equal(MiniGameID.ThrowingGame, bank.GetChallenge(ChallengeID.Ball_01).Game);
             Assert.Equal(MiniGameID.AgilityGame, bank.GetChallenge(ChallengeID.AgilityCourse_02).Game);

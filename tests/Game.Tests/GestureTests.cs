@@ -58,18 +58,6 @@ namespace Game.Tests
             return m_states[0];
         }
 
-        // Points _from.._to of a circle cut in _steps, clockwise on screen from its right.
-        static List<Vector2> Circle(Vector2 _centre, float _radius, int _steps, int _from, int _to)
-        {
-            var points = new List<Vector2>();
-            for (int i = _from; i <= _to; ++i)
-            {
-                float a = i * 2f * Mathf.PI / _steps;
-                points.Add(new Vector2(_centre.x + _radius * Mathf.Cos(a), _centre.y - _radius * Mathf.Sin(a)));
-            }
-            return points;
-        }
-
         static List<Vector2> Line(params Vector2[] _corners)
         {
             var points = new List<Vector2> { _corners[0] };
@@ -81,7 +69,7 @@ namespace Game.Tests
         [Fact]
         public void DrawnGesturesComeOutAsTheirGestures()
         {
-            GestureState circle = Draw(Circle(new Vector2(300, 280), 150, 20, 0, 20));
+            GestureState circle = Draw(GameHost.Circle(new Vector2(300, 280), 150, 20, 0, 20));
             Assert.Equal(GestureState.Types.Gesture, circle.Type);
             Assert.Equal("Circle", circle.Gesture.Name);
 
@@ -95,7 +83,7 @@ namespace Game.Tests
             Assert.Equal(90f, rub.RepeatedSwipe.Value.Angle, 2);
             Assert.Null(rub.Gesture);
 
-            GestureState spin = Draw(Circle(new Vector2(300, 280), 150, 20, 0, 30));
+            GestureState spin = Draw(GameHost.Circle(new Vector2(300, 280), 150, 20, 0, 30));
             Assert.Equal(GestureState.Types.CircularSwipe, spin.Type);
             Assert.Equal(1, spin.CircularSwipe.Value.RotationCount);
             Assert.Null(spin.Gesture);
@@ -117,11 +105,11 @@ namespace Game.Tests
         [Fact]
         public void PoorMatchIsOnlyAPossibleGesture()
         {
-            GestureState possible = Draw(Circle(new Vector2(300, 280), 150, 20, 2, 22));
+            GestureState possible = Draw(GameHost.Circle(new Vector2(300, 280), 150, 20, 2, 22));
             Assert.Null(possible.Gesture);
             Assert.Equal("Circle", possible.PossibleGesture.Name);
 
-            GestureState none = Draw(Circle(new Vector2(300, 280), 150, 20, 3, 23));
+            GestureState none = Draw(GameHost.Circle(new Vector2(300, 280), 150, 20, 3, 23));
             Assert.Null(none.Gesture);
             Assert.Null(none.PossibleGesture);
         }

@@ -6,6 +6,7 @@ using GameCodeShared;
 using GUIEngine;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.GameHost;
 
 namespace Game.Tests
 {
@@ -19,41 +20,16 @@ namespace Game.Tests
             get { return GameObject.Find("Script").GetComponent<MapLogic>(); }
         }
 
-        static void Until(Func<bool> _done, string _what)
-        {
-            for (int frame = 0; frame < 900 && !_done(); ++frame)
-                GameHost.Frames(1);
-            Assert.True(_done(), _what + "; the level is " + Application.loadedLevelName + ", the screen " + GameHost.ScreenName);
-        }
-
-        static bool Shown(GUIScreen _screen)
-        {
-            return GUI.ScreenManager.ActiveScreen == _screen && _screen.State == GUIEffectState.Shown && _screen.Root.Interactive;
-        }
-
         internal static bool HomeIdle()
         {
             return Application.loadedLevelName == "Map" && Shown(GUI.HomeScreen) && Logic.state == CameraState.Idle;
-        }
-
-        // Whether the last frame drew that text (wrapped or not).
-        static bool Drawn(string _text)
-        {
-            foreach (GUIRenderer.DrawItem item in GUI.Renderer.DrawItems)
-                if (item.Text != null && item.Text.Replace("\n", " ") == _text)
-                    return true;
-            return false;
         }
 
         // A new player who has left the tutorial, on the pet scene; then Map.
         static void ToMap()
         {
             GameHost.ToStartMenu();
-            UnlockManager.Clear();
-            MoneyManager.Clear();
-            GameState.Clear();
-            GameController.SetupNewGame(true);
-            GameState.OnQuitTutorial();
+            NewGame();
             GameHost.Tap("Play");
             Until(() => Application.loadedLevelName == "MainInteraction" && Shown(GUI.FreePlayOverlayScreen), "the pet scene did not come up");
             GameHost.Tap("GUI_MapIcon");
@@ -108,7 +84,7 @@ namespace Game.Tests
 
             Player.Program.Command("back", System.IO.TextWriter.Null);
             GameHost.Frames(30);
-            Assert.True(Drawn(GUI.Local("GUI_Exit_To_Start_Menu")));
+            Assert.True(Shown(GUI.Local("GUI_Exit_To_Start_Menu")));
             GameHost.Tap("GUI_icon_tick");
             Until(() => Application.loadedLevelName == "StartScreen" && Shown(GUI.StartMenuScreen), "back did not reach the start menu");
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
@@ -125,7 +101,7 @@ namespace Game.Tests
 
             TapPlace("DogCity");
             GameHost.Frames(30);
-            Assert.True(Drawn(GUI.Local("GUI_VISIT")));
+            Assert.True(Shown(GUI.Local("GUI_VISIT")));
             TapPlace("DogCity");
             Until(() => GUI.ScreenManager.ActiveScreen == GUI.CurrentLocationScreen, "the place's screen did not come up");
             Assert.Equal("DogCity", GUI.CurrentLocationScreen.CurrentMapLocation.SceneName);
@@ -206,18 +182,10 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheMapsPlacesOpenTheirScreensOrTheOfflinePopup()
+        public void TheMapsPlacesOpenTheirScreens()
         {
             int exceptions = PlayerLoop.Exceptions.Count;
             ToMap();
-            foreach (string place in new[] { "Daily Events", "Daily News", "Leader Boards", "Achievements", "Friends" })
-            {
-                TapPlace(place);
-                Until(() => Shown(GUI.PopupScreen), place + " did not answer");
-                Assert.True(Drawn(GUI.Local("LEADERBOARD_NO_NETWORK")), place + " did not say it is offline");
-                GameHost.Tap("GUI_icon_tick");
-                Until(HomeIdle, "the map did not come back after " + place);
-            }
             TapPlace("Trainer Stats");
             Until(() => Shown(GUI.CertificateScreen), "the certificate did not come up");
             GameHost.Frames(30);

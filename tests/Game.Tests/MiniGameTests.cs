@@ -25,7 +25,7 @@ namespace Game.Tests
         {
             GameHost.ToPetScene();
             GameHost.Tap("GUI_icon_whistle");   // the Free Play button
-            WaitForScreen(GUI.FreePlayScreen);
+            GameHost.WaitForScreen(GUI.FreePlayScreen);
             GameHost.Frames(30);
             GameHost.Tap(ActivityButton(_toy));
             if (_toy != UnlockableItemID.Stopwatch)
@@ -33,7 +33,7 @@ namespace Game.Tests
                 GameHost.Frames(60);
                 GameHost.Tap("GUI_" + _toy);
             }
-            WaitForLevel(_level);
+            GameHost.WaitForLevel(_level);
             // The first time, the game's explanation comes first.
             for (int frame = 0; frame < 300 && !(GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen && GUI.MiniGameScreen.Root.Interactive); ++frame)
             {
@@ -50,50 +50,34 @@ namespace Game.Tests
         {
             GameHost.ToPetScene();
             GameHost.Tap("GUI_MapIcon");
-            for (int frame = 0; frame < 600 && !MapTests.HomeIdle(); ++frame)
-                GameHost.Frames(1);
+            GameHost.Until(MapTests.HomeIdle, "the map");
             MapTests.TapPlace("DogCity");
             GameHost.Frames(30);
             MapTests.TapPlace("DogCity");
-            for (int frame = 0; frame < 900 && !GameHost.PetSceneIdle(); ++frame)
-                GameHost.Frames(1);
+            GameHost.Until(GameHost.PetSceneIdle, "the place's pet scene");
             GameHost.Tap("GUI_ChallengesIcon");
-            WaitForScreen(GUI.FreePlayScreen);
+            GameHost.WaitForScreen(GUI.FreePlayScreen);
             GameHost.Frames(30);
             IChallengeSetup challenge = GameController.GetChallenge(_challenge);
             GameHost.Tap(ActivityButton(challenge.PlayItem));
-            WaitForScreen(GUI.ListSelectionScreen);
+            GameHost.WaitForScreen(GUI.ListSelectionScreen);
             GameHost.Frames(30);
             GameHost.Tap(GUI.Local(challenge.Name));
-            WaitForScreen(GUI.ChallengesScreen);
+            GameHost.WaitForScreen(GUI.ChallengesScreen);
             GameHost.Frames(30);
             GameHost.Tap("Play");
-            WaitForLevel(_level);
-            WaitForScreen(GUI.MiniGameScreen);
-        }
-
-        static void WaitForLevel(string _level)
-        {
-            for (int frame = 0; frame < 300 && (Application.loadedLevelName != _level || LevelLoader.Get().IsLoading); ++frame)
-                GameHost.Frames(1);
-            Assert.Equal(_level, Application.loadedLevelName);
-        }
-
-        static void WaitForScreen(GUIEngine.GUIScreen _screen)
-        {
-            for (int frame = 0; frame < 300 && !(GUI.ScreenManager.ActiveScreen == _screen && _screen.Root.Interactive); ++frame)
-                GameHost.Frames(1);
-            Assert.Same(_screen, GUI.ScreenManager.ActiveScreen);
+            GameHost.WaitForLevel(_level);
+            GameHost.WaitForScreen(GUI.MiniGameScreen);
         }
 
         // Pause, the pause screen's leave button, then the free-play results once their totals have counted up.
         static void LeaveToResults(string _leaveKey)
         {
             GameHost.Tap("GUI_Pause");
-            WaitForScreen(GUI.MiniGamePauseScreen);
+            GameHost.WaitForScreen(GUI.MiniGamePauseScreen);
             GameHost.Frames(60);
             GameHost.Tap(GUI.Local(_leaveKey));
-            WaitForScreen(GUI.FreePlayResults);
+            GameHost.WaitForScreen(GUI.FreePlayResults);
             GameHost.Frames(150);
         }
 
@@ -194,7 +178,7 @@ namespace Game.Tests
                 GameHost.Frames(1);
             }
             Assert.True(exitShown);
-            WaitForScreen(GUI.MiniGameScreen);
+            GameHost.WaitForScreen(GUI.MiniGameScreen);
             GameHost.Frames(30);
             Assert.Equal("AgilityGame", Application.loadedLevelName);
             Assert.True(GameState.FreePlayHighScore(MiniGameID.AgilityGame) >= score);
@@ -219,13 +203,13 @@ namespace Game.Tests
             AgilityGameScript game = GameObject.Find("Script").GetComponent<AgilityGameScript>();
 
             GameHost.Tap("GUI_Pause");
-            WaitForScreen(GUI.MiniGamePauseScreen);
+            GameHost.WaitForScreen(GUI.MiniGamePauseScreen);
             GameHost.Frames(60);
             Assert.True(GameController.Paused);
             Assert.NotNull(GameHost.Find(GUI.Local("GUI_LeaveAgilityCourse")));
 
             GameHost.Tap("GUI_Play");
-            WaitForScreen(GUI.MiniGameScreen);
+            GameHost.WaitForScreen(GUI.MiniGameScreen);
             Assert.False(GameController.Paused);
             Assert.Same(game, GameObject.Find("Script").GetComponent<AgilityGameScript>());
             Assert.Equal(score, ScoreUnder("GUI_Score"));
@@ -237,17 +221,10 @@ namespace Game.Tests
             Assert.NotNull(GameHost.Find("GUI_XP"));
 
             GameHost.Tap(GUI.Local("GUI_OK"));
-            WaitForLevel("MainInteraction");
-            WaitForScreen(GUI.FreePlayOverlayScreen);
+            GameHost.WaitForLevel("MainInteraction");
+            GameHost.WaitForScreen(GUI.FreePlayOverlayScreen);
             Assert.True(GameState.FreePlayHighScore(MiniGameID.AgilityGame) >= score);
             AssertNoExceptions(before);
-        }
-
-        // A throw as a person makes it: a swipe from the bottom of the screen most of the way towards the pet.
-        static void ThrowTowardsThePet()
-        {
-            Vector3 pet = Camera.main.WorldToScreenPoint(GameObject.Find("Cub").transform.position);
-            Swipe(400, 450, 400 + (pet.x - 400) * 0.85f, 450 - (450 - (Screen.height - pet.y)) * 0.85f);
         }
 
         [Fact]
@@ -261,7 +238,7 @@ namespace Game.Tests
             for (int i = 0; i < 6 && !coinsCame; ++i)
             {
                 GameHost.Frames(150);
-                ThrowTowardsThePet();
+                GameHost.ThrowAtPet();
                 for (int frame = 0; frame < 60 && !coinsCame; ++frame)
                 {
                     GameHost.Frames(1);
@@ -284,7 +261,7 @@ namespace Game.Tests
             LeaveToResults("GUI_StopPlayingWithBall");
             Assert.NotNull(GameHost.Find(GUI.Local("SmallBall_MarvinCheetah")));
             GameHost.Tap(GUI.Local("GUI_OK"));
-            WaitForLevel("MainInteraction");
+            GameHost.WaitForLevel("MainInteraction");
             Assert.True(GameState.FreePlayHighScore(MiniGameID.ThrowingGame) >= chain);
             AssertNoExceptions(before);
         }
@@ -297,7 +274,7 @@ namespace Game.Tests
             GameObject disc = GameObject.Find("FlyingDisc_Sombrero(Clone)");
             Assert.NotNull(disc);
             GameHost.Frames(150);
-            ThrowTowardsThePet();
+            GameHost.ThrowAtPet();
             float highest = 0f;
             for (int frame = 0; frame < 60; ++frame)
             {
@@ -345,7 +322,7 @@ namespace Game.Tests
             LeaveToResults("GUI_StopPlayingWithBall");
             Assert.NotNull(GameHost.Find(score.ToString(CultureInfo.InvariantCulture)));
             GameHost.Tap(GUI.Local("GUI_OK"));
-            WaitForLevel("MainInteraction");
+            GameHost.WaitForLevel("MainInteraction");
             Assert.True(GameState.FreePlayHighScore(MiniGameID.BattingGame) >= score);
             AssertNoExceptions(before);
         }
@@ -377,7 +354,7 @@ namespace Game.Tests
             GameHost.Frames(120);
             for (int i = 0; i < 8 && GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen; ++i)
             {
-                ThrowTowardsThePet();
+                GameHost.ThrowAtPet();
                 GameHost.Frames(120);
                 if (GameHost.Find(GUI.Local("GUI_CATCHES")) != null)
                     catches = ScoreUnder("GUI_CATCHES");
@@ -386,13 +363,9 @@ namespace Game.Tests
             for (int frame = 0; frame < 1500 && GUI.ScreenManager.ActiveScreen != GUI.ChallengesScreen; ++frame)
                 GameHost.Frames(1);
             Assert.Same(GUI.ChallengesScreen, GUI.ScreenManager.ActiveScreen);
-            IChallengeSetup challenge = GameController.GetChallenge(ChallengeID.Ball_Tutorial);
             uint score = GUI.ChallengesScreen.Result.Score;
             Assert.True(score > 0 && score >= catches);
-            ChallengeHistory.Medal medal = score >= challenge.GoldReward.PointsNeeded ? ChallengeHistory.Medal.GoldTutorial
-                : score >= challenge.SilverReward.PointsNeeded ? ChallengeHistory.Medal.Silver
-                : score >= challenge.BronzeReward.PointsNeeded ? ChallengeHistory.Medal.Bronze : ChallengeHistory.Medal.None;
-            Assert.Equal(medal, GUI.ChallengesScreen.Result.Medal);
+            Assert.Equal(GameHost.MedalFor(ChallengeID.Ball_Tutorial, score, ChallengeHistory.Medal.GoldTutorial), GUI.ChallengesScreen.Result.Medal);
             AssertNoExceptions(before);
         }
 
@@ -403,16 +376,16 @@ namespace Game.Tests
             LaunchChallengeFromPlace(ChallengeID.AgilityCourse_01, "AgilityGame");
             GameHost.Frames(60);
             GameHost.Tap("GUI_Pause");
-            WaitForScreen(GUI.MiniGamePauseScreen);
+            GameHost.WaitForScreen(GUI.MiniGamePauseScreen);
             GameHost.Frames(60);
             Assert.NotNull(GameHost.Find(GUI.Local("GUI_RESTART_CHALLENGE")));
             GameHost.Tap(GUI.Local("GUI_LeaveAgilityCourse"));
-            WaitForScreen(GUI.PopupScreen);
+            GameHost.WaitForScreen(GUI.PopupScreen);
             GameHost.Frames(30);
-            Assert.Contains(GUI.Renderer.DrawItems, _item => _item.Text != null && _item.Text.Replace("\n", " ") == GUI.Local("GUI_Exit_Challenge_Confirmation"));
+            Assert.True(GameHost.Shown(GUI.Local("GUI_Exit_Challenge_Confirmation")));
             GameHost.Tap("GUI_icon_tick");
-            WaitForLevel("MainInteraction");
-            WaitForScreen(GUI.FreePlayOverlayScreen);
+            GameHost.WaitForLevel("MainInteraction");
+            GameHost.WaitForScreen(GUI.FreePlayOverlayScreen);
             AssertNoExceptions(before);
         }
 
@@ -428,13 +401,9 @@ namespace Game.Tests
             for (int frame = 0; frame < 1500 && GUI.ScreenManager.ActiveScreen != GUI.ChallengesScreen; ++frame)
                 GameHost.Frames(1);
             Assert.Same(GUI.ChallengesScreen, GUI.ScreenManager.ActiveScreen);
-            IChallengeSetup challenge = GameController.GetChallenge(ChallengeID.LargeBall_01);
             uint score = GUI.ChallengesScreen.Result.Score;
             Assert.True(score > 0);
-            ChallengeHistory.Medal medal = score >= challenge.GoldReward.PointsNeeded ? ChallengeHistory.Medal.Gold
-                : score >= challenge.SilverReward.PointsNeeded ? ChallengeHistory.Medal.Silver
-                : score >= challenge.BronzeReward.PointsNeeded ? ChallengeHistory.Medal.Bronze : ChallengeHistory.Medal.None;
-            Assert.Equal(medal, GUI.ChallengesScreen.Result.Medal);
+            Assert.Equal(GameHost.MedalFor(ChallengeID.LargeBall_01, score), GUI.ChallengesScreen.Result.Medal);
             AssertNoExceptions(before);
         }
     }

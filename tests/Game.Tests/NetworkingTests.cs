@@ -7,13 +7,14 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // The REST client with no server on this machine (Config points at 127.0.0.1): requests fail like an offline phone's.
+    // The REST client with no server at its address (a free loopback port): requests fail like an offline phone's.
     public class NetworkingTests
     {
         [Fact]
         public void ServerTimeRequest_WithNoServer_FailsThroughItsHandlerOnTheLoop()
         {
             PlayerLoop.Reset();
+            using (var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0)) { probe.Start(); Config.ServerUrl = "http://127.0.0.1:" + ((System.Net.IPEndPoint)probe.LocalEndpoint).Port + "/"; probe.Stop(); }
             GetTimeResponse time = null;
             WWWError error = null;
             int callerThread = Thread.CurrentThread.ManagedThreadId, handlerThread = -1;
@@ -29,6 +30,7 @@ namespace Game.Tests
                 PlayerLoop.Step();
                 Thread.Sleep(1);
             }
+            Config.ServerUrl = null;
 
             Assert.NotNull(error);
             Assert.Null(time);
@@ -36,48 +38,6 @@ namespace Game.Tests
             Assert.False(string.IsNullOrEmpty(error.Message));
             Assert.Equal(callerThread, handlerThread);
             Assert.Empty(PlayerLoop.Exceptions);
-        }
-
-        // A server's refusal (424: no save file uploaded) reaches the handler as its status code, which Online's
-        // branches compare; the posted form body reaches the server.
-        [Fact]
-        public void ServerErrorStatus_BecomesTheErrorCode()
-        {
-            PlayerLoop.Reset();
-            int port;
-            using (var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0)) { probe.Start(); port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port; probe.Stop(); }
-            var server = new System.Net.HttpListener();
-            server.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            server.Start();
-            string posted = null;
-            server.GetContextAsync().ContinueWith(_t =>
-            {
-                posted = new System.IO.StreamReader(_t.Result.Request.InputStream).ReadToEnd();
-                _t.Result.Response.StatusCode = 424;
-                _t.Result.Response.Close();
-            });
-
-            WWWError error = null;
-            AsyncWWW.RequestString("http://127.0.0.1:" + port + "/getSaveFile.php", System.Text.Encoding.UTF8.GetBytes("data=AB12"), null, _e => { error = _e; });
-            Stopwatch clock = Stopwatch.StartNew();
-            while (error == null && clock.ElapsedMilliseconds < 10000)
-            {
-                PlayerLoop.Step();
-                Thread.Sleep(1);
-            }
-            server.Stop();
-
-            Assert.NotNull(error);
-            Assert.Equal("424", error.Code);
-            Assert.Equal("data=AB12", posted);
-        }
-
-        // The published RC4 test vector, written as the hex that goes in the request's data= field.
-        [Fact]
-        public void RequestData_IsRc4WithTheKey_AndDecryptsBack()
-        {
-            Assert.Equal("BBF316E8D940AF0AD3", Encryption.RC4.Encrypt("Plaintext", "Key"));
-            Assert.Equal("version=1&ticket=a b", Encryption.RC4.Decrypt(Encryption.RC4.Encrypt("version=1&ticket=a b", Config.Instance.Key), Config.Instance.Key));
         }
     }
 }

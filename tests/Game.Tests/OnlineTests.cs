@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.Threading;
 using FrontEnd;
 using GameCodeShared;
 using SocialNetworking;
@@ -16,6 +14,8 @@ namespace Game.Tests
     public class OnlineTests : IDisposable
     {
         static readonly GameServer.Server s_server = StartServer();
+        // The frames a wait for the server's answer may take: it answers in real time, on another thread.
+        const int ServerFrames = 15000;
         readonly int m_exceptions;
 
         static GameServer.Server StartServer()
@@ -37,25 +37,12 @@ namespace Game.Tests
             if (XboxLiveManager.Get().IsSignedIn())
             {
                 XboxLivePlugin.SignOut(null, null);
-                Until(() => !XboxLiveManager.Get().IsSignedIn(), "signed out");
+                GameHost.Until(() => !XboxLiveManager.Get().IsSignedIn(), "signed out", ServerFrames);
             }
             Player.Program.SetServer(null);
             for (int i = 0; i < 6 && GUI.ScreenManager.ActiveScreen != GUI.StartMenuScreen && Application.loadedLevelName != "MainInteraction"; ++i)
                 Player.Program.Command("back", System.IO.TextWriter.Null);
             GameHost.ToStartMenu();
-        }
-
-        // Frames until the condition holds (the server answers in real time).
-        static void Until(Func<bool> _done, string _what)
-        {
-            Stopwatch clock = Stopwatch.StartNew();
-            while (!_done())
-            {
-                Assert.True(clock.ElapsedMilliseconds < 15000, "timed out waiting for " + _what + "; screen " + Player.Program.Look()
-                    + "; requests " + string.Join(" | ", s_server.Requests) + "; " + (PlayerLoop.Exceptions.Count > 0 ? PlayerLoop.Exceptions[PlayerLoop.Exceptions.Count - 1].ToString() : ""));
-                GameHost.Frames(1);
-                Thread.Sleep(1);
-            }
         }
 
         void NoNewExceptions()
@@ -73,7 +60,7 @@ namespace Game.Tests
             GameHost.Frames(30);
             Assert.Same(GUI.PopupScreen, GUI.ScreenManager.ActiveScreen);
             GameHost.Tap("GUI_icon_tick");
-            Until(() => s_server.Stats.Count > stats, "the game to log in and post its stats");
+            GameHost.Until(() => s_server.Stats.Count > stats, "the game to log in and post its stats", ServerFrames);
         }
 
         static void OpenOptions()
@@ -117,11 +104,11 @@ namespace Game.Tests
         {
             SignIn();
             AchievementManager.Get().GrantAward(AchievementID.LotsOfPets);
-            Until(() => Microsoft.Xbox.Live.Awarded.ContainsKey((uint)AchievementID.LotsOfPets), "the award to reach Xbox Live");
+            GameHost.Until(() => Microsoft.Xbox.Live.Awarded.ContainsKey((uint)AchievementID.LotsOfPets), "the award to reach Xbox Live", ServerFrames);
 
             GameHost.ToStartMenu();
             GameHost.Tap("GUI_Achievements_competitor");
-            Until(() => GameHost.Find("Lots of Pets") != null, "the achievements list");
+            GameHost.Until(() => GameHost.Find("Lots of Pets") != null, "the achievements list", ServerFrames);
             Assert.Same(GUI.AchievementsScreen, GUI.ScreenManager.ActiveScreen);
             Assert.NotNull(GameHost.Find("Own lots of pets."));
             Assert.NotNull(GameHost.Find("GUI_icon_tick_green"));
@@ -134,13 +121,13 @@ namespace Game.Tests
             SignIn();
             GameState.PlayerStats.AddXP(5);
             string xp = GameState.PlayerStats.TotalXP.ToString();
-            Until(() => Microsoft.Xbox.Live.Scores.ContainsKey((uint)LeaderboardManager.ID.XP)
+            GameHost.Until(() => Microsoft.Xbox.Live.Scores.ContainsKey((uint)LeaderboardManager.ID.XP)
                 && Microsoft.Xbox.Live.Scores[(uint)LeaderboardManager.ID.XP].ContainsKey(Microsoft.Xbox.Live.LocalXuid)
-                && Microsoft.Xbox.Live.Scores[(uint)LeaderboardManager.ID.XP][Microsoft.Xbox.Live.LocalXuid].ToString() == xp, "the XP to be posted");
+                && Microsoft.Xbox.Live.Scores[(uint)LeaderboardManager.ID.XP][Microsoft.Xbox.Live.LocalXuid].ToString() == xp, "the XP to be posted", ServerFrames);
 
             GameHost.ToStartMenu();
             GameHost.Tap("GUI_startmenu_leaderboards");
-            Until(() => GameHost.Find(Microsoft.Xbox.Live.LocalGamertag) != null, "the leaderboards");
+            GameHost.Until(() => GameHost.Find(Microsoft.Xbox.Live.LocalGamertag) != null, "the leaderboards", ServerFrames);
             Assert.Same(GUI.XBoxLeaderboardScreen, GUI.ScreenManager.ActiveScreen);
             Assert.NotNull(GameHost.Find(xp));
             NoNewExceptions();
@@ -156,11 +143,11 @@ namespace Game.Tests
                 s_server.Users[Microsoft.Xbox.Live.LocalXuid.ToString()].Save = null;
             OpenOptions();
             GameHost.Tap(GUI.Local("GUI_Save_Load_Options"));
-            Until(() => GUI.ScreenManager.ActiveScreen == GUI.SaveLoadOptionsScreen && GUI.SaveLoadOptionsScreen.Root.Interactive, "Save/Load");
+            GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.SaveLoadOptionsScreen && GUI.SaveLoadOptionsScreen.Root.Interactive, "Save/Load", ServerFrames);
             GameHost.Frames(30);
 
             GameHost.Tap(GUI.Local("GUI_Download_Save"));
-            Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the download's answer");
+            GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the download's answer", ServerFrames);
             GameHost.Frames(30);
             Assert.Contains(GUI.Renderer.DrawItems, _item => _item.Text != null && _item.Text.Replace("\n", " ") == GUI.Local("GUI_Download_Save_Fail_Message"));
             GameHost.Tap("GUI_icon_tick");
@@ -168,12 +155,12 @@ namespace Game.Tests
 
             uint uploadedXp = GameState.PlayerStats.TotalXP;
             GameHost.Tap(GUI.Local("GUI_Upload_Save"));
-            Until(() => s_server.Users[Microsoft.Xbox.Live.LocalXuid.ToString()].Save != null, "the upload");
+            GameHost.Until(() => s_server.Users[Microsoft.Xbox.Live.LocalXuid.ToString()].Save != null, "the upload", ServerFrames);
 
             GameState.PlayerStats.AddXP(3);
             Assert.Equal(uploadedXp + 3, GameState.PlayerStats.TotalXP);
             GameHost.Tap(GUI.Local("GUI_Download_Save"));
-            Until(() => GameState.PlayerStats.TotalXP == uploadedXp, "the download");
+            GameHost.Until(() => GameState.PlayerStats.TotalXP == uploadedXp, "the download", ServerFrames);
             GameHost.Frames(30);
             NoNewExceptions();
         }
@@ -194,16 +181,6 @@ namespace Game.Tests
                 };
         }
 
-        // Whether the last frame drew that text, on one line or wrapped over several.
-        static bool Shown(string _text)
-        {
-            System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>();
-            foreach (GUIEngine.GUIRenderer.DrawItem item in GUI.Renderer.DrawItems)
-                if (item.Text != null)
-                    lines.Add(item.Text.Replace("\n", " ").Trim());
-            return string.Join(" ", lines).Contains(_text);
-        }
-
         // Taps the middle of the n-th thing the last frame drew under that name.
         static void TapNth(string _text, int _n)
         {
@@ -219,7 +196,7 @@ namespace Game.Tests
         {
             GameHost.ToPetScene();
             GameHost.Tap("GUI_MapIcon");
-            Until(MapTests.HomeIdle, "the map");
+            GameHost.Until(MapTests.HomeIdle, "the map", ServerFrames);
             MapTests.TapPlace(_place);
         }
 
@@ -232,24 +209,24 @@ namespace Game.Tests
             AddFriend(gone, "GonePlayer");
             SignIn();
             TapOnMap("Friends");
-            Until(() => GameHost.Find("FriendPlayer") != null && GameHost.Find("GonePlayer") != null, "the friends list");
+            GameHost.Until(() => GameHost.Find("FriendPlayer") != null && GameHost.Find("GonePlayer") != null, "the friends list", ServerFrames);
             GameHost.Frames(30);
 
             uint gems = GameState.GiftGems;
             TapNth(GUI.Local("GUI_GIFT_GEM"), 0);
-            Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the gift's confirmation");
+            GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the gift's confirmation", ServerFrames);
             GameHost.Frames(30);
             GameHost.Tap("GUI_icon_tick");
-            Until(() => s_server.Users[friend.ToString()].GemsIn == 1 && GameState.DailyGiftRecipients[friend], "the gift to be sent");
+            GameHost.Until(() => s_server.Users[friend.ToString()].GemsIn == 1 && GameState.DailyGiftRecipients[friend], "the gift to be sent", ServerFrames);
             Assert.Equal(gems - 1, GameState.GiftGems);
 
             lock (s_server)
                 s_server.Users.Remove(gone.ToString());
             TapNth(GUI.Local("GUI_GIFT_GEM"), 1);
-            Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the gift's confirmation");
+            GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the gift's confirmation", ServerFrames);
             GameHost.Frames(30);
             GameHost.Tap("GUI_icon_tick");
-            Until(() => s_server.Requests.Contains("giftGems.php 404") && !GameState.DailyGiftRecipients.ContainsKey(gone), "the failed gift");
+            GameHost.Until(() => s_server.Requests.Contains("giftGems.php 404") && !GameState.DailyGiftRecipients.ContainsKey(gone), "the failed gift", ServerFrames);
             Assert.Equal(gems - 1, GameState.GiftGems);
             while (GUI.ScreenManager.ActiveScreen == GUI.PopupScreen && GameHost.Find("GUI_icon_tick") != null)
             {
@@ -259,17 +236,12 @@ namespace Game.Tests
 
             // The friend's entry opens their collection from the profile data the server holds.
             GameHost.Tap("FriendPlayer");
-            Until(() => s_server.Requests.Contains("getProfileData.php 200") && GUI.ScreenManager.ActiveScreen == GUI.FriendCollectionScreen, "the friend's collection");
+            GameHost.Until(() => s_server.Requests.Contains("getProfileData.php 200") && GUI.ScreenManager.ActiveScreen == GUI.FriendCollectionScreen, "the friend's collection", ServerFrames);
             GameHost.Frames(60);
             Assert.NotNull(GameHost.Find("GUI_" + GameState.Cat.Breed)); // the pet the profile holds
             GameHost.Tap("GUI_BackIcon");
-            Until(() => GUI.ScreenManager.ActiveScreen == GUI.ListSelectionScreen && GameHost.Find("FriendPlayer") != null, "the friends list again");
+            GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.ListSelectionScreen && GameHost.Find("FriendPlayer") != null, "the friends list again", ServerFrames);
             NoNewExceptions();
-        }
-
-        static void Play()
-        {
-            GameHost.ToPetScene();
         }
 
         [Fact]
@@ -277,8 +249,8 @@ namespace Game.Tests
         {
             SignIn();
             TapOnMap("Daily News");
-            Until(() => s_server.Requests.Contains("getNotice.php 200") && GameState.Notifications.Exists(_n => _n.Data.Message.Text.StartsWith("Welcome to the island")), "the news");
-            Until(() => Shown("Try today's Daily Event") || Shown("Welcome to the island! New pets"), "the Daily News");
+            GameHost.Until(() => s_server.Requests.Contains("getNotice.php 200") && GameState.Notifications.Exists(_n => _n.Data.Message.Text.StartsWith("Welcome to the island")), "the news", ServerFrames);
+            GameHost.Until(() => GameHost.Shown("Try today's Daily Event") || GameHost.Shown("Welcome to the island! New pets"), "the Daily News", ServerFrames);
             Assert.NotNull(GameHost.Find("1/2")); // both notices, a page each
             Assert.Same(GUI.NotificationsScreen, GUI.ScreenManager.ActiveScreen);
             NoNewExceptions();
@@ -289,14 +261,14 @@ namespace Game.Tests
         {
             SignIn();
             TapOnMap("Daily Events");
-            Until(() => s_server.Requests.Contains("getChallengePack.php 200") && GameHost.Find(GUI.Local("PackChallengePlayButton")) != null, "the Daily Event");
+            GameHost.Until(() => s_server.Requests.Contains("getChallengePack.php 200") && GameHost.Find(GUI.Local("PackChallengePlayButton")) != null, "the Daily Event", ServerFrames);
             GameHost.Frames(60);
             Assert.Same(GUI.DailyChallengeScreen, GUI.ScreenManager.ActiveScreen);
-            Assert.True(Shown("Melon Batting"), Player.Program.Look()); // the pack's challenge
+            Assert.True(GameHost.Shown("Melon Batting"), Player.Program.Look()); // the pack's challenge
             Assert.NotNull(GameHost.Find("Goal: 150 points"));
 
             GameHost.Tap(GUI.Local("PackChallengePlayButton"));
-            Until(() => MiniGameSetup.Challenge != null && MiniGameSetup.Challenge.IsDailyChallenge, "the challenge to launch");
+            GameHost.Until(() => MiniGameSetup.Challenge != null && MiniGameSetup.Challenge.IsDailyChallenge, "the challenge to launch", ServerFrames);
             Assert.Equal(ChallengeID.LargeBall_01, MiniGameSetup.Challenge.ID);
             Assert.Equal(MiniGameID.BattingGame, MiniGameSetup.Challenge.Game);
             GameHost.Frames(60);
@@ -319,10 +291,10 @@ namespace Game.Tests
                 }
             SignIn();
             TapOnMap("Daily Events");
-            Until(() => GUI.ScreenManager.ActiveScreen == GUI.DailyChallengeScreen && GameHost.Find(GUI.Local("GUI_Challenge_Result")) != null, "the Daily Event");
+            GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.DailyChallengeScreen && GameHost.Find(GUI.Local("GUI_Challenge_Result")) != null, "the Daily Event", ServerFrames);
             GameHost.Frames(60);
             GameHost.Tap(GUI.Local("GUI_Challenge_Result"));
-            Until(() => GUI.ScreenManager.ActiveScreen == GUI.ChallengeLeaderboardScreen && GameHost.Find("RivalPlayer") != null, "the challenge leaderboard");
+            GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.ChallengeLeaderboardScreen && GameHost.Find("RivalPlayer") != null, "the challenge leaderboard", ServerFrames);
             Assert.NotNull(GameHost.Find("120"));
             Assert.Contains("getChallengeResults.php 200", s_server.Requests);
             NoNewExceptions();
@@ -333,23 +305,23 @@ namespace Game.Tests
         public void BuyingGemsWithMoney_ListsTheStoresProducts_AndEndsUnpaid()
         {
             SignIn();
-            Play();
+            GameHost.ToPetScene();
             GameHost.Frames(60);
             GameHost.Tap("GUI_icon_shop");
-            Until(() => GUI.ScreenManager.ActiveScreen == GUI.ShopScreen && GUI.ShopScreen.Root.Interactive && GameHost.Find("GUI_Gems") != null, "the shop");
+            GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.ShopScreen && GUI.ShopScreen.Root.Interactive && GameHost.Find("GUI_Gems") != null, "the shop", ServerFrames);
             for (int attempt = 0; attempt < 5 && GUI.ScreenManager.ActiveScreen == GUI.ShopScreen; ++attempt)
             {
                 GameHost.Frames(30);
                 GameHost.Tap("GUI_Gems");
             }
-            Until(() => GUI.ScreenManager.ActiveScreen == GUI.InAppPurchaseList && GameHost.Find("£0.79") != null, "the store's products");
+            GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.InAppPurchaseList && GameHost.Find("£0.79") != null, "the store's products", ServerFrames);
             Assert.NotNull(GameHost.Find("£2.29"));
             GameHost.Frames(30);
 
             uint gems = GameState.Gems;
             NoNewExceptions();
             GameHost.Tap("£0.79");
-            Until(() => Shown(GUI.Local("GUI_PURCHASE_CANCELED")), "the purchase to end");
+            GameHost.Until(() => GameHost.Shown(GUI.Local("GUI_PURCHASE_CANCELED")), "the purchase to end", ServerFrames);
             Assert.Equal(gems, GameState.Gems);
             Assert.Empty(Microsoft.Xbox.Marketplace.MarketplaceService.OwnedAssets);
             NoNewExceptions();
@@ -369,10 +341,10 @@ namespace Game.Tests
                 GameHost.Tap("Sign in");
                 GameHost.Frames(30);
                 GameHost.Tap("GUI_icon_tick");
-                Until(() => Shown(GUI.Local("GUI_XBOX_APP_RECEIPT_ERROR")), "the receipt error");
+                GameHost.Until(() => GameHost.Shown(GUI.Local("GUI_XBOX_APP_RECEIPT_ERROR")), "the receipt error", ServerFrames);
                 GameHost.Frames(30);
                 GameHost.Tap("GUI_icon_tick");
-                Until(() => Shown(GUI.Local("GUI_XBOX_OEM_FAILED")), "the OEM activation to fail");
+                GameHost.Until(() => GameHost.Shown(GUI.Local("GUI_XBOX_OEM_FAILED")), "the OEM activation to fail", ServerFrames);
                 Assert.False(XboxLiveManager.Get().IsSignedIn());
                 GameHost.Tap("GUI_icon_tick");
                 GameHost.Frames(30);

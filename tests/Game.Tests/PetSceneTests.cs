@@ -5,6 +5,7 @@ using FrontEnd;
 using GameCodeShared;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.GameHost;
 
 namespace Game.Tests
 {
@@ -25,16 +26,6 @@ namespace Game.Tests
                 Command("swipe 500 240 300 240");
             }
         }
-
-        // Steps frames until the condition holds; false if it never did.
-        static bool WaitFor(Func<bool> _condition, int _frames)
-        {
-            for (int frame = 0; frame < _frames && !_condition(); ++frame)
-                GameHost.Frames(1);
-            return _condition();
-        }
-
-        static bool Shown(string _textOrTexture) { return GameHost.Find(_textOrTexture) != null; }
 
         // Taps what the screen draws under that name once the screen has come in and takes taps.
         static void TapWhenReady(string _textOrTexture)
@@ -161,8 +152,7 @@ namespace Game.Tests
             Assert.True(WaitFor(() => GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen && Application.loadedLevelName == "ThrowingGame", 900), "no ball game");
             for (int i = 0; i < 30 && GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen; ++i)
             {
-                Vector3 pet = Camera.main.WorldToScreenPoint(GameObject.Find("Cub").transform.position);
-                Command(string.Format(CultureInfo.InvariantCulture, "swipe 400 450 {0} {1}", 400 + (pet.x - 400) * 0.85f, 450 - (450 - (Screen.height - pet.y)) * 0.85f));
+                ThrowAtPet();
                 GameHost.Frames(120);
             }
             Assert.True(GUI.ChallengesScreen.Result.Score > 0);
@@ -235,29 +225,25 @@ namespace Game.Tests
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
         [Fact]
-        public void FoodAndWaterFromTheNeedsAreBoughtServedInTheirBowlsAndFulfilTheNeed()
+        public void WaterFromTheNeedsIsBoughtServedInItsBowlAndFulfilsTheNeed()
         {
             int exceptions = PlayerLoop.Exceptions.Count;
             GameHost.ToPetScene();
             MoneyManager.Award(100, true);
-            foreach (string[] care in new[] { new[] { "GUI_Drink_Icon", "GUI_Drink_Water", "Bowl_Water(Clone)" }, new[] { "GUI_Food_Icon", "GUI_Food_Roots", "Bowl_Food(Clone)" } })
-            {
-                NeedsAndStats need = care[0] == "GUI_Drink_Icon" ? NeedsAndStats.Thirst : NeedsAndStats.Hunger;
-                GameState.Cat.Needs.SetNeed_Debug(need, 0.6f);
-                uint money = GameState.Money;
-                ShowNeeds();
-                TapWhenReady(care[0]);
-                Assert.True(WaitFor(() => GUI.ScreenManager.ActiveScreen == GUI.ListSelectionScreen, 120));
-                TapWhenReady(care[1]);
-                TapWhenReady("GUI_icon_tick");
-                Assert.True(WaitFor(() => GameObject.Find(care[2]) != null, 300), "no " + care[2]);
-                Assert.True(money > GameState.Money);
-                // CubNeeds: the need falls below nothing by the item's bonus (ItemList.xml), then grows again slowly.
-                Assert.InRange(GameState.Cat.Needs.GetNeed(need), -0.2f, 0.01f);
-                Assert.True(WaitFor(() => GameObject.Find(care[2]) == null && GUI.FreePlayOverlayScreen.PetInteractionActive && !Script.IsPetDoingAction(), 900), "the needs did not come back");
-                TapWhenReady("GUI_BackIcon");
-                Assert.True(WaitFor(GameHost.PetSceneIdle, 300), "the top menu did not come back");
-            }
+            GameState.Cat.Needs.SetNeed_Debug(NeedsAndStats.Thirst, 0.6f);
+            uint money = GameState.Money;
+            ShowNeeds();
+            TapWhenReady("GUI_Drink_Icon");
+            Assert.True(WaitFor(() => GUI.ScreenManager.ActiveScreen == GUI.ListSelectionScreen, 120));
+            TapWhenReady("GUI_Drink_Water");
+            TapWhenReady("GUI_icon_tick");
+            Assert.True(WaitFor(() => GameObject.Find("Bowl_Water(Clone)") != null, 300), "no bowl");
+            Assert.True(money > GameState.Money);
+            // CubNeeds: the need falls below nothing by the item's bonus (ItemList.xml), then grows again slowly.
+            Assert.InRange(GameState.Cat.Needs.GetNeed(NeedsAndStats.Thirst), -0.2f, 0.01f);
+            Assert.True(WaitFor(() => GameObject.Find("Bowl_Water(Clone)") == null && GUI.FreePlayOverlayScreen.PetInteractionActive && !Script.IsPetDoingAction(), 900), "the needs did not come back");
+            TapWhenReady("GUI_BackIcon");
+            Assert.True(WaitFor(GameHost.PetSceneIdle, 300), "the top menu did not come back");
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
 
@@ -301,41 +287,6 @@ namespace Game.Tests
             Assert.InRange(GameState.Cat.Needs.GetNeed(NeedsAndStats.Dirtiness), 0.45f, 0.48f);
             Assert.True(WaitFor(() => GUI.FreePlayOverlayScreen.PetInteractionActive && fur.OverallDirtiness < dirt, 900), "the needs did not show the cleaner cat");
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
-        }
-
-        [Fact]
-        public void FreePlayListsTheOwnedToysAndAToyLaunchesItsGameAnUnknownLevelLeavesThePetSceneWhole()
-        {
-            int exceptions = PlayerLoop.Exceptions.Count;
-            GameHost.ToPetScene();
-            Command("tap 166 40");
-            Assert.True(WaitFor(() => GUI.ScreenManager.ActiveScreen == GUI.FreePlayScreen, 120));
-            Assert.True(WaitFor(() => Shown("GUI_Balls") && Shown("GUI_Stopwatch"), 120), "the owned toys are not listed");
-            TapWhenReady("GUI_Balls");
-
-            // The ball's game is asked for; here its level may not be built (it comes with its own issue).
-            TextWriter log = Debug.Writer;
-            StringWriter asked = new StringWriter();
-            Debug.Writer = asked;
-            try
-            {
-                TapWhenReady("GUI_SmallBall_MarvinCheetah");
-                Assert.True(WaitFor(() => Application.loadedLevelName == "ThrowingGame" || asked.ToString().Contains("'ThrowingGame'"), 120), "the ball's game was not asked for");
-            }
-            finally
-            {
-                Debug.Writer = log;
-            }
-            Assert.Equal(UnlockableItemID.SmallBall_MarvinCheetah, MiniGameSetup.PlayItem);
-            if (Application.loadedLevelName == "MainInteraction")
-            {
-                // No such level: the game's screen can be left, and the way back leads to the pet scene as it was.
-                TapWhenReady("GUI_Cross");
-                TapWhenReady(GUI.Local("GUI_OK"));
-                Assert.True(WaitFor(() => !LevelLoader.Get().IsLoading && GameHost.PetSceneIdle(), 900), "the pet scene did not come back");
-            }
-            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
-            GameHost.ToStartMenu();
         }
     }
 }

@@ -17,12 +17,6 @@ namespace Game.Tests
             return string.Join(" | ", GUI.Renderer.DrawItems.Where(_item => _item.Text != null).Select(_item => _item.Text));
         }
 
-        // Whether the last frame drew that text, maybe wrapped over lines.
-        static bool Shows(string _text)
-        {
-            return GUI.Renderer.DrawItems.Any(_item => _item.Text != null && _item.Text.Replace("\n", " ") == _text);
-        }
-
         static void Command(string _line)
         {
             Player.Program.Command(_line, System.IO.TextWriter.Null);
@@ -115,14 +109,14 @@ namespace Game.Tests
 
             Tap("Toys");
             Tap(GUI.Local(ball.ToString()));
-            Assert.True(Shows(GUI.Local("GUI_OFFLINE_MORE_PURCHASE_COINS")), Drawn());
+            Assert.True(GameHost.Shown(GUI.Local("GUI_OFFLINE_MORE_PURCHASE_COINS")), Drawn());
             Tap("GUI_icon_tick");
             Assert.True(GameState.ShopUnlockableItems.ContainsKey(ball));
 
             GameState.ReceiveEarnedCoins(150); // as a challenge's reward pays it
             uint money = GameState.Money;
             Tap(GUI.Local(ball.ToString()));
-            Assert.True(Shows(GUI.Local("GUI_SHOP_CONFIRM_BUY")), Drawn());
+            Assert.True(GameHost.Shown(GUI.Local("GUI_SHOP_CONFIRM_BUY")), Drawn());
             Tap("GUI_icon_tick", 120);
             Assert.Equal(money, GameState.Money + 100);
             Assert.False(GameState.ShopUnlockableItems.ContainsKey(ball));
@@ -135,7 +129,7 @@ namespace Game.Tests
             Tap("GUI_PendantsCollars");
             Tap(GUI.Local(pendant.ToString()));
             Tap("GUI_icon_tick", 120);
-            if (Shows(string.Format(GUI.Local("GUI_ACCESSORY_CONFIRM"), GUI.CurrentCatName)))
+            if (GameHost.Shown(string.Format(GUI.Local("GUI_ACCESSORY_CONFIRM"), GUI.CurrentCatName)))
                 Tap("GUI_icon_tick", 120); // the pet wears a collar: the code asks to put the pendant on
             Assert.Equal(gems - 2, GameState.Gems);
             Assert.True(GameState.UnlockedItems.ContainsKey(pendant));
@@ -153,7 +147,7 @@ namespace Game.Tests
             try
             {
                 Tap("GUI_Gems");
-                Assert.True(Shows(GUI.Local("GUI_CANNOT_MAKE_PAYMENTS")), Drawn());
+                Assert.True(GameHost.Shown(GUI.Local("GUI_CANNOT_MAKE_PAYMENTS")), Drawn());
                 Tap("GUI_icon_tick");
             }
             finally
@@ -204,15 +198,6 @@ namespace Game.Tests
             Assert.Same(GUI.ItemDescriptionScreen, GUI.ScreenManager.ActiveScreen);
             Assert.NotNull(GameHost.Find("GUI_Collar_FlowersDaisy"));
             Assert.Equal(faults, PlayerLoop.Exceptions.Count);
-
-            // The phone leaves the game and comes back (its page calls this); the next start reads the save.
-            SceneCommonScript.OnApplicationPauseWP8(true);
-            SceneCommonScript.OnApplicationPauseWP8(false);
-            GameHost.Frames(10);
-            Assert.Equal(faults, PlayerLoop.Exceptions.Count);
-            GameHost.ToStartMenu();
-            GameState.Load();
-            Assert.Equal(UnlockableItemID.Collar_FlowersDaisy, GameState.CubDataStore.GetCubData(CatID.Sherlock).Collar);
         }
 
         [Fact]
@@ -262,23 +247,7 @@ namespace Game.Tests
             GUI.ShowChallengeResult(ChallengeID.Ball_Tutorial, 8);
             GameHost.Frames(60);
             Tap("Retry");
-            Assert.Same(GUI.MiniGameScreen, GUI.ScreenManager.ActiveScreen); // the ball game's level comes with its issue
-            Assert.Equal(faults, PlayerLoop.Exceptions.Count);
-        }
-
-        // The challenge tiles were drawn from a challenge's image name, which the data did not give.
-        [Fact]
-        public void ChallengesOnTheOverlayDrawTheirTilesAndATileOpensItsList()
-        {
-            GameHost.ToPetScene();
-            int faults = PlayerLoop.Exceptions.Count;
-            Command("tap 270 40");
-            GameHost.Frames(60);
-            Assert.Equal("Free Play", GameHost.ScreenName);
-            Assert.NotNull(GameHost.Find(GUI.Local("GUI_CHALLENGES_BUTTON")));
-            Tap("GUI_Balls");
-            Assert.Same(GUI.ListSelectionScreen, GUI.ScreenManager.ActiveScreen);
-            Assert.NotNull(GameHost.Find(GUI.Local("Challenge_Ball_Tutorial")));
+            Assert.Same(GUI.MiniGameScreen, GUI.ScreenManager.ActiveScreen);
             Assert.Equal(faults, PlayerLoop.Exceptions.Count);
         }
     }

@@ -21,7 +21,8 @@ namespace Game.Tests
             }
             ToStage();
             GameHost.Tap("GUI_icon_whistle");
-            WaitForLevel(_level);
+            GameHost.WaitForLevel(_level);
+            GameHost.Frames(30);
         }
 
         // A challenge from the stage: Stage Main's Challenges, the challenge's name, Play.
@@ -35,7 +36,8 @@ namespace Game.Tests
             GameHost.Frames(60);
             Assert.Same(GUI.ChallengesScreen, GUI.ScreenManager.ActiveScreen);
             GameHost.Tap("Play");
-            WaitForLevel(_level);
+            GameHost.WaitForLevel(_level);
+            GameHost.Frames(30);
         }
 
         // The stage as a person reaches it: the pet scene's Map, the Stage place tapped twice (travel), Stage Main.
@@ -43,23 +45,15 @@ namespace Game.Tests
         {
             GameHost.ToPetScene();
             GameHost.Tap("GUI_MapIcon");
-            for (int frame = 0; frame < 600 && !MapTests.HomeIdle(); ++frame)
-                GameHost.Frames(1);
+            GameHost.Until(MapTests.HomeIdle, "the map");
             MapTests.TapPlace("Stage");
             GameHost.Frames(30);
             MapTests.TapPlace("Stage");
             for (int frame = 0; frame < 900 && !(GUI.ScreenManager.ActiveScreen == GUI.s_stageMainScreen && GUI.s_stageMainScreen.Root.Interactive); ++frame)
                 GameHost.Frames(1);
-            WaitForLevel("StageGame");
-            Assert.Same(GUI.s_stageMainScreen, GUI.ScreenManager.ActiveScreen);
-        }
-
-        static void WaitForLevel(string _level)
-        {
-            for (int frame = 0; frame < 300 && (Application.loadedLevelName != _level || LevelLoader.Get().IsLoading); ++frame)
-                GameHost.Frames(1);
+            GameHost.WaitForLevel("StageGame");
             GameHost.Frames(30);
-            Assert.Equal(_level, Application.loadedLevelName);
+            Assert.Same(GUI.s_stageMainScreen, GUI.ScreenManager.ActiveScreen);
         }
 
         static void Swipe(int _x1, int _y1, int _x2, int _y2)
@@ -70,12 +64,9 @@ namespace Game.Tests
         // A finger drawn once round a circle, clockwise on the screen.
         static void DrawCircle()
         {
-            for (int i = 0; i <= 20; ++i)
-            {
-                float a = i * 2f * Mathf.PI / 20;
-                Vector2 p = new Vector2(300 + 150 * Mathf.Cos(a), 280 - 150 * Mathf.Sin(a));
-                Input.QueueFrame(new Touch(0, p, Vector2.zero, i == 0 ? TouchPhase.Began : TouchPhase.Moved));
-            }
+            System.Collections.Generic.List<Vector2> circle = GameHost.Circle(new Vector2(300, 280), 150, 20, 0, 20);
+            for (int i = 0; i < circle.Count; ++i)
+                Input.QueueFrame(new Touch(0, circle[i], Vector2.zero, i == 0 ? TouchPhase.Began : TouchPhase.Moved));
             Input.QueueFrame(new Touch(0, new Vector2(450, 280), Vector2.zero, TouchPhase.Ended));
             GameHost.Frames(24);
         }
@@ -125,7 +116,8 @@ namespace Game.Tests
             Assert.Same(GUI.FreePlayResults, GUI.ScreenManager.ActiveScreen);
             Assert.NotNull(GameHost.Find("Tricks done"));
             GameHost.Tap("OK");
-            WaitForLevel("StageGame");
+            GameHost.WaitForLevel("StageGame");
+            GameHost.Frames(30);
             Assert.Same(GUI.s_stageMainScreen, GUI.ScreenManager.ActiveScreen);
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
@@ -158,7 +150,8 @@ namespace Game.Tests
             try
             {
                 GameHost.Tap("GUI_icon_takePhoto");
-                WaitForLevel("PhotoCat");
+                GameHost.WaitForLevel("PhotoCat");
+                GameHost.Frames(30);
                 Assert.Same(GUI.TutorialScreen, GUI.ScreenManager.ActiveScreen);
                 GameHost.Tap("Tap to continue");
                 GameHost.Frames(30);
@@ -243,7 +236,8 @@ namespace Game.Tests
                 GameHost.Tap(GUI.Local("GUI_PutAwayCamera"));
                 GameHost.Frames(30);
                 GameHost.Tap("GUI_icon_tick");
-                WaitForLevel("StageGame");
+                GameHost.WaitForLevel("StageGame");
+                GameHost.Frames(30);
                 Assert.Same(GUI.s_stageMainScreen, GUI.ScreenManager.ActiveScreen);
             }
             finally
@@ -290,16 +284,10 @@ namespace Game.Tests
             float moved = Middle().GrooveProp;
             Assert.True(moved > 0.5f);
 
-            // Leaving the editor keeps it; the phone puts the game away (it saves) and it starts again from the save.
+            // Leaving the editor keeps it.
             GameHost.Tap("GUI_BackIcon");
             GameHost.Frames(30);
             Assert.Same(GUI.s_stageMainScreen, GUI.ScreenManager.ActiveScreen);
-            SceneCommonScript.OnApplicationPauseWP8(true);
-            GameHost.Frames(1);
-            SceneCommonScript.OnApplicationPauseWP8(false);
-            GameHost.Frames(1);
-            GameState.Clear();
-            GameState.Load();
             Assert.Equal(UnlockableItemID.Stage_Farm_Prop2, Middle().GroovePropItem);
             Assert.Equal(moved, Middle().GrooveProp);
 

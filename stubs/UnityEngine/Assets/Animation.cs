@@ -12,10 +12,9 @@ namespace UnityEngine
     public sealed class AnimationClip : Object
     {
         // The animations are not shipped: a blank clip lasts one second.
-        public AnimationClip() { length = 1f; frameRate = 30f; }
+        public AnimationClip() { length = 1f; }
 
         public float length { get; internal set; }
-        public float frameRate { get; set; }
         public WrapMode wrapMode { get; set; }
 
         internal readonly List<KeyValuePair<string, AnimationCurve>> m_curves = new List<KeyValuePair<string, AnimationCurve>>();
@@ -161,7 +160,7 @@ namespace UnityEngine
         // The animation the states were made for: a copy made by Instantiate takes its own states on first use.
         Animation m_statesOf;
 
-        public Animation() { m_statesOf = this; playAutomatically = true; }
+        public Animation() { m_statesOf = this; }
 
         static readonly List<Animation> s_animating = new List<Animation>();
 
@@ -185,7 +184,6 @@ namespace UnityEngine
             }
         }
 
-        public bool playAutomatically { get; set; }
         public WrapMode wrapMode { get; set; }
 
         List<AnimationState> States

@@ -4,7 +4,7 @@ namespace Networking
 {
     public class Geolocation
     {
-        public static string sServiceUrl = "http://127.0.0.1/csv/";
+        public static string sServiceUrl = "http://freegeoip.net/csv/";
         private static string sUnknownCountry = string.Empty;
 
         public static void Request(GeolocationHandler handler)

@@ -51,7 +51,7 @@ namespace Networking.Rest
 
         public string Url
         {
-            get { return "http://127.0.0.1/"; }
+            get { return "http://game-dev.example/"; }
         }
 
         public int ServerVersion
@@ -85,7 +85,7 @@ namespace Networking.Rest
 
         public string Url
         {
-            get { return "https://127.0.0.1/"; }
+            get { return "https://game.example/"; }
         }
 
         public int ServerVersion
