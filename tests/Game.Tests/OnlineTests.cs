@@ -297,7 +297,7 @@ namespace Game.Tests
 
             GameHost.Tap(GUI.Local("PackChallengePlayButton"));
             Until(() => MiniGameSetup.Challenge != null && MiniGameSetup.Challenge.IsDailyChallenge, "the challenge to launch");
-            Assert.Equal(ChallengeID.LargeBall_01, MiniGameSetup.Challenge.ID);
+            Assert.Equal(ChallengeID.DailyChallenge, MiniGameSetup.Challenge.ID);
             Assert.Equal(MiniGameID.BattingGame, MiniGameSetup.Challenge.Game);
             GameHost.Frames(60);
             NoNewExceptions();

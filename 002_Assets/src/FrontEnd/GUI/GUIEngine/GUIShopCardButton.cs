@@ -181,7 +181,7 @@ namespace FrontEnd
                         //has sign built into bonus
                         if (bonuses[i].Value >= 0)
                         {
-                            quantity = new GUIText(GUIFonts.Smaller, "+" + (100 * bonuses[i].Value).ToString() + "%");
+                            quantity = new GUIText(GUIFonts.Smaller, "+" + (100 * bonuses[i].Value).ToString("G7") + "%");
                         }
                         else
                         {

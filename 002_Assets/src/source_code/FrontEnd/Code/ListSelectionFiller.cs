@@ -507,7 +507,7 @@ namespace FrontEnd
             }
             StackableItemID carableItem = (StackableItemID)eventArgs.elementId;
             ShopItem shopDefinition = GameCodeShared.ShopItem.Get( carableItem );
-            ShopGoody goodyEquippable = new ShopGoody( eventArgs.elementId, shopDefinition.Cost_Coins, shopDefinition.Cost_Gems, ShopGoody.GoodyType.Other );
+            ShopGoody goodyEquippable = new ShopGoody( eventArgs.elementId, eventArgs.CoinPrice, eventArgs.GemPrice, ShopGoody.GoodyType.Other );
             if( eventArgs.CoinPrice != ShopItem.INVALID_VALUE )
             {
                 if( eventArgs.CoinPrice > GameState.Money )
@@ -561,7 +561,7 @@ namespace FrontEnd
             }
             UnlockableItemID carableItem = (UnlockableItemID)eventArgs.elementId;
             ShopItem shopDefinition = GameCodeShared.ShopItem.Get( carableItem );
-            ShopGoody goodyEquippable = new ShopGoody( eventArgs.elementId, shopDefinition.Cost_Coins, shopDefinition.Cost_Gems, ShopGoody.GoodyType.Other );
+            ShopGoody goodyEquippable = new ShopGoody( eventArgs.elementId, eventArgs.CoinPrice, eventArgs.GemPrice, ShopGoody.GoodyType.Other );
             if( eventArgs.CoinPrice != ShopItem.INVALID_VALUE )
             {
                 if( eventArgs.CoinPrice > GameState.Money )
