@@ -153,7 +153,7 @@ namespace GameCodeShared
 			Silver,
 			Gold,
 			Completed,
-			GoldTutorial,
+			GoldTutorial = Completed,
 		}
 
 		UInt32 m_highScore = 0;
