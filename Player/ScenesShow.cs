@@ -14,6 +14,7 @@ namespace Player
                 MainCamera();
                 Cub();
                 new GameObject("SceneCommon").AddComponent<SceneCommonScript>();
+                CoinConfig(); // the coin drop that free play starts once the tricks have earned enough
                 for (int i = 0; i < 4; ++i)
                 {
                     new GameObject("GestureParticleTrail" + i).AddComponent<ParticleEmitter>();

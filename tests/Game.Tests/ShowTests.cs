@@ -93,21 +93,86 @@ namespace Game.Tests
             return GameObject.Find("Cub").animation.IsPlaying(_anim);
         }
 
+        // A finger drawn through the points and lifted on the last.
+        static void Draw(System.Collections.Generic.IList<Vector2> _points)
+        {
+            for (int i = 0; i < _points.Count; ++i)
+                Input.QueueFrame(new Touch(0, _points[i], Vector2.zero, i == 0 ? TouchPhase.Began : TouchPhase.Moved));
+            Input.QueueFrame(new Touch(0, _points[_points.Count - 1], Vector2.zero, TouchPhase.Ended));
+            GameHost.Frames(_points.Count + 4);
+        }
+
+        // A finger going round a circle one and a half times from its right: up first (1, anticlockwise on the screen) or down (-1).
+        static void Spin(float _way)
+        {
+            var points = new System.Collections.Generic.List<Vector2>();
+            for (int i = 0; i <= 30; ++i)
+                points.Add(new Vector2(300 + 150 * Mathf.Cos(_way * i * 2f * Mathf.PI / 20), 280 - 150 * Mathf.Sin(_way * i * 2f * Mathf.PI / 20)));
+            Draw(points);
+        }
+
+        // A zigzag: right, back down-left, right again, each stroke in six moves.
+        static void Zigzag()
+        {
+            Vector2[] corners = { new Vector2(100, 400), new Vector2(400, 400), new Vector2(100, 150), new Vector2(400, 150) };
+            var points = new System.Collections.Generic.List<Vector2> { corners[0] };
+            for (int c = 1; c < corners.Length; ++c)
+                for (int i = 1; i <= 6; ++i)
+                    points.Add(Vector2.Lerp(corners[c - 1], corners[c], i / 6f));
+            Draw(points);
+        }
+
+        // A trick tutorial from Stage Main: Challenges, the tutorial's screen (as the list's card opens it), Play, the trick
+        // drawn, the result's OK back to the stage.
+        static void PlayTutorial(ChallengeID _id, System.Action _trick)
+        {
+            GameHost.Tap("GUI_ChallengesIcon");
+            GameHost.Frames(60);
+            Assert.Same(GUI.ListSelectionScreen, GUI.ScreenManager.ActiveScreen);
+            GUI.ChallengesScreen.SetSingleChallenge(_id);
+            GUI.ScreenManager.ShowScreen(GUI.ChallengesScreen);
+            GameHost.Frames(60);
+            Assert.NotNull(GameHost.Find(GUI.Local(GameController.GetChallenge(_id).Name)));
+            GameHost.Tap("Play");
+            WaitForLevel("TricksGame");
+            GameHost.Frames(100); // the count down
+            _trick();
+            for (int frame = 0; frame < 300 && !(GUI.ScreenManager.ActiveScreen == GUI.ChallengesScreen && GameHost.Find("OK") != null); ++frame)
+                GameHost.Frames(1);
+            Assert.Equal(ChallengeHistory.Medal.Completed, GameState.UnlockedChallenges[_id].BestMedal);
+            Assert.DoesNotContain(GUI.Renderer.DrawItems, _item => _item.Text != null && _item.Text.Contains("unknown:"));
+            GameHost.Frames(60);
+            GameHost.Tap("OK");
+            WaitForLevel("StageGame");
+            for (int frame = 0; frame < 300 && !(GUI.ScreenManager.ActiveScreen == GUI.s_stageMainScreen && GUI.s_stageMainScreen.Root.Interactive); ++frame)
+                GameHost.Frames(1);
+        }
+
         [Fact]
-        public void WhistleTricksScoreAndPayXPThenResultsLeadToTheStage()
+        public void TrickTutorialsFromTheStageOpenTheWhistleWhoseTricksScoreAndPayXPThenResultsLeadToTheStage()
         {
             int exceptions = PlayerLoop.Exceptions.Count;
-            LaunchToy(UnlockableItemID.Trick_Whistle, "TricksGame");
+            ToStage();
+            PlayTutorial(ChallengeID.Tricks_Tutorial_Sit, () => Swipe(400, 100, 400, 400));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_Jump, () => Swipe(400, 400, 400, 100));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_HighJump, () => Swipe(250, 400, 550, 100));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_Ballerina, () => Swipe(550, 400, 250, 100));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_SpinOnBum, () => Swipe(250, 100, 550, 400));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_RussianDance, () => Swipe(550, 100, 250, 400));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_PlayDead, () => Swipe(600, 240, 200, 240));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_RollOverRight, () => Swipe(200, 240, 600, 240));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_SpinJump, () => Spin(1));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_SpinningTop, () => Spin(-1));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_Backflip, DrawCircle);
+            PlayTutorial(ChallengeID.Tricks_Tutorial_Peekaboo, Zigzag);
+
+            // All twelve done: the whistle opens the tricks' free play.
+            GameHost.Tap("GUI_icon_whistle");
+            WaitForLevel("TricksGame");
             if (GameHost.ScreenName == "FreeplayExplanation")
                 GameHost.Tap("OK");
             GameHost.Frames(30);
             Assert.Same(GUI.MiniGameScreen, GUI.ScreenManager.ActiveScreen);
-
-            // A swipe down means nothing; the circle's trick (Backflip) is not yet learnt: neither does anything.
-            Swipe(400, 100, 400, 400);
-            DrawCircle();
-            Assert.False(CatPlays("Tricks_Backflip"));
-            Assert.Equal(0u, GUI.FreePlayResults.Score);
 
             // A swipe up is the jump: the cat jumps, it scores, and its XP is paid once the trick ends.
             uint xp = GameState.PlayerStats.TotalXP;
@@ -118,12 +183,18 @@ namespace Game.Tests
             GameHost.Frames(90);
             Assert.True(GameState.PlayerStats.TotalXP > xp);
 
+            // The circle, learnt in its tutorial, is the backflip.
+            DrawCircle();
+            Assert.True(CatPlays("Tricks_Backflip"));
+            Assert.Equal(2u, GUI.FreePlayResults.Score);
+            GameHost.Frames(90);
+
             GameHost.Tap("GUI_Pause");
             GameHost.Frames(30);
             GameHost.Tap("Stop doing tricks");
             GameHost.Frames(30);
             Assert.Same(GUI.FreePlayResults, GUI.ScreenManager.ActiveScreen);
-            Assert.NotNull(GameHost.Find("Tricks done"));
+            Assert.NotNull(GameHost.Find(GUI.Local("Freeplay_Total")));
             GameHost.Tap("OK");
             WaitForLevel("StageGame");
             Assert.Same(GUI.s_stageMainScreen, GUI.ScreenManager.ActiveScreen);
