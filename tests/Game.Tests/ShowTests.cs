@@ -361,6 +361,28 @@ namespace Game.Tests
             float moved = Middle().GrooveProp;
             Assert.True(moved > 0.5f);
 
+            // Up twice is the backdrop, once more the front: each lists the stage's scenery by name and takes the one tapped.
+            for (int up = 0; up < 2; ++up)
+            {
+                GameHost.Tap("GUI_icon_arrow_large"); // the up arrow, drawn before the down one
+                GameHost.Frames(30);
+            }
+            foreach (UnlockableItemID scenery in new[] { UnlockableItemID.Stage_AlleyCat_Back, UnlockableItemID.Stage_AlleyCat_Front })
+            {
+                GameHost.Tap("GUI_icon_change");
+                GameHost.Frames(30);
+                Assert.Same(GUI.ListSelectionScreen, GUI.ScreenManager.ActiveScreen);
+                Assert.NotNull(GameHost.Find(GUI.Local(scenery.ToString())));
+                Assert.DoesNotContain(GUI.Renderer.DrawItems, _item => _item.Text != null && _item.Text.Contains("unknown:"));
+                GameHost.Tap("GUI_" + scenery);
+                GameHost.Frames(30);
+                Assert.Same(GUI.s_stageEditorScreen, GUI.ScreenManager.ActiveScreen);
+                GameHost.Tap("GUI_icon_arrow_large");
+                GameHost.Frames(30);
+            }
+            Assert.Equal(UnlockableItemID.Stage_AlleyCat_Back, GameState.ActiveStageDesc.GetGroove("Background").GroovePropItem);
+            Assert.Equal(UnlockableItemID.Stage_AlleyCat_Front, GameState.ActiveStageDesc.GetGroove("Foreground").GroovePropItem);
+
             // Leaving the editor keeps it; the phone puts the game away (it saves) and it starts again from the save.
             GameHost.Tap("GUI_BackIcon");
             GameHost.Frames(30);
@@ -373,10 +395,12 @@ namespace Game.Tests
             GameState.Load();
             Assert.Equal(UnlockableItemID.Stage_Farm_Prop2, Middle().GroovePropItem);
             Assert.Equal(moved, Middle().GrooveProp);
+            Assert.Equal(UnlockableItemID.Stage_AlleyCat_Back, GameState.ActiveStageDesc.GetGroove("Background").GroovePropItem);
 
             // The show is played on it: the tricks game's stage holds the prop.
             LaunchToy(UnlockableItemID.Trick_Whistle, "TricksGame");
             Assert.NotNull(System.Linq.Enumerable.FirstOrDefault(Object.FindObjectsOfType(typeof(GameObject)), _o => _o.name == "Stage_Farm_Prop2(Clone)"));
+            Assert.NotNull(System.Linq.Enumerable.FirstOrDefault(Object.FindObjectsOfType(typeof(GameObject)), _o => _o.name == "Stage_AlleyCat_Back(Clone)"));
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
     }
