@@ -128,7 +128,8 @@ namespace Game.Tests
             Assert.False(GameState.ShopUnlockableItems.ContainsKey(ball));
             Assert.True(GameState.UnlockedItems.ContainsKey(ball));
             Assert.Null(GameHost.Find(GUI.Local(ball.ToString())));
-            Back();
+            if (GUI.ScreenManager.ActiveScreen != GUI.ShopScreen)
+                Back(); // the toys' list, still open unless the ball was its last card (from level 3 the melon ball is given)
             Assert.Same(GUI.ShopScreen, GUI.ScreenManager.ActiveScreen);
 
             uint gems = GameState.Gems;
@@ -251,8 +252,9 @@ namespace Game.Tests
             GameHost.Frames(60);
             Assert.Same(GUI.ChallengesScreen, GUI.ScreenManager.ActiveScreen);
             Assert.DoesNotContain("unknown:", Drawn());
-            Assert.NotNull(GameHost.Find("Score: "));
-            Assert.True(GameHost.Find("GUI_CertificateAward_Gold") != null || GameHost.Find("You won gold!") != null, Drawn());
+            // A tutorial's gold is its completion: the result says so, with no score.
+            Assert.Null(GameHost.Find("Score: "));
+            Assert.NotNull(GameHost.Find("Completed!"));
             // Each medal beaten for the first time pays: bronze 10, silver 20, gold 30 coins and a gem (Challenges.xml).
             Assert.Equal(firstGold ? money + 60 : money, GameState.Money);
             Assert.Equal(firstGold ? gems + 1 : gems, GameState.Gems);
