@@ -140,7 +140,7 @@ namespace Game.Tests
 
             GameHost.ToStartMenu();
             GameHost.Tap("GUI_startmenu_leaderboards");
-            Until(() => GameHost.Find(Microsoft.Xbox.Live.LocalGamertag) != null, "the leaderboards");
+            Until(() => GameHost.Find(Microsoft.Xbox.Live.LocalGamertag) != null && GameHost.Find(xp) != null, "the leaderboards and their rows");
             Assert.Same(GUI.XBoxLeaderboardScreen, GUI.ScreenManager.ActiveScreen);
             Assert.NotNull(GameHost.Find(xp));
             NoNewExceptions();
