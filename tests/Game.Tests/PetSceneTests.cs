@@ -244,6 +244,8 @@ namespace Game.Tests
             {
                 NeedsAndStats need = care[0] == "GUI_Drink_Icon" ? NeedsAndStats.Thirst : NeedsAndStats.Hunger;
                 GameState.Cat.Needs.SetNeed_Debug(need, 0.6f);
+                if (need == NeedsAndStats.Hunger)
+                    GameState.SpendCoins(GameState.Money - 9, 0); // between the roots' price on the card (8, on sale) and their full price (10)
                 uint money = GameState.Money;
                 ShowNeeds();
                 TapWhenReady(care[0]);
@@ -251,7 +253,7 @@ namespace Game.Tests
                 TapWhenReady(care[1]);
                 TapWhenReady("GUI_icon_tick");
                 Assert.True(WaitFor(() => GameObject.Find(care[2]) != null, 300), "no " + care[2]);
-                Assert.True(money > GameState.Money);
+                Assert.Equal(money - (need == NeedsAndStats.Hunger ? 8u : 4u), GameState.Money); // the price the card shows
                 // CubNeeds: the need falls below nothing by the item's bonus (ItemList.xml), then grows again slowly.
                 Assert.InRange(GameState.Cat.Needs.GetNeed(need), -0.2f, 0.01f);
                 Assert.True(WaitFor(() => GameObject.Find(care[2]) == null && GUI.FreePlayOverlayScreen.PetInteractionActive && !Script.IsPetDoingAction(), 900), "the needs did not come back");
