@@ -146,6 +146,15 @@ namespace Game.Tests
             return points;
         }
 
+        // A finger drawn through the corners, each stroke in six moves.
+        public static System.Collections.Generic.List<Vector2> Line(params Vector2[] _corners)
+        {
+            var points = new System.Collections.Generic.List<Vector2> { _corners[0] };
+            for (int c = 1; c < _corners.Length; ++c)
+                for (int i = 1; i <= 6; ++i) points.Add(Vector2.Lerp(_corners[c - 1], _corners[c], i / 6f));
+            return points;
+        }
+
         // The medal that a challenge's bounds give a score.
         public static ChallengeHistory.Medal MedalFor(ChallengeID _challenge, uint _score, ChallengeHistory.Medal _gold = ChallengeHistory.Medal.Gold)
         {

@@ -58,13 +58,6 @@ namespace Game.Tests
             return m_states[0];
         }
 
-        static List<Vector2> Line(params Vector2[] _corners)
-        {
-            var points = new List<Vector2> { _corners[0] };
-            for (int c = 1; c < _corners.Length; ++c)
-                for (int i = 1; i <= 6; ++i) points.Add(Vector2.Lerp(_corners[c - 1], _corners[c], i / 6f));
-            return points;
-        }
 
         [Fact]
         public void DrawnGesturesComeOutAsTheirGestures()
@@ -73,11 +66,11 @@ namespace Game.Tests
             Assert.Equal(GestureState.Types.Gesture, circle.Type);
             Assert.Equal("Circle", circle.Gesture.Name);
 
-            GestureState zigzag = Draw(Line(new Vector2(100, 400), new Vector2(400, 400), new Vector2(100, 150), new Vector2(400, 150)));
+            GestureState zigzag = Draw(GameHost.Line(new Vector2(100, 400), new Vector2(400, 400), new Vector2(100, 150), new Vector2(400, 150)));
             Assert.Equal("Zigzag", zigzag.Gesture.Name);
 
             // Swipes are the system's own: back and forth is a RepeatedSwipe, past a full turn a CircularSwipe.
-            GestureState rub = Draw(Line(new Vector2(200, 240), new Vector2(560, 240), new Vector2(200, 240), new Vector2(560, 240)));
+            GestureState rub = Draw(GameHost.Line(new Vector2(200, 240), new Vector2(560, 240), new Vector2(200, 240), new Vector2(560, 240)));
             Assert.Equal(GestureState.Types.RepeatedSwipe, rub.Type);
             Assert.Equal(2, rub.RepeatedSwipe.Value.Count);
             Assert.Equal(90f, rub.RepeatedSwipe.Value.Angle, 2);
@@ -89,7 +82,7 @@ namespace Game.Tests
             Assert.Null(spin.Gesture);
 
             // Too short to classify: one straight stroke keeps a single simplified point, and a shape needs three.
-            GestureState stroke = Draw(Line(new Vector2(200, 240), new Vector2(560, 240)));
+            GestureState stroke = Draw(GameHost.Line(new Vector2(200, 240), new Vector2(560, 240)));
             Assert.Equal(GestureState.Types.Gesture, stroke.Type);
             Assert.Single(stroke.SimplifiedPoints);
             Assert.Null(stroke.Gesture);

@@ -127,7 +127,7 @@ namespace Game.Tests
 
             GameHost.ToStartMenu();
             GameHost.Tap("GUI_startmenu_leaderboards");
-            GameHost.Until(() => GameHost.Find(Microsoft.Xbox.Live.LocalGamertag) != null, "the leaderboards", ServerFrames);
+            GameHost.Until(() => GameHost.Find(Microsoft.Xbox.Live.LocalGamertag) != null && GameHost.Find(xp) != null, "the leaderboards and their rows", ServerFrames);
             Assert.Same(GUI.XBoxLeaderboardScreen, GUI.ScreenManager.ActiveScreen);
             Assert.NotNull(GameHost.Find(xp));
             NoNewExceptions();
@@ -269,7 +269,7 @@ namespace Game.Tests
 
             GameHost.Tap(GUI.Local("PackChallengePlayButton"));
             GameHost.Until(() => MiniGameSetup.Challenge != null && MiniGameSetup.Challenge.IsDailyChallenge, "the challenge to launch", ServerFrames);
-            Assert.Equal(ChallengeID.LargeBall_01, MiniGameSetup.Challenge.ID);
+            Assert.Equal(ChallengeID.DailyChallenge, MiniGameSetup.Challenge.ID);
             Assert.Equal(MiniGameID.BattingGame, MiniGameSetup.Challenge.Game);
             GameHost.Frames(60);
             NoNewExceptions();

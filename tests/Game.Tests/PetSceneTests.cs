@@ -225,23 +225,23 @@ namespace Game.Tests
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
         [Fact]
-        public void WaterFromTheNeedsIsBoughtServedInItsBowlAndFulfilsTheNeed()
+        public void FoodFromTheNeedsIsBoughtAtTheCardsPriceServedInItsBowlAndFulfilsTheNeed()
         {
             int exceptions = PlayerLoop.Exceptions.Count;
             GameHost.ToPetScene();
             MoneyManager.Award(100, true);
-            GameState.Cat.Needs.SetNeed_Debug(NeedsAndStats.Thirst, 0.6f);
-            uint money = GameState.Money;
+            GameState.Cat.Needs.SetNeed_Debug(NeedsAndStats.Hunger, 0.6f);
+            GameState.SpendCoins(GameState.Money - 9, 0); // between the roots' price on the card (8, on sale) and their full price (10)
             ShowNeeds();
-            TapWhenReady("GUI_Drink_Icon");
+            TapWhenReady("GUI_Food_Icon");
             Assert.True(WaitFor(() => GUI.ScreenManager.ActiveScreen == GUI.ListSelectionScreen, 120));
-            TapWhenReady("GUI_Drink_Water");
+            TapWhenReady("GUI_Food_Roots");
             TapWhenReady("GUI_icon_tick");
-            Assert.True(WaitFor(() => GameObject.Find("Bowl_Water(Clone)") != null, 300), "no bowl");
-            Assert.True(money > GameState.Money);
+            Assert.True(WaitFor(() => GameObject.Find("Bowl_Food(Clone)") != null, 300), "no bowl");
+            Assert.Equal(1u, GameState.Money); // the price the card shows
             // CubNeeds: the need falls below nothing by the item's bonus (ItemList.xml), then grows again slowly.
-            Assert.InRange(GameState.Cat.Needs.GetNeed(NeedsAndStats.Thirst), -0.2f, 0.01f);
-            Assert.True(WaitFor(() => GameObject.Find("Bowl_Water(Clone)") == null && GUI.FreePlayOverlayScreen.PetInteractionActive && !Script.IsPetDoingAction(), 900), "the needs did not come back");
+            Assert.InRange(GameState.Cat.Needs.GetNeed(NeedsAndStats.Hunger), -0.2f, 0.01f);
+            Assert.True(WaitFor(() => GameObject.Find("Bowl_Food(Clone)") == null && GUI.FreePlayOverlayScreen.PetInteractionActive && !Script.IsPetDoingAction(), 900), "the needs did not come back");
             TapWhenReady("GUI_BackIcon");
             Assert.True(WaitFor(GameHost.PetSceneIdle, 300), "the top menu did not come back");
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);

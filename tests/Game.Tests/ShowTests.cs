@@ -64,11 +64,7 @@ namespace Game.Tests
         // A finger drawn once round a circle, clockwise on the screen.
         static void DrawCircle()
         {
-            System.Collections.Generic.List<Vector2> circle = GameHost.Circle(new Vector2(300, 280), 150, 20, 0, 20);
-            for (int i = 0; i < circle.Count; ++i)
-                Input.QueueFrame(new Touch(0, circle[i], Vector2.zero, i == 0 ? TouchPhase.Began : TouchPhase.Moved));
-            Input.QueueFrame(new Touch(0, new Vector2(450, 280), Vector2.zero, TouchPhase.Ended));
-            GameHost.Frames(24);
+            Draw(GameHost.Circle(new Vector2(300, 280), 150, 20, 0, 20));
         }
 
         // What the last frame drew under that name, its rectangle's size.
@@ -84,21 +80,81 @@ namespace Game.Tests
             return GameObject.Find("Cub").animation.IsPlaying(_anim);
         }
 
+        // A finger drawn through the points and lifted on the last.
+        static void Draw(System.Collections.Generic.IList<Vector2> _points)
+        {
+            for (int i = 0; i < _points.Count; ++i)
+                Input.QueueFrame(new Touch(0, _points[i], Vector2.zero, i == 0 ? TouchPhase.Began : TouchPhase.Moved));
+            Input.QueueFrame(new Touch(0, _points[_points.Count - 1], Vector2.zero, TouchPhase.Ended));
+            GameHost.Frames(_points.Count + 4);
+        }
+
+        // A finger going round a circle one and a half times from its right: up first (1, anticlockwise on the screen) or down (-1).
+        static void Spin(float _way)
+        {
+            Draw(GameHost.Circle(new Vector2(300, 280), 150, 20, 0, 30).ConvertAll(_p => new Vector2(_p.x, 280 + _way * (_p.y - 280))));
+        }
+
+        // A zigzag: right, back down-left, right again.
+        static void Zigzag()
+        {
+            Draw(GameHost.Line(new Vector2(100, 400), new Vector2(400, 400), new Vector2(100, 150), new Vector2(400, 150)));
+        }
+
+        // A trick tutorial from Stage Main: Challenges, the tutorial's screen (as the list's card opens it), Play, the trick
+        // drawn, the result's OK back to the stage.
+        static void PlayTutorial(ChallengeID _id, System.Action _trick)
+        {
+            GameHost.Tap("GUI_ChallengesIcon");
+            GameHost.Frames(60);
+            Assert.Same(GUI.ListSelectionScreen, GUI.ScreenManager.ActiveScreen);
+            GUI.ChallengesScreen.SetSingleChallenge(_id);
+            GUI.ScreenManager.ShowScreen(GUI.ChallengesScreen);
+            GameHost.Frames(60);
+            Assert.NotNull(GameHost.Find(GUI.Local(GameController.GetChallenge(_id).Name)));
+            GameHost.Tap("Play");
+            GameHost.WaitForLevel("TricksGame");
+            GameHost.Frames(30);
+            GameHost.Frames(100); // the count down
+            _trick();
+            for (int frame = 0; frame < 300 && !(GUI.ScreenManager.ActiveScreen == GUI.ChallengesScreen && GameHost.Find("OK") != null); ++frame)
+                GameHost.Frames(1);
+            Assert.Equal(ChallengeHistory.Medal.Completed, GameState.UnlockedChallenges[_id].BestMedal);
+            Assert.DoesNotContain(GUI.Renderer.DrawItems, _item => _item.Text != null && _item.Text.Contains("unknown:"));
+            GameHost.Frames(60);
+            GameHost.Tap("OK");
+            GameHost.WaitForLevel("StageGame");
+            GameHost.Frames(30);
+            for (int frame = 0; frame < 300 && !(GUI.ScreenManager.ActiveScreen == GUI.s_stageMainScreen && GUI.s_stageMainScreen.Root.Interactive); ++frame)
+                GameHost.Frames(1);
+        }
+
         [Fact]
-        public void WhistleTricksScoreAndPayXPThenResultsLeadToTheStage()
+        public void TrickTutorialsFromTheStageOpenTheWhistleWhoseTricksScoreAndPayXPThenResultsLeadToTheStage()
         {
             int exceptions = PlayerLoop.Exceptions.Count;
-            LaunchToy(UnlockableItemID.Trick_Whistle, "TricksGame");
+            ToStage();
+            PlayTutorial(ChallengeID.Tricks_Tutorial_Sit, () => Swipe(400, 100, 400, 400));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_Jump, () => Swipe(400, 400, 400, 100));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_HighJump, () => Swipe(250, 400, 550, 100));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_Ballerina, () => Swipe(550, 400, 250, 100));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_SpinOnBum, () => Swipe(250, 100, 550, 400));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_RussianDance, () => Swipe(550, 100, 250, 400));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_PlayDead, () => Swipe(600, 240, 200, 240));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_RollOverRight, () => Swipe(200, 240, 600, 240));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_SpinJump, () => Spin(1));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_SpinningTop, () => Spin(-1));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_Backflip, DrawCircle);
+            PlayTutorial(ChallengeID.Tricks_Tutorial_Peekaboo, Zigzag);
+
+            // All twelve done: the whistle opens the tricks' free play.
+            GameHost.Tap("GUI_icon_whistle");
+            GameHost.WaitForLevel("TricksGame");
+            GameHost.Frames(30);
             if (GameHost.ScreenName == "FreeplayExplanation")
                 GameHost.Tap("OK");
             GameHost.Frames(30);
             Assert.Same(GUI.MiniGameScreen, GUI.ScreenManager.ActiveScreen);
-
-            // A swipe down means nothing; the circle's trick (Backflip) is not yet learnt: neither does anything.
-            Swipe(400, 100, 400, 400);
-            DrawCircle();
-            Assert.False(CatPlays("Tricks_Backflip"));
-            Assert.Equal(0u, GUI.FreePlayResults.Score);
 
             // A swipe up is the jump: the cat jumps, it scores, and its XP is paid once the trick ends.
             uint xp = GameState.PlayerStats.TotalXP;
@@ -109,12 +165,18 @@ namespace Game.Tests
             GameHost.Frames(90);
             Assert.True(GameState.PlayerStats.TotalXP > xp);
 
+            // The circle, learnt in its tutorial, is the backflip.
+            DrawCircle();
+            Assert.True(CatPlays("Tricks_Backflip"));
+            Assert.Equal(2u, GUI.FreePlayResults.Score);
+            GameHost.Frames(90);
+
             GameHost.Tap("GUI_Pause");
             GameHost.Frames(30);
             GameHost.Tap("Stop doing tricks");
             GameHost.Frames(30);
             Assert.Same(GUI.FreePlayResults, GUI.ScreenManager.ActiveScreen);
-            Assert.NotNull(GameHost.Find("Tricks done"));
+            Assert.NotNull(GameHost.Find(GUI.Local("Freeplay_Total")));
             GameHost.Tap("OK");
             GameHost.WaitForLevel("StageGame");
             GameHost.Frames(30);
@@ -284,16 +346,40 @@ namespace Game.Tests
             float moved = Middle().GrooveProp;
             Assert.True(moved > 0.5f);
 
+            // Up twice is the backdrop, once more the front: each lists the stage's scenery by name and takes the one tapped.
+            for (int up = 0; up < 2; ++up)
+            {
+                GameHost.Tap("GUI_icon_arrow_large"); // the up arrow, drawn before the down one
+                GameHost.Frames(30);
+            }
+            foreach (UnlockableItemID scenery in new[] { UnlockableItemID.Stage_AlleyCat_Back, UnlockableItemID.Stage_AlleyCat_Front })
+            {
+                GameHost.Tap("GUI_icon_change");
+                GameHost.Frames(30);
+                Assert.Same(GUI.ListSelectionScreen, GUI.ScreenManager.ActiveScreen);
+                Assert.NotNull(GameHost.Find(GUI.Local(scenery.ToString())));
+                Assert.DoesNotContain(GUI.Renderer.DrawItems, _item => _item.Text != null && _item.Text.Contains("unknown:"));
+                GameHost.Tap("GUI_" + scenery);
+                GameHost.Frames(30);
+                Assert.Same(GUI.s_stageEditorScreen, GUI.ScreenManager.ActiveScreen);
+                GameHost.Tap("GUI_icon_arrow_large");
+                GameHost.Frames(30);
+            }
+            Assert.Equal(UnlockableItemID.Stage_AlleyCat_Back, GameState.ActiveStageDesc.GetGroove("Background").GroovePropItem);
+            Assert.Equal(UnlockableItemID.Stage_AlleyCat_Front, GameState.ActiveStageDesc.GetGroove("Foreground").GroovePropItem);
+
             // Leaving the editor keeps it.
             GameHost.Tap("GUI_BackIcon");
             GameHost.Frames(30);
             Assert.Same(GUI.s_stageMainScreen, GUI.ScreenManager.ActiveScreen);
             Assert.Equal(UnlockableItemID.Stage_Farm_Prop2, Middle().GroovePropItem);
             Assert.Equal(moved, Middle().GrooveProp);
+            Assert.Equal(UnlockableItemID.Stage_AlleyCat_Back, GameState.ActiveStageDesc.GetGroove("Background").GroovePropItem);
 
             // The show is played on it: the tricks game's stage holds the prop.
             LaunchToy(UnlockableItemID.Trick_Whistle, "TricksGame");
             Assert.NotNull(System.Linq.Enumerable.FirstOrDefault(Object.FindObjectsOfType(typeof(GameObject)), _o => _o.name == "Stage_Farm_Prop2(Clone)"));
+            Assert.NotNull(System.Linq.Enumerable.FirstOrDefault(Object.FindObjectsOfType(typeof(GameObject)), _o => _o.name == "Stage_AlleyCat_Back(Clone)"));
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
     }
