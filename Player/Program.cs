@@ -54,7 +54,15 @@ namespace Player
             MediaUtils.Windows8PhotoPlugin.GetPhotoImageHeight = Phone.PhotoLibrary.GetPhotoImageHeight;
             MediaUtils.Windows8PhotoPlugin.SaveImage = Phone.PhotoLibrary.SaveImage;
             MediaUtils.Windows8PhotoPlugin.IsCameraAvailable = Phone.PhotoLibrary.IsCameraAvailable;
-            SceneCommonScript.notifyXaml = (_note, _data) => Console.Error.WriteLine("xaml: " + _note + (_data is byte[] ? " (picture, " + ((byte[])_data).Length + " bytes)" : ""));
+            SceneCommonScript.notifyXaml = (_note, _data) =>
+            {
+                Console.Error.WriteLine("xaml: " + _note + (_data is byte[] ? " (picture, " + ((byte[])_data).Length + " bytes)" : ""));
+                // The page posted to Facebook or Twitter and answered the game, on its thread, that the post went through.
+                if (_note.StartsWith("PostFacebookMessage"))
+                    s_appThread.Enqueue(() => SocialNetworking.FacebookManager.OnRequestResult("Success"));
+                else if (_note.StartsWith("PostTwitterMessage"))
+                    s_appThread.Enqueue(() => SocialNetworking.TwitterManager.OnTweetSheetCompleted("PostSuccessful"));
+            };
             FrontEnd.CatNaming.ShowWindowsKeyboard = (_text, _entered, _cancelled) => { s_keyboardText = _text; s_keyboardEntered = _entered; };
             Scenes.Register();
             Application.LoadLevel("BootScene");
@@ -80,6 +88,14 @@ namespace Player
                 return;
             WindowsRTXboxLivePlugin.XboxLivePlugin.SetProcessingPurchase(false);
             ((InAppPurchase.InAppPurchaseManager)InAppPurchase.InAppPurchaseManagerBase.Instance).HandlePurchaseCallback(Microsoft.Xbox.Marketplace.MarketplaceService.OwnedAssets.Count > 0 ? 1 : 2);
+        }
+
+        // The game leaves: as the phone app did when the phone closed it, the game is told it pauses (it saves), and
+        // its frame runs.
+        static void Leave()
+        {
+            SceneCommonScript.OnApplicationPauseWP8(true);
+            PlayerLoop.Step();
         }
 
         // What the phone's services hand back to the game's thread, run before the next frame.
@@ -128,6 +144,7 @@ namespace Player
                     _out.Write(Look());
                     return true;
                 case "quit":
+                    Leave();
                     return false;
                 default:
                     _out.WriteLine("commands: tap X Y | swipe X1 Y1 X2 Y2 | back | wait N | type TEXT | look | quit");
@@ -158,6 +175,7 @@ namespace Player
                 if (FrontEnd.GUI.Exit || PlayerLoop.QuitRequested)
                 {
                     Console.Out.WriteLine("the game has quit");
+                    Leave();
                     return false;
                 }
             }

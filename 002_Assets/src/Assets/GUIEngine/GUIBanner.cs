@@ -81,7 +81,6 @@ namespace GUIEngine
 
 		public virtual void Die()
 		{
-			Active = false;
 			Detach();
 		}
 	}

@@ -91,7 +91,8 @@ namespace GUIEngine
 			if (_texture == null)
 				return;
 			m_batch.Draw(_texture, _position, _source, _colour, _rotation, _origin, _scale, Frontier.SpriteEffects.None, (float)_layer + _depth, _blendState);
-			Record(DrawKind.Image, _texture.name, 0, Place(_position, _origin, _scale, _source.Width, _source.Height), _colour, _depth, _layer);
+			// The sprite batch draws an image centred on its position (SpriteBatchImpl), whatever its origin.
+			Record(DrawKind.Image, _texture.name, 0, Place(_position, new Vector2(_source.Width * 0.5f, _source.Height * 0.5f), _scale, _source.Width, _source.Height), _colour, _depth, _layer);
 		}
 
 		public void Add(GUIFonts.Type _font, string _text, Vector2 _position, Color _colour, Color _shadowColour, Vector2 _scale, Vector2 _origin, float _rotation, float _depth, GUILayer _layer)

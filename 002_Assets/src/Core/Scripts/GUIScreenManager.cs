@@ -200,13 +200,15 @@ namespace GUIEngine
 
 		public void Update(GUIUpdateContext _context)
 		{
-			foreach (GUIScreen screen in m_live.ToArray())
+			// each live screen once, those shown by another's update too (they are drawn this frame)
+			List<GUIScreen> updated = new List<GUIScreen>();
+			for (GUIScreen screen; (screen = m_live.Find(s => !updated.Contains(s))) != null; )
 			{
+				updated.Add(screen);
 				// a shown screen under a popup waits until the popup is gone
 				if (screen.State == GUIEffectState.Shown && screen != ActiveScreen && showStack.Contains(screen))
 					continue;
-				if (m_live.Contains(screen))
-					screen.UpdateEffect(_context);
+				screen.UpdateEffect(_context);
 			}
 			m_live.RemoveAll(s => s.State == GUIEffectState.Hidden);
 		}

@@ -3,7 +3,8 @@ using UnityEngine;
 
 namespace GameCodeShared
 {
-    // On a coin's prefab: its spin, the flashing before it times out, and the fades that remove it once collected
+    // On a coin's prefab: its spin, the flashing before it times out, and the fades that remove it once collected;
+    // a coin left to time out is picked up for the player (paid, as a tap on it pays)
     public class CoinEffectComponent : MonoBehaviour
     {
         public bool ShouldSparkle { get; set; }
@@ -65,6 +66,8 @@ namespace GameCodeShared
 
         private IEnumerator AnimateCoinPickup(float _delay, uint _value, Vector3 _position)
         {
+            MoneyManager.Award(_value, true);
+            FrontEnd.GUI.MiniGameXPBarScreen.SpawnPosition = _position;
             yield return new WaitForSeconds(_delay);
             GUIEngine.GUIBanner banner = new GUIEngine.GUIBanner(null, new GUIEngine.GUIText(FrontEnd.GUIFonts.Large, "+" + _value.ToString()), 1.0f);
             banner.Colour = GUIEngine.GUIColour.Yellow;
