@@ -30,7 +30,9 @@ namespace Player
         {
             GameObject camera = new GameObject("Camera");
             camera.tag = "MainCamera";
-            camera.AddComponent<Camera>();
+            // The gains that fly to the XP bar fly in this camera and count once within Lerp(1, 5, orthographicSize / 40) of
+            // it (FlyToScreenLocation): its size gives them the whole reach.
+            camera.AddComponent<Camera>().orthographicSize = 40f;
             camera.transform.position = new Vector3(0f, 1f, -5f);
         }
 

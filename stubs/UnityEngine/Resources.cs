@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's Resources: a TextAsset is read from 002_Assets/Resources/<path>.<any extension>;
 // missing art (textures, sounds, fonts, materials, shaders, meshes, prefabs) is a blank placeholder of that type and name.
-// A prefab whose scripts the code reads is described by <path>.prefab: one line per object, "[child/path:] Component, ...".
+// A prefab whose scripts the code reads is described by <path>.prefab: one line per object, "[child/path:] Component, ...";
+// an AudioSource may name its clip after it ("AudioSource clip").
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -109,7 +110,13 @@ namespace UnityEngine
                         target = child.gameObject;
                     }
                 foreach (string component in line.Substring(colon + 1).Split(','))
-                    if (component.Trim().Length > 0) target.AddComponent(PlayerLoop.FindType(component.Trim()));
+                {
+                    // "AudioSource clip": the audio source with the clip the editor set on it (a blank placeholder).
+                    string[] words = component.Trim().Split(' ');
+                    if (words[0].Length == 0) continue;
+                    Component added = target.AddComponent(PlayerLoop.FindType(words[0]));
+                    if (words.Length > 1 && added is AudioSource) ((AudioSource)added).clip = (AudioClip)Load(words[1], typeof(AudioClip));
+                }
             }
             return root;
         }
