@@ -49,8 +49,9 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void BackOnTheStartMenuAsksToExitNoStaysYesQuits()
+        public void BackOnTheStartMenuAsksToExitNoStaysYesQuitsAndLeavingSaves()
         {
+            int exceptions = PlayerLoop.Exceptions.Count;
             GameHost.ToStartMenu();
             Player.Program.Command("back", System.IO.TextWriter.Null);
             GameHost.Frames(30);
@@ -60,14 +61,33 @@ namespace Game.Tests
             Assert.Same(GUI.StartMenuScreen, GUI.ScreenManager.ActiveScreen);
             Assert.False(PlayerLoop.QuitRequested);
 
+            // Coins won since the last save are kept: leaving saves, as the phone app did.
+            uint coins = GameCodeShared.GameState.Money + 30;
+            GameCodeShared.MoneyManager.AwardImmediately(30, true);
             Player.Program.Command("back", System.IO.TextWriter.Null);
             GameHost.Frames(30);
             Assert.False(GameHost.Tap("GUI_icon_tick"));
             Assert.True(PlayerLoop.QuitRequested);
-            PlayerLoop.QuitRequested = false; // the phone would have closed the game; here it goes on
+            PlayerLoop.QuitRequested = false; // the phone would have closed the game; here it comes back and starts from its save
+            Restart();
+            Assert.Equal(coins, GameCodeShared.GameState.Money);
             GameHost.Tap("GUI_Cross");
             GameHost.Frames(30);
             Assert.Same(GUI.StartMenuScreen, GUI.ScreenManager.ActiveScreen);
+
+            // `quit` saves too.
+            GameCodeShared.MoneyManager.AwardImmediately(5, true);
+            Assert.False(Player.Program.Command("quit", System.IO.TextWriter.Null));
+            Restart();
+            Assert.Equal(coins + 5, GameCodeShared.GameState.Money);
+            Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
+        }
+
+        static void Restart()
+        {
+            SceneCommonScript.OnApplicationPauseWP8(false);
+            GameCodeShared.GameState.Clear();
+            GameCodeShared.GameState.Load();
         }
 
         [Fact]

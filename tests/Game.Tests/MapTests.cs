@@ -94,6 +94,7 @@ namespace Game.Tests
             Assert.NotNull(GameHost.Find("GUI_icon_shop"));
             Assert.NotNull(GameHost.Find("GUI_Pause"));
             Assert.NotNull(GameHost.Find(GameState.Money.ToString()));
+            Assert.NotNull(GameHost.Find(GUI.Local("GUI_Level_Requirement_Abr").Replace("{0}", GameState.PlayerStats.Level.ToString())));
 
             // A finger drawn 200 pixels left drags the map with it: the camera goes right by as much of the map, less
             // the finger's first step, which CameraPanZoom takes as the drag's start.

@@ -117,6 +117,14 @@ namespace Game.Tests
             return int.Parse(value.Text, CultureInfo.InvariantCulture);
         }
 
+        // The number the HUD's bar shows beside that icon (GUI_Coins, GUI_Gem).
+        internal static string Hud(string _icon)
+        {
+            GUIEngine.GUIRenderer.DrawItem coin = GameHost.Find(_icon);
+            Assert.NotNull(coin);
+            return GUI.Renderer.DrawItems.First(_i => _i.Kind == GUIEngine.GUIRenderer.DrawKind.Text && _i.Rect.X > coin.Rect.X && Mathf.Abs(_i.Rect.Y + _i.Rect.Height * 0.5f - (coin.Rect.Y + coin.Rect.Height * 0.5f)) < coin.Rect.Height * 0.5f).Text;
+        }
+
         static void AssertNoExceptions(int _before)
         {
             Assert.True(PlayerLoop.Exceptions.Count == _before, string.Join("\n----\n", PlayerLoop.Exceptions.Skip(_before)));
@@ -177,7 +185,9 @@ namespace Game.Tests
             // A streak of cleared obstacles brings the bonus coin drop: the cat runs through it and the coins it sprays.
             for (int i = 0; i < 15 && (i < 2 || GameState.Money == coinsBefore); ++i)
             {
-                Clear(WaitForPrompt());
+                string obstacle = WaitForPrompt();
+                Assert.Single(GUI.Renderer.DrawItems, _item => _item.Text == "GUI_Trick_Background_LargeIcon");   // its prompt alone
+                Clear(obstacle);
                 GameHost.Frames(80);
             }
             int score = ScoreUnder("GUI_Score");
@@ -272,17 +282,20 @@ namespace Game.Tests
             Assert.True(coinsCame);
             Assert.True(GameState.PlayerStats.TotalXP > xpBefore);
             GameHost.Frames(20);
-            foreach (GameObject coin in UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>().Where(_o => _o.name.StartsWith("Coin_") && _o.name.EndsWith("(Clone)")).ToList())
-            {
-                Vector3 at = Camera.main.WorldToScreenPoint(coin.transform.position);
-                Tap(at.x, Screen.height - at.y);
-            }
+            // One coin tapped; the others, left, time out and are picked up for the player.
+            Func<GameObject[]> coins = () => UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>().Where(_o => _o.name.StartsWith("Coin_") && _o.name.EndsWith("(Clone)")).ToArray();
+            Vector3 at = Camera.main.WorldToScreenPoint(coins()[0].transform.position);
+            Tap(at.x, Screen.height - at.y);
+            for (int frame = 0; frame < 900 && coins().Length > 0; ++frame)
+                GameHost.Frames(1);
             GameHost.Frames(120);
             Assert.True(GameState.Money > coinsBefore, "coins " + coinsBefore + " -> " + GameState.Money);
+            Assert.Equal(GameState.Money.ToString(CultureInfo.InvariantCulture), Hud("GUI_Coins"));   // the coins flown to the HUD
             int chain = ScoreUnder("GUI_BEST_CHAIN");
 
             LeaveToResults("GUI_StopPlayingWithBall");
             Assert.NotNull(GameHost.Find(GUI.Local("SmallBall_MarvinCheetah")));
+            Assert.Equal(GameState.Money - coinsBefore, GUI.FreePlayResults.Coins);   // the results list what was paid
             GameHost.Tap(GUI.Local("GUI_OK"));
             WaitForLevel("MainInteraction");
             Assert.True(GameState.FreePlayHighScore(MiniGameID.ThrowingGame) >= chain);
@@ -365,6 +378,13 @@ namespace Game.Tests
             Assert.Equal(150u, GUI.ChallengesScreen.Result.Score);
             Assert.Equal(ChallengeHistory.Medal.Gold, GUI.ChallengesScreen.Result.Medal);
             Assert.True(GUI.ChallengesScreen.Result.Reward == null || GameState.Money > coins);   // paid the first time the medal is won
+            // Back on the pet scene the reward flies to the HUD, which then shows what the player has.
+            GameHost.Frames(30);
+            GameHost.Tap("OK");
+            WaitForLevel("MainInteraction");
+            for (int frame = 0; frame < 900 && !(GameHost.Find("GUI_Coins") != null && Hud("GUI_Coins") == GameState.Money.ToString(CultureInfo.InvariantCulture)); ++frame)
+                GameHost.Frames(1);
+            Assert.Equal(GameState.Money.ToString(CultureInfo.InvariantCulture), Hud("GUI_Coins"));
             AssertNoExceptions(before);
         }
 

@@ -196,17 +196,17 @@ namespace Game.Tests
                 GameHost.Tap("GUI_icon_tick");
                 GameHost.Frames(30);
 
-                // Facebook and Twitter hand the post with its picture to the app page, which answers.
+                // Facebook and Twitter hand the post with its picture to the app page, which posts it and answers: the game says so.
                 Networking.Online.IsOnlineWin8 = () => true;
-                SceneCommonScript.notifyXaml = (_note, _data) => { if (_data is byte[]) posts.Add(_note); };
-                GameHost.Tap("GUI_FacebookIcon");
-                GameHost.Frames(10);
-                SocialNetworking.FacebookManager.OnRequestResult("Cancelled");
-                GameHost.Frames(30);
-                GameHost.Tap("GUI_TwitterIcon");
-                GameHost.Frames(10);
-                SocialNetworking.TwitterManager.OnTweetSheetCompleted("Cancelled");
-                GameHost.Frames(30);
+                SceneCommonScript.notifyXaml = (_note, _data) => { if (_data is byte[]) posts.Add(_note); page(_note, _data); };
+                foreach (string network in new[] { "GUI_FacebookIcon", "GUI_TwitterIcon" })
+                {
+                    GameHost.Tap(network);
+                    GameHost.Frames(30);
+                    Assert.Contains(GUI.Renderer.DrawItems, _item => _item.Text != null && _item.Text.Replace("\n", " ") == GUI.Local("Social_Post_OK"));
+                    GameHost.Tap("GUI_icon_tick");
+                    GameHost.Frames(30);
+                }
                 Assert.Equal(2, posts.Count);
                 Assert.StartsWith("PostFacebookMessage--", posts[0]);
                 Assert.StartsWith("PostTwitterMessage--", posts[1]);
