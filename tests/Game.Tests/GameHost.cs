@@ -155,6 +155,14 @@ namespace Game.Tests
             return points;
         }
 
+        // The number the HUD's bar shows beside that icon (GUI_Coins, GUI_Gem).
+        public static string Hud(string _icon)
+        {
+            GUIEngine.GUIRenderer.DrawItem coin = GameHost.Find(_icon);
+            Assert.NotNull(coin);
+            return System.Linq.Enumerable.First(GUI.Renderer.DrawItems, _i => _i.Kind == GUIEngine.GUIRenderer.DrawKind.Text && _i.Rect.X > coin.Rect.X && Mathf.Abs(_i.Rect.Y + _i.Rect.Height * 0.5f - (coin.Rect.Y + coin.Rect.Height * 0.5f)) < coin.Rect.Height * 0.5f).Text;
+        }
+
         // The medal that a challenge's bounds give a score.
         public static ChallengeHistory.Medal MedalFor(ChallengeID _challenge, uint _score, ChallengeHistory.Medal _gold = ChallengeHistory.Medal.Gold)
         {

@@ -101,14 +101,6 @@ namespace Game.Tests
             return int.Parse(value.Text, CultureInfo.InvariantCulture);
         }
 
-        // The number the HUD's bar shows beside that icon (GUI_Coins, GUI_Gem).
-        internal static string Hud(string _icon)
-        {
-            GUIEngine.GUIRenderer.DrawItem coin = GameHost.Find(_icon);
-            Assert.NotNull(coin);
-            return GUI.Renderer.DrawItems.First(_i => _i.Kind == GUIEngine.GUIRenderer.DrawKind.Text && _i.Rect.X > coin.Rect.X && Mathf.Abs(_i.Rect.Y + _i.Rect.Height * 0.5f - (coin.Rect.Y + coin.Rect.Height * 0.5f)) < coin.Rect.Height * 0.5f).Text;
-        }
-
         static void AssertNoExceptions(int _before)
         {
             Assert.True(PlayerLoop.Exceptions.Count == _before, string.Join("\n----\n", PlayerLoop.Exceptions.Skip(_before)));
@@ -263,11 +255,10 @@ namespace Game.Tests
             Func<GameObject[]> coins = () => UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>().Where(_o => _o.name.StartsWith("Coin_") && _o.name.EndsWith("(Clone)")).ToArray();
             Vector3 at = Camera.main.WorldToScreenPoint(coins()[0].transform.position);
             Tap(at.x, Screen.height - at.y);
-            for (int frame = 0; frame < 900 && coins().Length > 0; ++frame)
-                GameHost.Frames(1);
+            GameHost.WaitFor(() => coins().Length == 0);
             GameHost.Frames(120);
             Assert.True(GameState.Money > coinsBefore, "coins " + coinsBefore + " -> " + GameState.Money);
-            Assert.Equal(GameState.Money.ToString(CultureInfo.InvariantCulture), Hud("GUI_Coins"));   // the coins flown to the HUD
+            Assert.Equal(GameState.Money.ToString(CultureInfo.InvariantCulture), GameHost.Hud("GUI_Coins"));   // the coins flown to the HUD
             int chain = ScoreUnder("GUI_BEST_CHAIN");
 
             LeaveToResults("GUI_StopPlayingWithBall");
@@ -358,10 +349,9 @@ namespace Game.Tests
             // Back on the pet scene the reward flies to the HUD, which then shows what the player has.
             GameHost.Frames(30);
             GameHost.Tap("OK");
-            WaitForLevel("MainInteraction");
-            for (int frame = 0; frame < 900 && !(GameHost.Find("GUI_Coins") != null && Hud("GUI_Coins") == GameState.Money.ToString(CultureInfo.InvariantCulture)); ++frame)
-                GameHost.Frames(1);
-            Assert.Equal(GameState.Money.ToString(CultureInfo.InvariantCulture), Hud("GUI_Coins"));
+            GameHost.WaitForLevel("MainInteraction");
+            GameHost.WaitFor(() => GameHost.Find("GUI_Coins") != null && GameHost.Hud("GUI_Coins") == GameState.Money.ToString(CultureInfo.InvariantCulture));
+            Assert.Equal(GameState.Money.ToString(CultureInfo.InvariantCulture), GameHost.Hud("GUI_Coins"));
             AssertNoExceptions(before);
         }
 

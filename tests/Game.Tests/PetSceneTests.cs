@@ -92,7 +92,7 @@ namespace Game.Tests
             TapCat();
             Assert.True(WaitFor(() => Tutorial.State == Tutorial.MessageState.CompletedMessageShown, 300));
             Assert.Equal(money + 20, GameState.Money);
-            Assert.True(WaitFor(() => MiniGameTests.Hud("GUI_Coins") == GameState.Money.ToString(CultureInfo.InvariantCulture), 300), "the coins did not reach the HUD");
+            Assert.True(WaitFor(() => Hud("GUI_Coins") == GameState.Money.ToString(CultureInfo.InvariantCulture), 300), "the coins did not reach the HUD");
             GameHost.Frames(60);
             Command("tap 680 240");   // the message, to go on
 
@@ -176,8 +176,8 @@ namespace Game.Tests
             Command("tap 680 240");
             Assert.True(WaitFor(() => !Tutorial.IsIndexValid() && !Shown("5/5") && !Shown("GUI_CertificateBurst"), 300), "the tutorial did not end");
             // What was won has flown to the HUD: it shows the coins, gems and XP the player has.
-            Assert.True(WaitFor(() => MiniGameTests.Hud("GUI_Coins") == GameState.Money.ToString(CultureInfo.InvariantCulture), 600), "HUD coins " + MiniGameTests.Hud("GUI_Coins") + ", has " + GameState.Money);
-            Assert.Equal(GameState.Gems.ToString(CultureInfo.InvariantCulture), MiniGameTests.Hud("GUI_Gem"));
+            Assert.True(WaitFor(() => Hud("GUI_Coins") == GameState.Money.ToString(CultureInfo.InvariantCulture), 600), "HUD coins " + Hud("GUI_Coins") + ", has " + GameState.Money);
+            Assert.Equal(GameState.Gems.ToString(CultureInfo.InvariantCulture), Hud("GUI_Gem"));
             Assert.Equal(GameState.PlayerStats.GetProgressTowardsNextLevel(), GameHost.Find("GUI_ProgressBar_fill").Rect.Width / GameHost.Find("GUI_ProgressBar_backing").Rect.Width, 2);
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }

@@ -258,7 +258,7 @@ namespace Game.Tests
                 {
                     GameHost.Tap(network);
                     GameHost.Frames(30);
-                    Assert.Contains(GUI.Renderer.DrawItems, _item => _item.Text != null && _item.Text.Replace("\n", " ") == GUI.Local("Social_Post_OK"));
+                    Assert.True(GameHost.Shown(GUI.Local("Social_Post_OK")));
                     GameHost.Tap("GUI_icon_tick");
                     GameHost.Frames(30);
                 }
