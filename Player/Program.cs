@@ -4,6 +4,8 @@
 //   tap X Y | swipe X1 Y1 X2 Y2 | back | wait N | type TEXT | look | quit
 // (X, Y in screen pixels from the top left of the 800 x 480 screen, as `look` prints them).
 // Offline by default; PETGAME_SERVER (the game server's address, e.g. http://127.0.0.1:8080/) takes the game online.
+// PETGAME_GAMERTAG names the Xbox Live user that signs in (LocalPlayer when unset), PETGAME_FRIENDS their friends'
+// gamertags, comma separated.
 using System;
 using System.Collections.Concurrent;
 using System.Globalization;
@@ -40,6 +42,7 @@ namespace Player
             WindowsRTFileIOPlugin.FileIO.Initialize();
             WindowsRTXboxLivePlugin.XboxLivePlugin.Initialize();
             SetServer(Environment.GetEnvironmentVariable("PETGAME_SERVER"));
+            SetGamertag(Environment.GetEnvironmentVariable("PETGAME_GAMERTAG"), Environment.GetEnvironmentVariable("PETGAME_FRIENDS"));
             Microsoft.Xbox.Live.AppThread = s_appThread.Enqueue;
             Utils.MusicPlayer.IsWin8BackgroundMusicPlaying = () => false;
             SocialNetworking.FacebookManager.KidsCorner = false;
@@ -70,6 +73,13 @@ namespace Player
             if (_url != null)
                 Networking.Geolocation.sServiceUrl = _url + "csv/";
             Microsoft.Xbox.Live.Connected = _url != null;
+        }
+
+        // The Xbox Live user that signs in and their friends' gamertags; the service's state is read from its file
+        // beside the save.
+        public static void SetGamertag(string _gamertag, string _friends)
+        {
+            Microsoft.Xbox.Live.Start(_gamertag, _friends, System.IO.Path.Combine(Windows.Storage.ApplicationData.LocalFolderPath, "XboxLive.txt"));
         }
 
         // The store's purchase page has closed and the game comes back: as the phone app did on resume, it tells the

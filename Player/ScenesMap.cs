@@ -46,6 +46,12 @@ namespace Player
                 Place("DogCity", 0f, 0f);
                 Place("Leader Boards", 12f, 0f);
                 Place("Friends", 24f, 0f);
+                // The other dog places, east of DogCity's rows.
+                Place("DogResidential", 36f, 9f);
+                Place("DogBasketball", 48f, 9f);
+                Place("DogDocks", 60f, 9f);
+                Place("DogRooftop", 36f, 0f);
+                Place("DogFairground", 48f, 0f);
 
                 GameObject spawnpoints = new GameObject("Calendar_Event_Spawnpoints");
                 Child(spawnpoints, "Spawnpoint0", -6f, -9f).AddComponent<MapWaypoint>();

@@ -1,6 +1,6 @@
 // Stand-in for the Xbox Live leaderboard service (Microsoft.Xbox.Leaderboards) that 007's XboxLiveInterface calls.
 // Offline every request fails. Online (Live.Connected) a posted result keeps the best score of each user on that board
-// (Live.Scores), and a board read ranks those scores, highest first, with the local user's row when asked.
+// (Live.Scores, kept in the service's file), and a board read ranks those scores, highest first, with the local user's row when asked.
 using System.Collections.Generic;
 using System.Linq;
 using Windows.Foundation;
@@ -82,14 +82,14 @@ namespace Microsoft.Xbox.Leaderboards
 
         public IAsyncAction PostResultAsync(uint leaderboardId, LeaderboardAggregation aggregation, long value)
         {
-            return Live.Answer(() =>
+            return Live.Answer(() => Live.Change(() =>
             {
                 if (!Live.Scores.ContainsKey(leaderboardId))
                     Live.Scores[leaderboardId] = new Dictionary<ulong, long>();
                 long best;
                 if (!Live.Scores[leaderboardId].TryGetValue(Live.LocalXuid, out best) || value > best)
                     Live.Scores[leaderboardId][Live.LocalXuid] = value;
-            });
+            }));
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the Xbox Live user data (Microsoft.Xbox.User, UserProfile, Achievement and their enums) that 007's
 // XboxLiveInterface, UserProfile and Achievement and 002's XboxLiveWrapper.User read. Offline nobody signs in; online a
-// new User is the local user (Live), whose achievements, friends and profile answer from what Live holds.
+// new User is the local user (Live's gamertag), whose achievements, friends and profile answer from what Live holds.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -61,8 +61,11 @@ namespace Microsoft.Xbox
             {
                 if (!Live.TitleAchievements.Any(_a => (uint)_a[0] == achievementId))
                     throw new ArgumentException("no achievement " + achievementId);
-                if (!Live.Awarded.ContainsKey(achievementId))
-                    Live.Awarded[achievementId] = DateTimeOffset.UtcNow;
+                Live.Change(() =>
+                {
+                    if (!Live.Awarded.ContainsKey(achievementId))
+                        Live.Awarded[achievementId] = DateTimeOffset.UtcNow;
+                });
             });
         }
 

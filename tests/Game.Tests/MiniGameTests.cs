@@ -16,14 +16,18 @@ namespace Game.Tests
         static string ActivityButton(UnlockableItemID _toy)
         {
             return _toy == UnlockableItemID.Stopwatch ? "GUI_Stopwatch" : _toy.IsSmallBall() ? "GUI_Balls"
-                : _toy.IsType(UnlockableType.FlyingDisc) ? "GUI_FlyingDiscs" : "GUI_LargeBalls";
+                : _toy.IsType(UnlockableType.FlyingDisc) ? "GUI_Discs" : "GUI_LargeBalls";
         }
 
         // From the start menu to the pet scene (Play), then the toy chosen there: Free Play, its activity (the stopwatch
-        // starts the course) and the toy's card.
-        static void LaunchFromPetScene(UnlockableItemID _toy, string _level)
+        // starts the course) and the toy's card. A toy that Dog City does not offer is played at a place that does
+        // (Map/MapLocations.xml), travelled to first.
+        static void LaunchFromPetScene(UnlockableItemID _toy, string _level, string _place = null)
         {
-            GameHost.ToPetScene();
+            if (_place != null)
+                TravelTo(_place);
+            else
+                GameHost.ToPetScene();
             GameHost.Tap("GUI_icon_whistle");   // the Free Play button
             WaitForScreen(GUI.FreePlayScreen);
             GameHost.Frames(30);
@@ -44,19 +48,26 @@ namespace Game.Tests
             Assert.Same(GUI.MiniGameScreen, GUI.ScreenManager.ActiveScreen);
         }
 
-        // A place's challenge: from the pet scene to the map, DogCity tapped twice (travel), its pet scene's Challenges,
-        // the activity, the challenge's name and Play.
-        static void LaunchChallengeFromPlace(ChallengeID _challenge, string _level)
+        // From the pet scene to the map, the place (unlocked, as its screen's unlock does) tapped twice (travel), to its
+        // pet scene.
+        static void TravelTo(string _place)
         {
             GameHost.ToPetScene();
+            GameState.UnlockItem((UnlockableItemID)Enum.Parse(typeof(UnlockableItemID), "Environment_" + _place));
             GameHost.Tap("GUI_MapIcon");
             for (int frame = 0; frame < 600 && !MapTests.HomeIdle(); ++frame)
                 GameHost.Frames(1);
-            MapTests.TapPlace("DogCity");
+            MapTests.TapPlace(_place);
             GameHost.Frames(30);
-            MapTests.TapPlace("DogCity");
+            MapTests.TapPlace(_place);
             for (int frame = 0; frame < 900 && !GameHost.PetSceneIdle(); ++frame)
                 GameHost.Frames(1);
+        }
+
+        // A place's challenge: travelled to the place, its pet scene's Challenges, the activity, the challenge's name and Play.
+        static void LaunchChallengeFromPlace(ChallengeID _challenge, string _level, string _place = "DogCity")
+        {
+            TravelTo(_place);
             GameHost.Tap("GUI_ChallengesIcon");
             WaitForScreen(GUI.FreePlayScreen);
             GameHost.Frames(30);
@@ -293,7 +304,7 @@ namespace Game.Tests
         public void FlyingDiscFliesItsCurveAndTheCatCatchesIt()
         {
             int before = PlayerLoop.Exceptions.Count;
-            LaunchFromPetScene(UnlockableItemID.FlyingDisc_Sombrero, "ThrowingGame");
+            LaunchFromPetScene(UnlockableItemID.FlyingDisc_Sombrero, "ThrowingGame", "DogDocks");
             GameObject disc = GameObject.Find("FlyingDisc_Sombrero(Clone)");
             Assert.NotNull(disc);
             GameHost.Frames(150);
@@ -329,7 +340,7 @@ namespace Game.Tests
         public void BattingLauncherThrowsATapBatsHitsScoreAndTheResultsEndTheGame()
         {
             int before = PlayerLoop.Exceptions.Count;
-            LaunchFromPetScene(UnlockableItemID.LargeBall_Snowball, "BattingGame");
+            LaunchFromPetScene(UnlockableItemID.LargeBall_Snowball, "BattingGame", "DogFairground");
             uint xpBefore = GameState.PlayerStats.TotalXP;
             GameObject ball = GameObject.Find("LargeBall_Snowball");
             int score = 0;
@@ -420,7 +431,7 @@ namespace Game.Tests
         public void BattingChallengeFromAPlaceEndsInTheResultWithItsMedal()
         {
             int before = PlayerLoop.Exceptions.Count;
-            LaunchChallengeFromPlace(ChallengeID.LargeBall_01, "BattingGame");
+            LaunchChallengeFromPlace(ChallengeID.LargeBall_01, "BattingGame", "DogBasketball");
             GameObject ball = GameObject.Find("LargeBall_Melon");
             while (GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen && BatTheBall(ball))
                 GameHost.Frames(10);

@@ -123,7 +123,7 @@ namespace Game.Tests
             GameHost.Tap("GUI_Achievements_competitor");
             Until(() => GameHost.Find("Lots of Pets") != null, "the achievements list");
             Assert.Same(GUI.AchievementsScreen, GUI.ScreenManager.ActiveScreen);
-            Assert.NotNull(GameHost.Find("Own lots of pets."));
+            Assert.NotNull(GameHost.Find("Own half of all the pets."));
             Assert.NotNull(GameHost.Find("GUI_icon_tick_green"));
             NoNewExceptions();
         }
