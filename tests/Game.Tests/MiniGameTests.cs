@@ -22,7 +22,7 @@ namespace Game.Tests
         // From the start menu to the pet scene (Play), then the toy chosen there: Free Play, its activity (the stopwatch
         // starts the course) and the toy's card. A toy that Dog City does not offer is played at a place that does
         // (Map/MapLocations.xml), travelled to first.
-        static void LaunchFromPetScene(UnlockableItemID _toy, string _level, string _place = null)
+        internal static void LaunchFromPetScene(UnlockableItemID _toy, string _level, string _place = null)
         {
             if (_place != null)
                 TravelTo(_place);
@@ -48,20 +48,29 @@ namespace Game.Tests
             Assert.Same(GUI.MiniGameScreen, GUI.ScreenManager.ActiveScreen);
         }
 
-        // From the pet scene to the map, the place (unlocked, as its screen's unlock does) tapped twice (travel), to its
-        // pet scene.
+        // From the pet scene to the map, the place tapped twice (travel) to its pet scene; a locked place is tapped once
+        // and unlocked on its screen, which travels there.
         static void TravelTo(string _place)
         {
             GameHost.ToPetScene();
-            GameState.UnlockItem((UnlockableItemID)Enum.Parse(typeof(UnlockableItemID), "Environment_" + _place));
             GameHost.Tap("GUI_MapIcon");
             for (int frame = 0; frame < 600 && !MapTests.HomeIdle(); ++frame)
                 GameHost.Frames(1);
             MapTests.TapPlace(_place);
-            GameHost.Frames(30);
-            MapTests.TapPlace(_place);
+            if (GameState.UnlockedItems.ContainsKey((UnlockableItemID)Enum.Parse(typeof(UnlockableItemID), "Environment_" + _place)))
+            {
+                GameHost.Frames(30);
+                MapTests.TapPlace(_place);
+            }
+            else
+            {
+                WaitForScreen(GUI.OtherLocationScreen);
+                GameHost.Frames(30);
+                GameHost.Tap("GUI_button_non_select");   // unlock, for its price (0)
+            }
             for (int frame = 0; frame < 900 && !GameHost.PetSceneIdle(); ++frame)
                 GameHost.Frames(1);
+            Assert.Equal("Environment_" + _place, GameState.LastMapLocation.ToString());
         }
 
         // A place's challenge: travelled to the place, its pet scene's Challenges, the activity, the challenge's name and Play.
@@ -83,14 +92,14 @@ namespace Game.Tests
             WaitForScreen(GUI.MiniGameScreen);
         }
 
-        static void WaitForLevel(string _level)
+        internal static void WaitForLevel(string _level)
         {
             for (int frame = 0; frame < 300 && (Application.loadedLevelName != _level || LevelLoader.Get().IsLoading); ++frame)
                 GameHost.Frames(1);
             Assert.Equal(_level, Application.loadedLevelName);
         }
 
-        static void WaitForScreen(GUIEngine.GUIScreen _screen)
+        internal static void WaitForScreen(GUIEngine.GUIScreen _screen)
         {
             for (int frame = 0; frame < 300 && !(GUI.ScreenManager.ActiveScreen == _screen && _screen.Root.Interactive); ++frame)
                 GameHost.Frames(1);
@@ -98,7 +107,7 @@ namespace Game.Tests
         }
 
         // Pause, the pause screen's leave button, then the free-play results once their totals have counted up.
-        static void LeaveToResults(string _leaveKey)
+        internal static void LeaveToResults(string _leaveKey)
         {
             GameHost.Tap("GUI_Pause");
             WaitForScreen(GUI.MiniGamePauseScreen);

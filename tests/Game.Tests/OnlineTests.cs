@@ -112,19 +112,47 @@ namespace Game.Tests
             NoNewExceptions();
         }
 
+        // Dog's Life, earned by play: a game at each of the six dog places (the locked ones unlocked on their screen),
+        // then the achievements list shows it won; after a restart (the service's file read again) it still does.
         [Fact]
-        public void AnAchievementTheGameAwards_ShowsAsWonInTheAchievementsList()
+        public void DogsLife_PlayingAtTheSixDogPlaces_ShowsAsWonInTheAchievementsList_AlsoAfterARestart()
         {
             SignIn();
-            AchievementManager.Get().GrantAward(AchievementID.LotsOfPets);
-            Until(() => Microsoft.Xbox.Live.Awarded.ContainsKey((uint)AchievementID.LotsOfPets), "the award to reach Xbox Live");
+            foreach (string[] game in new[]
+            {
+                new[] { "DogCity", "SmallBall_MarvinCheetah", "ThrowingGame", "GUI_StopPlayingWithBall" },
+                new[] { "DogResidential", "Stopwatch", "AgilityGame", "GUI_LeaveAgilityCourse" },
+                new[] { "DogBasketball", "LargeBall_Snowball", "BattingGame", "GUI_StopPlayingWithBall" },
+                new[] { "DogDocks", "FlyingDisc_Sombrero", "ThrowingGame", "GUI_StopPlayingWithDisc" },
+                new[] { "DogRooftop", "SmallBall_MarvinCheetah", "ThrowingGame", "GUI_StopPlayingWithBall" },
+                new[] { "DogFairground", "LargeBall_Snowball", "BattingGame", "GUI_StopPlayingWithBall" },
+            })
+            {
+                Assert.False(Microsoft.Xbox.Live.Awarded.ContainsKey((uint)AchievementID.DogsLife));
+                MiniGameTests.LaunchFromPetScene((UnlockableItemID)Enum.Parse(typeof(UnlockableItemID), game[1]), game[2], game[0]);
+                GameHost.Frames(60);
+                MiniGameTests.LeaveToResults(game[3]);
+                GameHost.Tap(GUI.Local("GUI_OK"));
+                MiniGameTests.WaitForLevel("MainInteraction");
+            }
+            Until(() => Microsoft.Xbox.Live.Awarded.ContainsKey((uint)AchievementID.DogsLife), "the award to reach Xbox Live");
 
-            GameHost.ToStartMenu();
-            GameHost.Tap("GUI_Achievements_competitor");
-            Until(() => GameHost.Find("Lots of Pets") != null, "the achievements list");
-            Assert.Same(GUI.AchievementsScreen, GUI.ScreenManager.ActiveScreen);
-            Assert.NotNull(GameHost.Find("Own half of all the pets."));
-            Assert.NotNull(GameHost.Find("GUI_icon_tick_green"));
+            for (int start = 0; start < 2; ++start)
+            {
+                if (start == 1)
+                {
+                    XboxLivePlugin.SignOut(null, null);
+                    Until(() => !XboxLiveManager.Get().IsSignedIn(), "signed out");
+                    Player.Program.SetGamertag(null, null);
+                    SignIn();
+                }
+                GameHost.ToStartMenu();
+                GameHost.Tap("GUI_Achievements_competitor");
+                Until(() => GameHost.Find("Dog's Life") != null, "the achievements list");
+                Assert.Same(GUI.AchievementsScreen, GUI.ScreenManager.ActiveScreen);
+                Assert.True(Shown("Play a game at each of the six dog places"));
+                Assert.NotNull(GameHost.Find("GUI_icon_tick_green"));
+            }
             NoNewExceptions();
         }
 
