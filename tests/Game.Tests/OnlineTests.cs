@@ -88,6 +88,19 @@ namespace Game.Tests
             Assert.Same(GUI.HelpAndOptionsScreen, GUI.ScreenManager.ActiveScreen);
         }
 
+        // Signed out, then started again as that gamertag with those friends (the Xbox Live service's file read again),
+        // and signed in.
+        void Restart(string _gamertag, string _friends)
+        {
+            if (XboxLiveManager.Get().IsSignedIn())
+            {
+                XboxLivePlugin.SignOut(null, null);
+                Until(() => !XboxLiveManager.Get().IsSignedIn(), "signed out");
+            }
+            Player.Program.SetGamertag(_gamertag, _friends);
+            SignIn();
+        }
+
         [Fact]
         public void SignIn_RegistersOnTheServer_LogsIn_ReadsTimeAndTuning_PostsStats()
         {
@@ -140,12 +153,7 @@ namespace Game.Tests
             for (int start = 0; start < 2; ++start)
             {
                 if (start == 1)
-                {
-                    XboxLivePlugin.SignOut(null, null);
-                    Until(() => !XboxLiveManager.Get().IsSignedIn(), "signed out");
-                    Player.Program.SetGamertag(null, null);
-                    SignIn();
-                }
+                    Restart(null, null);
                 GameHost.ToStartMenu();
                 GameHost.Tap("GUI_Achievements_competitor");
                 Until(() => GameHost.Find("Dog's Life") != null, "the achievements list");
@@ -157,7 +165,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void XboxLeaderboards_ShowTheXpTheGamePosted_WithTheUsersRow()
+        public void XboxLeaderboards_ShowTheXpTheGamePosted_WithTheUsersRow_AlsoAfterARestart()
         {
             SignIn();
             GameState.PlayerStats.AddXP(5);
@@ -166,11 +174,21 @@ namespace Game.Tests
                 && Microsoft.Xbox.Live.Scores[(uint)LeaderboardManager.ID.XP].ContainsKey(Microsoft.Xbox.Live.LocalXuid)
                 && Microsoft.Xbox.Live.Scores[(uint)LeaderboardManager.ID.XP][Microsoft.Xbox.Live.LocalXuid].ToString() == xp, "the XP to be posted");
 
-            GameHost.ToStartMenu();
-            GameHost.Tap("GUI_startmenu_leaderboards");
-            Until(() => GameHost.Find(Microsoft.Xbox.Live.LocalGamertag) != null, "the leaderboards");
-            Assert.Same(GUI.XBoxLeaderboardScreen, GUI.ScreenManager.ActiveScreen);
-            Assert.NotNull(GameHost.Find(xp));
+            for (int start = 0; start < 2; ++start)
+            {
+                if (start == 1)
+                {
+                    // The game posts its XP once; the service keeps it. Sign-in reads the boards too: the list opens after that.
+                    object read = LeaderboardManager.Get().GetLeaderboards();
+                    Restart(null, null);
+                    Until(() => LeaderboardManager.Get().GetLeaderboards() != read, "the sign-in's boards");
+                }
+                GameHost.ToStartMenu();
+                GameHost.Tap("GUI_startmenu_leaderboards");
+                Until(() => GameHost.Find(Microsoft.Xbox.Live.LocalGamertag) != null, "the leaderboards");
+                Assert.Same(GUI.XBoxLeaderboardScreen, GUI.ScreenManager.ActiveScreen);
+                Assert.NotNull(GameHost.Find(xp));
+            }
             NoNewExceptions();
         }
 
