@@ -19,15 +19,11 @@ namespace Game.Tests
                 : _toy.IsType(UnlockableType.FlyingDisc) ? "GUI_Discs" : "GUI_LargeBalls";
         }
 
-        // From the start menu to the pet scene (Play), then the toy chosen there: Free Play, its activity (the stopwatch
-        // starts the course) and the toy's card. A toy that Dog City does not offer is played at a place that does
-        // (Map/MapLocations.xml), travelled to first.
-        internal static void LaunchFromPetScene(UnlockableItemID _toy, string _level, string _place = null)
+        // From the start menu to the place that offers the toy (Map/MapLocations.xml), travelled to from the map, then
+        // the toy chosen there: Free Play, its activity (the stopwatch starts the course) and the toy's card.
+        internal static void LaunchFromPetScene(UnlockableItemID _toy, string _level, string _place = "DogCity")
         {
-            if (_place != null)
-                TravelTo(_place);
-            else
-                GameHost.ToPetScene();
+            TravelTo(_place);
             GameHost.Tap("GUI_icon_whistle");   // the Free Play button
             WaitForScreen(GUI.FreePlayScreen);
             GameHost.Frames(30);

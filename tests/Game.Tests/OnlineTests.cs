@@ -40,6 +40,7 @@ namespace Game.Tests
                 Until(() => !XboxLiveManager.Get().IsSignedIn(), "signed out");
             }
             Player.Program.SetServer(null);
+            Player.Program.SetGamertag(null, null);
             for (int i = 0; i < 6 && GUI.ScreenManager.ActiveScreen != GUI.StartMenuScreen && Application.loadedLevelName != "MainInteraction"; ++i)
                 Player.Program.Command("back", System.IO.TextWriter.Null);
             GameHost.ToStartMenu();
@@ -269,29 +270,50 @@ namespace Game.Tests
             MapTests.TapPlace(_place);
         }
 
+        // Two players over one server, as README's session: PlayerA signs in, gains XP, sends the server its profile and
+        // posts a Daily Event result (the game's own calls after a collection change and a won Daily Event); PlayerB, with PlayerA
+        // (and GonePlayer, whom the server then loses) as friends, lists PlayerA from the server's profiles, sends gems
+        // (the failed gift comes back), opens PlayerA's collection and sees PlayerA on the challenge leaderboard and
+        // the Xbox Live XP board; PlayerA, started again, gets the gift's notice and its gem.
         [Fact]
-        public void Friends_ListTheServersProfiles_AGiftIsSent_AFailedGiftComesBack_AFriendsCollectionOpens()
+        public void Friends_TwoGamertagsOverOneServer_ListProfiles_SendAGift_OpenACollection_ShareTheLeaderboards()
         {
-            const ulong friend = 2533274790395905, gone = 2533274790395906;
-            Microsoft.Xbox.Live.Friends.Clear(); // only these two on the list, whatever other tests added
-            AddFriend(friend, "FriendPlayer");
+            ulong playerA = Microsoft.Xbox.Live.Xuid("PlayerA"), gone = Microsoft.Xbox.Live.Xuid("GonePlayer");
+            // Registered as each one's first start registers it (in one process the game registers only every other
+            // new user: Online.sTryToRegister flips at each refused login).
+            lock (s_server)
+                foreach (string gamertag in new[] { "PlayerA", "PlayerB" })
+                    if (!s_server.Users.ContainsKey(Microsoft.Xbox.Live.Xuid(gamertag).ToString()))
+                        s_server.Users[Microsoft.Xbox.Live.Xuid(gamertag).ToString()] = new GameServer.Server.User { ScreenName = gamertag };
+            Restart("PlayerA", null);
+            GameState.PlayerStats.AddXP(5);
+            Until(() => Microsoft.Xbox.Live.Scores.ContainsKey((uint)LeaderboardManager.ID.XP) && Microsoft.Xbox.Live.Scores[(uint)LeaderboardManager.ID.XP].ContainsKey(playerA), "PlayerA's XP on the board");
+            Networking.Online.UpdateProfile();
+            Networking.Online.PutDailyChallengeResults(DateTime.Now.Day, 160);
+            Until(() => s_server.Users[playerA.ToString()].Profile != null && s_server.Requests.Contains("putChallengeResults.php 200"), "PlayerA's profile and result");
+            uint gemsOfA = GameState.Gems;
+
+            Restart("PlayerB", "PlayerA,GonePlayer");
             AddFriend(gone, "GonePlayer");
-            SignIn();
             TapOnMap("Friends");
-            Until(() => GameHost.Find("FriendPlayer") != null && GameHost.Find("GonePlayer") != null, "the friends list");
+            Until(() => GameHost.Find("PlayerA") != null && GameHost.Find("GonePlayer") != null, "the friends list");
             GameHost.Frames(30);
 
             uint gems = GameState.GiftGems;
-            TapNth(GUI.Local("GUI_GIFT_GEM"), 0);
+            // The gift button on PlayerA's card: of the two, the one nearer PlayerA's name.
+            System.Collections.Generic.List<GUIEngine.GUIRenderer.DrawItem> gifts = new System.Collections.Generic.List<GUIEngine.GUIRenderer.DrawItem>(GUI.Renderer.DrawItems).FindAll(_item => _item.Text == GUI.Local("GUI_GIFT_GEM"));
+            float nameX = GameHost.Find("PlayerA").Rect.X;
+            int first = Math.Abs(gifts[0].Rect.X - nameX) < Math.Abs(gifts[1].Rect.X - nameX) ? 0 : 1;
+            TapNth(GUI.Local("GUI_GIFT_GEM"), first);
             Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the gift's confirmation");
             GameHost.Frames(30);
             GameHost.Tap("GUI_icon_tick");
-            Until(() => s_server.Users[friend.ToString()].GemsIn == 1 && GameState.DailyGiftRecipients[friend], "the gift to be sent");
+            Until(() => s_server.Users[playerA.ToString()].GemsIn == 1 && GameState.DailyGiftRecipients[playerA], "the gift to be sent");
             Assert.Equal(gems - 1, GameState.GiftGems);
 
             lock (s_server)
                 s_server.Users.Remove(gone.ToString());
-            TapNth(GUI.Local("GUI_GIFT_GEM"), 1);
+            TapNth(GUI.Local("GUI_GIFT_GEM"), 1 - first);
             Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the gift's confirmation");
             GameHost.Frames(30);
             GameHost.Tap("GUI_icon_tick");
@@ -304,12 +326,29 @@ namespace Game.Tests
             }
 
             // The friend's entry opens their collection from the profile data the server holds.
-            GameHost.Tap("FriendPlayer");
+            GameHost.Tap("PlayerA");
             Until(() => s_server.Requests.Contains("getProfileData.php 200") && GUI.ScreenManager.ActiveScreen == GUI.FriendCollectionScreen, "the friend's collection");
             GameHost.Frames(60);
             Assert.NotNull(GameHost.Find("GUI_" + GameState.Cat.Breed)); // the pet the profile holds
             GameHost.Tap("GUI_BackIcon");
-            Until(() => GUI.ScreenManager.ActiveScreen == GUI.ListSelectionScreen && GameHost.Find("FriendPlayer") != null, "the friends list again");
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.ListSelectionScreen && GameHost.Find("PlayerA") != null, "the friends list again");
+
+            // Daily Event -> Previous Results: PlayerA's result; the start menu's leaderboards: PlayerA's XP.
+            TapOnMap("Daily Events");
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.DailyChallengeScreen && GameHost.Find(GUI.Local("GUI_Challenge_Result")) != null, "the Daily Event");
+            GameHost.Frames(60);
+            GameHost.Tap(GUI.Local("GUI_Challenge_Result"));
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.ChallengeLeaderboardScreen && Shown("Yesterday's Challenge"), "the challenge leaderboard");
+            GameHost.Frames(30);
+            Player.Program.Command("swipe 600 240 200 240", System.IO.TextWriter.Null);   // today's
+            Until(() => GameHost.Find("PlayerA") != null && GameHost.Find("160") != null, "PlayerA's result");
+            GameHost.ToStartMenu();
+            GameHost.Tap("GUI_startmenu_leaderboards");
+            Until(() => GUI.ScreenManager.ActiveScreen == GUI.XBoxLeaderboardScreen && GameHost.Find("PlayerA") != null, "PlayerA on the XP board");
+
+            Restart("PlayerA", null);
+            Until(() => GameState.Notifications.Exists(_n => _n.Data.TitleString == "Social1_Title"), "the gift's notice");
+            Assert.Equal(1u, GameState.TotalGemsReceived);
             NoNewExceptions();
         }
 
