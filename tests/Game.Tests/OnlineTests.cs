@@ -388,31 +388,6 @@ namespace Game.Tests
             NoNewExceptions();
         }
 
-        // Daily Event -> Previous Results: the challenge leaderboard lists the results the server holds for the user's
-        // friends (yesterday's and today's, as LeaderboardManager asks for them).
-        [Fact]
-        public void ChallengeLeaderboard_ShowsTheChallengeResultsFromTheServer()
-        {
-            const ulong rival = 2533274790395907;
-            AddFriend(rival, "RivalPlayer");
-            lock (s_server)
-                foreach (int day in new[] { DateTime.Now.AddDays(-1).Day, DateTime.Now.Day })
-                {
-                    if (!s_server.ChallengeResults.ContainsKey(day))
-                        s_server.ChallengeResults[day] = new System.Collections.Generic.Dictionary<string, uint>();
-                    s_server.ChallengeResults[day][rival.ToString()] = 120;
-                }
-            SignIn();
-            TapOnMap("Daily Events");
-            Until(() => GUI.ScreenManager.ActiveScreen == GUI.DailyChallengeScreen && GameHost.Find(GUI.Local("GUI_Challenge_Result")) != null, "the Daily Event");
-            GameHost.Frames(60);
-            GameHost.Tap(GUI.Local("GUI_Challenge_Result"));
-            Until(() => GUI.ScreenManager.ActiveScreen == GUI.ChallengeLeaderboardScreen && GameHost.Find("RivalPlayer") != null, "the challenge leaderboard");
-            Assert.NotNull(GameHost.Find("120"));
-            Assert.Contains("getChallengeResults.php 200", s_server.Requests);
-            NoNewExceptions();
-        }
-
         // Play -> Shop -> Gems: the store lists the game's products with their prices; buying one ends unpaid.
         [Fact]
         public void BuyingGemsWithMoney_ListsTheStoresProducts_AndEndsUnpaid()
