@@ -89,9 +89,9 @@ namespace Microsoft.Xbox
             if (s_file != null && File.Exists(s_file))
                 foreach (string line in File.ReadAllLines(s_file))
                 {
-                    string[] w = line.Split(new[] { ' ' }, 4);
+                    string[] w = line.Split(' ');
                     if (w[0] == "gamertag")
-                        s_gamertags[ulong.Parse(w[1], CultureInfo.InvariantCulture)] = w[2];
+                        s_gamertags[ulong.Parse(w[1], CultureInfo.InvariantCulture)] = string.Join(" ", w, 2, w.Length - 2);
                     else if (w[0] == "achievement")
                     {
                         ulong xuid = ulong.Parse(w[1], CultureInfo.InvariantCulture);
@@ -113,11 +113,13 @@ namespace Microsoft.Xbox
         // Reads what other starts wrote, makes the change, writes it all back.
         internal static void Change(Action _change)
         {
-            if (s_file != null)
-                Read();
-            _change();
             if (s_file == null)
+            {
+                _change();
                 return;
+            }
+            Read();
+            _change();
             List<string> lines = new List<string>();
             foreach (KeyValuePair<ulong, string> user in s_gamertags)
                 lines.Add(string.Format(CultureInfo.InvariantCulture, "gamertag {0} {1}", user.Key, user.Value));
