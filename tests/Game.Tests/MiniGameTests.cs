@@ -16,14 +16,14 @@ namespace Game.Tests
         static string ActivityButton(UnlockableItemID _toy)
         {
             return _toy == UnlockableItemID.Stopwatch ? "GUI_Stopwatch" : _toy.IsSmallBall() ? "GUI_Balls"
-                : _toy.IsType(UnlockableType.FlyingDisc) ? "GUI_FlyingDiscs" : "GUI_LargeBalls";
+                : _toy.IsType(UnlockableType.FlyingDisc) ? "GUI_Discs" : "GUI_LargeBalls";
         }
 
-        // From the start menu to the pet scene (Play), then the toy chosen there: Free Play, its activity (the stopwatch
-        // starts the course) and the toy's card.
-        static void LaunchFromPetScene(UnlockableItemID _toy, string _level)
+        // From the start menu to the place that offers the toy (Map/MapLocations.xml), travelled to from the map, then
+        // the toy chosen there: Free Play, its activity (the stopwatch starts the course) and the toy's card.
+        internal static void LaunchFromPetScene(UnlockableItemID _toy, string _level, string _place = "DogCity")
         {
-            GameHost.ToPetScene();
+            TravelTo(_place);
             GameHost.Tap("GUI_icon_whistle");   // the Free Play button
             GameHost.WaitForScreen(GUI.FreePlayScreen);
             GameHost.Frames(30);
@@ -44,17 +44,33 @@ namespace Game.Tests
             Assert.Same(GUI.MiniGameScreen, GUI.ScreenManager.ActiveScreen);
         }
 
-        // A place's challenge: from the pet scene to the map, DogCity tapped twice (travel), its pet scene's Challenges,
-        // the activity, the challenge's name and Play.
-        static void LaunchChallengeFromPlace(ChallengeID _challenge, string _level)
+        // From the pet scene to the map, the place tapped twice (travel) to its pet scene; a locked place is tapped once
+        // and unlocked on its screen, which travels there.
+        static void TravelTo(string _place)
         {
             GameHost.ToPetScene();
             GameHost.Tap("GUI_MapIcon");
             GameHost.Until(MapTests.HomeIdle, "the map");
-            MapTests.TapPlace("DogCity");
-            GameHost.Frames(30);
-            MapTests.TapPlace("DogCity");
+            MapTests.TapPlace(_place);
+            if (GameState.UnlockedItems.ContainsKey((UnlockableItemID)Enum.Parse(typeof(UnlockableItemID), "Environment_" + _place)))
+            {
+                GameHost.Frames(30);
+                MapTests.TapPlace(_place);
+            }
+            else
+            {
+                GameHost.WaitForScreen(GUI.OtherLocationScreen);
+                GameHost.Frames(30);
+                GameHost.Tap("GUI_button_non_select");   // unlock, for its price (0)
+            }
             GameHost.Until(GameHost.PetSceneIdle, "the place's pet scene");
+            Assert.Equal("Environment_" + _place, GameState.LastMapLocation.ToString());
+        }
+
+        // A place's challenge: travelled to the place, its pet scene's Challenges, the activity, the challenge's name and Play.
+        static void LaunchChallengeFromPlace(ChallengeID _challenge, string _level, string _place = "DogCity")
+        {
+            TravelTo(_place);
             GameHost.Tap("GUI_ChallengesIcon");
             GameHost.WaitForScreen(GUI.FreePlayScreen);
             GameHost.Frames(30);
@@ -71,7 +87,7 @@ namespace Game.Tests
         }
 
         // Pause, the pause screen's leave button, then the free-play results once their totals have counted up.
-        static void LeaveToResults(string _leaveKey)
+        internal static void LeaveToResults(string _leaveKey)
         {
             GameHost.Tap("GUI_Pause");
             GameHost.WaitForScreen(GUI.MiniGamePauseScreen);
@@ -274,7 +290,7 @@ namespace Game.Tests
         public void FlyingDiscFliesItsCurveAndTheCatCatchesIt()
         {
             int before = PlayerLoop.Exceptions.Count;
-            LaunchFromPetScene(UnlockableItemID.FlyingDisc_Sombrero, "ThrowingGame");
+            LaunchFromPetScene(UnlockableItemID.FlyingDisc_Sombrero, "ThrowingGame", "DogDocks");
             GameObject disc = GameObject.Find("FlyingDisc_Sombrero(Clone)");
             Assert.NotNull(disc);
             GameHost.Frames(150);
@@ -310,7 +326,7 @@ namespace Game.Tests
         public void BattingLauncherThrowsATapBatsHitsScoreAndTheResultsEndTheGame()
         {
             int before = PlayerLoop.Exceptions.Count;
-            LaunchFromPetScene(UnlockableItemID.LargeBall_Snowball, "BattingGame");
+            LaunchFromPetScene(UnlockableItemID.LargeBall_Snowball, "BattingGame", "DogFairground");
             uint xpBefore = GameState.PlayerStats.TotalXP;
             GameObject ball = GameObject.Find("LargeBall_Snowball");
             int score = 0;
@@ -403,7 +419,7 @@ namespace Game.Tests
         public void BattingChallengeFromAPlaceEndsInTheResultWithItsMedal()
         {
             int before = PlayerLoop.Exceptions.Count;
-            LaunchChallengeFromPlace(ChallengeID.LargeBall_01, "BattingGame");
+            LaunchChallengeFromPlace(ChallengeID.LargeBall_01, "BattingGame", "DogBasketball");
             GameObject ball = GameObject.Find("LargeBall_Melon");
             while (GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen && BatTheBall(ball))
                 GameHost.Frames(10);

@@ -40,6 +40,7 @@ namespace Game.Tests
                 GameHost.Until(() => !XboxLiveManager.Get().IsSignedIn(), "signed out", ServerFrames);
             }
             Player.Program.SetServer(null);
+            Player.Program.SetGamertag(null, null);
             for (int i = 0; i < 6 && GUI.ScreenManager.ActiveScreen != GUI.StartMenuScreen && Application.loadedLevelName != "MainInteraction"; ++i)
                 Player.Program.Command("back", System.IO.TextWriter.Null);
             GameHost.ToStartMenu();
@@ -75,6 +76,19 @@ namespace Game.Tests
             Assert.Same(GUI.HelpAndOptionsScreen, GUI.ScreenManager.ActiveScreen);
         }
 
+        // Signed out, then started again as that gamertag with those friends (the Xbox Live service's file read again),
+        // and signed in.
+        void Restart(string _gamertag, string _friends)
+        {
+            if (XboxLiveManager.Get().IsSignedIn())
+            {
+                XboxLivePlugin.SignOut(null, null);
+                GameHost.Until(() => !XboxLiveManager.Get().IsSignedIn(), "signed out", ServerFrames);
+            }
+            Player.Program.SetGamertag(_gamertag, _friends);
+            SignIn();
+        }
+
         [Fact]
         public void SignIn_RegistersOnTheServer_LogsIn_ReadsTimeAndTuning_PostsStats()
         {
@@ -99,24 +113,47 @@ namespace Game.Tests
             NoNewExceptions();
         }
 
+        // Dog's Life, earned by play: a game at each of the six dog places (the locked ones unlocked on their screen),
+        // then the achievements list shows it won; after a restart (the service's file read again) it still does.
         [Fact]
-        public void AnAchievementTheGameAwards_ShowsAsWonInTheAchievementsList()
+        public void DogsLife_PlayingAtTheSixDogPlaces_ShowsAsWonInTheAchievementsList_AlsoAfterARestart()
         {
             SignIn();
-            AchievementManager.Get().GrantAward(AchievementID.LotsOfPets);
-            GameHost.Until(() => Microsoft.Xbox.Live.Awarded.ContainsKey((uint)AchievementID.LotsOfPets), "the award to reach Xbox Live", ServerFrames);
+            foreach (string[] game in new[]
+            {
+                new[] { "DogCity", "SmallBall_MarvinCheetah", "ThrowingGame", "GUI_StopPlayingWithBall" },
+                new[] { "DogResidential", "Stopwatch", "AgilityGame", "GUI_LeaveAgilityCourse" },
+                new[] { "DogBasketball", "LargeBall_Snowball", "BattingGame", "GUI_StopPlayingWithBall" },
+                new[] { "DogDocks", "FlyingDisc_Sombrero", "ThrowingGame", "GUI_StopPlayingWithDisc" },
+                new[] { "DogRooftop", "SmallBall_MarvinCheetah", "ThrowingGame", "GUI_StopPlayingWithBall" },
+                new[] { "DogFairground", "LargeBall_Snowball", "BattingGame", "GUI_StopPlayingWithBall" },
+            })
+            {
+                Assert.False(Microsoft.Xbox.Live.Awarded.ContainsKey((uint)AchievementID.DogsLife));
+                MiniGameTests.LaunchFromPetScene((UnlockableItemID)Enum.Parse(typeof(UnlockableItemID), game[1]), game[2], game[0]);
+                GameHost.Frames(60);
+                MiniGameTests.LeaveToResults(game[3]);
+                GameHost.Tap(GUI.Local("GUI_OK"));
+                GameHost.WaitForLevel("MainInteraction");
+            }
+            GameHost.Until(() => Microsoft.Xbox.Live.Awarded.ContainsKey((uint)AchievementID.DogsLife), "the award to reach Xbox Live", ServerFrames);
 
-            GameHost.ToStartMenu();
-            GameHost.Tap("GUI_Achievements_competitor");
-            GameHost.Until(() => GameHost.Find("Lots of Pets") != null, "the achievements list", ServerFrames);
-            Assert.Same(GUI.AchievementsScreen, GUI.ScreenManager.ActiveScreen);
-            Assert.NotNull(GameHost.Find("Own lots of pets."));
-            Assert.NotNull(GameHost.Find("GUI_icon_tick_green"));
+            for (int start = 0; start < 2; ++start)
+            {
+                if (start == 1)
+                    Restart(null, null);
+                GameHost.ToStartMenu();
+                GameHost.Tap("GUI_Achievements_competitor");
+                GameHost.Until(() => GameHost.Find("Dog's Life") != null, "the achievements list", ServerFrames);
+                Assert.Same(GUI.AchievementsScreen, GUI.ScreenManager.ActiveScreen);
+                Assert.True(GameHost.Shown("Play a game at each of the six dog places"));
+                Assert.NotNull(GameHost.Find("GUI_icon_tick_green"));
+            }
             NoNewExceptions();
         }
 
         [Fact]
-        public void XboxLeaderboards_ShowTheXpTheGamePosted_WithTheUsersRow()
+        public void XboxLeaderboards_ShowTheXpTheGamePosted_WithTheUsersRow_AlsoAfterARestart()
         {
             SignIn();
             GameState.PlayerStats.AddXP(5);
@@ -125,11 +162,21 @@ namespace Game.Tests
                 && Microsoft.Xbox.Live.Scores[(uint)LeaderboardManager.ID.XP].ContainsKey(Microsoft.Xbox.Live.LocalXuid)
                 && Microsoft.Xbox.Live.Scores[(uint)LeaderboardManager.ID.XP][Microsoft.Xbox.Live.LocalXuid].ToString() == xp, "the XP to be posted", ServerFrames);
 
-            GameHost.ToStartMenu();
-            GameHost.Tap("GUI_startmenu_leaderboards");
-            GameHost.Until(() => GameHost.Find(Microsoft.Xbox.Live.LocalGamertag) != null && GameHost.Find(xp) != null, "the leaderboards and their rows", ServerFrames);
-            Assert.Same(GUI.XBoxLeaderboardScreen, GUI.ScreenManager.ActiveScreen);
-            Assert.NotNull(GameHost.Find(xp));
+            for (int start = 0; start < 2; ++start)
+            {
+                if (start == 1)
+                {
+                    // The game posts its XP once; the service keeps it. Sign-in reads the boards too: the list opens after that.
+                    object read = LeaderboardManager.Get().GetLeaderboards();
+                    Restart(null, null);
+                    GameHost.Until(() => LeaderboardManager.Get().GetLeaderboards() != read, "the sign-in's boards", ServerFrames);
+                }
+                GameHost.ToStartMenu();
+                GameHost.Tap("GUI_startmenu_leaderboards");
+                GameHost.Until(() => GameHost.Find(Microsoft.Xbox.Live.LocalGamertag) != null && GameHost.Find(xp) != null, "the leaderboards and their rows", ServerFrames);
+                Assert.Same(GUI.XBoxLeaderboardScreen, GUI.ScreenManager.ActiveScreen);
+                Assert.NotNull(GameHost.Find(xp));
+            }
             NoNewExceptions();
         }
 
@@ -200,29 +247,50 @@ namespace Game.Tests
             MapTests.TapPlace(_place);
         }
 
+        // Two players over one server, as README's session: PlayerA signs in, gains XP, sends the server its profile and
+        // posts a Daily Event result (the game's own calls after a collection change and a won Daily Event); PlayerB, with PlayerA
+        // (and GonePlayer, whom the server then loses) as friends, lists PlayerA from the server's profiles, sends gems
+        // (the failed gift comes back), opens PlayerA's collection and sees PlayerA on the challenge leaderboard and
+        // the Xbox Live XP board; PlayerA, started again, gets the gift's notice and its gem.
         [Fact]
-        public void Friends_ListTheServersProfiles_AGiftIsSent_AFailedGiftComesBack_AFriendsCollectionOpens()
+        public void Friends_TwoGamertagsOverOneServer_ListProfiles_SendAGift_OpenACollection_ShareTheLeaderboards()
         {
-            const ulong friend = 2533274790395905, gone = 2533274790395906;
-            Microsoft.Xbox.Live.Friends.Clear(); // only these two on the list, whatever other tests added
-            AddFriend(friend, "FriendPlayer");
+            ulong playerA = Microsoft.Xbox.Live.Xuid("PlayerA"), gone = Microsoft.Xbox.Live.Xuid("GonePlayer");
+            // Registered as each one's first start registers it (in one process the game registers only every other
+            // new user: Online.sTryToRegister flips at each refused login).
+            lock (s_server)
+                foreach (string gamertag in new[] { "PlayerA", "PlayerB" })
+                    if (!s_server.Users.ContainsKey(Microsoft.Xbox.Live.Xuid(gamertag).ToString()))
+                        s_server.Users[Microsoft.Xbox.Live.Xuid(gamertag).ToString()] = new GameServer.Server.User { ScreenName = gamertag };
+            Restart("PlayerA", null);
+            GameState.PlayerStats.AddXP(5);
+            GameHost.Until(() => Microsoft.Xbox.Live.Scores.ContainsKey((uint)LeaderboardManager.ID.XP) && Microsoft.Xbox.Live.Scores[(uint)LeaderboardManager.ID.XP].ContainsKey(playerA), "PlayerA's XP on the board", ServerFrames);
+            Networking.Online.UpdateProfile();
+            Networking.Online.PutDailyChallengeResults(DateTime.Now.Day, 160);
+            GameHost.Until(() => s_server.Users[playerA.ToString()].Profile != null && s_server.Requests.Contains("putChallengeResults.php 200"), "PlayerA's profile and result", ServerFrames);
+            uint gemsOfA = GameState.Gems;
+
+            Restart("PlayerB", "PlayerA,GonePlayer");
             AddFriend(gone, "GonePlayer");
-            SignIn();
             TapOnMap("Friends");
-            GameHost.Until(() => GameHost.Find("FriendPlayer") != null && GameHost.Find("GonePlayer") != null, "the friends list", ServerFrames);
+            GameHost.Until(() => GameHost.Find("PlayerA") != null && GameHost.Find("GonePlayer") != null, "the friends list", ServerFrames);
             GameHost.Frames(30);
 
             uint gems = GameState.GiftGems;
-            TapNth(GUI.Local("GUI_GIFT_GEM"), 0);
+            // The gift button on PlayerA's card: of the two, the one nearer PlayerA's name.
+            System.Collections.Generic.List<GUIEngine.GUIRenderer.DrawItem> gifts = new System.Collections.Generic.List<GUIEngine.GUIRenderer.DrawItem>(GUI.Renderer.DrawItems).FindAll(_item => _item.Text == GUI.Local("GUI_GIFT_GEM"));
+            float nameX = GameHost.Find("PlayerA").Rect.X;
+            int first = Math.Abs(gifts[0].Rect.X - nameX) < Math.Abs(gifts[1].Rect.X - nameX) ? 0 : 1;
+            TapNth(GUI.Local("GUI_GIFT_GEM"), first);
             GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the gift's confirmation", ServerFrames);
             GameHost.Frames(30);
             GameHost.Tap("GUI_icon_tick");
-            GameHost.Until(() => s_server.Users[friend.ToString()].GemsIn == 1 && GameState.DailyGiftRecipients[friend], "the gift to be sent", ServerFrames);
+            GameHost.Until(() => s_server.Users[playerA.ToString()].GemsIn == 1 && GameState.DailyGiftRecipients[playerA], "the gift to be sent", ServerFrames);
             Assert.Equal(gems - 1, GameState.GiftGems);
 
             lock (s_server)
                 s_server.Users.Remove(gone.ToString());
-            TapNth(GUI.Local("GUI_GIFT_GEM"), 1);
+            TapNth(GUI.Local("GUI_GIFT_GEM"), 1 - first);
             GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.PopupScreen, "the gift's confirmation", ServerFrames);
             GameHost.Frames(30);
             GameHost.Tap("GUI_icon_tick");
@@ -235,12 +303,29 @@ namespace Game.Tests
             }
 
             // The friend's entry opens their collection from the profile data the server holds.
-            GameHost.Tap("FriendPlayer");
+            GameHost.Tap("PlayerA");
             GameHost.Until(() => s_server.Requests.Contains("getProfileData.php 200") && GUI.ScreenManager.ActiveScreen == GUI.FriendCollectionScreen, "the friend's collection", ServerFrames);
             GameHost.Frames(60);
             Assert.NotNull(GameHost.Find("GUI_" + GameState.Cat.Breed)); // the pet the profile holds
             GameHost.Tap("GUI_BackIcon");
-            GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.ListSelectionScreen && GameHost.Find("FriendPlayer") != null, "the friends list again", ServerFrames);
+            GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.ListSelectionScreen && GameHost.Find("PlayerA") != null, "the friends list again", ServerFrames);
+
+            // Daily Event -> Previous Results: PlayerA's result; the start menu's leaderboards: PlayerA's XP.
+            TapOnMap("Daily Events");
+            GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.DailyChallengeScreen && GameHost.Find(GUI.Local("GUI_Challenge_Result")) != null, "the Daily Event", ServerFrames);
+            GameHost.Frames(60);
+            GameHost.Tap(GUI.Local("GUI_Challenge_Result"));
+            GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.ChallengeLeaderboardScreen && GameHost.Shown("Yesterday's Challenge"), "the challenge leaderboard", ServerFrames);
+            GameHost.Frames(30);
+            Player.Program.Command("swipe 600 240 200 240", System.IO.TextWriter.Null);   // today's
+            GameHost.Until(() => GameHost.Find("PlayerA") != null && GameHost.Find("160") != null, "PlayerA's result", ServerFrames);
+            GameHost.ToStartMenu();
+            GameHost.Tap("GUI_startmenu_leaderboards");
+            GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.XBoxLeaderboardScreen && GameHost.Find("PlayerA") != null, "PlayerA on the XP board", ServerFrames);
+
+            Restart("PlayerA", null);
+            GameHost.Until(() => GameState.Notifications.Exists(_n => _n.Data.TitleString == "Social1_Title"), "the gift's notice", ServerFrames);
+            Assert.Equal(1u, GameState.TotalGemsReceived);
             NoNewExceptions();
         }
 
@@ -272,31 +357,6 @@ namespace Game.Tests
             Assert.Equal(ChallengeID.DailyChallenge, MiniGameSetup.Challenge.ID);
             Assert.Equal(MiniGameID.BattingGame, MiniGameSetup.Challenge.Game);
             GameHost.Frames(60);
-            NoNewExceptions();
-        }
-
-        // Daily Event -> Previous Results: the challenge leaderboard lists the results the server holds for the user's
-        // friends (yesterday's and today's, as LeaderboardManager asks for them).
-        [Fact]
-        public void ChallengeLeaderboard_ShowsTheChallengeResultsFromTheServer()
-        {
-            const ulong rival = 2533274790395907;
-            AddFriend(rival, "RivalPlayer");
-            lock (s_server)
-                foreach (int day in new[] { DateTime.Now.AddDays(-1).Day, DateTime.Now.Day })
-                {
-                    if (!s_server.ChallengeResults.ContainsKey(day))
-                        s_server.ChallengeResults[day] = new System.Collections.Generic.Dictionary<string, uint>();
-                    s_server.ChallengeResults[day][rival.ToString()] = 120;
-                }
-            SignIn();
-            TapOnMap("Daily Events");
-            GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.DailyChallengeScreen && GameHost.Find(GUI.Local("GUI_Challenge_Result")) != null, "the Daily Event", ServerFrames);
-            GameHost.Frames(60);
-            GameHost.Tap(GUI.Local("GUI_Challenge_Result"));
-            GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.ChallengeLeaderboardScreen && GameHost.Find("RivalPlayer") != null, "the challenge leaderboard", ServerFrames);
-            Assert.NotNull(GameHost.Find("120"));
-            Assert.Contains("getChallengeResults.php 200", s_server.Requests);
             NoNewExceptions();
         }
 
