@@ -11,7 +11,7 @@ namespace Game.Tests
     public class ShowTests
     {
         // The whistle as Stage Main's tricks button launches it; that button waits for the trick tutorials
-        // (StageMain.AllTrickTutorialsCompleted), which only Tricks_Tutorial_Sit's data holds: the player is one who did them.
+        // (StageMain.AllTrickTutorialsCompleted), which the tutorials' test plays: here the player is one who did them.
         static void LaunchToy(UnlockableItemID _toy, string _level)
         {
             for (ChallengeID id = ChallengeID.Tricks_Tutorial_Sit; id <= ChallengeID.Tricks_Tutorial_RollOverRight; ++id)
@@ -25,17 +25,11 @@ namespace Game.Tests
             GameHost.Frames(30);
         }
 
-        // A challenge from the stage: Stage Main's Challenges, the challenge's name, Play.
+        // A challenge from the stage: Stage Main's Challenges, the challenge's name (swiped to), Play.
         static void LaunchChallenge(ChallengeID _id, string _level)
         {
             ToStage();
-            GameHost.Tap("GUI_ChallengesIcon");
-            GameHost.Frames(60);
-            Assert.Same(GUI.ListSelectionScreen, GUI.ScreenManager.ActiveScreen);
-            GameHost.Tap(GUI.Local(GameController.GetChallenge(_id).Name));
-            GameHost.Frames(60);
-            Assert.Same(GUI.ChallengesScreen, GUI.ScreenManager.ActiveScreen);
-            GameHost.Tap("Play");
+            PlayChallenge(_id);
             GameHost.WaitForLevel(_level);
             GameHost.Frames(30);
         }
@@ -101,18 +95,27 @@ namespace Game.Tests
             Draw(GameHost.Line(new Vector2(100, 400), new Vector2(400, 400), new Vector2(100, 150), new Vector2(400, 150)));
         }
 
-        // A trick tutorial from Stage Main: Challenges, the tutorial's screen (as the list's card opens it), Play, the trick
-        // drawn, the result's OK back to the stage.
-        static void PlayTutorial(ChallengeID _id, System.Action _trick)
+        static void PlayChallenge(ChallengeID _id)
         {
             GameHost.Tap("GUI_ChallengesIcon");
             GameHost.Frames(60);
             Assert.Same(GUI.ListSelectionScreen, GUI.ScreenManager.ActiveScreen);
-            GUI.ChallengesScreen.SetSingleChallenge(_id);
-            GUI.ScreenManager.ShowScreen(GUI.ChallengesScreen);
+            string name = GUI.Local(GameController.GetChallenge(_id).Name);
+            for (int page = 0; page < 12 && (GameHost.Find(name) == null || GameHost.Find(name).Rect.X > 560); ++page)
+            {
+                Swipe(500, 240, 320, 240);   // swipe for more
+                GameHost.Frames(30);
+            }
+            GameHost.Tap(name);
             GameHost.Frames(60);
-            Assert.NotNull(GameHost.Find(GUI.Local(GameController.GetChallenge(_id).Name)));
+            Assert.Same(GUI.ChallengesScreen, GUI.ScreenManager.ActiveScreen);
             GameHost.Tap("Play");
+        }
+
+        // A trick tutorial from Stage Main: its challenge, the trick drawn, the result's OK back to the stage.
+        static void PlayTutorial(ChallengeID _id, System.Action _trick)
+        {
+            PlayChallenge(_id);
             GameHost.WaitForLevel("TricksGame");
             GameHost.Frames(30);
             GameHost.Frames(100); // the count down
