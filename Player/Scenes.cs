@@ -45,5 +45,31 @@ namespace Player
             cub.AddComponent<AnimationQueue>();
             cub.AddComponent<CubUtils>();
         }
+
+        // The Cub whose head looks about: the bones HeadLookController turns, down to its eyes.
+        static GameObject HeadLookCub()
+        {
+            Cub();
+            GameObject cub = GameObject.Find("Cub");
+            Transform bone = cub.transform;
+            foreach (string name in new[] { "Bip01", "Bip01 Pelvis", "Bip01 Spine", "Bip01 Spine1", "Bip01 Spine2", "Bip01 Spine3", "Bip01 Neck", "Bip01 Neck1", "Bip01 Head" })
+            {
+                Transform child = new GameObject(name).transform;
+                child.SetParent(bone, false);
+                bone = child;
+            }
+            new GameObject("Bip01 L Eyeball").transform.SetParent(bone, false);
+            new GameObject("Bip01 R Eyeball").transform.SetParent(bone, false);
+            cub.AddComponent<HeadLookController>();
+            cub.AddComponent<HeadLookBehaviour>();
+            return cub;
+        }
+
+        // The gains that fly to the XP bar (coins, the XP star, a gem), which the code copies.
+        static void Gains(Vector3 _at)
+        {
+            foreach (string gain in new[] { "Coins_Bronze", "Coins_Silver", "Coins_Gold", "XP_Star", "Gem_Gain" })
+                new GameObject(gain).AddComponent<MeshRenderer>().transform.position = _at;
+        }
     }
 }

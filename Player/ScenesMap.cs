@@ -25,8 +25,7 @@ namespace Player
                 // Swooped out, the map shows the calendar events (they fade in below an orthographic size of 24).
                 camera.AddComponent<CameraPanZoom>().maxSwoopOutOrtho = 22f;
 
-                foreach (string gain in new[] { "Coins_Bronze", "Coins_Silver", "Coins_Gold", "XP_Star", "Gem_Gain" })
-                    new GameObject(gain).transform.position = new Vector3(0f, -10f, 0f);
+                Gains(new Vector3(0f, -10f, 0f));
                 new GameObject("BiPlane").AddComponent<PlaneFlight>().transform.position = new Vector3(0f, MapLogic.PlaneY, -20f);
 
                 foreach (string island in new[] { "Caldera", "Trinity", "Canira", "Lemuria", "Continent", "Mira" })

@@ -11,7 +11,7 @@ namespace Player
             PlayerLoop.RegisterLevel("AgilityGame", () =>
             {
                 MainCamera();
-                GameObject cub = MiniGameCub();
+                GameObject cub = HeadLookCub();
                 CourseClips(cub);
                 new GameObject("SceneCommon").AddComponent<SceneCommonScript>();
                 // The course's coins: the three that AgilityGameScript lays out on the next obstacle, living until the
@@ -29,7 +29,7 @@ namespace Player
             PlayerLoop.RegisterLevel("ThrowingGame", () =>
             {
                 MainCamera();
-                GameObject cub = MiniGameCub();
+                GameObject cub = HeadLookCub();
                 cub.AddComponent<ItemAttacher>();
                 foreach (string clip in new string[] { "Throwing_Ready", "Throwing_Run", "Throwing_IdleYawn", "Throwing_Celebration", "Throwing_Failure", "Throwing_JumpCatchLow", "Throwing_JumpCatchMid", "Throwing_JumpCatchHigh" })
                     cub.GetComponent<Animation>().AddClip(new AnimationClip(), clip);
@@ -52,7 +52,7 @@ namespace Player
                 Transform camera = GameObject.Find("Camera").transform;   // behind the player, facing the pet and the launchers
                 camera.position = new Vector3(0f, 50f, 0f);
                 camera.rotation = Quaternion.Euler(0f, 180f, 0f);
-                MiniGameCub();
+                HeadLookCub();
                 new GameObject("SceneCommon").AddComponent<SceneCommonScript>();
                 CoinConfig();
                 foreach (string name in new string[] { "LargeBall_Melon", "LargeBall_Snowball", "Bonus_Time", "Bonus_CoinDrop" })
@@ -66,25 +66,6 @@ namespace Player
                 new GameObject("Bonus_Particles").AddComponent<ParticleEmitter>();
                 new GameObject("ScriptObject").AddComponent<BattingGame>();
             });
-        }
-
-        // The pet as the mini-games hold it: its head looks about (the bones HeadLookController turns).
-        static GameObject MiniGameCub()
-        {
-            Cub();
-            GameObject cub = GameObject.Find("Cub");
-            Transform bone = cub.transform;
-            foreach (string name in new string[] { "Bip01", "Bip01 Pelvis", "Bip01 Spine", "Bip01 Spine1", "Bip01 Spine2", "Bip01 Spine3", "Bip01 Neck", "Bip01 Neck1", "Bip01 Head" })
-            {
-                Transform child = new GameObject(name).transform;
-                child.SetParent(bone, false);
-                bone = child;
-            }
-            new GameObject("Bip01 L Eyeball").transform.SetParent(bone, false);
-            new GameObject("Bip01 R Eyeball").transform.SetParent(bone, false);
-            cub.AddComponent<HeadLookController>();
-            cub.AddComponent<HeadLookBehaviour>();
-            return cub;
         }
 
         // The cat's course clips move its hip bone ("Bip01") as the rig's animations did: forward over the clip by the
@@ -122,8 +103,7 @@ namespace Player
                 prototype.AddComponent<MeshRenderer>();
                 prototype.AddComponent<GameCodeShared.CoinEffectComponent>();
             }
-            foreach (string gain in new string[] { "Coins_Bronze", "Coins_Silver", "Coins_Gold", "XP_Star", "Gem_Gain" })
-                new GameObject(gain).AddComponent<MeshRenderer>();
+            Gains(Vector3.zero);
             GameCoinConfig config = new GameObject("CoinConfig").AddComponent<GameCoinConfig>();
             config.coinConfigs = new List<CoinConfigInfo>
             {

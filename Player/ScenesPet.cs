@@ -26,8 +26,7 @@ namespace Player
                 StrokeAndClean(new GameObject("Script_StrokeAndClean").AddComponent<StrokeAndCleanScript>(), petCare.camera);
                 new GameObject("Script").AddComponent<MainInteractionScript>();
                 new GameObject("FireWorks").AddComponent<FireWorksHelper>();
-                foreach (string gain in new[] { "Coins_Bronze", "Coins_Silver", "Coins_Gold", "XP_Star", "Gem_Gain" })
-                    new GameObject(gain).AddComponent<MeshRenderer>();   // the gains that fly to the XP bar (the tutorial's rewards)
+                Gains(Vector3.zero);   // the tutorial's rewards
             });
         }
 
@@ -51,23 +50,10 @@ namespace Player
             _script.effectsSpongeStar = _script.effectsSpongeAmmonite = _script.effectsSpongeNatural = _script.effectsSpongeBasic;
         }
 
-        // The shared Cub, and what the pet scene's Cub had more: its head and eyes, the scripts that turn them and hold
-        // items, and its fur's dirt.
+        // The Cub whose head looks about, and what the pet scene's Cub had more: the scripts that hold items, and its fur's dirt.
         static void PetCub()
         {
-            Cub();
-            GameObject cub = GameObject.Find("Cub");
-            Transform bone = cub.transform;
-            foreach (string name in new[] { "Bip01", "Bip01 Pelvis", "Bip01 Spine", "Bip01 Spine1", "Bip01 Spine2", "Bip01 Spine3", "Bip01 Neck", "Bip01 Neck1", "Bip01 Head" })
-            {
-                GameObject child = new GameObject(name);
-                child.transform.parent = bone;
-                bone = child.transform;
-            }
-            new GameObject("Bip01 L Eyeball").transform.parent = bone;
-            new GameObject("Bip01 R Eyeball").transform.parent = bone;
-            cub.AddComponent<HeadLookController>();
-            cub.AddComponent<HeadLookBehaviour>();
+            GameObject cub = HeadLookCub();
             cub.AddComponent<ItemAttacher>();
             cub.AddComponent<ItemAnimatingComponent>();
             cub.AddComponent<FurDirtComponent>();
