@@ -321,7 +321,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void StageEditorPlacesMovesAndRemovesAPropKeptInTheSaveAndTheShow()
+        public void StageEditorPlacesMovesAndRemovesAPropKeptForTheShow()
         {
             int exceptions = PlayerLoop.Exceptions.Count;
             ToStage();
