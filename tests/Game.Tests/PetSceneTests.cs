@@ -229,6 +229,7 @@ namespace Game.Tests
             Assert.True(WaitFor(GameHost.PetSceneIdle, 300), "the needs did not close");
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
+
         [Fact]
         public void FoodFromTheNeedsIsBoughtAtTheCardsPriceServedInItsBowlAndFulfilsTheNeed()
         {
