@@ -1,7 +1,7 @@
 // The start: what the phone app's page and the Unity player did. It sets the hooks that the phone plug-ins set,
 // registers for each level the objects that its scene held (the scenes themselves are not written), loads
 // "BootScene" and runs the loop. It is the device too: it reads commands on standard input
-//   tap X Y | swipe X1 Y1 X2 Y2 | back | wait N | type TEXT | look | quit
+//   tap X Y | swipe X1 Y1 X2 Y2 [X3 Y3 ...] | back | wait N | type TEXT | look | quit
 // (X, Y in screen pixels from the top left of the 800 x 480 screen, as `look` prints them).
 // Offline by default; PETGAME_SERVER (the game server's address, e.g. http://127.0.0.1:8080/) takes the game online.
 // PETGAME_GAMERTAG names the Xbox Live user that signs in (LocalPlayer when unset), PETGAME_FRIENDS their friends'
@@ -46,6 +46,7 @@ namespace Player
             Microsoft.Xbox.Live.AppThread = s_appThread.Enqueue;
             Utils.MusicPlayer.IsWin8BackgroundMusicPlaying = () => false;
             SocialNetworking.FacebookManager.KidsCorner = false;
+            FrontEnd.About.LaunchURL = FrontEnd.XboxKinectimalsHype.LaunchURL = Application.OpenURL;
             MediaUtils.Windows8PhotoPlugin.LaunchPhotoPicker = () => Phone.PhotoLibrary.LaunchPhotoPicker(_valid =>
             {
                 MediaUtils.Windows8PhotoPlugin.OperationValid = _valid;
@@ -127,14 +128,16 @@ namespace Player
                     Input.QueueFrame(new Touch(0, at, Vector2.zero, TouchPhase.Ended));
                     return Run(3);
                 case "swipe":
-                    Vector2 from = Point(words, 1), to = Point(words, 3);
+                    // The finger drawn through each point in turn, each stroke in eight moves.
                     const int steps = 8;
-                    for (int i = 0; i <= steps; ++i)
+                    int strokes = (words.Length - 1) / 2 - 1;
+                    Input.QueueFrame(new Touch(0, Point(words, 1), Vector2.zero, TouchPhase.Began));
+                    for (int i = 1; i <= steps * strokes; ++i)
                     {
-                        Vector2 p = Vector2.Lerp(from, to, i / (float)steps);
-                        Input.QueueFrame(new Touch(0, p, i == 0 ? Vector2.zero : (to - from) / steps, i == 0 ? TouchPhase.Began : i == steps ? TouchPhase.Ended : TouchPhase.Moved));
+                        Vector2 from = Point(words, 1 + (i - 1) / steps * 2), to = Point(words, 3 + (i - 1) / steps * 2);
+                        Input.QueueFrame(new Touch(0, Vector2.Lerp(from, to, ((i - 1) % steps + 1) / (float)steps), (to - from) / steps, i == steps * strokes ? TouchPhase.Ended : TouchPhase.Moved));
                     }
-                    return Run(steps + 2);
+                    return Run(steps * strokes + 2);
                 case "back":
                     FrontEnd.GUI.BackButtonPressed();
                     return Run(1);
@@ -157,7 +160,7 @@ namespace Player
                     Leave();
                     return false;
                 default:
-                    _out.WriteLine("commands: tap X Y | swipe X1 Y1 X2 Y2 | back | wait N | type TEXT | look | quit");
+                    _out.WriteLine("commands: tap X Y | swipe X1 Y1 X2 Y2 ... | back | wait N | type TEXT | look | quit");
                     return true;
             }
         }
@@ -208,8 +211,10 @@ namespace Player
                 {
                     continue;
                 }
-                text.AppendLine(string.Format(CultureInfo.InvariantCulture, "  {0,-5} \"{1}\" at {2:0},{3:0} size {4:0}x{5:0}",
-                    item.Kind == GUIEngine.GUIRenderer.DrawKind.Text ? "text" : "image", item.Text, item.Rect.X, item.Rect.Y, item.Rect.Width, item.Rect.Height));
+                int degrees = ((int)Math.Round(item.Rotation * Mathf.Rad2Deg) % 360 + 360) % 360;
+                text.AppendLine(string.Format(CultureInfo.InvariantCulture, "  {0,-5} \"{1}\" at {2:0},{3:0} size {4:0}x{5:0}{6}",
+                    item.Kind == GUIEngine.GUIRenderer.DrawKind.Text ? "text" : "image", item.Text, item.Rect.X, item.Rect.Y, item.Rect.Width, item.Rect.Height,
+                    degrees == 0 ? "" : " rotated " + degrees));
             }
             // On the map's Home screen, the tappable objects on screen with the rectangles the camera projects their colliders to.
             foreach (GameObject place in Camera.main == null || screen != FrontEnd.GUI.HomeScreen ? new GameObject[0] : GameObject.FindGameObjectsWithTag("Tappable"))
@@ -219,6 +224,22 @@ namespace Player
                 float left = Mathf.Min(a.x, b.x), top = Screen.height - Mathf.Max(a.y, b.y), right = Mathf.Max(a.x, b.x), bottom = Screen.height - Mathf.Min(a.y, b.y);
                 if (right > 0f && bottom > 0f && left < Screen.width && top < Screen.height)
                     text.AppendLine(string.Format(CultureInfo.InvariantCulture, "  place \"{0}\" at {1:0},{2:0} size {3:0}x{4:0}", place.name, left, top, right - left, bottom - top));
+            }
+            // Out of the map, what the main camera shows that a user taps or aims at: the cat, the balls and the coins, each
+            // with the rectangle the camera projects its renderer's bounds to at their centre (a point where they have no size).
+            foreach (GameObject thing in Camera.main == null || Application.loadedLevelName == "Map" ? new GameObject[0] : (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject)))
+            {
+                Renderer shown = thing.GetComponentInChildren<Renderer>();
+                if (thing.tag != "TheCat" && (shown == null || !shown.enabled || thing.tag != "BattingBall" && thing.GetComponent<ThrownObjectParams>() == null && thing.GetComponent<GameCodeShared.CoinEffectComponent>() == null))
+                    continue;
+                Bounds box = thing.tag == "TheCat" ? new Bounds(thing.transform.position, Vector3.zero) : shown.bounds;
+                Transform eye = Camera.main.transform;
+                Vector3 centre = Camera.main.WorldToScreenPoint(box.center);
+                float width = 2f * Mathf.Abs(Camera.main.WorldToScreenPoint(box.center + eye.right * box.extents.x).x - centre.x);
+                float height = 2f * Mathf.Abs(Camera.main.WorldToScreenPoint(box.center + eye.up * box.extents.y).y - centre.y);
+                if (centre.z > 0f && centre.x + width * 0.5f > 0f && centre.x - width * 0.5f < Screen.width && centre.y + height * 0.5f > 0f && centre.y - height * 0.5f < Screen.height)
+                    text.AppendLine(string.Format(CultureInfo.InvariantCulture, width < 1f ? "  thing \"{0}\" at {1:0},{2:0}" : "  thing \"{0}\" at {1:0},{2:0} size {3:0}x{4:0}",
+                        thing.name, centre.x - width * 0.5f, Screen.height - centre.y - height * 0.5f, width, height));
             }
             return text.ToString();
         }

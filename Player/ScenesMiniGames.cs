@@ -62,6 +62,13 @@ namespace Player
                     GameObject mesh = new GameObject("Mesh");
                     mesh.transform.SetParent(ball.transform, false);
                     mesh.AddComponent<MeshRenderer>();
+                    // The ball's model: a round of the radius that BattingBall reckons its screen size from, its points on the
+                    // axes and the diagonals.
+                    List<Vector3> round = new List<Vector3>();
+                    for (int i = 0; i < 27; ++i)
+                        if (i != 13)
+                            round.Add(new Vector3(i % 3 - 1, i / 3 % 3 - 1, i / 9 - 1).normalized * BattingBall.BallProperties.c_ballRadius);
+                    mesh.AddComponent<MeshFilter>().mesh.vertices = round.ToArray();
                 }
                 new GameObject("Bonus_Particles").AddComponent<ParticleEmitter>();
                 new GameObject("ScriptObject").AddComponent<BattingGame>();

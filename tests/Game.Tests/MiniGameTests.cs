@@ -136,8 +136,8 @@ namespace Game.Tests
         static bool s_lastPassed = true;
 
         // Runs frames until the next obstacle (not the last one answered: the course uses its obstacles again further
-        // on) comes near the cat, as close as the game takes an input for it and draws its prompt; its name.
-        static string WaitForPrompt()
+        // on) comes near the cat, as close as the game takes an input for it and draws its prompt.
+        static void WaitForPrompt()
         {
             for (int frame = 0; frame < 1500; ++frame)
             {
@@ -148,23 +148,24 @@ namespace Game.Tests
                 {
                     s_lastObstacle = next;
                     s_lastPassed = false;
-                    return next.name.Replace("(Clone)", "");
+                    return;
                 }
                 GameHost.Frames(1);
             }
             Assert.Fail("no obstacle came; the screen is " + GameHost.ScreenName);
-            return null;
         }
 
-        // The input that clears each obstacle: a tap for the low fence, a swipe up for the high fence, down for the tunnel.
-        static void Clear(string _obstacle)
+        // The input that the prompt asks for, as `look` shows it: a tap, or a swipe the way the jump's arrow points (drawn
+        // upright for up, turned round for down).
+        static void Clear()
         {
-            if (_obstacle == "LowFence")
+            string look = Player.Program.Look();
+            if (look.Contains("\"GUI_Trick_Tap\""))
                 Tap(400, 240);
-            else if (_obstacle == "HighFence")
-                Swipe(400, 400, 400, 100);
-            else
+            else if (System.Text.RegularExpressions.Regex.IsMatch(look, "\"GUI_Trick_Jump\" at .* rotated 180"))
                 Swipe(400, 100, 400, 400);
+            else
+                Swipe(400, 400, 400, 100);
         }
 
         [Fact]
@@ -177,9 +178,9 @@ namespace Game.Tests
             // A streak of cleared obstacles brings the bonus coin drop: the cat runs through it and the coins it sprays.
             for (int i = 0; i < 15 && (i < 2 || GameState.Money == coinsBefore); ++i)
             {
-                string obstacle = WaitForPrompt();
+                WaitForPrompt();
                 Assert.Single(GUI.Renderer.DrawItems, _item => _item.Text == "GUI_Trick_Background_LargeIcon");   // its prompt alone
-                Clear(obstacle);
+                Clear();
                 GameHost.Frames(80);
             }
             int score = ScoreUnder("GUI_Score");
@@ -211,7 +212,8 @@ namespace Game.Tests
             int before = PlayerLoop.Exceptions.Count;
             LaunchFromPetScene(UnlockableItemID.Stopwatch, "AgilityGame");
             float xpBar = GameHost.Find("GUI_ProgressBar_fill").Rect.Width;
-            Clear(WaitForPrompt());
+            WaitForPrompt();
+            Clear();
             for (int frame = 0; frame < 200 && ScoreUnder("GUI_Score") == 0; ++frame)
                 GameHost.Frames(1);
             int score = ScoreUnder("GUI_Score");
@@ -306,16 +308,20 @@ namespace Game.Tests
             AssertNoExceptions(before);
         }
 
-        // Waits for the launched or returned ball to come at the player and taps it as it reaches the hitting spot.
-        static bool BatTheBall(GameObject _ball)
+        // Waits for a ball (the launched or returned one, or a bonus ball) to come at the player as `look` shows it, and taps
+        // its middle as it reaches the hitting spot, drawn 300 pixels wide.
+        static bool BatTheBall()
         {
             for (int frame = 0; frame < 300; ++frame)
             {
-                Vector3 at = Camera.main.WorldToScreenPoint(_ball.transform.position);
-                if (at.z > 50f && at.z < 66f)
+                foreach (System.Text.RegularExpressions.Match ball in System.Text.RegularExpressions.Regex.Matches(Player.Program.Look(), "thing \"LargeBall_\\w+\" at (-?\\d+),(-?\\d+) size (\\d+)x(\\d+)"))
                 {
-                    Tap(at.x, Screen.height - at.y);
-                    return true;
+                    float[] box = Enumerable.Range(1, 4).Select(_i => float.Parse(ball.Groups[_i].Value, CultureInfo.InvariantCulture)).ToArray();
+                    if (box[2] >= 300f)
+                    {
+                        Tap(Mathf.Clamp(box[0] + box[2] * 0.5f, 0f, Screen.width - 1), Mathf.Clamp(box[1] + box[3] * 0.5f, 0f, Screen.height - 1));
+                        return true;
+                    }
                 }
                 GameHost.Frames(1);
             }
@@ -328,11 +334,10 @@ namespace Game.Tests
             int before = PlayerLoop.Exceptions.Count;
             LaunchFromPetScene(UnlockableItemID.LargeBall_Snowball, "BattingGame", "DogFairground");
             uint xpBefore = GameState.PlayerStats.TotalXP;
-            GameObject ball = GameObject.Find("LargeBall_Snowball");
             int score = 0;
             for (int i = 0; i < 3; ++i)
             {
-                Assert.True(BatTheBall(ball));
+                Assert.True(BatTheBall());
                 GameHost.Frames(10);
                 Assert.True(ScoreUnder("GUI_CURRENT") > score);   // each hit back scores
                 score = ScoreUnder("GUI_CURRENT");
@@ -354,7 +359,10 @@ namespace Game.Tests
             LaunchChallengeFromPlace(ChallengeID.AgilityCourse_01, "AgilityGame");
             uint coins = GameState.Money;
             for (int i = 0; i < 3; ++i)
-                Clear(WaitForPrompt());
+            {
+                WaitForPrompt();
+                Clear();
+            }
             // The finish line ends the course: the result screen, the score and the medal its bounds give (gold at 150), the reward paid.
             for (int frame = 0; frame < 600 && GUI.ScreenManager.ActiveScreen != GUI.ChallengesScreen; ++frame)
                 GameHost.Frames(1);
@@ -420,8 +428,7 @@ namespace Game.Tests
         {
             int before = PlayerLoop.Exceptions.Count;
             LaunchChallengeFromPlace(ChallengeID.LargeBall_01, "BattingGame", "DogBasketball");
-            GameObject ball = GameObject.Find("LargeBall_Melon");
-            while (GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen && BatTheBall(ball))
+            while (GUI.ScreenManager.ActiveScreen == GUI.MiniGameScreen && BatTheBall())
                 GameHost.Frames(10);
             // The time runs out: the result holds the points and the medal the challenge's bounds give.
             for (int frame = 0; frame < 1500 && GUI.ScreenManager.ActiveScreen != GUI.ChallengesScreen; ++frame)

@@ -71,15 +71,30 @@ namespace Game.Tests
             Back();
             Assert.Same(GUI.HelpAndOptionsScreen, GUI.ScreenManager.ActiveScreen);
 
-            Tap("About");
-            Assert.Same(GUI.AboutScreen, GUI.ScreenManager.ActiveScreen);
-            Assert.NotNull(GameHost.Find(GUI.Local("GUI_Legal")));
-            Back();
+            // About's links and the Kinect page's open in the browser that the start hands them (which logs the address).
+            System.IO.TextWriter log = Debug.Writer;
+            System.IO.StringWriter opened = new System.IO.StringWriter();
+            Debug.Writer = opened;
+            try
+            {
+                Tap("About");
+                Assert.Same(GUI.AboutScreen, GUI.ScreenManager.ActiveScreen);
+                Assert.NotNull(GameHost.Find(GUI.Local("GUI_Legal")));
+                Tap(GUI.Local("GUI_SUPPORT_LINK"));
+                Back();
 
-            Tap(GUI.Local("GUI_KINECT_UPSELL_TITLE"));
-            Assert.Same(GUI.XboxKinectimalsHypeScreen, GUI.ScreenManager.ActiveScreen);
-            Assert.NotNull(GameHost.Find(GUI.Local("GUI_KINECT_UPSELL_MESSAGE")));
-            Back();
+                Tap(GUI.Local("GUI_KINECT_UPSELL_TITLE"));
+                Assert.Same(GUI.XboxKinectimalsHypeScreen, GUI.ScreenManager.ActiveScreen);
+                Assert.NotNull(GameHost.Find(GUI.Local("GUI_KINECT_UPSELL_MESSAGE")));
+                Tap(GUI.Local("GUI_KINECT_UPSELL_LINK"));
+                Back();
+            }
+            finally
+            {
+                Debug.Writer = log;
+            }
+            Assert.Contains("OpenURL " + GUI.Local("GUI_SUPPORT_LINK") + "\n", opened.ToString().Replace("\r", ""));
+            Assert.Contains("OpenURL http://" + GUI.Local("GUI_KINECT_UPSELL_LINK") + "\n", opened.ToString().Replace("\r", ""));
             Assert.Same(GUI.HelpAndOptionsScreen, GUI.ScreenManager.ActiveScreen);
             Assert.Equal(faults, PlayerLoop.Exceptions.Count);
             Back();

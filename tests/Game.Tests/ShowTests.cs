@@ -74,13 +74,14 @@ namespace Game.Tests
             return GameObject.Find("Cub").animation.IsPlaying(_anim);
         }
 
-        // A finger drawn through the points and lifted on the last.
+        // A finger drawn through the points (y up, as Unity's touches) and lifted on the last, swiped as a person does.
         static void Draw(System.Collections.Generic.IList<Vector2> _points)
         {
-            for (int i = 0; i < _points.Count; ++i)
-                Input.QueueFrame(new Touch(0, _points[i], Vector2.zero, i == 0 ? TouchPhase.Began : TouchPhase.Moved));
-            Input.QueueFrame(new Touch(0, _points[_points.Count - 1], Vector2.zero, TouchPhase.Ended));
-            GameHost.Frames(_points.Count + 4);
+            System.Text.StringBuilder swipe = new System.Text.StringBuilder("swipe");
+            foreach (Vector2 point in _points)
+                swipe.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, " {0} {1}", point.x, Screen.height - point.y);
+            Assert.True(Player.Program.Command(swipe.ToString(), TextWriter.Null));
+            GameHost.Frames(4);
         }
 
         // A finger going round a circle one and a half times from its right: up first (1, anticlockwise on the screen) or down (-1).

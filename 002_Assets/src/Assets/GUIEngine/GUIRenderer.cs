@@ -25,6 +25,7 @@ namespace GUIEngine
 			public Color Colour;
 			public GUILayer Layer;
 			public float Depth;
+			public float Rotation;		// radians
 
 			public override string ToString()
 			{
@@ -78,7 +79,7 @@ namespace GUIEngine
 		public void DrawQuad(GUIRectangle _rect, Color _colour, GUILayer _layer)
 		{
 			m_batch.Draw(WhiteTexture, new Vector2(_rect.X, _rect.Y), new GUIRectangle(0, 0, 1, 1), _colour, 0.0f, Vector2.zero, new Vector2(_rect.Width, _rect.Height), Frontier.SpriteEffects.None, (float)_layer);
-			Record(DrawKind.Quad, null, 0, _rect, _colour, 0.0f, _layer);
+			Record(DrawKind.Quad, null, 0, _rect, _colour, 0.0f, _layer, 0.0f);
 		}
 
 		public void Add(Texture2D _texture, Vector2 _position, Vector2 _scale, GUIRectangle _source, Color _colour, Vector2 _origin, float _rotation, float _depth, GUILayer _layer)
@@ -92,7 +93,7 @@ namespace GUIEngine
 				return;
 			m_batch.Draw(_texture, _position, _source, _colour, _rotation, _origin, _scale, Frontier.SpriteEffects.None, (float)_layer + _depth, _blendState);
 			// The sprite batch draws an image centred on its position (SpriteBatchImpl), whatever its origin.
-			Record(DrawKind.Image, _texture.name, 0, Place(_position, new Vector2(_source.Width * 0.5f, _source.Height * 0.5f), _scale, _source.Width, _source.Height), _colour, _depth, _layer);
+			Record(DrawKind.Image, _texture.name, 0, Place(_position, new Vector2(_source.Width * 0.5f, _source.Height * 0.5f), _scale, _source.Width, _source.Height), _colour, _depth, _layer, _rotation);
 		}
 
 		public void Add(GUIFonts.Type _font, string _text, Vector2 _position, Color _colour, Color _shadowColour, Vector2 _scale, Vector2 _origin, float _rotation, float _depth, GUILayer _layer)
@@ -101,7 +102,7 @@ namespace GUIEngine
 				return;
 			m_batch.DrawString(_font, _text, _position, _colour, _shadowColour, _rotation, _origin, _scale, Frontier.SpriteEffects.None, (float)_layer + _depth);
 			Vector2 size = _font.MeasureString(_text);
-			Record(DrawKind.Text, _text, _font, Place(_position, _origin, _scale, size.x, size.y), _colour, _depth, _layer);
+			Record(DrawKind.Text, _text, _font, Place(_position, _origin, _scale, size.x, size.y), _colour, _depth, _layer, _rotation);
 		}
 
 		// The origin is the point of the source, in source pixels, that lands on the position.
@@ -110,9 +111,9 @@ namespace GUIEngine
 			return new GUIRectangle(_position.x - _origin.x * _scale.x, _position.y - _origin.y * _scale.y, _width * _scale.x, _height * _scale.y);
 		}
 
-		void Record(DrawKind _kind, string _text, GUIFonts.Type _font, GUIRectangle _rect, Color _colour, float _depth, GUILayer _layer)
+		void Record(DrawKind _kind, string _text, GUIFonts.Type _font, GUIRectangle _rect, Color _colour, float _depth, GUILayer _layer, float _rotation)
 		{
-			m_items.Add(new DrawItem { Kind = _kind, Text = _text, Font = _font, Rect = _rect, Colour = _colour, Depth = _depth, Layer = _layer });
+			m_items.Add(new DrawItem { Kind = _kind, Text = _text, Font = _font, Rect = _rect, Colour = _colour, Depth = _depth, Layer = _layer, Rotation = _rotation });
 		}
 	}
 }
