@@ -101,12 +101,14 @@ namespace Player
         }
 
         // The coin drops' settings that the editor set, from the lowest level up (a sprayed coin follows the one before
-        // it after min..max SpraySpeed seconds), the coins they copy, and the gains that fly to the XP bar.
+        // it after min..max SpraySpeed seconds), the coins they copy (out of the camera's view, under the ground), and the
+        // gains that fly to the XP bar.
         static GameCoinConfig CoinConfig()
         {
             foreach (string coin in new string[] { "Coin_Bronze", "Coin_Silver", "Coin_Gold" })
             {
                 GameObject prototype = new GameObject(coin);
+                prototype.transform.position = new Vector3(0f, -1000f, 0f);
                 prototype.AddComponent<MeshRenderer>();
                 prototype.AddComponent<GameCodeShared.CoinEffectComponent>();
             }
