@@ -344,6 +344,9 @@ namespace Game.Tests
         [Fact]
         public void DailyEvents_LoadsTheDaysChallengePackFromTheServer_AndPlaysIt()
         {
+            // The offline tests' map visits asked for the friends' count with no server to ask, and the game asks again
+            // only once that is answered: answered here, as at a new start, where nothing waits.
+            DailyChallenge.SetFriendCompleteCount(0);
             SignIn();
             TapOnMap("Daily Events");
             GameHost.Until(() => s_server.Requests.Contains("getChallengePack.php 200") && GameHost.Find(GUI.Local("PackChallengePlayButton")) != null, "the Daily Event", ServerFrames);
@@ -357,6 +360,12 @@ namespace Game.Tests
             Assert.Equal(ChallengeID.DailyChallenge, MiniGameSetup.Challenge.ID);
             Assert.Equal(MiniGameID.BattingGame, MiniGameSetup.Challenge.Game);
             GameHost.Frames(60);
+            NoNewExceptions();
+
+            // Nothing hit, the game runs out; the Daily Event's result shows the score and the friends who completed it
+            // (the map asked the server for them on opening; after the game the screen asks again).
+            GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.DailyChallengeScreen && GameHost.Shown(GUI.Local("PackChallengeYourScore")), "the Daily Event's result", ServerFrames);
+            GameHost.Until(() => GameHost.Shown(GUI.Local("PackChallengeFriendCount") + "0"), "the friends who completed it", ServerFrames);
             NoNewExceptions();
         }
 

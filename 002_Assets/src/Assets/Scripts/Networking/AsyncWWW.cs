@@ -49,8 +49,10 @@ namespace Networking
 				send = s_client.GetAsync(_url);
 			}
 
-			while (!send.IsCompleted)
+			// a frame at least, as WWW: the handler is never called inside the call that made the request
+			do
 				yield return null;
+			while (!send.IsCompleted);
 
 			WWWError error = null;
 			Task<byte[]> read = null;
