@@ -366,6 +366,38 @@ namespace Game.Tests
             // (the map asked the server for them on opening; after the game the screen asks again).
             GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.DailyChallengeScreen && GameHost.Shown(GUI.Local("PackChallengeYourScore")), "the Daily Event's result", ServerFrames);
             GameHost.Until(() => GameHost.Shown(GUI.Local("PackChallengeFriendCount") + "0"), "the friends who completed it", ServerFrames);
+            Assert.NotNull(GameHost.Find("Outcome: Better luck next time!"));
+            NoNewExceptions();
+        }
+
+        // Map -> Trainer Stats: the certificate is posted to Facebook and to Twitter with one of its messages, and the
+        // start answers that the post went through.
+        [Fact]
+        public void Certificate_PostsToFacebookAndTwitter_WithItsMessage()
+        {
+            SignIn();
+            TapOnMap("Trainer Stats");
+            GameHost.Until(() => GameHost.Shown(GUI.CertificateScreen), "the certificate", ServerFrames);
+            SceneCommonScript.NotifyXAML page = SceneCommonScript.notifyXaml;
+            System.Collections.Generic.List<string> posts = new System.Collections.Generic.List<string>();
+            SceneCommonScript.notifyXaml = (_note, _data) => { posts.Add(_note); page(_note, _data); };
+            try
+            {
+                foreach (string network in new[] { "GUI_FacebookIcon", "GUI_TwitterIcon" })
+                {
+                    GameHost.Tap(network);
+                    GameHost.Until(() => GameHost.Shown(GUI.Local("Social_Post_OK")), "the post", ServerFrames);
+                    GameHost.Frames(30);
+                    GameHost.Tap("GUI_icon_tick");
+                    GameHost.Frames(30);
+                }
+            }
+            finally
+            {
+                SceneCommonScript.notifyXaml = page;
+            }
+            Assert.Equal(2, posts.Count);
+            Assert.All(posts, _post => Assert.DoesNotContain("unknown:", _post));
             NoNewExceptions();
         }
 
