@@ -84,10 +84,14 @@ namespace Game.Tests
             GameHost.Frames(4);
         }
 
-        // A finger going round a circle one and a half times from its right: up first (1, anticlockwise on the screen) or down (-1).
-        static void Spin(float _way)
+        // A finger going round a circle from its right through _steps twentieths of a turn, the way the tutorial's explanation
+        // says: clockwise on the screen (down first) or anticlockwise (up first).
+        static void CircleAsTold(ChallengeID _id, int _steps)
         {
-            Draw(GameHost.Circle(new Vector2(300, 280), 150, 20, 0, 30).ConvertAll(_p => new Vector2(_p.x, 280 + _way * (_p.y - 280))));
+            string told = GUI.Local(GameController.GetChallenge(_id).TutorialHelp);
+            float way = told.Contains("anticlockwise") ? -1 : told.Contains("clockwise") ? 1 : 0;
+            Assert.True(way != 0, "no way round named: " + told);
+            Draw(GameHost.Circle(new Vector2(300, 280), 150, 20, 0, _steps).ConvertAll(_p => new Vector2(_p.x, 280 + way * (_p.y - 280))));
         }
 
         // A zigzag: right, back down-left, right again.
@@ -146,9 +150,9 @@ namespace Game.Tests
             PlayTutorial(ChallengeID.Tricks_Tutorial_RussianDance, () => Swipe(550, 100, 250, 400));
             PlayTutorial(ChallengeID.Tricks_Tutorial_PlayDead, () => Swipe(600, 240, 200, 240));
             PlayTutorial(ChallengeID.Tricks_Tutorial_RollOverRight, () => Swipe(200, 240, 600, 240));
-            PlayTutorial(ChallengeID.Tricks_Tutorial_SpinJump, () => Spin(1));
-            PlayTutorial(ChallengeID.Tricks_Tutorial_SpinningTop, () => Spin(-1));
-            PlayTutorial(ChallengeID.Tricks_Tutorial_Backflip, DrawCircle);
+            PlayTutorial(ChallengeID.Tricks_Tutorial_SpinJump, () => CircleAsTold(ChallengeID.Tricks_Tutorial_SpinJump, 30));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_SpinningTop, () => CircleAsTold(ChallengeID.Tricks_Tutorial_SpinningTop, 30));
+            PlayTutorial(ChallengeID.Tricks_Tutorial_Backflip, () => CircleAsTold(ChallengeID.Tricks_Tutorial_Backflip, 20));
             PlayTutorial(ChallengeID.Tricks_Tutorial_Peekaboo, Zigzag);
 
             // All twelve done: the whistle opens the tricks' free play.
