@@ -58,7 +58,6 @@ namespace Game.Tests
             return m_states[0];
         }
 
-
         [Fact]
         public void DrawnGesturesComeOutAsTheirGestures()
         {

@@ -43,11 +43,9 @@ namespace Game.Tests
             MapTests.TapPlace("Stage");
             GameHost.Frames(30);
             MapTests.TapPlace("Stage");
-            for (int frame = 0; frame < 900 && !(GUI.ScreenManager.ActiveScreen == GUI.s_stageMainScreen && GUI.s_stageMainScreen.Root.Interactive); ++frame)
-                GameHost.Frames(1);
             GameHost.WaitForLevel("StageGame");
+            GameHost.WaitForScreen(GUI.s_stageMainScreen);
             GameHost.Frames(30);
-            Assert.Same(GUI.s_stageMainScreen, GUI.ScreenManager.ActiveScreen);
         }
 
         static void Swipe(int _x1, int _y1, int _x2, int _y2)
@@ -125,16 +123,13 @@ namespace Game.Tests
             GameHost.Frames(30);
             GameHost.Frames(100); // the count down
             _trick();
-            for (int frame = 0; frame < 300 && !(GUI.ScreenManager.ActiveScreen == GUI.ChallengesScreen && GameHost.Find("OK") != null); ++frame)
-                GameHost.Frames(1);
+            GameHost.Until(() => GUI.ScreenManager.ActiveScreen == GUI.ChallengesScreen && GameHost.Find("OK") != null, "the tutorial's result", 300);
             Assert.Equal(ChallengeHistory.Medal.Completed, GameState.UnlockedChallenges[_id].BestMedal);
             Assert.DoesNotContain(GUI.Renderer.DrawItems, _item => _item.Text != null && _item.Text.Contains("unknown:"));
             GameHost.Frames(60);
             GameHost.Tap("OK");
             GameHost.WaitForLevel("StageGame");
-            GameHost.Frames(30);
-            for (int frame = 0; frame < 300 && !(GUI.ScreenManager.ActiveScreen == GUI.s_stageMainScreen && GUI.s_stageMainScreen.Root.Interactive); ++frame)
-                GameHost.Frames(1);
+            GameHost.WaitForScreen(GUI.s_stageMainScreen);
         }
 
         [Fact]
