@@ -54,7 +54,11 @@ namespace WinRTBridge
 			for (int i = 0; i < _blocks.Count; ++i)
 			{
 				if (_blocks[i].FreeHandleCount > 0)
-					return GenerateHandleId(i, _blocks[i].AllocateHandle(o));
+				{
+					int handleIdInBlock = _blocks[i].AllocateHandle(o);
+					if (handleIdInBlock != -1)
+						return GenerateHandleId(i, handleIdInBlock);
+				}
 			}
 
 			// Slow path: Create new block
