@@ -125,7 +125,7 @@ namespace WinRTBridge
 					}
 					else
 					{
-						inputBox = new TextBoxWrapper(text, type, autocorrection, multiline);
+						inputBox = new TextBoxWrapper(text ?? string.Empty, type, autocorrection, multiline);
 					}
 					inputBox.TextChanged += inputBox_TextChanged;
 					inputBox.Control.LostFocus += Control_LostFocus;
