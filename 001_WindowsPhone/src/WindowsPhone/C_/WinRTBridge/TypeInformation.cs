@@ -28,6 +28,9 @@ namespace WinRTBridge
 
 		internal static int GetMethodWrapperFromMethodInfo(MethodInfo mi)
 		{
+            if (mi == null)
+                return -1;
+
             int index;
             if (_methodWrappers.TryGetValue(mi, out index))
                 return index;
