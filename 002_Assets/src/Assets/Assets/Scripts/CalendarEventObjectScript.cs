@@ -217,7 +217,7 @@ public class CalendarEventObjectScript : MonoBehaviour
 			if (Time.time - m_collectedAtTime > 0.0f)
 				m_alpha += -FADE_OUT_RATE * _deltaTime;
 		}
-		else if (m_alwaysVisible && m_alpha != 1.0f)
+		else if (m_alwaysVisible)
 		{
 			m_alpha = 1.0f;
 		}
@@ -352,7 +352,7 @@ public class CalendarEventObjectScript : MonoBehaviour
 		combinedVector.y = 0.0f;
 		
 		m_direction += combinedVector * _deltaTime;
-		m_direction = Vector3.ClampMagnitude(m_direction, m_speed);
+		m_direction = Vector3.ClampMagnitude(m_direction, 1.0f);
 	}
 	
 	private void SetupWake(string _particleTexture)
