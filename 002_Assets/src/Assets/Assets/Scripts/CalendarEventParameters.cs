@@ -35,8 +35,13 @@ public class CalendarEventParameters
 	[XmlElement("XPReward")]
 	public int xpReward;
 
-	[XmlElement("UnlockReward")]
 	private string itemReward;
+	[XmlElement("UnlockReward")]
+	public string itemRewardXml
+	{
+		set{ itemReward = value; }
+		get{ return itemReward; }
+	}
 	public GameCodeShared.UnlockableItemID unlockReward
 	{
 		set{ itemReward = value.ToString(); }
