@@ -310,8 +310,9 @@ namespace FrontEnd {
 				{
 					pos = tmpMinIndex;
 				}
+				GUIScrollingListButton selectedButton = pos >= 0 ? buttonList[pos] : null;
 				buttonList.Sort(Compare);
-				GUI.ListSelectionScreen.SetContents(GUI.Local("GUI_CHALLENGES_BUTTON"), buttonList, ListSelection.BottomBarType.Blank, null, false, buttonList[Mathf.Max (0, pos)]);
+				GUI.ListSelectionScreen.SetContents(GUI.Local("GUI_CHALLENGES_BUTTON"), buttonList, ListSelection.BottomBarType.Blank, null, false, selectedButton);
 				return true;
 			}
 			else
@@ -466,8 +467,9 @@ namespace FrontEnd {
 				{
 					pos = tmpMinIndex;
 				}
+				GUIScrollingListButton selectedButton = pos >= 0 ? buttonList[pos] : null;
 				buttonList.Sort(Compare);
-				GUI.ListSelectionScreen.SetContents(GUI.Local("GUI_CHALLENGES_BUTTON"), buttonList, ListSelection.BottomBarType.Blank, null, false, buttonList[Mathf.Max (0, pos)]);
+				GUI.ListSelectionScreen.SetContents(GUI.Local("GUI_CHALLENGES_BUTTON"), buttonList, ListSelection.BottomBarType.Blank, null, false, selectedButton);
 				return true;
 			}
 			else
