@@ -51,7 +51,9 @@ public class StrokingLine : StrokingComponent
 		surrogateNext.radius = screenPositions[curIndex].radius;
 		if( NearestPointWithinTolerance(_touchPos, screenPositions[curIndex], surrogateNext) != null )
 		{
-			UpdateMatchStateAndScore( screenPositions[curIndex].position, _deltaTime, curIndex, ref io_state );
+			MatchType surrogateMatch = UpdateMatchStateAndScore( screenPositions[curIndex].position, _deltaTime, curIndex, ref io_state );
+			if( surrogateMatch == MatchType.MatchTooShort )
+				return surrogateMatch;
 		}
 
 
