@@ -37,7 +37,7 @@ namespace GUIEngine
 		public GUIContainer(GUIRectangle _bounds)
 		{
 			ASize 		= new Vector2(_bounds.Width, _bounds.Height);
-			AOffset 	= new Vector2(_bounds.Top, _bounds.Left);
+			AOffset 	= new Vector2(_bounds.Left, _bounds.Top);
 			DrawRect 	= _bounds;
 			InputRect 	= _bounds;
 			
@@ -218,7 +218,8 @@ namespace GUIEngine
 			
 			CalcScreenTransform(_context);
 
-			backup.Copy(_context.Transform);
+			GUITransform saved = GUITransform.Acquire ();
+			saved.Copy(_context.Transform);
 			GUITransform.Combine(_context.Transform, _context.Transform, LocalTransform);
 			
 			GUITransform local = GUITransform.Acquire ();
@@ -236,7 +237,8 @@ namespace GUIEngine
 			}
 
 			GUITransform.Release(local);
-			_context.Transform.Copy (backup);
+			_context.Transform.Copy (saved);
+			GUITransform.Release(saved);
 		}
 		
 		public override bool HandleInput(GUIInputContext  _context)
