@@ -78,7 +78,7 @@ namespace GUIEngine
 
 		public void DrawQuad(GUIRectangle _rect, Color _colour, GUILayer _layer)
 		{
-			m_batch.Draw(WhiteTexture, new Vector2(_rect.X, _rect.Y), new GUIRectangle(0, 0, 1, 1), _colour, 0.0f, Vector2.zero, new Vector2(_rect.Width, _rect.Height), Frontier.SpriteEffects.None, (float)_layer);
+			m_batch.Draw(WhiteTexture, new Vector2(_rect.X + _rect.Width * 0.5f, _rect.Y + _rect.Height * 0.5f), new GUIRectangle(0, 0, 1, 1), _colour, 0.0f, Vector2.zero, new Vector2(_rect.Width, _rect.Height), Frontier.SpriteEffects.None, (float)_layer);
 			Record(DrawKind.Quad, null, 0, _rect, _colour, 0.0f, _layer, 0.0f);
 		}
 
