@@ -161,7 +161,20 @@ namespace GameCodeShared
                 data.Extra = new GameFriendData();
                 data.Extra.LastAnimal = CatID.CockerSpaniel;
                 if( player.Animal.Length > 0 )
-                    data.Extra.LastAnimal = (CatID)Enum.Parse( typeof( CatID ), player.Animal, true );
+                {
+                    try
+                    {
+                        data.Extra.LastAnimal = (CatID)Enum.Parse( typeof( CatID ), player.Animal, true );
+                    }
+                    catch( ArgumentException )
+                    {
+                        data.Extra.LastAnimal = CatID.CockerSpaniel;
+                    }
+                    catch( OverflowException )
+                    {
+                        data.Extra.LastAnimal = CatID.CockerSpaniel;
+                    }
+                }
                 data.Extra.AnimalCount = player.AnimalCount;
                 data.Extra.TrophyCount = player.TrophyCount;
                 data.Extra.Level = player.Level;
