@@ -4,6 +4,7 @@ using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Text;
+using System.Globalization;
 using System.Collections.Generic;
 
 namespace GestureLib
@@ -97,7 +98,7 @@ namespace GestureLib
 			_writer.WriteStartElement( c_xml_elementName_gesture );
 
 			_writer.WriteAttributeString( c_xml_attrName_gesture_name, Name );
-			_writer.WriteAttributeString( c_xml_attrName_gesture_minHoldInSeconds, m_minHoldTime.ToString() );
+			_writer.WriteAttributeString( c_xml_attrName_gesture_minHoldInSeconds, m_minHoldTime.ToString( CultureInfo.InvariantCulture ) );
 
 			// Write out all shapes
 			foreach ( Shape shape in m_shapes )
@@ -146,7 +147,7 @@ namespace GestureLib
 
 						case c_xml_attrName_gesture_minHoldInSeconds:
 							{
-								float.TryParse( _reader.Value, out gestureMinHoldTime );
+								float.TryParse( _reader.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out gestureMinHoldTime );
 							}
 							break;
 					}
@@ -234,8 +235,8 @@ namespace GestureLib
 				{
 					_writer.WriteStartElement( c_xml_elementName_point );
 
-					_writer.WriteAttributeString( c_xml_attrName_point_x, point.x.ToString() );
-					_writer.WriteAttributeString( c_xml_attrName_point_y, point.y.ToString() );
+					_writer.WriteAttributeString( c_xml_attrName_point_x, point.x.ToString( CultureInfo.InvariantCulture ) );
+					_writer.WriteAttributeString( c_xml_attrName_point_y, point.y.ToString( CultureInfo.InvariantCulture ) );
 
 					_writer.WriteEndElement();
 				}
@@ -265,13 +266,13 @@ namespace GestureLib
 								{
 									case c_xml_attrName_point_x:
 										{
-											float.TryParse( _reader.Value, out x );
+											float.TryParse( _reader.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out x );
 										}
 										break;
 
 									case c_xml_attrName_point_y:
 										{
-											float.TryParse( _reader.Value, out y );
+											float.TryParse( _reader.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out y );
 										}
 										break;
 								}
