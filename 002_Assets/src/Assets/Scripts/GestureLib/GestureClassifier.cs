@@ -150,6 +150,7 @@ namespace GestureLib
 						}
 
 						// Push it back onto the heap still with the updated start/end node.
+						nextMin = new EdgeHeapEntry( nextMin.m_startNode, nextMin.m_endNode );
 						nodeHeap.Enqueue( nextMin );
 					}
 				}
