@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Globalization;
 using System.Xml;
 using System.Collections.Generic;
 
@@ -149,7 +150,7 @@ namespace GestureLib
 												case "width":
 													{
 														// Store this 
-														resWidth = Convert.ToSingle( currentValue );
+														resWidth = Convert.ToSingle( currentValue, CultureInfo.InvariantCulture );
 													}
 													break;
 
@@ -157,7 +158,7 @@ namespace GestureLib
 												case "height":
 													{
 														// Store this 
-														resHeight = Convert.ToSingle( currentValue );
+														resHeight = Convert.ToSingle( currentValue, CultureInfo.InvariantCulture );
 													}
 													break;
 
@@ -166,7 +167,7 @@ namespace GestureLib
 													{
 														// Store this
 														hasXComponent		= true;
-														currentPosition.x = Convert.ToSingle( currentValue );
+														currentPosition.x = Convert.ToSingle( currentValue, CultureInfo.InvariantCulture );
 													}
 													break;
 
@@ -175,7 +176,7 @@ namespace GestureLib
 													{
 														// Store this
 														hasYComponent		= true;
-														currentPosition.y	= Convert.ToSingle( currentValue );
+														currentPosition.y	= Convert.ToSingle( currentValue, CultureInfo.InvariantCulture );
 													}
 													break;
 
@@ -184,7 +185,7 @@ namespace GestureLib
 													{
 														// Store this
 														hasTimestampComponent	= true;
-														currentPosition.timestamp = Convert.ToSingle( currentValue );
+														currentPosition.timestamp = Convert.ToSingle( currentValue, CultureInfo.InvariantCulture );
 													}
 													break;
 											}
