@@ -67,10 +67,7 @@ public class HeadLookController : UnityEngine.MonoBehaviour, UnityEngine.IUnityS
 	
 	public void Awake()
 	{
-		if(m_head == null)
-		{
-			InitDefaultHeadlookParams();
-		}
+		InitDefaultHeadlookParams();
 		
 		// save identity orientations
 		m_defHeadOriBS = m_head.localRotation;
@@ -93,9 +90,11 @@ public class HeadLookController : UnityEngine.MonoBehaviour, UnityEngine.IUnityS
 		string leftEyePath = headPath + "/Bip01 L Eyeball";
 		string rightEyePath = headPath + "/Bip01 R Eyeball";
 
-		m_head = gameObject.transform.FindChild(headPath);
-		m_leftEye = gameObject.transform.Find(leftEyePath);
-		m_rightEye = gameObject.transform.FindChild(rightEyePath);
+		if (m_head == null) {
+			m_head = gameObject.transform.FindChild(headPath);
+			m_leftEye = gameObject.transform.Find(leftEyePath);
+			m_rightEye = gameObject.transform.FindChild(rightEyePath);
+		}
 
 		if (m_head == null) {
 			Debug.LogError("Head transform not found");
