@@ -1039,7 +1039,7 @@ public class BattingGame : IMiniGame
     private bool PopBonusBubble()
     {
         BattingChallengeSetup.BonusSetup.BonusInstance bi = null;
-        if (m_challengeSetup != null)
+        if (m_challengeSetup != null && m_challengeSetup.m_bonusSetup != null)
         {
             bi = m_challengeSetup.m_bonusSetup[m_bonusTimingIndex - 1];
         }
