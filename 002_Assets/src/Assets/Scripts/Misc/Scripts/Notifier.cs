@@ -249,6 +249,11 @@ namespace FrontEnd
 
                 textContainer.AOffset = new Vector2(0.0f, StandardButton.DefaultSize.y * -0.1f);
             }
+            else
+            {
+                bannerContainer.Layout.Add(notificationButton, GUILocation.Top);
+                bannerContainer.Layout.End();
+            }
 
             return bannerContainer;
         }
