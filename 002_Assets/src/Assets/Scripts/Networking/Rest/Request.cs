@@ -141,11 +141,11 @@ namespace Networking.Rest
 							arrayString += o.ToString();
 						}
 						arrayString += "]";
-						cacheSignature += Uri.EscapeDataString(arrayString);
+						cacheSignature += "&" + Uri.EscapeDataString(arrayString);
 					}
 					else
 					{
-						cacheSignature += Uri.EscapeDataString(field.GetValue(request).ToString());
+						cacheSignature += "&" + Uri.EscapeDataString(field.GetValue(request).ToString());
 					}
 				}
 			}
