@@ -215,8 +215,7 @@ namespace SocialNetworking
 		{
 			if(m_leaderboardsPending < 7)
 			{
-				FetchLeaderboard(m_boardArray[m_leaderboardsPending]);
-				m_leaderboardsPending++;
+				FetchLeaderboard(m_boardArray[m_leaderboardsPending++]);
 			}
 		}
 		
