@@ -134,7 +134,7 @@ public class PlaneFlight : MonoBehaviour
                 
                 // Go around in a circle to complete the loop. We have laneTime seconds to do this.
                 // Only need to modify the x axis there to achieve the desired effect
-                transform.Rotate(transform.right, -2.0f * Mathf.PI/laneTime * dt);
+                transform.Rotate(transform.right, -360.0f/laneTime * dt);
             }
             
             if (elapsed > m_timeToCompleteAction)
