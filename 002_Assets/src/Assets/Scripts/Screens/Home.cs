@@ -234,6 +234,8 @@ namespace FrontEnd
             {
                 for (int i = 0, max = namePanels.Length; i < max; ++i)
                 {
+                    Root.Remove(namePanels[i].NameContainer);
+                    Root.Remove(namePanels[i].PriceContainer);
                     DisplayMapLocationName(namePanels[i].mapLocation, namePanels[i].LocationName,
                         namePanels[i].WorldPositionLocationTransform, namePanels[i].Orientation);
                 }
