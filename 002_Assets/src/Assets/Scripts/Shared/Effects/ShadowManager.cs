@@ -74,7 +74,9 @@ namespace UnityEngine
 
 		public static void StaticDestroy()
 		{
-			UnityEngine.Object.Destroy(s_currentManager);
+			if(s_currentManager != null)
+				UnityEngine.Object.Destroy(s_currentManager.gameObject);
+			s_currentManager = null;
 		}
 
 		public float FloorHeight
