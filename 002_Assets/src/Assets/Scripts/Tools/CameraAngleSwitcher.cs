@@ -10,6 +10,7 @@ public class CameraAngleSwitcher : MonoBehaviour, IUnitySerializable
 	{
 		if( _time <= 0.0f )
 		{
+			++m_activeTransition;
 			transform.rotation = _newShot.transform.rotation;
 			transform.position = _newShot.transform.position;
 			
