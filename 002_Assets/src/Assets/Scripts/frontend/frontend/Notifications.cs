@@ -240,7 +240,8 @@ namespace FrontEnd
                     {
 						if (GameState.Notifications[pageControl.Page].Data.TypeParamList.Count > 0)
                         {
-                            GUI.LoadingScreen.Go(() => { GameController.LaunchMiniGame((UnlockableItemID)ConvertToNumber(GameState.Notifications[pageControl.Page].Data.TypeParamList[0])); }, "MiniGame", true);
+                            string miniGameParam = GameState.Notifications[pageControl.Page].Data.TypeParamList[0];
+                            GUI.LoadingScreen.Go(() => { GameController.LaunchMiniGame((UnlockableItemID)ConvertToNumber(miniGameParam)); }, "MiniGame", true);
                         }
 
                         break;
@@ -328,6 +329,9 @@ namespace FrontEnd
         }
 		private void DismissButtonReleasedEvent(object _sender, GUIButton.ButtonEventArgs _args)
 		{
+			if (disableButtonInput == true)
+				return;
+
 			NotificationType notificationType = (NotificationType)Enum.Parse(typeof(NotificationType), GameState.Notifications[pageControl.Page].Data.Type);
 			NotificationData notificationData = GameState.Notifications[pageControl.Page];
 
@@ -406,6 +410,7 @@ namespace FrontEnd
 				}
 			}
 			MarkPageToDelete();
+			disableButtonInput = true;
 		}
 
 	    private void MarkPageToDelete()
