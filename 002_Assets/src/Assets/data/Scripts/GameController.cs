@@ -435,7 +435,14 @@ namespace GameCodeShared
 		{
 			if (LoadedEnvironment != UnlockableItemID.Environment_Stage)
 			{
+				UnlockableItemID oldEnv = LoadedEnvironment;
 				UnloadEnvironmentResources();
+				LoadedEnvironment = UnlockableItemID.Environment_Stage;
+				if (GetDirtResGroupName(GameState.Cat.Breed, oldEnv) != GetDirtResGroupName(GameState.Cat.Breed, LoadedEnvironment))
+				{
+					UnloadDirtResources(GameState.Cat.Breed, oldEnv);
+					LoadDirtResources(GameState.Cat.Breed, LoadedEnvironment);
+				}
 				
 				//stage is a custom environment and won't hit this case
 				if (GameState.UnlockedItems.ContainsKey(UnlockableItemID.Environment_Stage))
