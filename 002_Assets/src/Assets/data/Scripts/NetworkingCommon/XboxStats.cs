@@ -22,7 +22,7 @@ namespace GameCodeShared
         {
 			// handles errors when stats aren't found
 			FriendManager.FriendData friendData = FriendManager.Get().GetFriendData(friend);
-			if (friendData != null)
+			if (friendData != null && friendData.Extra != null)
 				return friendData.Extra.LastAnimal;
 			return CatID.CockerSpaniel;
         }
@@ -33,7 +33,7 @@ namespace GameCodeShared
         public static int GetAnimalCount(this IUser friend)
         {
 			FriendManager.FriendData friendData = FriendManager.Get().GetFriendData(friend);
-			if (friendData != null)
+			if (friendData != null && friendData.Extra != null)
 				return friendData.Extra.AnimalCount;
 			return 1;
 		}
@@ -44,7 +44,7 @@ namespace GameCodeShared
         public static int GetTrophyCount(this IUser friend)
         {
 			FriendManager.FriendData friendData = FriendManager.Get().GetFriendData(friend);
-			if (friendData != null)
+			if (friendData != null && friendData.Extra != null)
 				return friendData.Extra.TrophyCount;
 			return 0;
 		}
@@ -55,7 +55,7 @@ namespace GameCodeShared
         public static int GetLevel(this IUser friend)
 		{
 			FriendManager.FriendData friendData = FriendManager.Get().GetFriendData(friend);
-			if (friendData != null)
+			if (friendData != null && friendData.Extra != null)
 				return friendData.Extra.Level;
 			return 1;
 		}
