@@ -30,7 +30,7 @@ namespace BallGame
 
         private void PlayMovement(Movement _movement, uint _idx, bool _immediately)
         {            
-            if (_idx < _movement.m_anims.Length)
+            if (_movement.m_anims != null && _idx < _movement.m_anims.Length)
             {
                 if (AnimExists(_movement.m_anims[_idx]))
                 {
@@ -41,6 +41,10 @@ namespace BallGame
                     m_movementHandle = null;
                 }
                 Dbg.Log("Cat playing " + _movement.m_anims[_idx]);
+            }
+            else
+            {
+                m_movementHandle = null;
             }
         }
 
