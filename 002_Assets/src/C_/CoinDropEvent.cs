@@ -175,12 +175,12 @@ namespace GameCodeShared
     public static void ReadConstantsXml(XmlReader _reader)
     {
       float value;
-      if (float.TryParse(_reader.GetAttribute(c_xml_attribName_minRelCoinValue), NumberStyles.Integer, CultureInfo.InvariantCulture.NumberFormat, out value))
+      if (float.TryParse(_reader.GetAttribute(c_xml_attribName_minRelCoinValue), NumberStyles.Float, CultureInfo.InvariantCulture.NumberFormat, out value))
       {
         c_minimumRelativeCoinValue = value;
       }
 
-      if (float.TryParse(_reader.GetAttribute(c_xml_attribName_maxValueVariation), NumberStyles.Integer, CultureInfo.InvariantCulture.NumberFormat, out value))
+      if (float.TryParse(_reader.GetAttribute(c_xml_attribName_maxValueVariation), NumberStyles.Float, CultureInfo.InvariantCulture.NumberFormat, out value))
       {
         c_maximumValueVariation = value;
       }
