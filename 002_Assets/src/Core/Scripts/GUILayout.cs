@@ -173,7 +173,7 @@ namespace GUIEngine
                 neededSize += ABorderRightBottom + ABorderLeftTop;
                 _parent.RSize = Vector2.zero;
                 _parent.ASize = neededSize;
-                CellSize = new Vector2(_parent.Size.x/Columns, _parent.Size.y/Rows);
+                CellSize = Vector2.Scale(_parent.Size - ABorderLeftTop - ABorderRightBottom, new Vector2(1.0f / Columns, 1.0f / Rows));
             } else {
                 CellSize = Vector2.Scale(_parent.Size - ABorderLeftTop - ABorderRightBottom, new Vector2(1.0f / Columns, 1.0f / Rows));
                 if (UniformCellSize) {
