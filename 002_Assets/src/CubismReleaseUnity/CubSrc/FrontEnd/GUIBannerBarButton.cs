@@ -345,7 +345,7 @@ namespace FrontEnd
                 if (GameState.Cat.Stats.IsStatAtLevelLimit(m_stat))
                 {
                     DisableStats(true);
-                    if (m_levelCapContainer.Effects.Count == 0 && Alpha == 1f && !GameState.Cat.Stats.IsStatAtLevelLimit(m_stat) )
+                    if (m_levelCapContainer.Effects.Count == 0 && Alpha == 1f)
                     {
                         m_levelCapContainer.AddEffect(m_levelCapEffect);
                         m_levelCapEffect.Reshow();
