@@ -193,14 +193,19 @@ public class TrailEffectInstance : MonoBehaviour
 			bool flag = i == (this.latestTransform + 2) % 100 || this.m_ages[num5] > this.trailParameters.FadeOutEnd;
 			bool flag2 = i == this.latestTransform;
 			float num6 = this.GetAlpha(i);
+			Vector3 vector8 = this.m_transforms[i].GetColumn(3);
+			if (this.trailParameters.CameraSpace)
+			{
+				vector8 = Camera.main.cameraToWorldMatrix.MultiplyPoint3x4(vector8);
+			}
 			if (this.trailParameters.EndFadeDist > 0f)
 			{
-				num4 += Vector3.Distance(this.m_transforms[i].GetColumn(3), vector);
+				num4 += Vector3.Distance(vector8, vector);
 				num6 *= Mathf.Min(1f, num4 / this.trailParameters.EndFadeDist);
 			}
 			Vector3 vector3;
 			Vector3 vector4;
-			Vector3 vector5 = Vector3.zero;
+			Vector3 vector5 = vector8;
 			if (this.trailParameters.CameraAligned)
 			{
 				Matrix4x4 matrix4x4 = this.m_transforms[i];
