@@ -25,7 +25,14 @@ public class IsolatedStorageFile : IDisposable
 
 	public Stream OpenFile(string name, FileMode mode)
 	{
-		return Windows8StorageBinder.OpenFileRead(name);
+		if (mode == FileMode.Open)
+			return Windows8StorageBinder.OpenFileRead(name);
+		if (mode == FileMode.Create || mode == FileMode.CreateNew || mode == FileMode.Truncate || !Windows8StorageBinder.FileExists(name))
+			Windows8StorageBinder.CreateFile(name);
+		Stream stream = Windows8StorageBinder.OpenFileReadWrite(name);
+		if (mode == FileMode.Append)
+			stream.Seek(0, SeekOrigin.End);
+		return stream;
 	}
 
 	public Stream OpenFileWrite(string name)
