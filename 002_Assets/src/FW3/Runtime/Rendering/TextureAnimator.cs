@@ -98,12 +98,13 @@ public class TextureAnimator : MonoBehaviour
 		_sw.WriteLine("\t\t\t{0}.Animations = new TextureAnimator.TexAnimation[{1}];", _varname, this.Animations.Length);
 		for (int i = 0; i < this.Animations.Length; i++)
 		{
-			_sw.WriteLine("\t\t\t{0}.Animations[{1}] = new TextureAnimator.TexAnimation({2}f,\"{3}\",\"{4}\",{5},{6});", new object[]
+			_sw.WriteLine("\t\t\t{0}.Animations[{1}] = new TextureAnimator.TexAnimation {{ FrameLength = {2}f, MaterialName = \"{3}\", UnityTexturePath = \"{4}\", BaseTextureName = \"{5}\", NumTextures = {6}, CurrentIndex = {7} }};", new object[]
 			{
 				_varname,
 				i,
 				this.Animations[i].FrameLength,
 				this.Animations[i].MaterialName,
+				this.Animations[i].UnityTexturePath,
 				this.Animations[i].BaseTextureName,
 				this.Animations[i].NumTextures,
 				this.Animations[i].CurrentIndex
