@@ -309,7 +309,8 @@ namespace FrontEnd
                 m_hasValidLeaderboards = true;
 
                 //newly created cloud accounts currently dont show up in daily/weekly leaderboards
-                if (leaderboards == null)
+                if ((leaderboards == null)
+                    || (leaderboards.Count == 0))
                 {
                     leaderboards = new List<ILeaderboard>();
                     m_hasValidLeaderboards = false;
