@@ -117,7 +117,7 @@ public class SpriteBatch
 
 	public void Draw(Texture _tex, GUIRectangle _dest, Color _c)
 	{
-		Draw(_tex, new Vector2(_dest.X, _dest.Y), new GUIRectangle { Width = _dest.Width, Height = _dest.Height }, _c, 0, Vector2.zero, Vector2.one, SpriteEffects.None, 0);		
+		Draw(_tex, new Vector2(_dest.X + _dest.Width * 0.5f, _dest.Y + _dest.Height * 0.5f), new GUIRectangle { Width = _tex.width, Height = _tex.height }, _c, 0, Vector2.zero, new Vector2((float)_dest.Width / _tex.width, (float)_dest.Height / _tex.height), SpriteEffects.None, 0);		
 	}
 	
 	public void Draw(Texture _tex, GUIRectangle _dest, GUIRectangle _src, Color _c)
@@ -127,7 +127,7 @@ public class SpriteBatch
 
 	public void Draw(Texture _tex, GUIRectangle _dest, GUIRectangle _src, Color _c, float _rotation, Vector2 _origin, SpriteEffects _effects, float _layerDepth)
 	{
-		Draw(_tex, new Vector2(_dest.X, _dest.Y), _src, _c, _rotation, _origin, new Vector2(_dest.Width / _src.Width, _dest.Height / _src.Height), _effects, _layerDepth);
+		Draw(_tex, new Vector2(_dest.X + _dest.Width * 0.5f, _dest.Y + _dest.Height * 0.5f), _src, _c, _rotation, _origin, new Vector2(_dest.Width / _src.Width, _dest.Height / _src.Height), _effects, _layerDepth);
 	}
 
 	public void Draw(Texture _tex, Vector2 _pos, Color _c)
