@@ -90,7 +90,7 @@ namespace GUIEngine
 			get { return m_action; }
 			set {
 				ButtonReleased -= m_action;
-				m_action += (object _s, GUIButton.ButtonEventArgs _args) =>
+				m_action = (object _s, GUIButton.ButtonEventArgs _args) =>
 				{
 					if(!Dragged)
 					{
