@@ -284,7 +284,7 @@ namespace GUIEngine
         public void SlideToNextPage()
         {
             // Make sure we're not sliding already.
-            if (PageP == 0f && !slideDisabled)
+            if (PageP == 0f && !slideDisabled && (RingOfPages || Page < NumPages - 1))
             {
                 PageP = -1f;  // Slide to the right
                 DragP = 0f;
@@ -302,7 +302,7 @@ namespace GUIEngine
         public void SlideToPreviousPage()
         {
             // Make sure we're not sliding already.
-            if (PageP == 0f && !slideDisabled)
+            if (PageP == 0f && !slideDisabled && (RingOfPages || Page > 0))
             {
                 PageP = 1f;  // Slide to the left
                 DragP = 0f;
