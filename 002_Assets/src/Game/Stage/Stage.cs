@@ -339,9 +339,15 @@ namespace StageGame
                 });
             }
 
-            m_sortedGrooves.Add(background);
+            if (background != null)
+            {
+                m_sortedGrooves.Add(background);
+            }
 			m_sortedGrooves.AddRange( grooves );
-			m_sortedGrooves.Add( foreground );
+			if( foreground != null )
+			{
+				m_sortedGrooves.Add( foreground );
+			}
 		}
 
 		public static void AddGroove( StageGrooveScript _groove )
