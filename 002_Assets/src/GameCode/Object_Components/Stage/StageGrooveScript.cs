@@ -242,6 +242,7 @@ public class StageGrooveScript : MonoBehaviour
 				rightBounds = prop.RightBounds;
 			}
 
+			m_grooveDelta = EndPosition - StartPosition;
 			if (leftBounds.magnitude + rightBounds.magnitude < m_grooveDelta.magnitude)
 			{
 				m_adaptedDelta = m_grooveDelta - (leftBounds + rightBounds);
