@@ -127,7 +127,7 @@ namespace GameCodeShared
         public void ReadXml(XmlReader reader)
         {
             reader.MoveToContent();
-            byte[] data = Convert.FromBase64String(reader.Value);
+            byte[] data = Convert.FromBase64String(reader.ReadElementContentAsString());
 
             using (MemoryStream stream = new MemoryStream(data))
             {
