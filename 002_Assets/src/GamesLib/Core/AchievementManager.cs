@@ -219,7 +219,7 @@ namespace GameCodeShared
                 case AchievementID.ReigningCatsAndDogs:
                     return GameState.UsedCatInPackChallenge && GameState.UsedDogInPackChallenge;
                 case AchievementID.HuntingSuccess:
-                    return GameState.PlayerStats.Level == 25;
+                    return GameState.PlayerStats.Level >= 25;
                 case AchievementID.ImpeccablePedigree:
                     if (GameState.PlayerStats.Level < GameState.PlayerStats.GetMaxLevel())
                     {
