@@ -21,6 +21,12 @@ namespace GUIEngine
                 return result;
             }
 
+            string added;
+            if (this.m_dictionary.TryGetValue(_id, out added))
+            {
+                return added;
+            }
+
             return result;
         }
 
