@@ -10,7 +10,7 @@ namespace GUIEngine
 
             public VP()
             {
-                Bounds = new GUIRectangle(0, 0, Screen.currentResolution.width, Screen.currentResolution.height);
+                Bounds = new GUIRectangle(0, 0, Screen.width, Screen.height);
             }
         }
 
