@@ -9,7 +9,7 @@ public class TitleContainer
 		string text = _name;
 		if (Path.HasExtension(_name))
 		{
-			text = Path.GetDirectoryName(_name) + "/" + Path.GetFileNameWithoutExtension(_name);
+			text = (string.IsNullOrEmpty(Path.GetDirectoryName(_name)) ? "" : Path.GetDirectoryName(_name) + "/") + Path.GetFileNameWithoutExtension(_name);
 		}
 		text = text.Replace('\\', '/');
 		TextAsset textAsset = Resources.Load(text) as TextAsset;
