@@ -262,7 +262,8 @@ namespace BallGame
             if (height > 0)
             {
                 // if we don't start on the ground we need to add time before we hit it
-                float timeToGround = (float)Math.Sqrt((height * 2.0f) / Trajectory.Gravity);
+                float downVel = Math.Max(-StartVel().y, 0.0f);
+                float timeToGround = ((float)Math.Sqrt(downVel * downVel + height * 2.0f * Trajectory.Gravity) - downVel) / Trajectory.Gravity;
 
                 startTime += timeToGround;
                 TruncateTo(startTime);
