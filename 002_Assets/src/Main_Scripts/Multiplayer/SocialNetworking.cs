@@ -57,10 +57,20 @@ namespace SocialNetworking
                 switch (fbResult)
                 {
                     case FacebookResult.Cancelled:
-                        FacebookManager.ProcessingRequest = false;
+                        if (ProcessingRequest)
+                        {
+                            FacebookManager.ProcessingRequest = false;
+                            GUI.UnshowLoadingPopup();
+                            GUI.Pause(false);
+                        }
                         break;
                     case FacebookResult.Error:
-                        FacebookManager.ProcessingRequest = false;
+                        if (ProcessingRequest)
+                        {
+                            FacebookManager.ProcessingRequest = false;
+                            GUI.UnshowLoadingPopup();
+                            GUI.Pause(false);
+                        }
                         break;
                 }
             }
