@@ -44,6 +44,7 @@ public class StrokingArea : StrokingComponent
 					}
 					return MatchType.MatchContinuing;
 				}
+				break;
 			}
 		}
 		return (oldMatchTooShort ? MatchType.MatchTooShort : MatchType.MatchDone);
