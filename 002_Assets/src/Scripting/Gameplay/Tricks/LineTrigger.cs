@@ -44,7 +44,7 @@ public class LineTrigger : Trick.Trigger
             // This means the distance should only be verified in the angle check
             if ( c_spPos == 0 )
             {
-                lineVec = _gestureState.TouchPosition - _gestureState.SimplifiedPoints[_gestureState.SimplifiedPoints.Count-1];
+                lineVec = _gestureState.TouchPosition - _gestureState.SimplifiedPoints[0];
             }
         }
 
