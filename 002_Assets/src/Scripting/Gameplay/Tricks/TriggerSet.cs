@@ -30,7 +30,7 @@ public class TriggerSet : Trick.Trigger
                 success |= (newFail == TrickFailureReason.None);
             }
             
-            fail |= trig.TestState(_gestureState, _playIfPossible);
+            fail |= newFail;
         }
 
         return ( success ? TrickFailureReason.None : fail );
