@@ -16,7 +16,12 @@ namespace Microsoft.Xbox
 
     public sealed class UserStatus
     {
+        public string DeviceType { get; internal set; }
+        public bool IsOnline { get; internal set; }
+        public DateTimeOffset LastActivity { get; internal set; }
         public UserRelation Relation { get; internal set; }
+        public string RichPresence { get; internal set; }
+        public uint TitleId { get; internal set; }
     }
 
     public sealed class AchievementCollection

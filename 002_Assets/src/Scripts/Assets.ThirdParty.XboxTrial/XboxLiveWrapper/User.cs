@@ -73,6 +73,12 @@ namespace XboxLiveWrapper
             this.user = user;
             userIdentity.Gamertag = user.Identity.Gamertag;
             userIdentity.Xuid = user.Identity.Xuid;
+            userStatus.DeviceType = user.Status.DeviceType;
+            userStatus.IsOnline = user.Status.IsOnline;
+            userStatus.LastActivity = user.Status.LastActivity;
+            userStatus.Relation = (UserRelation)user.Status.Relation;
+            userStatus.RichPresence = user.Status.RichPresence;
+            userStatus.TitleId = user.Status.TitleId;
         }
 
         /// <summary>
