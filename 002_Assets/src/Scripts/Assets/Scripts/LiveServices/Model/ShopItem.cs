@@ -60,6 +60,10 @@ public class ShopItem
         
     public uint GetStatRequirement(NeedsAndStats _stat)
     {
+        if (m_requiredCubStats == null)
+        {
+            return 0;
+        }
         switch (_stat)
         {
             case NeedsAndStats.Hunger:  return m_requiredCubStats.Strength;
