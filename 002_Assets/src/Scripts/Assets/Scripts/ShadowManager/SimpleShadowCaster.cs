@@ -48,6 +48,7 @@ public class SimpleShadowCaster : MonoBehaviour, ShadowManager.ISimpleCaster
     public void OnDestroy()
     {
         SetShadow(false);
+        UpdateShadowVisibility();
     }
 
     public override void UnityFastInvoke_Update ()
