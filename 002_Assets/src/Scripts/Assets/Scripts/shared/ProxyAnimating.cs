@@ -78,7 +78,10 @@ public abstract class ProxyAnimatingComponent : MonoBehaviour
             QueuedAnimWithName animName = m_playingCubAnims[i];
             if (animName != null)
             {
+                int savedAnimIdx = m_nextAnimIdx;
+                m_nextAnimIdx = i;
                 TryPlayProxyAnim(animName);
+                m_nextAnimIdx = savedAnimIdx;
             }
         }
     }
