@@ -251,6 +251,12 @@ public class GUIScrollingTextBox : GUIContainer
             this.m_sliderBarShown.ASize = new Vector2(bar_container.Size.x / 2.0f, bar_container.Size.y);
             bar_container.Layout.Add(this.m_sliderBarShown, GUILocation.Centre);
         }
+
+        if(this.m_usingScrollButtons == true && this.m_scrollUp != null && this.m_scrollDown != null)
+        {
+            this.Layout.Add(this.m_scrollUp, GUILocation.TopRight);
+            this.Layout.Add(this.m_scrollDown, GUILocation.BottomRight);
+        }
     }
     
     /// This function only needs to be called when an external function has either called SetText() or 
