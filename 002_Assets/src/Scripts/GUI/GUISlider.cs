@@ -146,8 +146,8 @@ namespace GUIEngine {
                 float touchPos = (_context.GUITouch.UnfilteredTouchPosition.x - InputRect.X) / (InputRect.Width * InputWidthFactor);
 
                 // Adjust for snapping.
-                touchPos = (touchPos < m_min + Snap) ? m_min : touchPos;
-                touchPos = (touchPos > m_max - Snap) ? m_max : touchPos;
+                touchPos = (touchPos < Snap) ? 0.0f : touchPos;
+                touchPos = (touchPos > 1.0f - Snap) ? 1.0f : touchPos;
 
                 // Recalculate current val if touch position has changed (at least) threshold
                 float newVal = MinVal + (MaxVal - MinVal) * touchPos;
