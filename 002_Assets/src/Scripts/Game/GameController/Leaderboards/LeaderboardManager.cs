@@ -125,7 +125,16 @@ public class LeaderboardManager
 				
 				Networking.Rest.FriendChallengeResult localPlayerResult = null;
 				uint localPlayerRank = 1;
-				ulong localPlayerId = SocialNetworking.XboxLiveManager.Get().GetUser().Identity.Xuid;
+				ulong localPlayerId;
+				try
+				{
+					localPlayerId = SocialNetworking.XboxLiveManager.Get().GetUser().Identity.Xuid;
+				}
+				catch (Exception)
+				{
+					// Use the same fake ID as the fetch if no user is signed in.
+					localPlayerId = 1;
+				}
 				foreach(Networking.Rest.FriendChallengeResult result in data)
 				{
 					if(result.UserId == localPlayerId)
