@@ -678,7 +678,7 @@ namespace GestureLib
 								for(; i >= startIdxForStart; --i)
 								{	
 									float sqrDistance = (m_circleCentre-points[i]).sqrMagnitude;
-									sqrDistanceMax = Math.Min(sqrDistanceMax, sqrDistance);
+									sqrDistanceMax = Math.Max(sqrDistanceMax, sqrDistance);
 								}
 								
 								m_circleRadiusSqr = sqrDistanceMax;
