@@ -116,6 +116,7 @@ namespace GestureLib
 
 
 			int index = m_lastTouchIndex;
+			bool isFirstTouch = index < 0;
 			if (index < 0)
 			{
 				index = 0;
@@ -140,7 +141,7 @@ namespace GestureLib
 				touch.phase = TouchPhase.Ended;
 				StopPlayback();
 			}
-			else if (index == 0)
+			else if (index == 0 && isFirstTouch)
 			{
 				touch.phase = TouchPhase.Began;
 			}
@@ -172,8 +173,8 @@ namespace GestureLib
 
 			if (m_lastTouchIndex >= 0 && index > m_lastTouchIndex)
 			{
-				touch.deltaPosition.x = (lastPosition.x - currentPosition.x) * Screen.width;
-				touch.deltaPosition.y = (lastPosition.y - currentPosition.y) * Screen.height;
+				touch.deltaPosition.x = (currentPosition.x - lastPosition.x) * Screen.width;
+				touch.deltaPosition.y = (currentPosition.y - lastPosition.y) * Screen.height;
 			}
 			else
 			{
