@@ -59,6 +59,9 @@ namespace UnityEngine
 
         public void Apply() { }
 
+        // Nothing is drawn, so there is no screen to read: the pixels stay as they are.
+        public void ReadPixels(Rect source, int destX, int destY) { }
+
         // PNG: 8-bit RGBA (RGB for RGB24), rows from the top down, unfiltered.
         public byte[] EncodeToPNG()
         {

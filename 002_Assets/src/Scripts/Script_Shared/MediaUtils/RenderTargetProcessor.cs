@@ -51,6 +51,7 @@ namespace MediaUtils
             m_grabRequested = false;
             // The phone's back buffer stands portrait; PhotoCat's WP8 adjustments turn the grab to the landscape screen.
             m_texture = new Texture2D(m_height, m_width, _format, false);
+            m_texture.ReadPixels(new Rect(0, 0, m_height, m_width), 0, 0);
             m_texture.Apply();
             RenderTargetGrabComplete = true;
             if (GrabbedNewRenderTarget != null)
