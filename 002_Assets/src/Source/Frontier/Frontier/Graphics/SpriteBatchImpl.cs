@@ -418,7 +418,7 @@ public class SpriteBatchImpl : MonoBehaviour, UnityEngine.IUnitySerializable
 		
 		public void Reuse (int layer, GameObject destination, Texture texture, int start, int count, BlendState blendState)
 		{
-			hashCode = GetHashCode(texture);
+			hashCode = GetHashCode(texture) * 31 + (int)blendState;
 
 			this.mesh = new UnityEngine.Mesh();
 			mesh.hideFlags = HideFlags.DontSave;
@@ -659,7 +659,7 @@ public class SpriteBatchImpl : MonoBehaviour, UnityEngine.IUnitySerializable
 				return SpriteBatchImpl.textureNameMap[texture];
 			}
 			
-			int hash = texture.name.GetHashCode();
+			int hash = texture.GetInstanceID();
 			
 			SpriteBatchImpl.textureNameMap.Add(texture, hash);
 			
@@ -892,7 +892,7 @@ public class SpriteBatchImpl : MonoBehaviour, UnityEngine.IUnitySerializable
 	
 	private SpriteMeshImpl UpdateSpriteMesh(Texture lastTexture, List<Sprite> sprites, int index, int runStart, ref Vector2 viewScale, ref Vector2 viewTranslation, BlendState blendState)
 	{
-		int hashCode = SpriteMeshImpl.GetHashCode(lastTexture);
+		int hashCode = SpriteMeshImpl.GetHashCode(lastTexture) * 31 + (int)blendState;
 		int useIndex;
 	
 		if (m_spriteMeshUseCount.ContainsKey(hashCode) == false) {
