@@ -369,7 +369,7 @@ namespace FrontEnd
         {
             DateTime parsed = GameState.PlayerStats.DailyChallengeAttemptDate;
             DateTime parsedDate = parsed.Date;
-            return (parsedDate.CompareTo(DateTime.Today.AddDays(-1).Date) < 0);
+            return (parsedDate.CompareTo(Online.ServerDateTime.Date.AddDays(-1).Date) < 0);
         }
 
         public void AddWaitingDisplay(GUIContainer container)
@@ -833,6 +833,10 @@ namespace FrontEnd
                     challengeSetup = DeserializeChallenge(stream, typeof(TricksChallengeSetup));
             }
             catch (InvalidOperationException e)
+            {
+                Dbg.LogError("Error deserializing server's response for PackChallenge.\n" + e);
+            }
+            catch (XmlException e)
             {
                 Dbg.LogError("Error deserializing server's response for PackChallenge.\n" + e);
             }
