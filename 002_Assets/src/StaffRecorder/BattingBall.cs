@@ -504,6 +504,7 @@ public class BattingBall
 			Vector3 endHalfPos = _endPos * 0.6f + _startPos *0.4f;
 			endHalfPos.y = BallProperties.c_ballRadius;
 			BallPhysicsState halfState = GeneratePath (_startPos, endHalfPos, _horizontalSpeed, false, _ballProps);
+			state.m_currentVelocity.y = halfState.m_currentVelocity.y;
 
 			// Calulate velocity of the ball at the point of bounce (endHalf)
 			float yVelocity = halfState.m_currentVelocity.y + GetGravity(_ballProps).y * halfState.m_timeToTarget; 
