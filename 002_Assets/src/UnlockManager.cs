@@ -40,7 +40,7 @@ namespace GameCodeShared
 
 				if (item.UnlockLevel <= currentPlayerLevel)
 				{
-					if (item.Cost_Gems == 0 || item.Cost_Coins == 0)
+					if (item.Cost_Gems == 0 && item.Cost_Coins == 0)
 					{
 						GameState.UnlockItem(itemID);
 						if (item.m_unlockChallengeIDs != null)
@@ -71,7 +71,7 @@ namespace GameCodeShared
 
 				if (item.UnlockLevel <= currentPlayerLevel)
 				{
-					if (item.Cost_Gems == 0 || item.Cost_Coins == 0)
+					if (item.Cost_Gems == 0 && item.Cost_Coins == 0)
 						GameState.UnlockCat (catID);
 					else if (item.UnlockableLocationID == 0 || GameState.UnlockedItems.ContainsKey(item.UnlockableLocationID))
 						GameState.AddToShop (catID);
