@@ -69,7 +69,7 @@ public class AnimatedShadowCaster : MonoBehaviour, ShadowManager.IAnimatedCaster
             }
             while (xr.Read())
             {
-                if (xr.Name == "ShortShadow" || xr.Name == "LongShadow")
+                if (xr.NodeType == System.Xml.XmlNodeType.Element && (xr.Name == "ShortShadow" || xr.Name == "LongShadow"))
                 {
                     ShadowManager.Shadow shadow;
 
