@@ -620,7 +620,7 @@ namespace Networking
             Debug.Log("Online.OnRegisterUserSuccess()");
 
             Telemetry.TManager.Instance.SaveToLogFile(String.Format("Online.OnRegisterUserSuccess({0},{1})", userId, userName));
-            SignIn(userId, userName, true, null, null);
+            SignIn(userId, userName, true, sLoginSuccess, sLoginFailure);
         }
 
         static void OnReceiveGifts(LoginResponse response)
