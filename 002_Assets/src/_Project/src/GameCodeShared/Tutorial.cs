@@ -372,7 +372,8 @@ namespace GameCodeShared
 
 						showCompletion = true;
 						HideMessage();
-						m_starFadeInEffect.Rehide();
+						if (m_starFadeInEffect != null)
+							m_starFadeInEffect.Rehide();
 
 						State = MessageState.MessageHidden;
 					}
@@ -974,7 +975,7 @@ namespace GameCodeShared
 			RemoveBreadcrumb();
 			RemoveIndicator();
 
-			if (!IsIndexValid() || BreadCrumbIndex >= tutorials[GameState.TutorialIndex].breadCrumb.Length)
+			if (!IsIndexValid() || tutorials[GameState.TutorialIndex].breadCrumb == null || BreadCrumbIndex >= tutorials[GameState.TutorialIndex].breadCrumb.Length)
 				return;
 
 			if (BreadCrumbIndex < 0)
