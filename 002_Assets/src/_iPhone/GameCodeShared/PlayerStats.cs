@@ -172,7 +172,7 @@ namespace GameCodeShared
                     ++Level;
                     XPUntilNextLevel = GetLevelData(Level).m_xpCostForNextLevel;
                 }
-                while (XPUntilNextLevel < remainingLudons);
+                while (XPUntilNextLevel < remainingLudons && Level < GetMaxLevel());
 
                 if (Level != GetMaxLevel())
                 {
