@@ -540,7 +540,7 @@ public class PagingGridScreen : PagingScreen
                 } else if (chain.PopPagesOnDone)
                 {
                     PopPages (false);
-
+                    ScreenManager.InhibitInput = false;
                 } else
                 {
                     ScreenManager.InhibitInput = false;
