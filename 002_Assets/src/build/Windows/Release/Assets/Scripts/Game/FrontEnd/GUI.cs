@@ -448,7 +448,7 @@ public static class GUI
             {
                 history.FinishGame(_score, medalAwarded, UnlockableItemID.Environment_Stage);
             }
-            ChallengesScreen.Result = new Challenges.ChallengeResult( (int)_id, _score, ChallengeReward.ConvertScore(_score, challenge.GoldReward.ScoreType ), reward, medalAwarded);
+            ChallengesScreen.Result = new Challenges.ChallengeResult( (int)_id, _score, ChallengeReward.ConvertScore(_score, (challenge.GoldReward ?? challenge.SilverReward ?? challenge.BronzeReward).ScoreType ), reward, medalAwarded);
 
             // Achievements
             AchievementManager.Get().TestAward(AchievementID.GoingForGold);
