@@ -126,6 +126,7 @@ public class ItemCarryingTesterScript : MonoBehaviour
                 }
                 else
                 {
+                    yield return null;
                     continue;
                 }
                 // Simple enough, just find the toy and attach it! Spawning a real toy in the
