@@ -96,6 +96,9 @@ namespace ImagePlugin
 			PhotoView photoPage = (PhotoView)sender2;
             photoPage.Focus();
 
+            if (captureDevice == null)
+                return;
+
             // Flash
 			if (GlobalController.myGamePreferences.flashMode == "on")
 			{
@@ -146,7 +149,7 @@ namespace ImagePlugin
                 {
                     //else the user cancelled this operation.
 
-                    MediaUtils.Windows8PhotoPlugin.OperationCompleted = true;
+                    SelectionCancelled();
                 }
             };
 		}
@@ -184,22 +187,24 @@ namespace ImagePlugin
 				}
 			}
 			Color32[] colours = image.GetPixels32();
+			int width = image.width;
+			int height = image.height;
 			System.Windows.Deployment.Current.Dispatcher.BeginInvoke(() => 
 			{
-				WriteableBitmap wb = new WriteableBitmap(image.width, image.height);
+				WriteableBitmap wb = new WriteableBitmap(width, height);
 				int[] pixelArray = wb.Pixels;
-				for (int y = 0; y < image.height; ++y)
+				for (int y = 0; y < height; ++y)
 				{
-					for (int x = 0; x < image.width; ++x)
+					for (int x = 0; x < width; ++x)
 					{
-						Color32 col = colours[y * image.width + x];
-						int index = (image.height - 1 - y) * image.width + x;
+						Color32 col = colours[y * width + x];
+						int index = (height - 1 - y) * width + x;
 						pixelArray[index] = (col.a << 24) | (col.r << 16) | (col.g << 8) | col.b;
 					}
 				}
 
 				MemoryStream stream = new MemoryStream();
-				wb.SaveJpeg(stream, image.width, image.height, 0, 95);
+				wb.SaveJpeg(stream, width, height, 0, 95);
 				stream.Seek(0, System.IO.SeekOrigin.Begin);
 				library.SavePicture("My Kinectimal " + lowestNumber.ToString(), stream);
 
