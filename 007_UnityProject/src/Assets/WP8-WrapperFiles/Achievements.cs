@@ -79,10 +79,10 @@ namespace XboxLiveWrapper
 
                         Color32[] colors = new Color32[total];
                         for(int i = 0; i < total; i++) {
-                            colors[total - i - 1].r = (byte)((pixels[i] & 0xFF000000L) >> 24);
-                            colors[total - i - 1].g = (byte)((pixels[i] & 0x00FF0000) >> 16);
-                            colors[total - i - 1].b = (byte)((pixels[i] & 0x0000FF00) >> 8);
-                            colors[total - i - 1].a = (byte)((pixels[i] & 0x000000FF));
+                            colors[(b.PixelHeight - 1 - i / b.PixelWidth) * b.PixelWidth + i % b.PixelWidth].a = (byte)((pixels[i] & 0xFF000000L) >> 24);
+                            colors[(b.PixelHeight - 1 - i / b.PixelWidth) * b.PixelWidth + i % b.PixelWidth].r = (byte)((pixels[i] & 0x00FF0000) >> 16);
+                            colors[(b.PixelHeight - 1 - i / b.PixelWidth) * b.PixelWidth + i % b.PixelWidth].g = (byte)((pixels[i] & 0x0000FF00) >> 8);
+                            colors[(b.PixelHeight - 1 - i / b.PixelWidth) * b.PixelWidth + i % b.PixelWidth].b = (byte)((pixels[i] & 0x000000FF));
                         }
 
                         Texture2D result = new Texture2D(b.PixelWidth, b.PixelHeight, TextureFormat.ARGB32, false);
