@@ -115,6 +115,9 @@ namespace Player
         // Runs one command; false once the game has quit or on `quit`.
         public static bool Command(string _line, System.IO.TextWriter _out)
         {
+            // The game's thread has no synchronization context, as the phone's app thread had none: a host's (a test
+            // runner's) would take the game's awaits off its thread and wait on its async void methods.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             string[] words = _line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0)
             {

@@ -248,6 +248,7 @@ namespace WindowsRTXboxLivePlugin
         public Task RequestLeaderboards(List<uint> _attributes, Action _onComplete)
         {
             cancelationTokenSource = new CancellationTokenSource();
+            var token = cancelationTokenSource.Token;
             var task = Task.Factory.StartNew(async () =>
             {
                 try
@@ -266,6 +267,10 @@ namespace WindowsRTXboxLivePlugin
 
                     foreach (uint id in leaderboardIds)
                     {
+                        if (token.IsCancellationRequested)
+                        {
+                            return;
+                        }
                         try
                         {
                             titleLeaderboards.Add(await leaderboardService.GetLeaderboardAsync(0, MAX_LEADERBOARD_RESULTS_RETURNED, id, true, _attributes, null));
@@ -277,13 +282,17 @@ namespace WindowsRTXboxLivePlugin
                         }
                     }
 
+                    if (token.IsCancellationRequested)
+                    {
+                        return;
+                    }
                     _onComplete();
                 }
                 catch (Exception)
                 {
                     onLeaderboardFetchFailure();
                 }
-            }, cancelationTokenSource.Token);
+            }, token).Unwrap();
 
             return task;
         }
