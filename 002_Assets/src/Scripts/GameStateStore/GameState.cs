@@ -127,7 +127,7 @@ namespace GameCodeShared
             {
                 foreach (KeyValuePair<CatID, ShopItem> entry in ShopItem.CatItems)
                 {
-                    if (entry.Value.UnlockLevel <= 1 && (entry.Value.Cost_Coins == 0 || entry.Value.Cost_Gems == 0))
+                    if (entry.Value.UnlockLevel <= 1 && (entry.Value.Cost_Coins == 0 && entry.Value.Cost_Gems == 0))
                         return entry.Key;
                 }
             }
