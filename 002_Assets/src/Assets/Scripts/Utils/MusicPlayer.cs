@@ -84,7 +84,7 @@ namespace Utils
                             else
                                 break;
                         }
-                        else if (reader.Name == "Resource")
+                        else if (reader.NodeType == XmlNodeType.Element && reader.Name == "Resource")
                         {
                             if (activeGroup == "MusicExplore")
                                 m_musicClipsEnvironment.Add(reader["alias"]);
