@@ -648,7 +648,7 @@ namespace FrontEnd
 					goldContainer.TextPadding = Vector2.zero;
 					GUIImage gold = new GUIImage( ResTexture2D.Get( "GUI_Coins" ) );
 					gold.AHeight = rewardContainer.Size.y * 0.6f;
-					GUIText points = new GUIText( GUIFonts.Medium, challenge.GoldReward.RewardGold.ToString() );
+					GUIText points = new GUIText( GUIFonts.Medium, challenge.GoldReward != null ? challenge.GoldReward.RewardGold.ToString() : "0" );
 					points.Colour = GUIColour.White;
 					
 					goldContainer.Layout.Begin();
@@ -1048,7 +1048,7 @@ namespace FrontEnd
 								
 								if( history.HighScore > 0 && history.BestMedal != ChallengeHistory.Medal.Completed )
 								{
-									string bestScore = ChallengeReward.ConvertScore( history.HighScore, challenge.GoldReward.ScoreType );
+									string bestScore = ChallengeReward.ConvertScore( history.HighScore, ( challenge.GoldReward ?? challenge.SilverReward ?? challenge.BronzeReward ).ScoreType );
 									GUIText bestScoreText = new GUIText( GUIFonts.Small, GUI.Local( "GUI_Best" ) + ": " + bestScore );
 									bestScoreText.Colour = GUIColour.YellowGreen;
 									button.Layout.Add( bestScoreText, GUILocation.BottomLeft, new Vector2( size.y - size.x * 0.1f, -size.y * 0.07f ) );
