@@ -66,7 +66,7 @@ public class LeaderboardManager
 			OnChallengeFetchSuccess = successAction;
 			OnChallengeFetchFailure = failureAction;
 			// First, try to fetch yesterday's challenge results. From there, we'll possibly try today's, based on results.
-			DateTime dateTomorrow = DateTime.Now;
+			DateTime dateTomorrow = Networking.Online.ServerDateTime;
 			dateTomorrow = dateTomorrow.Subtract(new TimeSpan(1, 0, 0, 0, 0));
 			requestChallengeDay = dateTomorrow.Day;
 			
@@ -93,7 +93,7 @@ public class LeaderboardManager
 			// Get today's results if today = "requestChallengeDay"
 			// Get yesterday's results if today > "requestChallengeDay" (leaderboards page fetched at midnight, before change)
 			// Get yesterday's results if today < "requestChallengeDay"
-			if(requestChallengeDay == DateTime.Now.Day)
+			if(requestChallengeDay == Networking.Online.ServerDateTime.Day)
 			{
 				// It's the day we expected, regardless of whether we asked for today or yesterday
 				// This means we don't have to get yesterday's or today's data
@@ -105,14 +105,14 @@ public class LeaderboardManager
 				// It's not the day we expected
 				// This means we have yesterday's, but we need today's
 				SetChallengeLeaderboard(response.Friends, false);
-				requestChallengeDay = DateTime.Now.Day;
+				requestChallengeDay = Networking.Online.ServerDateTime.Day;
 				Networking.Online.GetDailyChallengeResults(requestChallengeDay, friendPlusPersonalIds);
 			}
 		}
 		
 		public void OnGetDailyChallengeResultsFailed(Networking.WWWError error)
 		{
-			SetChallengeLeaderboard(null, (requestChallengeDay == DateTime.Now.Day));
+			SetChallengeLeaderboard(null, (requestChallengeDay == Networking.Online.ServerDateTime.Day));
 			OnChallengeFetchFailure();
 		}
 		
