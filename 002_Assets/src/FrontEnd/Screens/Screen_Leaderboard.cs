@@ -234,7 +234,7 @@ namespace FrontEnd
 
         public override void OnOutboundEnd()
         {
-            if (m_hasGottenLeaderboards == false)
+            if (m_hasGottenLeaderboards == false && leaderboardType == LeaderboadType.Normal)
             {
                 XboxLiveManager.Get().CancelLeaderboardRequest();
             }
