@@ -341,6 +341,29 @@ namespace Game.Tests
             NoNewExceptions();
         }
 
+        // A pack challenge's notice, as the server sends it: tapping its icon takes its page off and the loading screen
+        // then launches the notice's game (Stopwatch: agility).
+        [Fact]
+        public void DailyNews_APackChallengesNoticeLaunchesItsGame()
+        {
+            SignIn();
+            NotificationManager.Instance.NewsfeedReceived("<ArrayOfNotificationData><NotificationData><NotificationSendData><Type>PackChallenge</Type>"
+                + "<TypeParam>" + (int)UnlockableItemID.Stopwatch + "</TypeParam><TitleString>News</TitleString><Message><Text>Race the clock!</Text></Message>"
+                + "<ImageName>GUI_DailyNews_PackChallenges</ImageName></NotificationSendData><Date>2026-12-10T00:00:00</Date></NotificationData></ArrayOfNotificationData>");
+            TapOnMap("Daily News");
+            GameHost.Until(() => GameHost.Find("GUI_iconbutton") != null, "the Daily News", ServerFrames);
+            for (int page = 0; page < 6 && !GameHost.Shown("Race the clock!"); ++page)
+            {
+                Player.Program.Command("swipe 600 240 200 240", System.IO.TextWriter.Null);
+                GameHost.Frames(60);
+            }
+            Assert.True(GameHost.Shown("Race the clock!"), Player.Program.Look());
+            GameHost.Tap("GUI_DailyNews_PackChallenges");
+            GameHost.Until(() => Application.loadedLevelName == "AgilityGame", "the notice's game", ServerFrames);
+            Assert.DoesNotContain(GameState.Notifications, _n => _n.Data.Type == "PackChallenge");
+            NoNewExceptions();
+        }
+
         [Fact]
         public void DailyEvents_LoadsTheDaysChallengePackFromTheServer_AndPlaysIt()
         {
