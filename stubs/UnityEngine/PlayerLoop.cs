@@ -252,8 +252,7 @@ namespace UnityEngine
             if (value != null && (m = FindMethod(c.GetType(), name, 1)) != null) args = new object[] { value };
             if (m == null) m = FindMethod(c.GetType(), name, 0);
             if (m == null) return false;
-            object result = Call(c, m, args);
-            IEnumerator routine = result as IEnumerator;
+            IEnumerator routine = Call(c, m, args) as IEnumerator;
             if (routine != null && c is MonoBehaviour) StartCoroutine((MonoBehaviour)c, routine, name);
             return true;
         }

@@ -7,15 +7,13 @@ namespace WinRTBridge
         public void SetArrayValue(Int64 arrayObject, int index, Int64 value)
         {
             ScriptingPinnedArray array = GCHandledObjects.GCHandleToObject(arrayObject) as ScriptingPinnedArray;
-            object valueObject = GCHandledObjects.GCHandleToObject(value);
-            array.SetValue(index, valueObject);
+            array.SetValue(index, GCHandledObjects.GCHandleToObject(value));
         }
 
         public Int64 GetArrayValue(Int64 arrayObject, int index)
         {
             ScriptingPinnedArray array = GCHandledObjects.GCHandleToObject(arrayObject) as ScriptingPinnedArray;
-            object returnValue = array.GetValue(index);
-            return GCHandledObjects.ObjectToGCHandle(returnValue);
+            return GCHandledObjects.ObjectToGCHandle(array.GetValue(index));
         }
 
         public void SetArrayStringValue(Int64 arrayObject, int index, object value)

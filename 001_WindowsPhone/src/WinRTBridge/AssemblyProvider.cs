@@ -103,8 +103,7 @@ namespace WinRTBridge
 						string fileNoExtension = Path.GetFileNameWithoutExtension(assemblyPath);
 						try
 						{
-							Assembly current = Assembly.Load(new AssemblyName(fileNoExtension));
-							assemblies.Add(current);
+							assemblies.Add(Assembly.Load(new AssemblyName(fileNoExtension)));
 						}
 						catch
 						{

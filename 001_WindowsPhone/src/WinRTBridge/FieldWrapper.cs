@@ -51,8 +51,7 @@ namespace WinRTBridge
 
         internal object GetValue(object parent)
         {
-            object value = getter.Invoke(parent);
-            return value;
+            return getter.Invoke(parent);
         }
 
         internal void SetValue(object parent, object value)

@@ -37,8 +37,7 @@ namespace WinRTBridge
 		{
 			if (handleId == -1)
 				return false;
-			object o = GCHandleToObject(handleId);
-			return (bool)o;
+			return (bool)GCHandleToObject(handleId);
 		}
 
 		static long GenerateHandleId(int blockId, int objectHandleIdInBlock)
@@ -92,8 +91,7 @@ namespace WinRTBridge
 		{
 			if (o == null)
 				return -1;
-			var scriptingPinnedArray = new ScriptingPinnedArray(o);
-			return ObjectToGCHandle(scriptingPinnedArray);
+			return ObjectToGCHandle(new ScriptingPinnedArray(o));
 		}
 
 		public int BlockCount { get { return _blocks.Count; } }
@@ -272,12 +270,12 @@ namespace WinRTBridge
 
 			public void Validate()
 			{
-				int freeHandleCount = 0;
+				int allocatedHandleCount = 0;
 				int usedHandles = 0;
 				for (int i = 0; i < kMaxHandlesPerBlock; ++i)
 				{
 					if (_handles[i] != null)
-						freeHandleCount++;
+						allocatedHandleCount++;
 
 					if (_handlesReferenceCount[i] < 0)
 						ExceptionHandling.HandleException(new Exception("Impossible"));
@@ -286,10 +284,10 @@ namespace WinRTBridge
 						usedHandles++;
 
 				}
-				if (usedHandles > freeHandleCount)
+				if (usedHandles > allocatedHandleCount)
 					ExceptionHandling.HandleException(new Exception("Impossible"));
 
-				if (freeHandleCount != kMaxHandlesPerBlock - _freeHandlesCount)
+				if (allocatedHandleCount != kMaxHandlesPerBlock - _freeHandlesCount)
 					ExceptionHandling.HandleException(new Exception("Impossible"));
 
 			}

@@ -61,13 +61,11 @@ namespace WinRTBridge {
             {
                 var fields = GetFields(type);
 
-                object readVariable;
                 foreach (var field in fields)
                 {
                     try
                     {
-                        readVariable = reader.ReadValue(field.FieldType);
-                        field.SetValue(target, readVariable);
+                        field.SetValue(target, reader.ReadValue(field.FieldType));
                     }
                     catch (Exception exception)
                     {

@@ -15,9 +15,9 @@ namespace WinRTBridge
 
         public object GetNewInstanceToReplaceOldInstance(object value)
         {
-            var value2 = value as UnityEngine.Object;
-            if (value2 != null)
-                return GCHandledObjects.GCHandleToObject(remapper(value2.m_InstanceID));
+            var unityObject = value as UnityEngine.Object;
+            if (unityObject != null)
+                return GCHandledObjects.GCHandleToObject(remapper(unityObject.m_InstanceID));
             return null;
         }
     }

@@ -105,8 +105,7 @@ namespace WinRTBridge
 			for (int i=0;i!=array.Length;i++)
 			{
 				Serialization.SetGlobalAlignForArray(i, array.Length, elementType);
-				object element = array.GetValue(i);
-				WriteValue(elementType, element);
+				WriteValue(elementType, array.GetValue(i));
 			}
 		}
 		internal void WriteUnityEngineObject (object value)

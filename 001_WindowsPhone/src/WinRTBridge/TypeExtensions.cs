@@ -24,8 +24,7 @@ namespace WinRTBridge
 
         public static bool IsUnityEngineObject(this Type t)
         {
-            var typeInfo = t.GetTypeInfo();
-            return typeof(UnityEngine.Object).GetTypeInfo().IsAssignableFrom(typeInfo);
+            return typeof(UnityEngine.Object).GetTypeInfo().IsAssignableFrom(t.GetTypeInfo());
         }
     }
 }

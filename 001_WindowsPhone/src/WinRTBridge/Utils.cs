@@ -11,9 +11,7 @@ namespace WinRTBridge
 		{
 			try
 			{
-				var assembliesSortedArray = assemblies.Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
-
-				return AssemblyProvider.LoadAssemblies(assembliesSortedArray);
+				return AssemblyProvider.LoadAssemblies(assemblies.Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries));
 			}
 			catch (Exception)
 			{

@@ -76,8 +76,7 @@ namespace ImagePlugin
 
 		public static void DoCamera ()
 		{
-			System.Windows.Threading.Dispatcher dispatcher = System.Windows.Deployment.Current.Dispatcher;
-			dispatcher.BeginInvoke(ShowPhotoView);
+			System.Windows.Deployment.Current.Dispatcher.BeginInvoke(ShowPhotoView);
 		}
 
 		private static async void OnPhotoModeShown(object sender, System.Windows.Navigation.NavigationEventArgs e)
@@ -91,9 +90,9 @@ namespace ImagePlugin
             photoPage.viewfinderBrush.SetSource(captureDevice);
         }
 
-        public static async void HandlePhotoShutter(object sender2, EventArgs e2)
+        public static async void HandlePhotoShutter(object sender, EventArgs e)
 		{
-			PhotoView photoPage = (PhotoView)sender2;
+			PhotoView photoPage = (PhotoView)sender;
             photoPage.Focus();
 
             if (captureDevice == null)
@@ -176,8 +175,7 @@ namespace ImagePlugin
 						break;
 					string numberStr = name.Substring(lastSpace);
 					int number;
-					bool isInt = int.TryParse(numberStr, out number);
-					if (isInt)
+					if (int.TryParse(numberStr, out number))
 					{
 						if (number != lowestNumber)
 							break;

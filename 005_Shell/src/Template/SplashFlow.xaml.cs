@@ -61,7 +61,7 @@ namespace Template
                 splash0               
             };
 
-            DateTime a = DateTime.Now;
+            DateTime loadedAt = DateTime.Now;
             TimeSpan loadingTimePassed = TimeSpan.FromSeconds(0);
 
 			TimeSpan showTime = TimeSpan.FromSeconds(3.5);
@@ -74,7 +74,7 @@ namespace Template
 				// yield back to dispatcher to allow more rendering / ui updating
 				await System.Threading.Tasks.Task.Yield();
 				// determine how long the main thread is blocking
-				loadingTimePassed = (DateTime.Now - a);
+				loadingTimePassed = (DateTime.Now - loadedAt);
 				// if the default timeout occurs, it's a problem with the framework render event never firing
 				if (loadingTimePassed > forceShutdown)
 					break;
@@ -88,7 +88,7 @@ namespace Template
                 TimeSpan timePassed;
                 if (i == 0)
                 {
-                    timePassed = (start - a);
+                    timePassed = (start - loadedAt);
                     timePassed += loadingTimePassed;
 
                 }
@@ -109,7 +109,7 @@ namespace Template
                 {
 					// allow dispatcher to happen
 					await System.Threading.Tasks.Task.Yield();
-					timePassed = (DateTime.Now - a);
+					timePassed = (DateTime.Now - loadedAt);
 
                     {
                         if (timePassed >= spinStart)

@@ -249,18 +249,18 @@ namespace WindowsRTXboxLivePlugin
         {
             cancelationTokenSource = new CancellationTokenSource();
             var token = cancelationTokenSource.Token;
-            var task = Task.Factory.StartNew(async () =>
+            return Task.Factory.StartNew(async () =>
             {
                 try
                 {
                     uint[] leaderboardIds = new uint[] 
                     { 
-                        1,
-                        14,
-                        15,
-                        16,
-                        17,
-                        18
+                        (uint)LeaderboardManager.ID.XP,
+                        (uint)LeaderboardManager.ID.Skipping,
+                        (uint)LeaderboardManager.ID.Disc,
+                        (uint)LeaderboardManager.ID.LargeBall,
+                        (uint)LeaderboardManager.ID.Agility,
+                        (uint)LeaderboardManager.ID.SmallBall
                     };
 
                     leaderboardMetadata = await leaderboardService.GetLeaderboardsAsync();
@@ -293,8 +293,6 @@ namespace WindowsRTXboxLivePlugin
                     onLeaderboardFetchFailure();
                 }
             }, token).Unwrap();
-
-            return task;
         }
 
         public void CancelXboxLiveAsyncOperations()
