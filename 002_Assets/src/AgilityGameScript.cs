@@ -73,7 +73,7 @@ public class AgilityGameScript : IMiniGame, IUnitySerializable
 
 	public static String ConfigPath()
 	{
-		return ((String)("AgilityGame/"));
+		return "AgilityGame/";
 	}
 
 	public void Awake()
@@ -81,7 +81,7 @@ public class AgilityGameScript : IMiniGame, IUnitySerializable
 		GameController.ResManager.LoadGroup("AgilityCourse");
 		GameController.EnsureGameState();
 		CatReplacer catReplacer = CatReplacer.Get();
-		if ((bool)(UnityEngine.Object)catReplacer)
+		if ((bool)catReplacer)
 		{
 			Dbg.Log("Replacing your cat");
 			this.m_cub = catReplacer.GetCat(GameState.Cat.Breed);
@@ -100,7 +100,7 @@ public class AgilityGameScript : IMiniGame, IUnitySerializable
 		this.m_sfxPlayer.SetClip(AgilitySFX.CountdownGo, this.m_SFX_CountdownGo);
 		this.m_sfxPlayer.SetClip(AgilitySFX.ChallengeSuccess, this.m_SFX_ChallengeSuccess);
 		this.m_sfxPlayer.SetClip(AgilitySFX.ChallengeFailure, this.m_SFX_ChallengeFailure);
-		if ((UnityEngine.Object)this.m_cub == (UnityEngine.Object)null)
+		if (this.m_cub == null)
 		{
 			this.m_cub = GameObject.Find("Cub");
 		}
@@ -170,15 +170,15 @@ public class AgilityGameScript : IMiniGame, IUnitySerializable
 				}
 			}
 		}
-		if ((UnityEngine.Object)lightsPrefab != (UnityEngine.Object)null)
+		if (lightsPrefab != null)
 		{
 			this.m_lights = ((GameObject)(UnityEngine.Object.Instantiate(lightsPrefab, Vector3.zero, Quaternion.Euler(0f, 0f, 0f))));
 		}
-		if ((UnityEngine.Object)skyDomePrefab != (UnityEngine.Object)null)
+		if (skyDomePrefab != null)
 		{
 			this.m_skyDome = ((GameObject)(UnityEngine.Object.Instantiate(skyDomePrefab, this.m_camera.transform.position, Quaternion.Euler(0f, 90f, 0f))));
 		}
-		if ((UnityEngine.Object)nonRotatingSkyDomePrefab != (UnityEngine.Object)null)
+		if (nonRotatingSkyDomePrefab != null)
 		{
 			this.m_nonRotatingSkyDome = ((GameObject)(UnityEngine.Object.Instantiate(nonRotatingSkyDomePrefab, Vector3.zero, Quaternion.Euler(0f, 90f, 0f))));
 		}
@@ -186,23 +186,23 @@ public class AgilityGameScript : IMiniGame, IUnitySerializable
 		AgilityGame.ISegmentProvider segmentProvider = null;
 		if (this.m_challengeSetup != null && this.m_challengeSetup.m_segmentRun != null && this.m_challengeSetup.m_segmentRun.Length > 0)
 		{
-			segmentProvider = new AgilityGame.SegmentRunProvider(this.m_prefabInstantiater, ((System.UInt32)12), this.m_challengeSetup.m_segmentRun);
+			segmentProvider = new AgilityGame.SegmentRunProvider(this.m_prefabInstantiater, 12, this.m_challengeSetup.m_segmentRun);
 		}
 		else
 		{
-			segmentProvider = new AgilityGame.RandomSegmentProvider(this.m_prefabInstantiater, ((System.UInt32)22), this.m_config.m_mumObstaclesToIncreaseDifficulty);
+			segmentProvider = new AgilityGame.RandomSegmentProvider(this.m_prefabInstantiater, 22, this.m_config.m_mumObstaclesToIncreaseDifficulty);
 		}
 		if (Camera.main.aspect > 1.5f)
 		{
 			this.m_agilityCourse = new AgilityGame.AgilityCourse(segmentProvider, this.m_nominalCentre, 2800f, 700f);
-			this.m_courseBackground = new AgilityGame.AgilityCourse(((AgilityGame.ISegmentProvider)(new AgilityGame.ConstantSegmentProvider(this.m_prefabInstantiater, AgilityGame.CourseSegmentType.Background))), this.m_nominalCentre + new Vector3(-100f, 0f, 0f), 2800f, 600f);
-			this.m_coursePaintedBackdrop = new AgilityGame.AgilityCourse(((AgilityGame.ISegmentProvider)(new AgilityGame.ConstantSegmentProvider(this.m_prefabInstantiater, AgilityGame.CourseSegmentType.Backdrop))), this.m_nominalCentre + new Vector3(-100f, 0f, 0f), 5500f, 700f);
+			this.m_courseBackground = new AgilityGame.AgilityCourse(new AgilityGame.ConstantSegmentProvider(this.m_prefabInstantiater, AgilityGame.CourseSegmentType.Background), this.m_nominalCentre + new Vector3(-100f, 0f, 0f), 2800f, 600f);
+			this.m_coursePaintedBackdrop = new AgilityGame.AgilityCourse(new AgilityGame.ConstantSegmentProvider(this.m_prefabInstantiater, AgilityGame.CourseSegmentType.Backdrop), this.m_nominalCentre + new Vector3(-100f, 0f, 0f), 5500f, 700f);
 		}
 		else
 		{
 			this.m_agilityCourse = new AgilityGame.AgilityCourse(segmentProvider, this.m_nominalCentre, 1400f, 600f);
-			this.m_courseBackground = new AgilityGame.AgilityCourse(((AgilityGame.ISegmentProvider)(new AgilityGame.ConstantSegmentProvider(this.m_prefabInstantiater, AgilityGame.CourseSegmentType.Background))), this.m_nominalCentre + new Vector3(-100f, 0f, 0f), 1800f, 400f);
-			this.m_coursePaintedBackdrop = new AgilityGame.AgilityCourse(((AgilityGame.ISegmentProvider)(new AgilityGame.ConstantSegmentProvider(this.m_prefabInstantiater, AgilityGame.CourseSegmentType.Backdrop))), this.m_nominalCentre + new Vector3(-100f, 0f, 0f), 3000f, 400f);
+			this.m_courseBackground = new AgilityGame.AgilityCourse(new AgilityGame.ConstantSegmentProvider(this.m_prefabInstantiater, AgilityGame.CourseSegmentType.Background), this.m_nominalCentre + new Vector3(-100f, 0f, 0f), 1800f, 400f);
+			this.m_coursePaintedBackdrop = new AgilityGame.AgilityCourse(new AgilityGame.ConstantSegmentProvider(this.m_prefabInstantiater, AgilityGame.CourseSegmentType.Backdrop), this.m_nominalCentre + new Vector3(-100f, 0f, 0f), 3000f, 400f);
 		}
 		LinkedListNode<AgilityGame.CourseSegment> startNode = this.m_agilityCourse.GetGoodStartNode();
 		Single startMotion = startNode.Value.GetOffset().z - this.m_nominalCentre.z;
@@ -227,7 +227,7 @@ public class AgilityGameScript : IMiniGame, IUnitySerializable
 		this.m_cat.CoinConfig = this.m_coinConfig;
 		this.SetCoinCountDown();
 		this.m_objParticleEmitter = GameObject.Find("BonusCoinObjParticles");
-		if ((UnityEngine.Object)this.m_objParticleEmitter != (UnityEngine.Object)null)
+		if (this.m_objParticleEmitter != null)
 		{
 			this.m_objParticleEmitter.particleEmitter.emit = false;
 		}
@@ -339,14 +339,14 @@ public class AgilityGameScript : IMiniGame, IUnitySerializable
 
 	private void AdvanceSkyDome(Single courseMotion)
 	{
-		if ((UnityEngine.Object)this.m_skyDome != (UnityEngine.Object)null)
+		if (this.m_skyDome != null)
 		{
 			this.m_skyDome.transform.position = this.m_camera.transform.position;
 			Vector3 rotation = Vector3.zero;
 			rotation.y = this.m_skyDome.transform.rotation.eulerAngles.y - courseMotion * 0.01f;
 			this.m_skyDome.transform.rotation = Quaternion.Euler(rotation);
 		}
-		if ((UnityEngine.Object)this.m_nonRotatingSkyDome != (UnityEngine.Object)null)
+		if (this.m_nonRotatingSkyDome != null)
 		{
 			Vector3 position = this.m_camera.transform.position;
 			position.y = this.m_nonRotatingSkyDome.transform.position.y;
@@ -366,7 +366,7 @@ public class AgilityGameScript : IMiniGame, IUnitySerializable
 			AgilityGame.CourseSegmentDefn.s_iconPrompts = this.m_challengeSetup.m_promts;
 			if (this.m_challengeSetup.m_camera != null)
 			{
-				this.m_tgtCamera = ((CameraSetup)(this.m_challengeSetup.m_camera));
+				this.m_tgtCamera = this.m_challengeSetup.m_camera;
 			}
 			if (this.m_challengeSetup.m_energy != null)
 			{
@@ -394,17 +394,17 @@ public class AgilityGameScript : IMiniGame, IUnitySerializable
 		FrontEnd.GUI.MiniGameXPBarScreen.OnOutboundBegin();
 		FrontEnd.GUI.MiniGameXPBarScreen.ShouldScale = true;
 		GameController.ResManager.UnloadGroup("AgilityCourse");
-		if ((UnityEngine.Object)this.m_skyDome != (UnityEngine.Object)null)
+		if (this.m_skyDome != null)
 		{
 			UnityEngine.Object.Destroy(this.m_skyDome);
 			this.m_skyDome = null;
 		}
-		if ((UnityEngine.Object)this.m_nonRotatingSkyDome != (UnityEngine.Object)null)
+		if (this.m_nonRotatingSkyDome != null)
 		{
 			UnityEngine.Object.Destroy(this.m_nonRotatingSkyDome);
 			this.m_nonRotatingSkyDome = null;
 		}
-		if ((UnityEngine.Object)this.m_lights != (UnityEngine.Object)null)
+		if (this.m_lights != null)
 		{
 			UnityEngine.Object.Destroy(this.m_lights);
 			this.m_lights = null;
@@ -510,12 +510,12 @@ public class AgilityGameScript : IMiniGame, IUnitySerializable
 			}
 			return;
 		}
-		if ((UnityEngine.Object)this.m_bonusCoinDrop == (UnityEngine.Object)null && (long)this.m_cat.CurrentStreak == this.m_coinDropSequenceLength - 1)
+		if (this.m_bonusCoinDrop == null && (long)this.m_cat.CurrentStreak == this.m_coinDropSequenceLength - 1)
 		{
 			this.CreateBonusCoinDrop();
 			return;
 		}
-		if ((UnityEngine.Object)this.m_bonusCoinDrop == (UnityEngine.Object)null)
+		if (this.m_bonusCoinDrop == null)
 		{
 			return;
 		}
@@ -547,7 +547,7 @@ public class AgilityGameScript : IMiniGame, IUnitySerializable
 	private void CreateBonusCoinDrop()
 	{
 		this.m_bonusCoinDrop = GameObject.Find("Bonus_CoinDrop");
-		if ((UnityEngine.Object)this.m_bonusCoinDrop == (UnityEngine.Object)null)
+		if (this.m_bonusCoinDrop == null)
 		{
 			return;
 		}
@@ -579,7 +579,7 @@ public class AgilityGameScript : IMiniGame, IUnitySerializable
 		Single speed = this.m_cat.GetSpeed() * this.m_usedCameraSetup.m_catMotionMult;
 		Single motion = speed * Time.deltaTime;
 		Single idealDelta = headZ - this.m_catLimits.m_ideal;
-		if ((Double)idealDelta > 0)
+		if (idealDelta > 0)
 		{
 			motion += idealDelta * Time.deltaTime * this.m_usedCameraSetup.m_frontElastic;
 		}
@@ -609,15 +609,15 @@ public class AgilityGameScript : IMiniGame, IUnitySerializable
 			swipe.x = (firstPoint.x - lastPoint.x) / -((float)Screen.height);
 		}
 		Single threshold = this.m_currentTouch.IsActive ? 0.3333f : 0.2f;
-		Boolean swipedUp = (Double)swipe.y > (Double)threshold;
-		Boolean swipedSideways = (Double)swipe.x > (Double)threshold;
-		Boolean swipedDown = (Double)swipe.y < -((Double)threshold);
+		Boolean swipedUp = swipe.y > threshold;
+		Boolean swipedSideways = swipe.x > threshold;
+		Boolean swipedDown = swipe.y < -threshold;
 		Boolean released = !this.m_currentTouch.IsActive;
 		if (!this.m_currentTouch.IsActive)
 		{
 			this.m_currentTouch = null;
 		}
-		if (!this.m_cat.ReadyForInput() || this.m_inputLeftMovement >= ((Double)Screen.height * 0.5))
+		if (!this.m_cat.ReadyForInput() || this.m_inputLeftMovement >= (Screen.height * 0.5))
 		{
 			return;
 		}
@@ -713,7 +713,7 @@ public class AgilityGameScript : IMiniGame, IUnitySerializable
 		Vector3 headPos = this.m_cat.GetHeadPos();
 		headPos.z += this.m_usedCameraSetup.m_lead;
 		Vector3 localPos = TransformExtensionMethods.ToLocalPos(this.m_camera.transform, headPos);
-		if ((Double)localPos.z <= 0)
+		if (localPos.z <= 0)
 		{
 			return 0f;
 		}

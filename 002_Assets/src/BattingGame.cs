@@ -804,7 +804,7 @@ public class BattingGame : IMiniGame
         float y = rNum.Next(500) * 0.002f - 0.5f;
         if (_rightSide != null)
         {
-            y = (float)(y) * 0.3f;
+            y = y * 0.3f;
             y += _rightSide.Value ? 0.35f : -0.35f;
         }
 
@@ -822,7 +822,7 @@ public class BattingGame : IMiniGame
         System.Random rNum = new System.Random();
 
         float x = rNum.Next(500) * 0.002f - 0.5f;
-        float y = (float)(rNum.Next(500) * 0.002f) * 0.1f + (_fromLeft ? 0.35f : -0.45f);
+        float y = rNum.Next(500) * 0.002f * 0.1f + (_fromLeft ? 0.35f : -0.45f);
 
         x = x * 0.9f;// reduce bounds so ball can't come near to pressing the HUD button
         y = y * GetCamera().aspect;
@@ -1187,10 +1187,10 @@ public class BattingGame : IMiniGame
             }
         }
 
-        UnityEngine.GameObject pbpe = UnityEngine.GameObject.Find("Bonus_Particles");
-        if (pbpe != null)
+        UnityEngine.GameObject bonusParticles = UnityEngine.GameObject.Find("Bonus_Particles");
+        if (bonusParticles != null)
         {
-            m_bonusBubblePopParticleEmitter = pbpe.GetComponent<UnityEngine.ParticleEmitter>();
+            m_bonusBubblePopParticleEmitter = bonusParticles.GetComponent<UnityEngine.ParticleEmitter>();
         }
 
         UnityEngine.GameObject playerBallObj;
@@ -1512,8 +1512,8 @@ public class BattingGame : IMiniGame
 
         for (int i = 0; i < coinScreenSpaces.Count; ++i)
         {
-            UnityEngine.Vector3 temp = CoordinateUtils.NormalisedScreenSpaceToWorldSpace(coinScreenSpaces[i], coinYPositions[i]);
-            worldSpacePositions.Add(new UnityEngine.Vector3(temp.x, 10, temp.z));
+            UnityEngine.Vector3 coinWorldPos = CoordinateUtils.NormalisedScreenSpaceToWorldSpace(coinScreenSpaces[i], coinYPositions[i]);
+            worldSpacePositions.Add(new UnityEngine.Vector3(coinWorldPos.x, 10, coinWorldPos.z));
         }
 
         return worldSpacePositions;

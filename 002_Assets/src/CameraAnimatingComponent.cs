@@ -13,9 +13,9 @@ public class CameraAnimatingComponent : ProxyAnimatingComponent
         m_animSuffix = "_Camera";
         m_mainCam = Camera.main;
         Proxy = m_mainCam ? m_mainCam.gameObject : null;
-        GameObject unusedA = GameObject.Find("CameraAnimationDummy0");
-        GameObject unusedB = GameObject.Find("CameraAnimationDummy1");
-        SetAnimationDummies(unusedA, unusedB);
+        GameObject dummy0 = GameObject.Find("CameraAnimationDummy0");
+        GameObject dummy1 = GameObject.Find("CameraAnimationDummy1");
+        SetAnimationDummies(dummy0, dummy1);
 	}
 	
     //======================================================

@@ -91,24 +91,24 @@ public class HeadLookBehaviour : MonoBehaviour
             if (this.m_targetTimeRemaining < 0f)
             {
                 this.NewTarget(this.m_activeTarget);
-                int num = 0;
+                int totalWeight = 0;
                 foreach (HeadLookBehaviour.Target current in this.m_targets)
                 {
                     if (current.Active && current != this.m_activeTarget)
                     {
-                        num += current.SelectionWeight;
+                        totalWeight += current.SelectionWeight;
                     }
                 }
-                int num2 = this.m_random.Next(num);
-                int num3 = 0;
-                foreach (HeadLookBehaviour.Target current2 in this.m_targets)
+                int pickedWeight = this.m_random.Next(totalWeight);
+                int weightSoFar = 0;
+                foreach (HeadLookBehaviour.Target candidate in this.m_targets)
                 {
-                    if (current2.Active && current2 != this.m_activeTarget)
+                    if (candidate.Active && candidate != this.m_activeTarget)
                     {
-                        num3 += current2.SelectionWeight;
-                        if (num3 > num2)
+                        weightSoFar += candidate.SelectionWeight;
+                        if (weightSoFar > pickedWeight)
                         {
-                            this.NewTarget(current2);
+                            this.NewTarget(candidate);
                             break;
                         }
                     }
@@ -162,9 +162,9 @@ public class HeadLookBehaviour : MonoBehaviour
             }
             set
             {
-                bool flag = this.Owner != null && value != this.m_active;
+                bool changed = this.Owner != null && value != this.m_active;
                 this.m_active = value;
-                if (flag)
+                if (changed)
                 {
                     this.Owner.OnTargetChanged(this);
                 }

@@ -221,9 +221,9 @@ public class HeadLookController : UnityEngine.MonoBehaviour, UnityEngine.IUnityS
 		Vector3 v = headRollQuat * defaultOrientation * m_headRefUp;
 		
 		//make the transform
-		Quaternion temp1 = Quaternion.FromToRotation( m_headRefForw, Vector3.forward ); //computed during apply
-		Quaternion temp2 = Quaternion.FromToRotation( m_headRefUp, Vector3.up ); //computed during apply
-		return Quaternion.LookRotation( dir, v ) * temp2 * temp1;
+		Quaternion qFromRef = Quaternion.FromToRotation( m_headRefForw, Vector3.forward ); //computed during apply
+		Quaternion qFromRefUp = Quaternion.FromToRotation( m_headRefUp, Vector3.up ); //computed during apply
+		return Quaternion.LookRotation( dir, v ) * qFromRefUp * qFromRef;
 	}
 	
 	//compute the target orientation for the head bone

@@ -30,19 +30,19 @@ public class LineTrigger : Trick.Trigger
         }
         else
         {
-            int c_spPos = _gestureState.SimplifiedPoints.Count-1;
-            lineVec = _gestureState.TouchPosition - _gestureState.SimplifiedPoints[c_spPos];
+            int spPos = _gestureState.SimplifiedPoints.Count-1;
+            lineVec = _gestureState.TouchPosition - _gestureState.SimplifiedPoints[spPos];
 
             // It turns out this is a touch confusing when we're checking if a user hasn't moved in a while (long distances get confused for short)
             // We will now check for the last movement that was OUTSIDE that radius and take the line between that and where the finger has moved to
-            for ( ; (lineVec.sqrMagnitude < c_minLengthSq) && --c_spPos > 0; )
+            for ( ; (lineVec.sqrMagnitude < c_minLengthSq) && --spPos > 0; )
             {
-                lineVec = _gestureState.SimplifiedPoints[c_spPos] - _gestureState.SimplifiedPoints[c_spPos-1];
+                lineVec = _gestureState.SimplifiedPoints[spPos] - _gestureState.SimplifiedPoints[spPos-1];
             }
             
             // if we didn't find one, it must have been within the min length so we want to make the move from sp[start] to wherever we are now
             // This means the distance should only be verified in the angle check
-            if ( c_spPos == 0 )
+            if ( spPos == 0 )
             {
                 lineVec = _gestureState.TouchPosition - _gestureState.SimplifiedPoints[0];
             }
