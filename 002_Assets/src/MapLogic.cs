@@ -1394,22 +1394,22 @@ public static bool s_debugEvents = false;
         {
             if (valueToSpawn > goldValue)
             {
-                m_itemsToSpawn.Enqueue(new GainInitializationObject(m_goldCoinPrototype, _spawnPoint, destination, (float)goldValue, _spawnObject));
+                m_itemsToSpawn.Enqueue(new GainInitializationObject(m_goldCoinPrototype, _spawnPoint, destination, goldValue, _spawnObject));
                 valueToSpawn -= (int)goldValue;
             }
             else if (valueToSpawn > silverValue)
             {
-                m_itemsToSpawn.Enqueue(new GainInitializationObject(m_silverCoinPrototype, _spawnPoint, destination, (float)silverValue, _spawnObject));
+                m_itemsToSpawn.Enqueue(new GainInitializationObject(m_silverCoinPrototype, _spawnPoint, destination, silverValue, _spawnObject));
                 valueToSpawn -= (int)silverValue;
             }
             else if (valueToSpawn > copperValue)
             {
-                m_itemsToSpawn.Enqueue(new GainInitializationObject(m_bronzeCoinPrototype, _spawnPoint, destination, (float)copperValue, _spawnObject));
+                m_itemsToSpawn.Enqueue(new GainInitializationObject(m_bronzeCoinPrototype, _spawnPoint, destination, copperValue, _spawnObject));
                 valueToSpawn -= (int)copperValue;
             }
             else
             {
-                m_itemsToSpawn.Enqueue(new GainInitializationObject(m_bronzeCoinPrototype, _spawnPoint, destination, (float)valueToSpawn, _spawnObject));
+                m_itemsToSpawn.Enqueue(new GainInitializationObject(m_bronzeCoinPrototype, _spawnPoint, destination, valueToSpawn, _spawnObject));
                 valueToSpawn = 0;
             }
             
@@ -1479,7 +1479,7 @@ public static bool s_debugEvents = false;
             }
 
             gemsToSpawn -= maxGemsPerGainObj;
-            m_itemsToSpawn.Enqueue(new GainInitializationObject(m_gemPrototype, _spawnPoint, destination, (float)currSpawnValue, _spawnObject));
+            m_itemsToSpawn.Enqueue(new GainInitializationObject(m_gemPrototype, _spawnPoint, destination, currSpawnValue, _spawnObject));
         }
     }
 

@@ -599,9 +599,9 @@ public class StrokingTouchSystem
 		// For normalised gets -0.5 to 0.5 horizontally, and is multiplied by the proportional width/height.
 		// This keeps the proportional distance the same but it is then the same for all screens, meaning that
 		// the strokes will have the same effect if played on different devices
-		float normalisedXPos = (_touchPosition.x / (float)Screen.width) - 0.5f;
+		float normalisedXPos = (_touchPosition.x / Screen.width) - 0.5f;
 		normalisedXPos *= (float)Screen.width / (float)Screen.height;
-		float normalisedYPos = (_touchPosition.y / (float)Screen.height) - 0.5f;
+		float normalisedYPos = (_touchPosition.y / Screen.height) - 0.5f;
 		return new Vector2(normalisedXPos, normalisedYPos);
     }
 	
@@ -609,8 +609,8 @@ public class StrokingTouchSystem
 	{
 		// NB gameplay x position is proportion within screen
 		return new Vector2(
-			(-m_coverageGridWidth * m_coverageGridDiv * 0.5f) + m_coverageGridDiv * 0.5f + (m_coverageGridDiv * (float)_x),
-			(-0.5f) + m_coverageGridDiv * 0.5f + (m_coverageGridDiv * (float)_y));
+			(-m_coverageGridWidth * m_coverageGridDiv * 0.5f) + m_coverageGridDiv * 0.5f + (m_coverageGridDiv * _x),
+			(-0.5f) + m_coverageGridDiv * 0.5f + (m_coverageGridDiv * _y));
 	}
 	
 	public bool IsActiveStroking()

@@ -37,11 +37,10 @@ public class TextureAnimator : MonoBehaviour
 		for (int i = 0; i < animations.Length; i++)
 		{
 			TextureAnimator.TexAnimation anim = animations[i];
-			Renderer[] componentsInChildren = this.gameObject.GetComponentsInChildren<Renderer>();
-			Renderer[] array = componentsInChildren;
-			for (int j = 0; j < array.Length; j++)
+			Renderer[] renderers = this.gameObject.GetComponentsInChildren<Renderer>();
+			for (int j = 0; j < renderers.Length; j++)
 			{
-				Renderer renderer = array[j];
+				Renderer renderer = renderers[j];
 				if (renderer.material.name.Contains(anim.MaterialName))
 				{
 					anim.m_material = renderer.material;
@@ -51,11 +50,11 @@ public class TextureAnimator : MonoBehaviour
 			anim.m_textures = new Texture[anim.NumTextures];
 			for (int k = 0; k < anim.NumTextures; k++)
 			{
-				string text = string.Format("{0}/{1}{2}", anim.UnityTexturePath, anim.BaseTextureName, k);
-				Texture texture = (Texture)Resources.Load(text, typeof(Texture));
+				string texturePath = string.Format("{0}/{1}{2}", anim.UnityTexturePath, anim.BaseTextureName, k);
+				Texture texture = (Texture)Resources.Load(texturePath, typeof(Texture));
 				if (texture == null)
 				{
-					Debug.LogError("Falied to find texture " + text);
+					Debug.LogError("Falied to find texture " + texturePath);
 				}
 				else
 				{

@@ -6,13 +6,13 @@ public class TitleContainer
 {
 	public static Stream OpenStream(string _name)
 	{
-		string text = _name;
+		string resourcePath = _name;
 		if (Path.HasExtension(_name))
 		{
-			text = (string.IsNullOrEmpty(Path.GetDirectoryName(_name)) ? "" : Path.GetDirectoryName(_name) + "/") + Path.GetFileNameWithoutExtension(_name);
+			resourcePath = (string.IsNullOrEmpty(Path.GetDirectoryName(_name)) ? "" : Path.GetDirectoryName(_name) + "/") + Path.GetFileNameWithoutExtension(_name);
 		}
-		text = text.Replace('\\', '/');
-		TextAsset textAsset = Resources.Load(text) as TextAsset;
+		resourcePath = resourcePath.Replace('\\', '/');
+		TextAsset textAsset = Resources.Load(resourcePath) as TextAsset;
 		if (textAsset)
 		{
 			Dbg.Log("TitleContainer.OpenStream:OK:" + _name);

@@ -20,7 +20,7 @@ public class TrailEffectInstance : MonoBehaviour
 
 	private float[] m_fadeInAlphas;
 
-	private float[] m_ages = new float[100];
+	private float[] m_ages = new float[MAX_TRANSFORMS];
 
 	private float m_totalDistance;
 
@@ -65,28 +65,27 @@ public class TrailEffectInstance : MonoBehaviour
 		{
 			this.m_positions = new Vector3[200];
 		}
-		this.m_transforms = new Matrix4x4[100];
-		this.m_fadeInAlphas = new float[100];
+		this.m_transforms = new Matrix4x4[MAX_TRANSFORMS];
+		this.m_fadeInAlphas = new float[MAX_TRANSFORMS];
 		this.latestTransform = 0;
 		this.m_ages[0] = 2.14748365E+09f;
 		this.m_ages[99] = 2.14748365E+09f;
-		string text = null;
+		string shaderName = null;
 		switch (this.trailParameters.Blend)
 		{
 		case TrailEffectManager.TrailParameters.BlendType.Additive:
-			text = "Frontier/TrailEffectAdditive";
+			shaderName = "Frontier/TrailEffectAdditive";
 			break;
 		case TrailEffectManager.TrailParameters.BlendType.AlphaBlend:
 		case TrailEffectManager.TrailParameters.BlendType.NonPreMultiplied:
-			text = "Frontier/TrailEffectAlpha";
+			shaderName = "Frontier/TrailEffectAlpha";
 			break;
 		case TrailEffectManager.TrailParameters.BlendType.Opaque:
-			text = "Frontier/TrailEffectOpaque";
+			shaderName = "Frontier/TrailEffectOpaque";
 			break;
 		}
-		Material material = new Material(Shader.Find(text));
-		Texture2D mainTexture = ResTexture2D.Get(this.trailParameters.TextureName);
-		material.mainTexture = mainTexture;
+		Material material = new Material(Shader.Find(shaderName));
+		material.mainTexture = ResTexture2D.Get(this.trailParameters.TextureName);
 		material.renderQueue = this.trailParameters.DrawOrder;
 		this.m_meshRenderer.material = material;
 		this.isAlive = true;
@@ -94,16 +93,16 @@ public class TrailEffectInstance : MonoBehaviour
 
 	public void AddTransform(Matrix4x4 _transform)
 	{
-		Matrix4x4 matrix4x = _transform;
+		Matrix4x4 newTransform = _transform;
 		if (this.trailParameters.CameraSpace)
 		{
-			matrix4x = Camera.main.worldToCameraMatrix * matrix4x;
+			newTransform = Camera.main.worldToCameraMatrix * newTransform;
 		}
-		if (((Vector3)matrix4x.GetColumn(3) - (Vector3)this.m_transforms[this.latestTransform].GetColumn(3)).sqrMagnitude > 0.001f)
+		if (((Vector3)newTransform.GetColumn(3) - (Vector3)this.m_transforms[this.latestTransform].GetColumn(3)).sqrMagnitude > 0.001f)
 		{
-			this.latestTransform = (this.latestTransform + 1) % 100;
+			this.latestTransform = (this.latestTransform + 1) % MAX_TRANSFORMS;
 		}
-		this.m_transforms[this.latestTransform] = matrix4x;
+		this.m_transforms[this.latestTransform] = newTransform;
 		if (!this.trailParameters.CameraAligned)
 		{
 			this.CalcObjectAlignedPoints(this.latestTransform);
@@ -119,17 +118,17 @@ public class TrailEffectInstance : MonoBehaviour
 		}
 		if (this.trailParameters.EndFadeDist > 0f)
 		{
-			float num;
+			float distance;
 			if (this.m_new && this.latestTransform == 1)
 			{
-				num = 0f;
+				distance = 0f;
 			}
 			else
 			{
-				int num2 = (this.latestTransform != 0) ? (this.latestTransform - 1) : 99;
-				num = Vector3.Distance(matrix4x.GetColumn(3), this.m_transforms[num2].GetColumn(3));
+				int previousIndex = (this.latestTransform != 0) ? (this.latestTransform - 1) : 99;
+				distance = Vector3.Distance(newTransform.GetColumn(3), this.m_transforms[previousIndex].GetColumn(3));
 			}
-			this.m_totalDistance += num;
+			this.m_totalDistance += distance;
 			this.m_fadeInAlphas[this.latestTransform] = Mathf.Min(1f, this.m_totalDistance / this.trailParameters.EndFadeDist);
 		}
 		else
@@ -140,31 +139,31 @@ public class TrailEffectInstance : MonoBehaviour
 
 	private void CalcObjectAlignedPoints(int _transformIndex)
 	{
-		Matrix4x4 matrix4x = this.m_transforms[_transformIndex];
-		int num = _transformIndex - 1;
-		num = ((num < 0) ? 99 : num);
-		Vector3 column = matrix4x.GetColumn(3);
-		Vector3 column2 = this.m_transforms[num].GetColumn(3);
-		Vector3 normalized = (column - column2).normalized;
-		Vector3 column3 = matrix4x.GetColumn(1);
-		Vector3 vector = Vector3.Cross(normalized, column3);
-		this.m_positions[_transformIndex * 2] = (Vector3)matrix4x.GetColumn(3) + vector * this.trailParameters.Thickness;
-		this.m_positions[_transformIndex * 2 + 1] = (Vector3)matrix4x.GetColumn(3) - vector * this.trailParameters.Thickness;
+		Matrix4x4 pointTransform = this.m_transforms[_transformIndex];
+		int previousIndex = _transformIndex - 1;
+		previousIndex = ((previousIndex < 0) ? 99 : previousIndex);
+		Vector3 position = pointTransform.GetColumn(3);
+		Vector3 previousPosition = this.m_transforms[previousIndex].GetColumn(3);
+		Vector3 direction = (position - previousPosition).normalized;
+		Vector3 upAxis = pointTransform.GetColumn(1);
+		Vector3 side = Vector3.Cross(direction, upAxis);
+		this.m_positions[_transformIndex * 2] = (Vector3)pointTransform.GetColumn(3) + side * this.trailParameters.Thickness;
+		this.m_positions[_transformIndex * 2 + 1] = (Vector3)pointTransform.GetColumn(3) - side * this.trailParameters.Thickness;
 	}
 
 	internal float GetAlpha(int _transformIdx)
 	{
-		float num = 0f;
-		float num2 = this.m_ages[_transformIdx];
-		if (num2 < this.trailParameters.FadeInEnd)
+		float alpha = 0f;
+		float age = this.m_ages[_transformIdx];
+		if (age < this.trailParameters.FadeInEnd)
 		{
-			num = Mathf.SmoothStep(0f, this.trailParameters.FadeInEnd, num2);
+			alpha = Mathf.SmoothStep(0f, this.trailParameters.FadeInEnd, age);
 		}
 		else
 		{
-			num = Mathf.Clamp((num2 - this.trailParameters.FadeOutEnd) / (this.trailParameters.FadeOutStart - this.trailParameters.FadeOutEnd), 0f, 1f);
+			alpha = Mathf.Clamp((age - this.trailParameters.FadeOutEnd) / (this.trailParameters.FadeOutStart - this.trailParameters.FadeOutEnd), 0f, 1f);
 		}
-		return num * this.m_fadeInAlphas[_transformIdx];
+		return alpha * this.m_fadeInAlphas[_transformIdx];
 	}
 
 	public void LateUpdate()
@@ -173,114 +172,113 @@ public class TrailEffectInstance : MonoBehaviour
 		{
 			return;
 		}
-		int num = 0;
-		int num2 = 0;
-		int num3 = (this.latestTransform - 1 < 0) ? 99 : (this.latestTransform - 1);
-		Vector3 vector = this.m_transforms[num3].GetColumn(3);
+		int vertexIndex = 0;
+		int pointCount = 0;
+		int beforeLatestIndex = (this.latestTransform - 1 < 0) ? 99 : (this.latestTransform - 1);
+		Vector3 previousPosition = this.m_transforms[beforeLatestIndex].GetColumn(3);
 		if (this.trailParameters.CameraSpace)
 		{
-			vector = Camera.main.cameraToWorldMatrix.MultiplyPoint3x4(vector);
+			previousPosition = Camera.main.cameraToWorldMatrix.MultiplyPoint3x4(previousPosition);
 		}
-		Vector3 vector2 = Vector3.up;
-		float num4 = 0f;
-		for (int i = this.latestTransform; i != (this.latestTransform + 1) % 100; i = ((i - 1 >= 0) ? (i - 1) : 99))
+		Vector3 side = Vector3.up;
+		float trailDistance = 0f;
+		for (int i = this.latestTransform; i != (this.latestTransform + 1) % MAX_TRANSFORMS; i = ((i - 1 >= 0) ? (i - 1) : 99))
 		{
 			if (this.m_ages[i] > this.trailParameters.FadeOutEnd)
 			{
 				break;
 			}
-			int num5 = (i != 0) ? (i - 1) : 99;
-			bool flag = i == (this.latestTransform + 2) % 100 || this.m_ages[num5] > this.trailParameters.FadeOutEnd;
-			bool flag2 = i == this.latestTransform;
-			float num6 = this.GetAlpha(i);
-			Vector3 vector8 = this.m_transforms[i].GetColumn(3);
+			int olderIndex = (i != 0) ? (i - 1) : 99;
+			bool isTail = i == (this.latestTransform + 2) % MAX_TRANSFORMS || this.m_ages[olderIndex] > this.trailParameters.FadeOutEnd;
+			bool isHead = i == this.latestTransform;
+			float alpha = this.GetAlpha(i);
+			Vector3 pointPosition = this.m_transforms[i].GetColumn(3);
 			if (this.trailParameters.CameraSpace)
 			{
-				vector8 = Camera.main.cameraToWorldMatrix.MultiplyPoint3x4(vector8);
+				pointPosition = Camera.main.cameraToWorldMatrix.MultiplyPoint3x4(pointPosition);
 			}
 			if (this.trailParameters.EndFadeDist > 0f)
 			{
-				num4 += Vector3.Distance(vector8, vector);
-				num6 *= Mathf.Min(1f, num4 / this.trailParameters.EndFadeDist);
+				trailDistance += Vector3.Distance(pointPosition, previousPosition);
+				alpha *= Mathf.Min(1f, trailDistance / this.trailParameters.EndFadeDist);
 			}
-			Vector3 vector3;
-			Vector3 vector4;
-			Vector3 vector5 = vector8;
+			Vector3 vertexPlus;
+			Vector3 vertexMinus;
+			Vector3 position = pointPosition;
 			if (this.trailParameters.CameraAligned)
 			{
-				Matrix4x4 matrix4x4 = this.m_transforms[i];
+				Matrix4x4 pointTransform = this.m_transforms[i];
 				if (this.trailParameters.CameraSpace)
 				{
-					matrix4x4 = Camera.main.cameraToWorldMatrix * matrix4x4;
+					pointTransform = Camera.main.cameraToWorldMatrix * pointTransform;
 				}
-				vector5 = matrix4x4.GetColumn(3);
-				Vector3 position = Camera.main.transform.position;
-				Vector3 normalized = (position - vector5).normalized;
-				Vector3 vector6;
-				if (flag || flag2)
+				position = pointTransform.GetColumn(3);
+				Vector3 toCamera = (Camera.main.transform.position - position).normalized;
+				Vector3 trailDirection;
+				if (isTail || isHead)
 				{
-					vector6 = (vector5 - vector).normalized;
+					trailDirection = (position - previousPosition).normalized;
 				}
 				else
 				{
-					Matrix4x4 matrix4x2 = this.m_transforms[num5];
+					Matrix4x4 olderTransform = this.m_transforms[olderIndex];
 					if (this.trailParameters.CameraSpace)
 					{
-						matrix4x2 = Camera.main.cameraToWorldMatrix * matrix4x2;
+						olderTransform = Camera.main.cameraToWorldMatrix * olderTransform;
 					}
-					Vector3 column = matrix4x2.GetColumn(3);
-					vector6 = (column - vector).normalized;
+					Vector3 olderPosition = olderTransform.GetColumn(3);
+					trailDirection = (olderPosition - previousPosition).normalized;
 				}
-				float num7 = Vector3.Dot(vector6, normalized);
-				if (Math.Abs(num7) < 0.99f)
+				float dot = Vector3.Dot(trailDirection, toCamera);
+				if (Math.Abs(dot) < 0.99f)
 				{
-					Vector3 vector7 = vector6 - normalized * num7;
-					Vector3 normalized2 = Vector3.Cross(vector7, normalized).normalized;
-					vector2 = ((Vector3.Dot(normalized2, vector2) < 0f) ? (-normalized2) : normalized2);
+					Vector3 perpendicular = trailDirection - toCamera * dot;
+					Vector3 newSide = Vector3.Cross(perpendicular, toCamera).normalized;
+					side = ((Vector3.Dot(newSide, side) < 0f) ? (-newSide) : newSide);
 				}
-				vector3 = vector5 + vector2 * this.trailParameters.Thickness;
-				vector4 = vector5 - vector2 * this.trailParameters.Thickness;
+				vertexPlus = position + side * this.trailParameters.Thickness;
+				vertexMinus = position - side * this.trailParameters.Thickness;
 			}
 			else
 			{
-				vector3 = this.m_positions[i * 2];
-				vector4 = this.m_positions[i * 2 + 1];
+				vertexPlus = this.m_positions[i * 2];
+				vertexMinus = this.m_positions[i * 2 + 1];
 				if (this.trailParameters.CameraSpace)
 				{
-					vector3 = Camera.main.cameraToWorldMatrix.MultiplyPoint3x4(vector3);
-					vector4 = Camera.main.cameraToWorldMatrix.MultiplyPoint3x4(vector4);
+					vertexPlus = Camera.main.cameraToWorldMatrix.MultiplyPoint3x4(vertexPlus);
+					vertexMinus = Camera.main.cameraToWorldMatrix.MultiplyPoint3x4(vertexMinus);
 				}
 			}
-			this.m_vertices[num] = vector3;
-			this.m_uv[num] = new Vector2(0f, 1f - num6);
-			num++;
-			this.m_vertices[num] = vector4;
-			this.m_uv[num] = new Vector2(1f, 1f - num6);
-			num++;
-			num2++;
+			this.m_vertices[vertexIndex] = vertexPlus;
+			this.m_uv[vertexIndex] = new Vector2(0f, 1f - alpha);
+			vertexIndex++;
+			this.m_vertices[vertexIndex] = vertexMinus;
+			this.m_uv[vertexIndex] = new Vector2(1f, 1f - alpha);
+			vertexIndex++;
+			pointCount++;
 			if (i != this.latestTransform)
 			{
-				Debug.DrawLine(vector, vector5, Color.red);
+				Debug.DrawLine(previousPosition, position, Color.red);
 			}
-			vector = vector5;
+			previousPosition = position;
 		}
 		this.m_meshFilter.mesh.vertices = this.m_vertices;
 		this.m_meshFilter.mesh.uv = this.m_uv;
-		if (num2 > 1)
+		if (pointCount > 1)
 		{
-			int num8 = (num2 - 1) * 6;
-			int[] array = new int[num8];
-			array[0] = 0;
-			array[1] = 1;
-			array[2] = 2;
-			int num9 = 3;
-			for (int j = 3; j < num8; j += 3)
+			int indexCount = (pointCount - 1) * 6;
+			int[] triangles = new int[indexCount];
+			triangles[0] = 0;
+			triangles[1] = 1;
+			triangles[2] = 2;
+			int nextVertex = 3;
+			for (int j = 3; j < indexCount; j += 3)
 			{
-				array[j] = array[j - 2];
-				array[j + 1] = array[j - 1];
-				array[j + 2] = num9++;
+				triangles[j] = triangles[j - 2];
+				triangles[j + 1] = triangles[j - 1];
+				triangles[j + 2] = nextVertex++;
 			}
-			this.m_meshFilter.mesh.SetTriangles(array, 0);
+			this.m_meshFilter.mesh.SetTriangles(triangles, 0);
 		}
 		else
 		{

@@ -180,28 +180,28 @@ public class TrailEffectManager : MonoBehaviour
 	{
 		for (int i = 0; i < this.m_trails.Count; i++)
 		{
-			TrailEffectInstance m_instance = this.m_trails[i].m_instance;
-			for (int j = 0; j < m_instance.ages.Length; j++)
+			TrailEffectInstance instance = this.m_trails[i].m_instance;
+			for (int j = 0; j < instance.ages.Length; j++)
 			{
-				m_instance.ages[j] += Time.deltaTime;
+				instance.ages[j] += Time.deltaTime;
 			}
 		}
 	}
 
 	private void RemoveExpiredTrails()
 	{
-		int num = 0;
-		while (num < this.m_trails.Count)
+		int index = 0;
+		while (index < this.m_trails.Count)
 		{
-			TrailEffectInstance m_instance = this.m_trails[num].m_instance;
-			if (m_instance.ages[m_instance.latestTransform] > m_instance.trailParameters.FadeOutEnd && !m_instance.isAlive)
+			TrailEffectInstance instance = this.m_trails[index].m_instance;
+			if (instance.ages[instance.latestTransform] > instance.trailParameters.FadeOutEnd && !instance.isAlive)
 			{
-				Object.Destroy(m_instance.gameObject);
-				this.m_trails.RemoveAt(num);
+				Object.Destroy(instance.gameObject);
+				this.m_trails.RemoveAt(index);
 			}
 			else
 			{
-				num++;
+				index++;
 			}
 		}
 	}
@@ -221,8 +221,7 @@ public class TrailEffectManager : MonoBehaviour
 		TrailEffectManager.TrailParameters trailParameters;
 		if (!this.m_trailParams.TryGetValue(_descName, out trailParameters))
 		{
-			string name = "Trails/" + _descName + ".xml";
-			using (Stream stream = TitleContainer.OpenStream(name))
+			using (Stream stream = TitleContainer.OpenStream("Trails/" + _descName + ".xml"))
 			{
 				trailParameters = (this.m_trailSerializer.Deserialize(stream) as TrailEffectManager.TrailParameters);
 			}

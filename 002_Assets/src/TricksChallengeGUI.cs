@@ -208,7 +208,7 @@ public class TricksChallengeGUI : ITricksGUI
 		{
 			m_effects.Clear();
 		}
-		float iconSize = 0.125f * (float)Screen.height;
+		float iconSize = 0.125f * Screen.height;
 		Vector2 smallStep = new Vector2(1.4f, 0f) * iconSize;
 		Vector2 largeOffset = new Vector2(1f, -1f) * 0.5f * iconSize;
 		Vector2 largeStep = new Vector2(2.4f, 0f) * iconSize;
@@ -240,7 +240,7 @@ public class TricksChallengeGUI : ITricksGUI
 
 	public void Init(bool _timed, bool _displayScore, bool _displayFailureReason)
 	{
-		float containerWidth = (float)Screen.height * 0.125f * 7.1f;
+		float containerWidth = Screen.height * 0.125f * 7.1f;
 		m_trickIconsContainer = new GUIBanner(null, null);
 		m_trickIconsContainer.ASize = new Vector2(containerWidth, (float)Screen.height * 0.125f * 2f);
 		FrontEnd.GUI.Add(m_trickIconsContainer, GUILocation.Bottom);

@@ -294,12 +294,12 @@ public abstract class TricksChallenge_Base : ITricksChallenge
 		CurrentTrickIndex += 2;
 		m_gui.OnTrickCorrect(CurrentTrickIndex);
 		OnTrickCorrect(_trick);
-		bool flag = GetCurrentTrick() == null;
-		if (currentSequenceStartIdx != m_currentSequenceStartIdx || flag)
+		bool noTricksLeft = GetCurrentTrick() == null;
+		if (currentSequenceStartIdx != m_currentSequenceStartIdx || noTricksLeft)
 		{
 			OnTrickSequenceComplete(currentSequenceStartIdx);
 		}
-		if (flag)
+		if (noTricksLeft)
 		{
 			ChallengeState = State.ChallengeComplete;
 			OnChallengeComplete();

@@ -40,7 +40,7 @@ public class TricksCoinDropChallenge : TricksChallenge_Base
 	{
 		ChallengeState = State.Uninitialised;
 		m_coinDropValue = _dropValue;
-		m_startDelay = 0.5f;
+		m_startDelay = c_initialStartDelay;
 		m_coinConfig = GameObject.Find("CoinConfig").GetComponent<GameCoinConfig>().GetConfig(GameState.PlayerStats.Level);
 	}
 
@@ -58,7 +58,7 @@ public class TricksCoinDropChallenge : TricksChallenge_Base
 
 	protected override void InitChallenge()
 	{
-		m_trickList = GenerateRandomSequence(3, 5);
+		m_trickList = GenerateRandomSequence(c_minLength, c_maxLength);
 		m_currentSequenceStartIdx = 0;
 		CurrentTrickIndex = 1;
 		ChallengeState = State.PreStart;
@@ -90,8 +90,8 @@ public class TricksCoinDropChallenge : TricksChallenge_Base
 		{
 			if (m_coinDrop.MoneyCollected >= 1)
 			{
-				uint _coinBonusAmount = Math.Max(m_coinDrop.MoneyCollected / 10, 1u);
-				CoroutineWrapper.StartWrappedCoroutine(() => ShowBonusEvent(_coinBonusAmount));
+				uint coinBonusAmount = Math.Max(m_coinDrop.MoneyCollected / 10, 1u);
+				CoroutineWrapper.StartWrappedCoroutine(() => ShowBonusEvent(coinBonusAmount));
 			}
 			m_gui.FadeAndDestroy(1f);
 			m_coinDrop = null;
@@ -115,68 +115,67 @@ public class TricksCoinDropChallenge : TricksChallenge_Base
 
 	private List<Vector3> GetCoinPositions(int _numberOfCoins)
 	{
-		List<Vector2> list = new List<Vector2>();
-		float num = 0.8f;
-		float num2 = num / (float)_numberOfCoins;
-		float num3 = -0.4f;
+		List<Vector2> candidates = new List<Vector2>();
+		float spacing = 0.8f / _numberOfCoins;
+		float x = -0.4f;
 		for (int i = 0; i < _numberOfCoins; i++)
 		{
-			if (num3 > -0.35f && num3 < 0.35f)
+			if (x > -0.35f && x < 0.35f)
 			{
-				list.Add(new Vector2(num3, 150f + (float)GameState.RandomSeeded.Next(0, 100)));
+				candidates.Add(new Vector2(x, 150f + GameState.RandomSeeded.Next(0, 100)));
 			}
 			else
 			{
-				list.Add(new Vector2(num3, 200f + (float)GameState.RandomSeeded.Next(0, 50)));
+				candidates.Add(new Vector2(x, 200f + GameState.RandomSeeded.Next(0, 50)));
 			}
-			num3 += num2;
+			x += spacing;
 		}
-		List<Vector2> list2 = new List<Vector2>(_numberOfCoins);
-		List<float> list3 = new List<float>(_numberOfCoins);
-		List<Vector3> list4 = new List<Vector3>(_numberOfCoins);
+		List<Vector2> coinScreenSpaces = new List<Vector2>(_numberOfCoins);
+		List<float> coinDistances = new List<float>(_numberOfCoins);
+		List<Vector3> coinPositions = new List<Vector3>(_numberOfCoins);
 		for (int j = 0; j < _numberOfCoins; j++)
 		{
-			int index = GameState.RandomSeeded.Next(0, list.Count - 1);
-			list2.Add(new Vector2(list[index].x * Camera.main.aspect, 0f));
-			list3.Add(list[index].y);
-			list.RemoveAt(index);
+			int index = GameState.RandomSeeded.Next(0, candidates.Count - 1);
+			coinScreenSpaces.Add(new Vector2(candidates[index].x * Camera.main.aspect, 0f));
+			coinDistances.Add(candidates[index].y);
+			candidates.RemoveAt(index);
 		}
-		for (int k = 0; k < list2.Count; k++)
+		for (int k = 0; k < coinScreenSpaces.Count; k++)
 		{
-			Vector3 vector = CoordinateUtils.NormalisedScreenSpaceToWorldSpace(list2[k], list3[k]);
-			list4.Add(new Vector3(vector.x, 10f, vector.z));
+			Vector3 worldPosition = CoordinateUtils.NormalisedScreenSpaceToWorldSpace(coinScreenSpaces[k], coinDistances[k]);
+			coinPositions.Add(new Vector3(worldPosition.x, 10f, worldPosition.z));
 		}
-		return list4;
+		return coinPositions;
 	}
 
 	private List<TrickSequenceElement> GenerateRandomSequence(int _minLength, int _maxLength)
 	{
 		System.Random random = new System.Random();
-		int num = random.Next(_minLength, _maxLength + 1);
-		List<TrickID> list = new List<TrickID>(GameState.UnlockedTricks.Count);
+		int length = random.Next(_minLength, _maxLength + 1);
+		List<TrickID> tricks = new List<TrickID>(GameState.UnlockedTricks.Count);
 		foreach (TrickID key in GameState.UnlockedTricks.Keys)
 		{
 			if ((key != TrickID.SittingJump) & (key != TrickID.SpinJump))
 			{
-				list.Add(key);
+				tricks.Add(key);
 			}
 		}
-		List<TrickSequenceElement> list2 = new List<TrickSequenceElement>(num * 2 + 2);
-		int num2 = 0;
-		for (int i = 0; i < num; i++)
+		List<TrickSequenceElement> sequence = new List<TrickSequenceElement>(length * 2 + 2);
+		int sequenceIndex = 0;
+		for (int i = 0; i < length; i++)
 		{
-			list2.Add(new TrickSequenceStartElement(num2++));
+			sequence.Add(new TrickSequenceStartElement(sequenceIndex++));
 			TrickSequenceElement trickSequenceElement = new TrickSequenceElement();
-			trickSequenceElement.m_id = list[random.Next(list.Count)];
-			trickSequenceElement.m_hideIcon = random.NextDouble() < 0.15000000596046448;
+			trickSequenceElement.m_id = tricks[random.Next(tricks.Count)];
+			trickSequenceElement.m_hideIcon = random.NextDouble() < c_hideIconChance;
 			trickSequenceElement.m_loopsForRepeat = 1;
-			list2.Add(trickSequenceElement);
+			sequence.Add(trickSequenceElement);
 		}
-		list2.Add(new TrickSequenceStartElement(num2++));
-		TrickSequenceElement trickSequenceElement2 = new TrickSequenceElement();
-		trickSequenceElement2.m_id = TrickID.CoinDrop;
-		list2.Add(trickSequenceElement2);
-		return list2;
+		sequence.Add(new TrickSequenceStartElement(sequenceIndex++));
+		TrickSequenceElement coinDropElement = new TrickSequenceElement();
+		coinDropElement.m_id = TrickID.CoinDrop;
+		sequence.Add(coinDropElement);
+		return sequence;
 	}
 
 	private bool PassTouchToCoinDrop(GestureState _newTouch)

@@ -14,22 +14,22 @@ public class XNAPreviewLightSettings : MonoBehaviour
 
 	private void Start()
 	{
-		Vector3 vector = new Vector3(this.light.color.r, this.light.color.g, this.light.color.b) * this.light.intensity;
-		Vector3 vector2 = -this.transform.forward;
+		Vector3 colour = new Vector3(this.light.color.r, this.light.color.g, this.light.color.b) * this.light.intensity;
+		Vector3 direction = -this.transform.forward;
 		if (this.Light == XNAPreviewLightSettings.LightIndex.One)
 		{
-			Shader.SetGlobalVector("gXNAPreview1Colour", vector);
-			Shader.SetGlobalVector("gXNAPreview1Direction", vector2);
+			Shader.SetGlobalVector("gXNAPreview1Colour", colour);
+			Shader.SetGlobalVector("gXNAPreview1Direction", direction);
 		}
 		else if (this.Light == XNAPreviewLightSettings.LightIndex.Two)
 		{
-			Shader.SetGlobalVector("gXNAPreview2Colour", vector);
-			Shader.SetGlobalVector("gXNAPreview2Direction", vector2);
+			Shader.SetGlobalVector("gXNAPreview2Colour", colour);
+			Shader.SetGlobalVector("gXNAPreview2Direction", direction);
 		}
 		else
 		{
-			Shader.SetGlobalVector("gXNAPreview3Colour", vector);
-			Shader.SetGlobalVector("gXNAPreview3Direction", vector2);
+			Shader.SetGlobalVector("gXNAPreview3Colour", colour);
+			Shader.SetGlobalVector("gXNAPreview3Direction", direction);
 		}
 	}
 
@@ -37,22 +37,22 @@ public class XNAPreviewLightSettings : MonoBehaviour
 	{
 		if (Application.isEditor)
 		{
-			Vector3 vector = new Vector3(this.light.color.r, this.light.color.g, this.light.color.b) * this.light.intensity;
-			Vector3 vector2 = -this.transform.forward;
+			Vector3 colour = new Vector3(this.light.color.r, this.light.color.g, this.light.color.b) * this.light.intensity;
+			Vector3 direction = -this.transform.forward;
 			if (this.Light == XNAPreviewLightSettings.LightIndex.One)
 			{
-				Shader.SetGlobalVector("gXNAPreview1Colour", vector);
-				Shader.SetGlobalVector("gXNAPreview1Direction", vector2);
+				Shader.SetGlobalVector("gXNAPreview1Colour", colour);
+				Shader.SetGlobalVector("gXNAPreview1Direction", direction);
 			}
 			else if (this.Light == XNAPreviewLightSettings.LightIndex.Two)
 			{
-				Shader.SetGlobalVector("gXNAPreview2Colour", vector);
-				Shader.SetGlobalVector("gXNAPreview2Direction", vector2);
+				Shader.SetGlobalVector("gXNAPreview2Colour", colour);
+				Shader.SetGlobalVector("gXNAPreview2Direction", direction);
 			}
 			else
 			{
-				Shader.SetGlobalVector("gXNAPreview3Colour", vector);
-				Shader.SetGlobalVector("gXNAPreview3Direction", vector2);
+				Shader.SetGlobalVector("gXNAPreview3Colour", colour);
+				Shader.SetGlobalVector("gXNAPreview3Direction", direction);
 			}
 		}
 	}
