@@ -86,11 +86,11 @@ namespace FrontEnd
 
 
             //don't forget these images are shared resources! Add a new reference to them every time you use them
-            GUIImage uppy = new GUIImage(ResTexture2D.Get("GUI_header_blue"));
-            uppy.RSize = Vector2.one;
-            uppy.RotationAngle = Mathf.PI;
+            GUIImage downy = new GUIImage(ResTexture2D.Get("GUI_header_blue"));
+            downy.RSize = Vector2.one;
+            downy.RotationAngle = Mathf.PI;
 
-            footer.Layout.Add(uppy, GUILocation.Bottom);
+            footer.Layout.Add(downy, GUILocation.Bottom);
             o_container.Layout.Add(footer, GUILocation.Bottom);
             o_container.Layout.Add(main, GUILocation.Top);
             
@@ -412,14 +412,14 @@ namespace FrontEnd
 
         public static void ConstructGoldGemsCounter(ref GUIContainer o_container, bool _purchaseGemShortcut)
         {
-            var GGXC = new GemGoldXpContainer(GUI.Bounds.Height * 0.1f);
+            var gemGoldXp = new GemGoldXpContainer(GUI.Bounds.Height * 0.1f);
 
-            GGXC.SetGemPurchaseInteractive(_purchaseGemShortcut);
-            o_container.Layout.Add(GGXC, GUILocation.CentreLeft, new Vector2(GUI.Bounds.Width * GUIDefaultStyle.BorderXOffset, 0));
+            gemGoldXp.SetGemPurchaseInteractive(_purchaseGemShortcut);
+            o_container.Layout.Add(gemGoldXp, GUILocation.CentreLeft, new Vector2(GUI.Bounds.Width * GUIDefaultStyle.BorderXOffset, 0));
 
-            GGXC.SetGold(GameState.Money);
-            GGXC.SetGems(GameState.Gems);
-            GGXC.SetXP(GameState.PlayerStats.Level + GameState.PlayerStats.GetProgressTowardsNextLevel());
+            gemGoldXp.SetGold(GameState.Money);
+            gemGoldXp.SetGems(GameState.Gems);
+            gemGoldXp.SetXP(GameState.PlayerStats.Level + GameState.PlayerStats.GetProgressTowardsNextLevel());
         }
         //It acts as a gem counter for gift gems.
         public class GiftGemCounter : GUIContainer

@@ -205,11 +205,11 @@ namespace FrontEnd {
 			ChallengeID tmpWC = ChallengeID.DailyChallenge;
 			
 			switch(_activityString) {
-			case "SmallBalls": tmpWC = (ChallengeID)(ChallengeID.Ball_Tutorial + offset); break;
-			case "LargeBalls": tmpWC = (ChallengeID)(ChallengeID.LargeBall_Tutorial + offset); break;
-			case "FlyingDisk": tmpWC = (ChallengeID)(ChallengeID.Disc_Tutorial + offset); break;
-			case "SkippingRope": tmpWC = (ChallengeID)(ChallengeID.JumpRope_Tutorial + offset); break;
-			case "AgilityCourse": tmpWC = (ChallengeID)(ChallengeID.AgilityCourse_Tutorial + offset); break;
+			case "SmallBalls": tmpWC = ChallengeID.Ball_Tutorial + offset; break;
+			case "LargeBalls": tmpWC = ChallengeID.LargeBall_Tutorial + offset; break;
+			case "FlyingDisk": tmpWC = ChallengeID.Disc_Tutorial + offset; break;
+			case "SkippingRope": tmpWC = ChallengeID.JumpRope_Tutorial + offset; break;
+			case "AgilityCourse": tmpWC = ChallengeID.AgilityCourse_Tutorial + offset; break;
 			default: break;
 			}
 
@@ -294,8 +294,8 @@ namespace FrontEnd {
 						}else
 						{
 							b.ButtonReleased += (_sender, _arguments) => {
-								ScrollingShopListButton tID = (ScrollingShopListButton)_sender;
-								GUI.ChallengesScreen.SetSingleChallenge((ChallengeID)tID.elementId);
+								ScrollingShopListButton pressedButton = (ScrollingShopListButton)_sender;
+								GUI.ChallengesScreen.SetSingleChallenge((ChallengeID)pressedButton.elementId);
 								GUI.ScreenManager.ShowScreen(GUI.ChallengesScreen);
 							};
 						}
@@ -452,8 +452,8 @@ namespace FrontEnd {
 					}else
 					{
 						b.ButtonReleased += (_sender, _arguments) => {
-							ScrollingShopListButton tID = (ScrollingShopListButton)_sender;
-							GUI.ChallengesScreen.SetSingleChallenge((ChallengeID)tID.elementId);
+							ScrollingShopListButton pressedButton = (ScrollingShopListButton)_sender;
+							GUI.ChallengesScreen.SetSingleChallenge((ChallengeID)pressedButton.elementId);
 							GUI.ScreenManager.ShowScreen(GUI.ChallengesScreen);
 						};
 					}

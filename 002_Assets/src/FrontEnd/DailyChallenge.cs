@@ -595,8 +595,7 @@ namespace FrontEnd
             float c = baseReward * coeff;
             float sqrCoeff = c * numFriends * numFriends;
             float linearCoeff = (baseReward + c) * numFriends;
-            int reward = (int)(sqrCoeff + linearCoeff);
-            return reward;
+            return (int)(sqrCoeff + linearCoeff);
         }
 
         public static string CalculateDailyCoinAward(string percent)

@@ -216,10 +216,10 @@ namespace FrontEnd
 
                     if (!Tutorial.IsIndexValid() || isChallengeTutorialButton || isLevelupTutorialButton)
                     {
-                        float noficationSize = Mathf.Min(toyButton.Size.y * 0.2f, 64 * GUI.SuperResolutionMultiplier);
+                        float notificationSize = Mathf.Min(toyButton.Size.y * 0.2f, 64 * GUI.SuperResolutionMultiplier);
                         GUIImage notificationIconImage = new GUIImage(ResTexture2D.Get("GUI_icon_star"));
-                        notificationIconImage.AHeight = noficationSize;
-                        toyButton.Layout.Add(notificationIconImage, GUILocation.TopRight, new Vector2(noficationSize * 0.25f, -noficationSize * 0.25f));
+                        notificationIconImage.AHeight = notificationSize;
+                        toyButton.Layout.Add(notificationIconImage, GUILocation.TopRight, new Vector2(notificationSize * 0.25f, -notificationSize * 0.25f));
                     }
                 }
             }

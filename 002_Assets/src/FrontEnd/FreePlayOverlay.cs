@@ -919,14 +919,14 @@ namespace FrontEnd
 			foreach (GUIFadeInOutEffect fade in m_fadeEffectPetCare)
 			{
 				// Show the button
-				fade.InboundDelay = (float)delay;
+				fade.InboundDelay = delay;
 				fade.Show();
 				delay += 1.0f; // pause between each reveal
 				
 				// Show the labels
-				m_Fadelabel[index].InboundDelay = (float)delay;
+				m_Fadelabel[index].InboundDelay = delay;
 				m_Fadelabel[index].Show();
-				m_Fadelabel[index + 4].InboundDelay = (float)delay;
+				m_Fadelabel[index + 4].InboundDelay = delay;
 				m_Fadelabel[index + 4].Show();
 				delay += 1.0f; // pause between each reveal
 				

@@ -132,14 +132,14 @@ namespace FrontEnd
             if( _category == Shop.SubCategory.StageBackground )
             {
                 title = GUI.Local( "StageBackground" );
-                structureStartIndex = 12001;
-                structureEndIndex = 12010;
+                structureStartIndex = (int)IDs.FirstStageBackground;
+                structureEndIndex = (int)IDs.LastStageBackground;
             }
             else if( _category == Shop.SubCategory.StageForeground )
             {
                 title = GUI.Local( "StageForeground" );
-                structureStartIndex = 12051;
-                structureEndIndex = 12057;
+                structureStartIndex = (int)IDs.FirstStageForeground;
+                structureEndIndex = (int)IDs.LastStageForeground;
             }
             else{ return; }
 

@@ -542,9 +542,9 @@ namespace FrontEnd
 		    {
                 guiIcon.ButtonReleased += new GUIButton.ButtonEventHandler(AcceptButtonReleasedEvent);
 
-                GUIText accpetButtonHint = new GUIText(GUIFonts.Small, GUI.Local("Button_Tap"));
-                accpetButtonHint.Colour = GUIColour.Yellow;
-                guiCarouselContainer.Layout.Add(accpetButtonHint, GUILocation.Centre, new Vector2(-guiCarouselContainer.Size.x * 0.05f, -guiCarouselContainer.Size.y * 0.3f));
+                GUIText acceptButtonHint = new GUIText(GUIFonts.Small, GUI.Local("Button_Tap"));
+                acceptButtonHint.Colour = GUIColour.Yellow;
+                guiCarouselContainer.Layout.Add(acceptButtonHint, GUILocation.Centre, new Vector2(-guiCarouselContainer.Size.x * 0.05f, -guiCarouselContainer.Size.y * 0.3f));
 
                 // show highlight on icon
                 GUIImage guiHighlight = new GUIImage(ResTexture2D.Get("GUI_panel_backing_highlight"));

@@ -165,30 +165,30 @@ namespace FrontEnd
                 NeedsAndStats[] needs = new NeedsAndStats[] { NeedsAndStats.Hunger, NeedsAndStats.Thirst, NeedsAndStats.Dirtiness };
 
                 // Sleep
-                NeedsAndStats tempNeedsAndStats = NeedsAndStats.Sleepiness;
+                NeedsAndStats mostPressingNeed = NeedsAndStats.Sleepiness;
 
-                float tempFloat = GameState.Cat.Needs.GetNeed(NeedsAndStats.Sleepiness);
+                float highestNeedLevel = GameState.Cat.Needs.GetNeed(NeedsAndStats.Sleepiness);
 
                 if (!GameState.Cat.IsSleeping)
                 {
                     for (int i = 0; i < notifierNeedsCount; i++)
                     {
-                        float num = GameState.Cat.Needs.GetNeed(needs[i]);
+                        float needLevel = GameState.Cat.Needs.GetNeed(needs[i]);
 
-                        if (num >= 0.85f)
+                        if (needLevel >= 0.85f)
                         {
-                            if(num > tempFloat)
+                            if(needLevel > highestNeedLevel)
                             {
-                                tempNeedsAndStats = needs[i];
-                                tempFloat = num;
+                                mostPressingNeed = needs[i];
+                                highestNeedLevel = needLevel;
                             }
                         }
                     }
                 }
 
-                if (tempFloat >= 0.85f || GameState.Cat.IsSleeping)
+                if (highestNeedLevel >= 0.85f || GameState.Cat.IsSleeping)
                 {
-                    UnlockManager.PetNeeds.Enqueue(tempNeedsAndStats);
+                    UnlockManager.PetNeeds.Enqueue(mostPressingNeed);
                 }
             }
         }
@@ -854,12 +854,12 @@ namespace FrontEnd
             question.Legend = new GUIText(GUIFonts.Small, _message);
             question.Legend.Colour = GUIColour.YellowGreen;
 
-            StandardButton no = new StandardButton(StandardButton.DefaultSize,
+            StandardButton okButton = new StandardButton(StandardButton.DefaultSize,
                 new GUIImage(ResTexture2D.Get("GUI_ButtonBannerBackground")),
                 new GUIImage(ResTexture2D.Get("GUI_ButtonBannerBackgroundhighlight")),
                 new GUIImage(ResTexture2D.Get("GUI_icon_tick")));
 
-            no.ButtonReleased += (object _s, GUIButton.ButtonEventArgs _args) =>
+            okButton.ButtonReleased += (object _s, GUIButton.ButtonEventArgs _args) =>
             {
 
                 GameObject o = GameObject.Find("Script");
@@ -875,12 +875,12 @@ namespace FrontEnd
 
                 GUI.ScreenManager.UnshowScreen();
             };
-            GUI.DeclarePopupBackButton(no);
+            GUI.DeclarePopupBackButton(okButton);
 
             popup.Layout.ABorder = new Vector2(GUI.Bounds.Width * 0.075f, GUI.Bounds.Height * 0.1f);
             popup.Layout.Begin();
             popup.Layout.Add(question, GUILocation.Top);
-            popup.Layout.Add(no, GUILocation.Bottom);
+            popup.Layout.Add(okButton, GUILocation.Bottom);
             popup.Layout.End();
 
             popup.Background = new GUIImageFramed(ResTexture2D.Get("GUI_PopupBackground"), 12.0f, 16.0f);

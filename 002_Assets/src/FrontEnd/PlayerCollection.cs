@@ -884,12 +884,12 @@ namespace FrontEnd
 				
 				foreach (CollectionItem actualItem in collectionItems[(int)minSubCategory])
 				{
-					GUIContainer god = new GUIContainer();
+					GUIContainer itemContent = new GUIContainer();
 			
-					god.RSize = new Vector2(1f, 1f);
+					itemContent.RSize = new Vector2(1f, 1f);
 					Items[itemIndex].LayerBias = GUILayer.ImageSort;
 					
-					Items[itemIndex].Layout.Add(god, GUILocation.Centre);
+					Items[itemIndex].Layout.Add(itemContent, GUILocation.Centre);
 					Items[itemIndex].Name = actualItem.itemSymbol;				
 					Items[itemIndex].Background = null;
 					Items[itemIndex].HighlightImg = null;
@@ -900,7 +900,7 @@ namespace FrontEnd
 					GUIContainer			costume;
 					GUIContainer			price;
 				
-					GUIContainer.PartitionVertically(	ref		god,
+					GUIContainer.PartitionVertically(	ref		itemContent,
 																0.7f,
 																out		costume,
 																out		price);
@@ -1394,7 +1394,7 @@ private void OpenDescription (int itemId, Category category)
 		
 		private void ResetPages(int _numItems, int _page)
 		{
-			Reset(_numItems, PagingGridStyle.GetNumRows((PagingGridStyle.ID)style0), PagingGridStyle.GetNumCols((PagingGridStyle.ID)style0), PagingGridStyle.ID.Grid3x2, false, _page);
+			Reset(_numItems, PagingGridStyle.GetNumRows(style0), PagingGridStyle.GetNumCols(style0), PagingGridStyle.ID.Grid3x2, false, _page);
 			Root.Remove(FrameBottom);
 			Root.Layout.Add(FrameBottom, GUILocation.Centre);
 			

@@ -75,17 +75,17 @@ namespace FrontEnd
 
             for (int i = 0; i < 5; i++)
             {
-                Leaderboard m_leaderboard1 = new Leaderboard();
-                m_leaderboard1.metadata = new LeaderboardMetadata();
+                Leaderboard fakeLeaderboard = new Leaderboard();
+                fakeLeaderboard.metadata = new LeaderboardMetadata();
 
-                m_leaderboard1.metadata.LeaderboardId = (uint)ids[i];
-                m_leaderboard1.metadata.LeaderboardName = "Fake Leaderboard " + i;
-                m_leaderboard1.metadata.RatingColumnName = "RatingColumn";
+                fakeLeaderboard.metadata.LeaderboardId = (uint)ids[i];
+                fakeLeaderboard.metadata.LeaderboardName = "Fake Leaderboard " + i;
+                fakeLeaderboard.metadata.RatingColumnName = "RatingColumn";
 
-                m_leaderboard1.TotalRecords = 5;
-                m_leaderboard1.userList = new List<ILeaderboardRow>();
+                fakeLeaderboard.TotalRecords = 5;
+                fakeLeaderboard.userList = new List<ILeaderboardRow>();
 
-                for (int j = 0; j < m_leaderboard1.TotalRecords; j++)
+                for (int j = 0; j < fakeLeaderboard.TotalRecords; j++)
                 {
                     LeaderboardRow newRow = new LeaderboardRow();
                     newRow.attributes = new List<ILeaderboardAttribute>();
@@ -101,7 +101,7 @@ namespace FrontEnd
                     newRow.Rating = (50 * 100).ToString();
                     newRow.Xuid = (ulong)j;
 
-                    m_leaderboard1.UserList.Add(newRow);
+                    fakeLeaderboard.UserList.Add(newRow);
                 }
 
                 LeaderboardRow currentUserRow = new LeaderboardRow();
@@ -118,8 +118,8 @@ namespace FrontEnd
                 currentUserRow.Rating = (50 * 100).ToString();
                 currentUserRow.Xuid = 6;
 
-                m_leaderboard1.userRow = currentUserRow;
-                leaderboards.Add(m_leaderboard1);
+                fakeLeaderboard.userRow = currentUserRow;
+                leaderboards.Add(fakeLeaderboard);
             }
         }
 
@@ -255,23 +255,23 @@ namespace FrontEnd
                 && m_hasGottenLeaderboards == true
                 && m_hasValidLeaderboards == true)
             {
-                leaderboardPages[(int)(pageControl.Page)].Translation = pageControl.PagePosition;
-                leaderboardPages[(int)(pageControl.Page)].Visible = true;
+                leaderboardPages[pageControl.Page].Translation = pageControl.PagePosition;
+                leaderboardPages[pageControl.Page].Visible = true;
 
                 //Translate current menu scroll items to get the page scrolling to work
                 if (pageControl.DrawOtherPage == true)
                 {
-                    leaderboardPages[(int)(pageControl.OtherPage)].Visible = true;
-                    leaderboardPages[(int)(pageControl.OtherPage)].Translation = pageControl.OtherPagePosition;
+                    leaderboardPages[pageControl.OtherPage].Visible = true;
+                    leaderboardPages[pageControl.OtherPage].Translation = pageControl.OtherPagePosition;
                 }
 
                 base.Draw (_context);
 
-                leaderboardPages [(int)(pageControl.Page)].Visible = false;
+                leaderboardPages [pageControl.Page].Visible = false;
 
                 if (pageControl.DrawOtherPage == true)
                 {
-                    leaderboardPages[(int)(pageControl.OtherPage)].Visible = false;
+                    leaderboardPages[pageControl.OtherPage].Visible = false;
                 }
             }
             else

@@ -283,7 +283,7 @@ namespace FrontEnd
 			GUIImage priceIcon = new GUIImage(ResTexture2D.Get(priceIconName));
 			priceIcon.AFit(priceText.Size.y, priceText.Size.y, 1.0f);
 
-			float priceTextWidth = (float)priceText.Size.x;
+			float priceTextWidth = priceText.Size.x;
 			float defaultWidth = _area.Size.x * 0.5f;
 			float priceLevelContainerWidth = defaultWidth;
 			if (priceTextWidth + (priceIcon.Size.x * 1.25f) > defaultWidth)

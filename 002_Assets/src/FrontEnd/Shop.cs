@@ -901,7 +901,7 @@ namespace FrontEnd
 			GUI.ItemDescriptionScreen.ExitAction = null;
 			GUI.ItemDescriptionScreen.Clear();
 			
-			if((int)selectedItemID >= 6001 && (int)selectedItemID <= 6043)
+			if(selectedItemID >= IDs.FirstCollar && selectedItemID <= IDs.LastCollar)
 			{
 				GameController.ChangeCollar(selectedItemID);
 				GameState.CubDataStore.GetCubData(GameState.Cat.Breed).Collar = selectedItemID;
@@ -1028,24 +1028,24 @@ namespace FrontEnd
 			//		and if pet, swap to the new one!
 			if (_goody.type == ShopGoody.GoodyType.Pets)
 			{
-				CatID petThieID = (CatID)_goody.id;
-				if(GameState.ShopCatItems.ContainsKey(petThieID))
+				CatID petID = (CatID)_goody.id;
+				if(GameState.ShopCatItems.ContainsKey(petID))
 				{
-					GameState.UnlockAndRemoveFromShop(petThieID);
+					GameState.UnlockAndRemoveFromShop(petID);
 				}
-				else if(GameState.LockedCats.ContainsKey(petThieID))
+				else if(GameState.LockedCats.ContainsKey(petID))
 				{
-					GameState.UnlockAndGiveToPlayer(petThieID);
+					GameState.UnlockAndGiveToPlayer(petID);
 				}
 
 				AchievementManager.Get().TestAward(AchievementID.LotsOfPets);
 				
-				string petString = String.Format(GUI.Local("GUI_PURCHASE_PET_SWAP"), GUI.Local("Animal_" + petThieID.ToString().ToLower() + "_Name"), GameState.Cat.PetName);
+				string petString = String.Format(GUI.Local("GUI_PURCHASE_PET_SWAP"), GUI.Local("Animal_" + petID.ToString().ToLower() + "_Name"), GameState.Cat.PetName);
 				
                 Popup.ShowPopup(()=>{ return GUI.BuildPopup(petString, 
 					delegate(object _petObject, GUIButton.ButtonEventArgs _petArgs)
 					    {
-						    GameController.ChangeCat(petThieID);
+						    GameController.ChangeCat(petID);
 						    if(ScreenManager.showStack.Contains(GUI.FreePlayOverlayScreen))
 						    {
 							    GUI.LoadingScreen.Go(delegate() 

@@ -18,8 +18,8 @@ namespace FrontEnd
 		{
 			get
 			{
-				float num = GUI.Bounds.Height / 6f;
-				return new Vector2(num, num);
+				float side = GUI.Bounds.Height / 6f;
+				return new Vector2(side, side);
 			}
 		}
 
