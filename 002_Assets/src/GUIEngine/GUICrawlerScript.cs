@@ -117,9 +117,7 @@ namespace GUIEngine
 			}
 			
 			CurrentStep++;
-			GUICrawlerScriptStep result = ChildSteps[CurrentStep];
-			
-			return result;
+			return ChildSteps[CurrentStep];
 		}
 
 		public override string ToString ()

@@ -314,8 +314,8 @@ namespace GUIEngine
             Vector2 childSize = _child.Size;
             Vector2 parentSize = _parent.Size;
             Vector2 offset = _offset;
-            Vector2 ch2P = Vector2.Scale((parentSize - childSize) * 0.5f, new Vector2(1.0f / parentSize.x, 1.0f / parentSize.y));
-            Vector2 ch2P2 = Vector2.Scale(parentSize - childSize, new Vector2(1.0f / parentSize.x, 1.0f / parentSize.y));
+            Vector2 centreROffset = Vector2.Scale((parentSize - childSize) * 0.5f, new Vector2(1.0f / parentSize.x, 1.0f / parentSize.y));
+            Vector2 farEdgeROffset = Vector2.Scale(parentSize - childSize, new Vector2(1.0f / parentSize.x, 1.0f / parentSize.y));
             Vector2 padding = Vector2.zero;
             if (_child.GetType() == typeof(GUIText)) {
                 padding = _parent.TextPadding;
@@ -327,37 +327,37 @@ namespace GUIEngine
                 _child.AOffset = ABorderLeftTop + padding + offset;
                 break;
             case GUILocation.Top:
-                _child.ROffset = new Vector2(ch2P.x, 0.0f);
+                _child.ROffset = new Vector2(centreROffset.x, 0.0f);
                 _child.AOffset = new Vector2(0.0f, ABorderLeftTop.y + padding.y) + offset;
                 break;
             case GUILocation.TopRight:
-                _child.ROffset = new Vector2(ch2P2.x, 0.0f);
+                _child.ROffset = new Vector2(farEdgeROffset.x, 0.0f);
                 _child.AOffset = new Vector2(-ABorderRightBottom.x - padding.x, ABorderLeftTop.y + padding.y) + offset;
                 break;
 
             case GUILocation.CentreLeft:
-                _child.ROffset = new Vector2(0.0f, ch2P.y);
+                _child.ROffset = new Vector2(0.0f, centreROffset.y);
                 _child.AOffset = new Vector2(ABorderLeftTop.x + padding.x, 0.0f) + offset;
                 break;
             case GUILocation.Centre:
-                _child.ROffset = ch2P;
+                _child.ROffset = centreROffset;
                 _child.AOffset = offset;
                 break;
             case GUILocation.CentreRight:
-                _child.ROffset = new Vector2(ch2P2.x, ch2P.y);
+                _child.ROffset = new Vector2(farEdgeROffset.x, centreROffset.y);
                 _child.AOffset = new Vector2(-ABorderRightBottom.x - padding.x, 0.0f) + offset;
                 break;
 
             case GUILocation.BottomLeft:
-                _child.ROffset = new Vector2(0.0f, ch2P2.y);
+                _child.ROffset = new Vector2(0.0f, farEdgeROffset.y);
                 _child.AOffset = new Vector2(ABorderLeftTop.x + padding.x, -ABorderRightBottom.y - padding.y) + offset;
                 break;
             case GUILocation.Bottom:
-                _child.ROffset = new Vector2(ch2P.x, ch2P2.y);
+                _child.ROffset = new Vector2(centreROffset.x, farEdgeROffset.y);
                 _child.AOffset = new Vector2(0.0f, -ABorderRightBottom.y - padding.y) + offset;
                 break;
             case GUILocation.BottomRight:
-                _child.ROffset = ch2P2;
+                _child.ROffset = farEdgeROffset;
                 _child.AOffset = (-ABorderRightBottom) - padding + offset;
                 break;
             }

@@ -598,14 +598,12 @@ public class GUIScrollingTextBox : GUIContainer
     
     private static float TextWidth(GUIFonts.Type _font, string _in)
     {
-        Vector2 _size = _font.MeasureString(_in); 
-        return _size.x;
+        return _font.MeasureString(_in).x;
     }
 
     private static float TextHeight(GUIFonts.Type _font)
     {
-        Vector2 _size = _font.MeasureString("W");
-        return _size.y;
+        return _font.MeasureString("W").y;
     }
     
     private static string[] Split(GUIText _original, float _containerWidth)

@@ -155,8 +155,7 @@ namespace GameCodeShared
                         var id = UnlockableItemID.Unlockable_None;
                         while (enumerator.MoveNext())
                         {
-                            var kvp = enumerator.Current;
-                            id = kvp.Key;
+                            id = enumerator.Current.Key;
                             if (id.IsSmallBall() || id.IsLargeBall() || id.IsFlyingDisc() || id.IsSkippingRope() || id.IsAgilityCourse())
                             {
                                 checkedSoFar++;

@@ -81,7 +81,7 @@ namespace GameCodeShared {
 			if (!m_saveOldValues) {
 				m_oldNeedValues [(int)_need] = m_needValues [(int)_need];
 			}
-			m_needValues [(int)_need] = m_needValues [(int)_need] + (float) _increase;
+			m_needValues [(int)_need] = m_needValues [(int)_need] + _increase;
 			if (m_needValues [(int)_need] >= 1) {
 				m_needValues [(int)_need] = 1;
 			}

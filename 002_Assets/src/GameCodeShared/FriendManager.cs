@@ -90,9 +90,8 @@ namespace GameCodeShared
         {
             get 
             {
-                bool goofytemp = true;
                 return (this.isUpdating == false && 
-                    this.errorWhileConnecting == goofytemp);
+                    this.errorWhileConnecting);
             }
         }
 

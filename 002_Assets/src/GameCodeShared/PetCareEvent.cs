@@ -21,19 +21,19 @@ namespace GameCodeShared {
         public NeedsAndStats NeedSatisfied { get; private set; }
 		
 		public static void Create (StackableItemID _consumableItem) {
-            if((int)_consumableItem >= 1000 && (int)_consumableItem <= 1005 ) {
+            if(_consumableItem >= IDs.FirstFoodItem && _consumableItem <= IDs.LastFoodItem ) {
 				NeedsAndStats newNeed = NeedsAndStats.Hunger;
 				PetCareEvent careEvent = new PetCareEvent (_consumableItem, newNeed);
 				GameState.Cat.Needs.ReceivePetCareEvent (careEvent);
 
 				GUI.FreePlayOverlayScreen.RecentNeedEvent = newNeed;
-            } else if ((int)_consumableItem >= 2000 && (int)_consumableItem <= 2005) {
+            } else if (_consumableItem >= IDs.FirstDrinkItem && _consumableItem <= IDs.LastDrinkItem) {
 				NeedsAndStats newNeed = NeedsAndStats.Thirst;
 				PetCareEvent careEvent = new PetCareEvent (_consumableItem, newNeed);
 				GameState.Cat.Needs.ReceivePetCareEvent (careEvent);
 
 				GUI.FreePlayOverlayScreen.RecentNeedEvent = newNeed;
-            } else if ((int)_consumableItem >= 3000 && (int)_consumableItem <= 3001) { 
+            } else if (_consumableItem >= IDs.FirstEnergyItem && _consumableItem <= IDs.LastEnergyItem) { 
 				NeedsAndStats newNeed = NeedsAndStats.Sleepiness;
 				PetCareEvent careEvent = new PetCareEvent (_consumableItem, newNeed);
 				GameState.Cat.Needs.ReceivePetCareEvent (careEvent);

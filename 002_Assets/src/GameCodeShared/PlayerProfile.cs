@@ -151,18 +151,18 @@ namespace GameCodeShared
             m_numGold = (uint) GameState.OldGoldMedalCount;
 
             int cur = 0;
-            int e = 0;
+            int ledger = 0;
             for (CatID id = CatID.Cheetah; id <= CatID.NotSet; ++id)
             {
                 if (cur >= 32)
                 {
                     cur = 0;
-                    ++e;
+                    ++ledger;
                 }
 
                 if (GameState.CubDataStore.OwnsCub(id))
                 {
-                    m_cubs[e] |= (1u << (cur & 31));
+                    m_cubs[ledger] |= (1u << (cur & 31));
                 }
                 ++cur;
             }

@@ -78,7 +78,7 @@ namespace GameCodeShared
 
         public void SetVisitedLocation(int nLocationID)
         {
-            nLocationID -= 9021;
+            nLocationID -= (int)IDs.FirstEnvironment;
 
             //- ignore negative, or globe/"defined by shape"
             if (nLocationID < 0 || nLocationID > 18)
@@ -97,7 +97,7 @@ namespace GameCodeShared
 
         public bool GetIsVisited(int nLocationID)
         {
-            nLocationID -= 9021;
+            nLocationID -= (int)IDs.FirstEnvironment;
 
             //- ignore negative, or globe/"defined by shape"
             if (nLocationID < 0 || nLocationID > 18)

@@ -14,8 +14,7 @@ namespace GameCodeShared
 
         public override string ToString()
         {
-            string s = "[BaseSkippingEvent]";
-            return s;
+            return "[BaseSkippingEvent]";
         }
 
         public virtual void Unity_Serialize()

@@ -177,8 +177,7 @@ namespace GameCodeShared {
 
         public static bool IsType(this UnlockableItemID itemId, UnlockableType type)
         {
-            var tType = itemId.Type();
-            return tType == type;
+            return itemId.Type() == type;
         }
 
         public static bool IsFood(this StackableItemID itemId)

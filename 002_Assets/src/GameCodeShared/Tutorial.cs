@@ -193,14 +193,14 @@ namespace GameCodeShared
 		public static void StaticInit()
 		{
 			XmlReader reader = XmlFileUtils.OpenFileAsXmlReader(c_filePathPrefix + c_defaultFilename, true);
-			XmlSerializer serialiser1 = new XmlSerializer(typeof(TutorialData[]));
+			XmlSerializer serialiser = new XmlSerializer(typeof(TutorialData[]));
 
 			tutorials = null;
 			Reset();
 
 			try
 			{
-				tutorials = (TutorialData[])serialiser1.Deserialize(reader);
+				tutorials = (TutorialData[])serialiser.Deserialize(reader);
 			}
 			catch (System.InvalidOperationException e)
 			{
@@ -556,19 +556,19 @@ namespace GameCodeShared
 				{
 					GUIImage img = new GUIImage(ResTexture2D.Get(tutDat.imageName));
 
-					var _w = img.NativeSize.x / img.NativeSize.y;
-					var _h = GUI.Bounds.Height * 0.08f;
+					var aspect = img.NativeSize.x / img.NativeSize.y;
+					var height = GUI.Bounds.Height * 0.08f;
 
-					img.ASize = new Vector2(_w * _h, _h);
+					img.ASize = new Vector2(aspect * height, height);
 
 					float rewardWidth = (rewardImage != null) ? rewardImage.Size.x : 0f;
 					float gap = 0;
 					if (tutDat.imageBg != null && tutDat.imageBg != string.Empty)
 					{
 						GUIImage imBg = new GUIImage(ResTexture2D.Get(tutDat.imageBg));
-						_w = imBg.NativeSize.x / imBg.NativeSize.y;
-						_h = GUI.Bounds.Height * 0.12f;
-						imBg.ASize = new Vector2(_w * _h, _h);
+						aspect = imBg.NativeSize.x / imBg.NativeSize.y;
+						height = GUI.Bounds.Height * 0.12f;
+						imBg.ASize = new Vector2(aspect * height, height);
 						gap = imBg.Size.y * 0.1f;
 						rewardContainer.Layout.Add(imBg, GUILocation.Centre, new Vector2(-rewardWidth * 0.8f - gap, 0));
 					}
@@ -692,8 +692,7 @@ namespace GameCodeShared
 
 			messageArea.Layout.Add(tick, GUILocation.BottomLeft, new Vector2(messageArea.Size.x * 0.1f, 0f));
 
-			GUIEffect ee = new GUIFadeInOutEffect(0, 1);
-			tick.AddEffect(ee);
+			tick.AddEffect(new GUIFadeInOutEffect(0, 1));
 
 			tick.Effects[0].SetTransitionDurations(3f);
 			tick.Effects[0].Reshow();
@@ -1241,9 +1240,7 @@ namespace GameCodeShared
 			if (crumb == null)
 				return;
 
-			string element = crumb.element;
-
-			switch (element)
+			switch (crumb.element)
 			{
 				case "PetCare":
 				case "Petting":

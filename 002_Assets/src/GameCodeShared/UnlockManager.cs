@@ -231,8 +231,8 @@ namespace GameCodeShared
 				
 				for (int i = 0; i < numItems; i++)
 				{
-					if(lockedItems[i] >= (UnlockableItemID)8021 &&
-					   lockedItems[i] <= (UnlockableItemID)8026)         //don't unlock these
+					if(lockedItems[i] >= IDs.FirstCleaningItem &&
+					   lockedItems[i] <= IDs.LastCleaningItem)         //don't unlock these
 						continue;								
 
 					UnlockableItemID itemID = lockedItems[i];
@@ -295,7 +295,7 @@ namespace GameCodeShared
 				if(!GameState.UnlockedTricks.ContainsKey(trickID))
 					GameState.UnlockTrick (trickID);
 			}
-			for(UnlockableItemID i = (UnlockableItemID)9021; i <= (UnlockableItemID)9039; ++i)
+			for(UnlockableItemID i = IDs.FirstEnvironment; i <= IDs.LastEnvironment; ++i)
 			{
 				if(!GameState.UnlockedItems.ContainsKey(i))
 					GameState.UnlockItem(i);
