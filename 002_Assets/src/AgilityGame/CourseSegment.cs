@@ -44,9 +44,9 @@ namespace AgilityGame
         {
             if (m_cache.Count > 0)
             {
-                PrefabbedObject pooh = m_cache.Pop();
-                GameCodeShared.ExtensionFunctions.EnableRender(pooh.m_obj, true);
-                return pooh;
+                PrefabbedObject pooled = m_cache.Pop();
+                GameCodeShared.ExtensionFunctions.EnableRender(pooled.m_obj, true);
+                return pooled;
             }
             else
             {

@@ -135,8 +135,7 @@ namespace BallGame
 
         public static float XNAToUnityPitch(float _xnaPitch)
         {
-            float pitch = (_xnaPitch >= 0.0f) ? 1.0f + _xnaPitch : 1.0f - (0.0f - _xnaPitch) * 0.5f;
-            return pitch;
+            return (_xnaPitch >= 0.0f) ? 1.0f + _xnaPitch : 1.0f - (0.0f - _xnaPitch) * 0.5f;
         }
 
         public void PlayOneShot(AudioClip _clip)

@@ -61,8 +61,7 @@ namespace BallGame
             }
 
             float postClimbTime = _time - m_pureClimbTime;
-            float result = m_climbRate - m_gravity * postClimbTime;
-            return result;
+            return m_climbRate - m_gravity * postClimbTime;
         }
 
         // solve for when the height is zero with the formula solution to x^2
@@ -79,14 +78,14 @@ namespace BallGame
             float a = -0.5f * m_gravity;
             float b = m_climbRate;
             float c = m_initialHeight + m_pureClimbTime * m_climbRate;
-            float rooty = b * b - 4 * a * c;
-            if (rooty < 0.0f)
+            float discriminant = b * b - 4 * a * c;
+            if (discriminant < 0.0f)
             {
                 // already on the ground
                 return 0.0f;
             }
 
-            float p = (float)System.Math.Sqrt(rooty);
+            float p = (float)System.Math.Sqrt(discriminant);
             float result = (-b - p) / (2.0f * a);
             result += m_pureClimbTime;
             return result - m_timeOffset;

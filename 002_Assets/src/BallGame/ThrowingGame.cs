@@ -308,11 +308,11 @@ namespace BallGame
                 0.0f,
                 _candidateTarget.z
             );
-            Vector3 _flattnedTrajToCatch = _ClosestPoint - _launchPos;
+            Vector3 _trajToCatch = _ClosestPoint - _launchPos;
             Vector3 _flatTrajToCatch = new Vector3(
-                _flattnedTrajToCatch.x,
+                _trajToCatch.x,
                 0.0f,
-                _flattnedTrajToCatch.z
+                _trajToCatch.z
             );
             float _flatCandidateTargetMag = _flattenedCandidateTarget.magnitude;
             if (
@@ -421,8 +421,7 @@ namespace BallGame
         private ThrowingGameResult ThrowPrediction(Vector3 _startPos, Vector3 _throw, out Vector3 _modifiedThrow)
         {
             ThrowingGameResult _throwResult = ThrowingGameResult.Useless;
-            Vector3 _modThrow = _throw;
-            _modifiedThrow = _modThrow;
+            _modifiedThrow = _throw;
             return _throwResult;
         }
 
@@ -760,8 +759,7 @@ namespace BallGame
             }
             if (insidePoints.Count > 0)
             {
-                var r = insidePoints[GameState.RandomSeeded.Next(insidePoints.Count)];
-                return r;
+                return insidePoints[GameState.RandomSeeded.Next(insidePoints.Count)];
             }
             return 0;
         }
@@ -1102,7 +1100,7 @@ namespace BallGame
             }
             else
             {
-                m_coinLudons -= (uint)(((float)m_coinLudons) * m_coinConfig.m_penaltyPercent);
+                m_coinLudons -= (uint)(m_coinLudons * m_coinConfig.m_penaltyPercent);
                 GUI.FreeplayPopupScreen.OnFail(m_lastStreak);
                 SetCoinCountDown();
             }
@@ -1151,7 +1149,7 @@ namespace BallGame
                                 m_trajSegmentCount = _currTrajSegment;
                                 if (m_bounceSound != null && _currTrajSegment < 6)
                                 {
-                                    float _volume = 1.0f / ((float)_currTrajSegment);
+                                    float _volume = 1.0f / _currTrajSegment;
                                     float _pitch = 0.25f - (0.5f * (float)m_random.NextDouble());
                                     PlayOneShot(m_bounceSound, _volume, _pitch);
                                 }

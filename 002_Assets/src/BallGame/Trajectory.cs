@@ -450,10 +450,10 @@ namespace BallGame
             float a = -0.5f * m_linearDrag;
             float u = m_startSpeed;
             float c = -dist;
-            float rooty = u * u - 4.0f * a * c;
+            float discriminant = u * u - 4.0f * a * c;
 
             // get the time of closest approach
-            float t = (-u + (float)Math.Sqrt(rooty)) / (2.0f * a);
+            float t = (-u + (float)Math.Sqrt(discriminant)) / (2.0f * a);
 
             _time = t;
             _vel = StartVel() + m_drag * _time;

@@ -133,7 +133,7 @@ namespace GestureLib
 			}
 			else if (Input.GetMouseButton(0))
 			{
-				Vector2 touchPos = (Vector2)Input.mousePosition;
+				Vector2 touchPos = Input.mousePosition;
 				touchPos.y = Screen.height - touchPos.y;
 
 				ProcessTouch(0, touchPos, timeNow, ref m_newGestureStates);

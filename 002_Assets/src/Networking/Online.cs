@@ -625,9 +625,9 @@ namespace Networking
 
         static void OnReceiveGifts(LoginResponse response)
         {
-            if (response.User.GemsIn > (long)(ulong)GameState.TotalGemsReceived)
+            if (response.User.GemsIn > (long)GameState.TotalGemsReceived)
             {
-                int awaredGems = (int)response.User.GemsIn - (int)(ulong)GameState.TotalGemsReceived;
+                int awaredGems = response.User.GemsIn - (int)GameState.TotalGemsReceived;
 
                 NotificationData data = new NotificationData();
                 data.Date = DateTime.UtcNow.Date;
@@ -643,7 +643,7 @@ namespace Networking
                 GameState.TotalGemsReceived = (uint)response.User.GemsIn;
             }
 
-            if (response.User.MoneyIn > (long)(ulong)GameState.TotalCoinsReceived)
+            if (response.User.MoneyIn > (long)GameState.TotalCoinsReceived)
             {
                 uint awardedCoins = (uint)response.User.MoneyIn - GameState.TotalCoinsReceived;
                 GameState.ReceiveUnearnedCoins(awardedCoins);

@@ -67,9 +67,8 @@ namespace UnityEngine
 
 		public static ShadowManager StaticInit()
 		{
-			GameObject shadowManager = new GameObject("ShadowManager");
-			ShadowManager gameObject = shadowManager.AddComponent<ShadowManager>();
-			return gameObject;
+			GameObject managerObject = new GameObject("ShadowManager");
+			return managerObject.AddComponent<ShadowManager>();
 		}
 
 		public static void StaticDestroy()

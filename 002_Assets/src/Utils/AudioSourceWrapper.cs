@@ -125,8 +125,7 @@ namespace Utils {
             if (m_audioSource != null) {
                 switch (m_audioType) {
                     case AudioType.Effect:
-                        float gevol = AudioSourceWrapper.GlobalEffectVolume;
-                        m_audioSource.volume = m_volume * gevol;
+                        m_audioSource.volume = m_volume * AudioSourceWrapper.GlobalEffectVolume;
                         break;
                     case AudioType.Music:
                         m_audioSource.volume = m_volume * MusicPlayer.MasterMusicVolume;

@@ -307,10 +307,10 @@ namespace Utils
             if( m_envSource != null )
             {
                 envStuff = string.Format("ambient audio: clip={1}, play={0}, vol={2}*{3}", m_envSource.IsPlaying(), m_envSource.GetClip(), m_envSource.GetVolume(), MasterEffectVolume);
-                AudioSource bananaPeel = (m_envSource as AudioSourceData).m_audioSource ;
-                if( bananaPeel != null )
+                AudioSource envAudioSource = (m_envSource as AudioSourceData).m_audioSource ;
+                if( envAudioSource != null )
                 {
-                    envStuff += ";" + bananaPeel.volume ;
+                    envStuff += ";" + envAudioSource.volume ;
                 }
             }
             else

@@ -43,8 +43,7 @@ namespace Networking.Rest
 
         public override PlayerProfile ParseResponse(Byte[] data)
         {
-            PlayerProfile profile = PlayerProfile.ReadFromByteArray(data);
-            return profile;
+            return PlayerProfile.ReadFromByteArray(data);
         }
     }
 }

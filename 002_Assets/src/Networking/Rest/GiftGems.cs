@@ -34,8 +34,7 @@ namespace Networking.Rest
 
         public override GiftGemsResponse ParseResponse(String data)
         {
-            var result = new GiftGemsResponse();
-            return result;
+            return new GiftGemsResponse();
         }
     }
 }

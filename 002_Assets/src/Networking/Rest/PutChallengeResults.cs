@@ -34,8 +34,7 @@ namespace Networking.Rest
 
         public override PutChallengeResultsResponse ParseResponse(String data)
         {
-            var result = new PutChallengeResultsResponse();
-            return result;
+            return new PutChallengeResultsResponse();
         }
     }
 }

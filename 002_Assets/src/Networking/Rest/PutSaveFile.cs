@@ -30,8 +30,7 @@ namespace Networking.Rest
 
         public override PutSaveFileResponse ParseResponse(String data)
         {
-            var result = new PutSaveFileResponse { Data = data };
-            return result;
+            return new PutSaveFileResponse { Data = data };
         }
     }
 }

@@ -29,8 +29,7 @@ namespace Networking.Rest
 
         public override PutStageFileResponse ParseResponse(String data)
         {
-            var result = new PutStageFileResponse();
-            return result;
+            return new PutStageFileResponse();
         }
     }
 }
