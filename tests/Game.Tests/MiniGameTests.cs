@@ -276,6 +276,7 @@ namespace Game.Tests
             GameHost.WaitFor(() => coins().Length == 0);
             GameHost.Frames(120);
             Assert.True(GameState.Money > coinsBefore, "coins " + coinsBefore + " -> " + GameState.Money);
+            GameHost.WaitFor(() => GameHost.Hud("GUI_Coins") == GameState.Money.ToString(CultureInfo.InvariantCulture));
             Assert.Equal(GameState.Money.ToString(CultureInfo.InvariantCulture), GameHost.Hud("GUI_Coins"));   // the coins flown to the HUD
             int chain = ScoreUnder("GUI_BEST_CHAIN");
 
@@ -309,7 +310,8 @@ namespace Game.Tests
         }
 
         // Waits for a ball (the launched or returned one, or a bonus ball) to come at the player as `look` shows it, and taps
-        // its middle as it reaches the hitting spot, drawn 300 pixels wide.
+        // its middle as it reaches the hitting spot, drawn 300 pixels wide, or, as a person would, once it is 200 pixels wide
+        // and its middle is about to leave the screen.
         static bool BatTheBall()
         {
             for (int frame = 0; frame < 300; ++frame)
@@ -317,9 +319,11 @@ namespace Game.Tests
                 foreach (System.Text.RegularExpressions.Match ball in System.Text.RegularExpressions.Regex.Matches(Player.Program.Look(), "thing \"LargeBall_\\w+\" at (-?\\d+),(-?\\d+) size (\\d+)x(\\d+)"))
                 {
                     float[] box = Enumerable.Range(1, 4).Select(_i => float.Parse(ball.Groups[_i].Value, CultureInfo.InvariantCulture)).ToArray();
-                    if (box[2] >= 300f)
+                    float x = box[0] + box[2] * 0.5f, y = box[1] + box[3] * 0.5f;
+                    bool leaving = x < 60f || y < 60f || x > Screen.width - 60f || y > Screen.height - 60f;
+                    if (box[2] >= 300f || (box[2] >= 200f && leaving))
                     {
-                        Tap(Mathf.Clamp(box[0] + box[2] * 0.5f, 0f, Screen.width - 1), Mathf.Clamp(box[1] + box[3] * 0.5f, 0f, Screen.height - 1));
+                        Tap(Mathf.Clamp(x, 0f, Screen.width - 1), Mathf.Clamp(y, 0f, Screen.height - 1));
                         return true;
                     }
                 }

@@ -178,7 +178,7 @@ namespace Game.Tests
             // What was won has flown to the HUD: it shows the coins, gems and XP the player has.
             Assert.True(WaitFor(() => Hud("GUI_Coins") == GameState.Money.ToString(CultureInfo.InvariantCulture), 600), "HUD coins " + Hud("GUI_Coins") + ", has " + GameState.Money);
             Assert.Equal(GameState.Gems.ToString(CultureInfo.InvariantCulture), Hud("GUI_Gem"));
-            Assert.Equal(GameState.PlayerStats.GetProgressTowardsNextLevel(), GameHost.Find("GUI_ProgressBar_fill").Rect.Width / GameHost.Find("GUI_ProgressBar_backing").Rect.Width, 2);
+            Assert.Equal(GameState.PlayerStats.GetProgressTowardsNextLevel(), GameHost.Find("GUI_ProgressBar_fill").Rect.Width / GameHost.Find("GUI_ProgressBar_backing").Rect.Width, 0.005f);
             Assert.Equal(exceptions, PlayerLoop.Exceptions.Count);
         }
 
