@@ -29,6 +29,9 @@ namespace Game.Tests
             GameHost.Frames(60);
             Assert.Same(GUI.HowToPlayDetailScreen, GUI.ScreenManager.ActiveScreen);
             Assert.NotNull(GameHost.Find("Feed your pet,"));
+            Player.Program.Command("swipe 600 240 500 240 400 240 300 240 200 240", System.IO.TextWriter.Null); // a slow drag, 12.5 px a frame
+            GameHost.Frames(60);
+            Assert.NotNull(GameHost.Find("Playing games"));
             Player.Program.Command("back", System.IO.TextWriter.Null);
             GameHost.Frames(60);
             Assert.Equal("List Selection", GameHost.ScreenName);

@@ -624,8 +624,9 @@ namespace GUIEngine
             float thresholdUsed = (Sliding) ? snapThreshold : dragThreshold;
             if ((DragP >= -thresholdUsed) && (DragP <= thresholdUsed))
             {
-                // Stay on this page
-                SnapToPage(Page);
+                // Stay on this page; a press not yet past the threshold keeps its drag
+                if (Sliding)
+                    SnapToPage(Page);
             }
             else if (DragP <= -Wrap + snapThreshold)
             {
