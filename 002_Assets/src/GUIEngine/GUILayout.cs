@@ -251,7 +251,8 @@ namespace GUIEngine
         {
             public GUIObject Child;
             public GUILocation Location;
-            public Cell(GUIObject _child, GUILocation _loc) { Child = _child; Location = _loc; }
+            public Vector2 Offset;
+            public Cell(GUIObject _child, GUILocation _loc, Vector2 _offset) { Child = _child; Location = _loc; Offset = _offset; }
         }
 
         bool m_inAutoSize;
@@ -302,7 +303,7 @@ namespace GUIEngine
             Parent.AutoSize = false;
             foreach (Cell c in Cells) {
                 Parent.Add(c.Child);
-                Place(Parent, c.Child, c.Location, Vector2.zero);
+                Place(Parent, c.Child, c.Location, c.Offset);
             }
             m_inAutoSize = false;
             Cells = null;
@@ -375,7 +376,7 @@ namespace GUIEngine
                 return;
 
             if (m_inAutoSize) {
-                Cells.Add(new Cell(_child, _location));
+                Cells.Add(new Cell(_child, _location, _offset));
             } else {
                 _parent.Add(_child);
                 Place(_parent, _child, _location, _offset);
