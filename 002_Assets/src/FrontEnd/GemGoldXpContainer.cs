@@ -301,6 +301,8 @@ namespace FrontEnd
             float delta = GUI.ElapsedTime - m_lastUpdateTime;
             if (delta > 0.015f)
             {
+                m_lastUpdateTime = GUI.ElapsedTime;
+
                 if (m_goldToAdd > 0)
                 {
                     uint goldChange = m_goldToAdd/5;
@@ -363,8 +365,6 @@ namespace FrontEnd
                 UpdateLayout();
                 UpdateProgress ();
             }
-
-            m_lastUpdateTime = GUI.ElapsedTime;
 
             base.Update(_context);
         }
