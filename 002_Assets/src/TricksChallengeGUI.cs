@@ -378,7 +378,7 @@ public class TricksChallengeGUI : ITricksGUI
 	{
 		if (!(m_trickIconsContainer == null))
 		{
-			if (m_currentIconIndex == m_currentTrickIndex)
+			if (m_currentIconIndex == m_currentTrickIndex && m_currentTrickIndex != -2)
 			{
 				ResetIconColours();
 				return;
