@@ -626,7 +626,9 @@ namespace GUIEngine
             {
                 // Stay on this page; a press not yet past the threshold keeps its drag
                 if (Sliding)
+                {
                     SnapToPage(Page);
+                }
             }
             else if (DragP <= -Wrap + snapThreshold)
             {
