@@ -319,9 +319,10 @@ namespace WindowsRTXboxLivePlugin
                     for (int i = 0, count = titleLeaderboards.Count; i < count; ++i)
                     {
                         var boardValue = new Leaderboard(titleLeaderboards[i]);
+                        var metadata = leaderboardMetadata.Items.First(_m => _m.LeaderboardId == titleLeaderboards[i].Metadata.LeaderboardId);
 
-                        boardValue.InternalMetadata.LeaderboardName = leaderboardMetadata.Items[i].LeaderboardName;
-                        boardValue.InternalMetadata.RatingColumnName = leaderboardMetadata.Items[i].RatingColumnName;
+                        boardValue.InternalMetadata.LeaderboardName = metadata.LeaderboardName;
+                        boardValue.InternalMetadata.RatingColumnName = metadata.RatingColumnName;
 
                         leaderboards.Add(boardValue);
                     }
