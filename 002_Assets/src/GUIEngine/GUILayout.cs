@@ -375,7 +375,7 @@ namespace GUIEngine
             if (_parent == null)
                 return;
 
-            if (m_inAutoSize) {
+            if (m_inAutoSize && _parent == Parent) {
                 Cells.Add(new Cell(_child, _location, _offset));
             } else {
                 _parent.Add(_child);
