@@ -31,7 +31,7 @@ namespace SocialNetworking
 
         public static void PostMessage(string initialText)
         {
-            SceneCommonScript.SendXAMLMessage("PostFacebookMessage", null);
+            SceneCommonScript.SendXAMLMessage("PostFacebookMessage--" + initialText, null);
         }
 
         public static void PostMessageWithPhoto(string initialText, Texture2D imgTexture)
