@@ -76,6 +76,7 @@ public class BallGameScript : IMiniGame
 		if(m_thrownItem != null)
 		{
 			Destroy(m_thrownItem);
+			m_thrownItem = null;
 		}
 		GameObject prefab = Resources.Load(c_thrownObjectPath + gameSetup.m_unlockableID.ToString()) as GameObject;
 
@@ -84,7 +85,7 @@ public class BallGameScript : IMiniGame
 			m_thrownItem = Instantiate(prefab) as GameObject;
 		}
 
-		ThrownObjectParams thrownObject = m_thrownItem.GetComponent<ThrownObjectParams>();
+		ThrownObjectParams thrownObject = (m_thrownItem != null) ? m_thrownItem.GetComponent<ThrownObjectParams>() : null;
 		if(thrownObject == null)
 		{
 			return false;
