@@ -505,7 +505,8 @@ namespace GUIEngine
             }
 
             // In the case of a non-zero DeltaP, either from touching and moving or from releasing
-            // and autosliding, we update the position of the slide by DeltaP, unless sliding among pages was disabled.
+            // and autosliding, we update the position of the slide by DeltaP, unless sliding among
+            // pages was disabled.
             if (DeltaP != 0f && (Slidable || NumPages < 2))
             {
                 UpdateSlidePosition();

@@ -319,7 +319,7 @@ namespace WindowsRTXboxLivePlugin
                     for (int i = 0, count = titleLeaderboards.Count; i < count; ++i)
                     {
                         var boardValue = new Leaderboard(titleLeaderboards[i]);
-                        var metadata = leaderboardMetadata.Items.First(_m => _m.LeaderboardId == titleLeaderboards[i].Metadata.LeaderboardId);
+                        var metadata = leaderboardMetadata.Items.First(item => item.LeaderboardId == titleLeaderboards[i].Metadata.LeaderboardId);
 
                         boardValue.InternalMetadata.LeaderboardName = metadata.LeaderboardName;
                         boardValue.InternalMetadata.RatingColumnName = metadata.RatingColumnName;
