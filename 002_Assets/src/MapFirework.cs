@@ -128,9 +128,9 @@ public class MapFirework : MonoBehaviour {
         particleSystem.startLifetime = m_detonationStartLifetime;
         particleSystem.startSpeed = m_detonationStartSpeed * timeScaling;
 		particleSystem.startSize = 2.0f;
+        particleSystem.startColor = m_mainColor;
         particleSystem.Emit(500);
 		particleSystem.loop = false;
-        particleSystem.startColor = m_mainColor;
 		
 		m_hasBeenDetonated = true;
 	}
