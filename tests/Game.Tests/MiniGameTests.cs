@@ -311,7 +311,8 @@ namespace Game.Tests
 
         // Waits for a ball (the launched or returned one, or a bonus ball) to come at the player as `look` shows it, and taps
         // its middle as it reaches the hitting spot, drawn 300 pixels wide, or, as a person would, once it is 200 pixels wide
-        // and its middle is about to leave the screen.
+        // and its middle is about to leave the screen; a middle under the HUD's exit and pause buttons is tapped just below
+        // them, still on the ball, as a tap on them would press them.
         static bool BatTheBall()
         {
             for (int frame = 0; frame < 300; ++frame)
@@ -323,7 +324,7 @@ namespace Game.Tests
                     bool leaving = x < 60f || y < 60f || x > Screen.width - 60f || y > Screen.height - 60f;
                     if (box[2] >= 300f || (box[2] >= 200f && leaving))
                     {
-                        Tap(Mathf.Clamp(x, 0f, Screen.width - 1), Mathf.Clamp(y, 0f, Screen.height - 1));
+                        Tap(Mathf.Clamp(x, 0f, Screen.width - 1), Mathf.Clamp(y, 90f, Screen.height - 1));
                         return true;
                     }
                 }

@@ -239,11 +239,12 @@ namespace Game.Tests
         }
 
         // Play, Map on the pet scene, then the map's place (Friends, Daily News, Daily Events), tapped where it is drawn.
-        static void TapOnMap(string _place)
+        // The place is tapped once the map has settled and, where given, what the place lists has come from the server.
+        static void TapOnMap(string _place, Func<bool> _ready = null)
         {
             GameHost.ToPetScene();
             GameHost.Tap("GUI_MapIcon");
-            GameHost.Until(MapTests.HomeIdle, "the map", ServerFrames);
+            GameHost.Until(() => MapTests.HomeIdle() && (_ready == null || _ready()), "the map", ServerFrames);
             MapTests.TapPlace(_place);
         }
 
@@ -333,8 +334,8 @@ namespace Game.Tests
         public void DailyNews_ListsTheServersNotices()
         {
             SignIn();
-            TapOnMap("Daily News");
-            GameHost.Until(() => s_server.Requests.Contains("getNotice.php 200") && GameState.Notifications.Exists(_n => _n.Data.Message.Text.StartsWith("Welcome to the island")), "the news", ServerFrames);
+            // The map asks for the news as it opens, and the Daily News lists what has come when it opens.
+            TapOnMap("Daily News", () => s_server.Requests.Contains("getNotice.php 200") && GameState.Notifications.Exists(_n => _n.Data.Message.Text.StartsWith("Welcome to the island")));
             GameHost.Until(() => GameHost.Shown("Try today's Daily Event") || GameHost.Shown("Welcome to the island! New pets"), "the Daily News", ServerFrames);
             Assert.NotNull(GameHost.Find("1/2")); // both notices, a page each
             Assert.Same(GUI.NotificationsScreen, GUI.ScreenManager.ActiveScreen);
